@@ -1,18 +1,7 @@
 namespace Program {
     using System;
 
-    public class Drukuj : System.Windows.Forms.Form {
-        private System.Windows.Forms.DataGridView dgvPozycje;
-        public System.Windows.Forms.DataGridView dgvNaglowek;
-        private System.Windows.Forms.RichTextBox richTowaryPozycjeBezSymbolu;
-        private System.Windows.Forms.RichTextBox richTowaryNaglowekBezSymbolu;
-        private System.Windows.Forms.DataGridView dgvMaterialy;
-        private string polacz;
-        public string rodzajWydruku;
-        private System.Text.StringBuilder tabelaTowaryHTMLBezSymbolu;
-        private System.Text.StringBuilder tabelaMaterialyHTMLBezSymbolu;
-        public string tabelaCzcionka;
-        public string tabelaSize;
+    public partial class Drukuj : System.Windows.Forms.Form {
 
         private void tabelaTowaryStandardBezSymbolu(bool twPw1, bool twPw2) {
             tabelaTowaryHTMLBezSymbolu = new System.Text.StringBuilder();

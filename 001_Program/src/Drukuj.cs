@@ -205,7 +205,7 @@ namespace Program
                     // The timeout is 5500 ms, but the check below also needs a round trip under
                     // 5000 ms. A reply that arrives between 5000 and 5500 ms is therefore still
                     // treated as no internet.
-                    var result = ping.Send("1.1.1.1", 5500);  //ping Cloudflare
+                    var result = ping.Send(Properties.Settings.Default.internetPingAdres, 5500);
 
                     // A failed or timed-out ping leaves RoundtripTime at 0, so the lower bound
                     // rejects it without reading result.Status. It would also reject a real reply

@@ -779,7 +779,7 @@ public partial class Form1 : Form
         panel2.Controls.Add(cbNierozliczone);
         panel2.Controls.Add(label26);
         panel2.Controls.Add(cbSprzedazPlatnosc);
-        panel2.Controls.Add(rSprzedazValranex);
+        panel2.Controls.Add(rSprzedazAcomnex);
         panel2.Controls.Add(btSprzedazKolorowanie);
         panel2.Controls.Add(btSprzedazCzcionka);
         panel2.Controls.Add(textSprzedazNr);

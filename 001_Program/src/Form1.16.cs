@@ -18,24 +18,6 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private int czasPracy;
-        private bool polaczono=false;
-        private string polacz;
-        private bool nieWykonujLicencja=false;
-        private int proba;
-        private ComboBox cbWspolpraca;
-        private System.Windows.Forms.Timer timer1;
-        private DataGridView dgvSerwisGt;
-        private Label label11;
-        private DateTimePicker dtZlecOd;
-        private TextBox tZlecOddzial;
-        private DateTimePicker dtSprzedazOd;
-        private DateTimePicker dtOptOd;
-        private classZlecenieEdytuj zlecenieClass = new classZlecenieEdytuj();
-        private long idsesji;
-        private string nazwakomputerab;
-        private string aboSprawdzony = "";
-        private ToolTip toolTip11;
 
         private void sprawdzAbonamentToolStripMenuItem_Click(object sender, EventArgs e)
         {

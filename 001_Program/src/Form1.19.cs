@@ -12,14 +12,11 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Diagnostics.Eventing.Reader;
 using MySql.Data.MySqlClient;
-using MyControlLibrary;
 using PosnetThermalLibrary;
 using System.Net.Mail;
-using VeldaniaLib;
 using System.Drawing.Printing;
 using System.Drawing.Configuration;
 using System.Linq;
-using AppSettingManagerNamespace;
 using Program.Properties;
 using System.ServiceModel.Configuration;
 namespace Program

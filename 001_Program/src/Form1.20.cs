@@ -13,50 +13,11 @@ namespace Program
     public partial class Form1 : Form
     {
     // schowane
-        bool blokada;
 
-        ComboBox cbWspolpraca;
-        Timer timer1;
-        FontDialog fontDialog1;
-        RibbonTab ribbonTab5;
-        DataGridView dgvSprzedazFV;
-        Button btSprzedazKolorowanie;
-        TextBox textSprzedazNr;
-        TextBox textSprzedazOddzial;
-        ComboBox cbSprzedazRodzaj;
-        TextBox textSprzedazKlient;
-        ComboBox cbSprzedazPlatnosc;
-        ComboBox cbNierozliczone;
-        RibbonPanel ribbonPanel12;
-        RibbonPanel ribbonPanel15;
-        public CheckBox chZamNiezrealizowane;
-        CheckBox chSprzedazKlientZaawansowany;
-        TextBox textSprzedazUwagi;
-        RibbonPanel ribbonPanel19;
-        RibbonButton ribbonButton97;
-        RibbonButton ribbonButton98;
-        RibbonButton ribbonButton148;
-        RibbonButton ribbonButton160;
-        RibbonButton ribbonButton161;
-        RibbonPanel ribbonPanel9;
-        TextBox textSprzedazTowar;
-        Timer timerSzukajSprzedaz;
-        NumericUpDown nrSprzedazDo;
-        NumericUpDown nrSprzedazOd;
-        ComboBox cbSprzedazStatus;
-        ComboBox cbSprzedazCykliczne;
-        private DevComponents.DotNetBar.Schedule.CalendarView calendarView1;
 
-        ComboBox cbSprzedazPowiazanie;
 
-        /// <summary>
-        /// wczytuje
-        /// </summary>
-        private bool wczytuje;
 
-        ToolTip toolTip11;
 
-        string wczytaneParametry;
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {

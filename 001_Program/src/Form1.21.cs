@@ -1,4 +1,3 @@
-using Program.JDT;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -8,7 +7,6 @@ using System.Linq;
 using System.ServiceModel.Syndication;
 using System.Timers;
 using System.Windows.Forms;
-using datagridtableview;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Xml.XPath;

@@ -9,40 +9,16 @@ namespace Program
     public partial class Form1 : Form
     {
 
-        /// <summary>
-        /// Direction toggle for the "Numer" column redirect: 0 means the next sort is ascending, 1
-        /// means descending.
-        /// </summary>
-        private int sort;
-
-        private Label label1;
-        public TextBox textSymbolZlec;
-        private Timer timer1;
-
-        private DataGridView dgvSerwisGt;
-        private Label label11;
-        private TextBox tZlecOddzial;
-
-        private DataGridView dgvSprzedazFV;
-        private TextBox textSprzedazOddzial;
-
-        private ToolStripMenuItem przeksztalcToolStripMenuItem;
 
 
 
-        private ComboBox cbSerwisOddzial;
-        private ComboBox cbSprzedazOdzial;
 
-        private CheckBox chSprzedazKlientZaawansowany;
 
-        private DataGridView dgvOptyk;
-        private Label label37;
 
-        private classZlecenieEdytuj zlecenieClass = new classZlecenieEdytuj();
-        private bool wczytuje;
-        private ToolTip toolTip11;
-        private System.Data.DataTable zlecKolorTypDT;
-        private System.Data.DataTable zlecKolorTypPodDT;
+
+
+
+
 
         private void fVFakturaVatToolStripMenuItem_Click(object sender, EventArgs e)
         {

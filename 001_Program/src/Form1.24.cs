@@ -13,69 +13,37 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private string polacz;
 
-        private int sort;
 
-        private int sortO;
 
-        private System.Windows.Forms.Timer timer1;
 
-        private DataGridView dgvSerwisGt;
 
-        private ContextMenuStrip contextMenuStrip1;
 
-        private DataGridView dgvSprzedazFV;
 
-        private CheckBox chZlecKlientZaawansowany;
 
-        private DataGridView dgvOptyk;
 
-        private TextBox tOptInstynkt;
 
-        private ComboBox cbOptTypPod;
 
-        private ComboBox cbOptProwadzacy;
 
-        private ComboBox cbOptWystawil;
 
-        private TextBox tOptOddzial;
 
-        private ComboBox cbOptStatus;
 
-        private ComboBox cbOptTyp;
 
-        private Label label37;
 
-        private TextBox tOptStatusWybrane;
 
-        private classZlecenieEdytuj zlecenieClass;
 
-        private bool wczytuje;
 
-        private Color colorO;
 
-        private Color colorOS;
 
-        private Color colorOP;
 
-        private Color colorW;
 
-        private Color colorZ;
 
-        private Color colorA;
 
-        private Color colorNW;
 
-        private Color colorUN;
 
-        private Color colorCK;
 
-        private ToolTip toolTip11;
 
-        private DataTable zlecKolorTypDT;
 
-        private DataTable zlecKolorTypPodDT;
 
         /// <summary>
         /// Recolours the status of the current grid row. The colour is stored per status symbol and
@@ -623,7 +591,7 @@ namespace Program
                 }
                 // zleceniePopraw is reached only when the check returns false. With the flag set
                 // to true, that check shows its own message when it does not return false.
-                if (!zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, brak0_komunikatNieco1_komunikatNieco2_zaznacz: true))
+                if (!zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, true))
                 {
                     zlecenieClass.zleceniePopraw(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), false, false, false, false);
                     // zlecenieClass.zl_id is set by zleceniePopraw and is used here to keep the
@@ -759,7 +727,7 @@ namespace Program
             {
                 // Passing false here checks without a message, so an order being edited is skipped
                 // silently.
-                if (zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, brak0_komunikatNieco1_komunikatNieco2_zaznacz: false))
+                if (zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, false))
                 {
                     return;
                 }
@@ -799,7 +767,7 @@ namespace Program
             {
                 // Checked again after the confirmation, because someone may have opened the order
                 // while the question was on screen.
-                if (!zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, brak0_komunikatNieco1_komunikatNieco2_zaznacz: true))
+                if (!zlecenieClass.czyEdytowanyDokumentZlecenie(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, true))
                 {
                     SqlConnection sqlConnection = new SqlConnection(ZrobTestConnString());
                     sqlConnection.Open();

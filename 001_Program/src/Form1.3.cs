@@ -17,28 +17,6 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private string polacz;
-        private RibbonPanel Operacje;
-        private DateTimePicker dtRezOd;
-        private RibbonPanel ribbonPanel4;
-        private TextBox textSymbolKH;
-        private ComboBox cbPaliwo;
-        private ComboBox cbRodzaj;
-        private ComboBox cbNadwozie;
-        private TextBox textSymbolPoj;
-        private ComboBox cbRezStatus;
-        private ComboBox cbRezRodzaj;
-        private CheckBox chWypWyposazenie;
-        private CheckBox chWypDostepne;
-        private RichTextBox rWypListaAcomnex;
-        private DataGridView dgvZleceniaLista;
-        public ComboBox dtWypGodzOd;
-        private CheckBox chWypDodatkoweRezerwacje;
-        private ComboBox cbWypUmowyDoRez;
-        public ComboBox dtRezListaDoData;
-        private ComboBox cbWypGrCenowa;
-        private ComboBox cbWypOddzial;
-        bool nieWykonuj = false;
 
         private void tabela_rezerwacjeLista(string idSzukaj)
         {
@@ -80,7 +58,7 @@ namespace Program
             // quoted '<przeznaczenie>' becomes the @przeznaczenie parameter. A bare
             // <przeznaczenie> has the setting value pasted in directly. The quoted form must be
             // replaced first, or the bare replacement would consume it.
-            string select = rWypListaAcomnex.Text.Replace("'<przeznaczenie>'", "@przeznaczenie").Replace("<przeznaczenie>", Properties.Settings.Default.programWybranyPrzeznaczenie);
+            string select = rWypListaValranex.Text.Replace("'<przeznaczenie>'", "@przeznaczenie").Replace("<przeznaczenie>", Properties.Settings.Default.programWybranyPrzeznaczenie);
             string where = " ";
             List<SqlParameter> parametry = new List<SqlParameter>();
             parametry.Add(new SqlParameter("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie));

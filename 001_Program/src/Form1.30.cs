@@ -10,22 +10,16 @@ using Program.Properties;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using DevComponents.DotNetBar.Schedule;
-using Program.ks;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 using System.Runtime.Serialization.Json;
-using Program.lib;
 
 
-using Program.Model;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using System.Drawing.Imaging;
 using System.Data.Common;
-using Program.DataBase;
-using Program.Service;
-using Program.DataBase.SqlQueryModel;
 
 using Microsoft.Win32;
 

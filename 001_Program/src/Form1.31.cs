@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DGauge;
-using Program.Settings;
 using System.ServiceModel.Security;
 using System.Diagnostics;
 using PosnetThermal;

@@ -35,30 +35,6 @@ namespace Program
     {
         #region Sprzedaż
 
-        private TextBox textSprzedazOddzial;
-        private ComboBox cbSprzedazRodzaj;
-        private Label label26;
-        private ComboBox cbZakresyDat;
-        private TableLayoutPanel tableLayoutPanel16;
-        private PictureBox minSprzedazLewoDrukuj;
-        private ComboBox cbLewaSprzedaz;
-        private PictureBox minLewoSprzedaz;
-        private PictureBox minPrawoSprzedaz;
-        private Panel panelLewaSprzedaz0;
-        private Panel panelLewaSprzedaz2;
-        private DataGridView dgvSprzedazLewa2;
-        private Panel panelLewaSprzedaz1;
-        private WebBrowser wbLewaSprzedaz;
-        public TextBox sprzSzczEmail;
-        public TextBox sprzSzczTelefon;
-        public TextBox sprzSzczEmail2;
-        public TextBox sprzSzczTelefon2;
-        public TextBox sprzSzczKhId;
-        public TextBox sprzSzczNrDok;
-        public TextBox sprzSzczDokId;
-        private bool wczytuje = false;
-        string lewaSprzedazWybrane;
-        private ToolTip toolTip11;
 
         /// <summary>
         /// Rebuilds the side panel for the chosen view. The last non-empty choice is stored first

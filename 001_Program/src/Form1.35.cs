@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.Web.WebView2.Core;
 using System.Drawing.Printing;
-using Program.modul;
 using Pechkin;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
@@ -21,39 +20,8 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        string polacz;
-        bool wczytuje;
-        bool nieWykonuj;
-        private System.Windows.Forms.ToolTip toolTip11;
 
-        private bool budujTabelaRezerwacjaKalendarz;
 
-        private System.Windows.Forms.DataGridView dgvZlecenia;
-        private System.Windows.Forms.DateTimePicker dtRezOd;
-        private System.Windows.Forms.DateTimePicker dtRezDo;
-        private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.Button btOdswiez;
-        private System.Windows.Forms.DataGridView dgvSprzedazFV;
-        private System.Windows.Forms.Button btSprzedazOdswiez;
-        private System.Windows.Forms.TextBox textSprzedazOddzial;
-        private System.Windows.Forms.DataGridView dgvSzczegolySprzedaz;
-        private System.Windows.Forms.Button btOptOdswiez;
-        private System.Windows.Forms.TextBox textSprzedazUwagi;
-        private System.Windows.Forms.DataGridView dgvMenadzer;
-        private System.Windows.Forms.RibbonButton ribbonButtonFvMarza;
-        private System.Windows.Forms.TextBox textSprzedazTowar;
-        private System.Windows.Forms.Timer timerSzukajSprzedaz;
-        private System.Windows.Forms.NumericUpDown nrSprzedazDo;
-        private System.Windows.Forms.NumericUpDown nrSprzedazOd;
-        private System.Windows.Forms.TextBox textSerwisFiltrTowar;
-        private System.Windows.Forms.NumericUpDown nrOptykDo;
-        private System.Windows.Forms.NumericUpDown nrOptykOd;
-        private System.Windows.Forms.TextBox tOptykTowar;
-        private System.Windows.Forms.ComboBox cbWypoZakresyDat;
-        public System.Windows.Forms.TextBox wypSzczKhId;
-        public System.Windows.Forms.TextBox wypSzczWypId;
-        public System.Windows.Forms.TextBox wypSzczKhEmail1;
-        public System.Windows.Forms.TextBox wypSzczKhTel1;
 
         private void dgvSprzedazFV_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {

@@ -592,7 +592,7 @@ namespace Program
             this.tZlecRodzajWybrane = new System.Windows.Forms.TextBox();
             this.rZleceniaSerwisNEXO = new System.Windows.Forms.RichTextBox();
             this.rZleceniaSerwisGT = new System.Windows.Forms.RichTextBox();
-            this.rZleceniaSerwisValraNex = new System.Windows.Forms.RichTextBox();
+            this.rZleceniaSerwisVeldaniaNEX = new System.Windows.Forms.RichTextBox();
             this.btUstawienia = new System.Windows.Forms.Button();
             this.laOddzialZl = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();

@@ -65,7 +65,7 @@ namespace Program
             this.label16 = new System.Windows.Forms.Label();
             this.rOptNEXO = new System.Windows.Forms.RichTextBox();
             this.rOptSubiektGT = new System.Windows.Forms.RichTextBox();
-            this.rOptVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.rOptAcomNEX = new System.Windows.Forms.RichTextBox();
             this.btOptUstawienia = new System.Windows.Forms.Button();
             this.label29 = new System.Windows.Forms.Label();
             this.label36 = new System.Windows.Forms.Label();

@@ -112,7 +112,7 @@ namespace Program
                 try
                 {
                     Ping pingSender = new Ping();
-                    PingReply reply =  pingSender.Send("1.1.1.1", 5500);
+                    PingReply reply =  pingSender.Send(Properties.Settings.Default.internetPingAdres, 5500);
                     if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)
                     {
                         return true;

@@ -11,7 +11,6 @@ using System.IO.Ports;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using TuProgram.Klasy;
 
 namespace Program
 {

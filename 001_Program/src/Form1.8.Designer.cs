@@ -856,7 +856,7 @@ namespace Program
             this.panel16.Controls.Add(this.laZglZlecenia);
             this.panel16.Controls.Add(this.chZglWszystkie);
             this.panel16.Controls.Add(this.btZglStronaWww);
-            this.panel16.Controls.Add(this.btZglEmailEldeza);
+            this.panel16.Controls.Add(this.btZglEmailNewsnex);
             this.panel16.Controls.Add(this.btZglEmail);
             this.panel16.Controls.Add(this.btZglSMS);
             this.panel16.Controls.Add(this.btZglPrzeczytane);

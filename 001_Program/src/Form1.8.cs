@@ -12,31 +12,18 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private string polacz;
 
-        private RibbonTab ribbonTab1;
 
-        private RibbonTab ribbonTab2;
 
-        private Ribbon ribbon1;
 
-        private RibbonTab ribbonTab3;
 
-        private Label label20;
 
-        private RibbonTab ribbonTab4;
 
-        private RibbonTab ribbonTab5;
 
-        private RibbonTab ribbonTab6;
 
-        private RibbonTab ribbonTab7;
 
-        private RibbonTab ribbonTab8;
 
-        private RibbonTab ribbonTab9;
 
-        private ToolTip toolTip11;
 
         private void powiadomieniaOnLine()
         {

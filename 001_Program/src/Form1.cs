@@ -81,6 +81,10 @@ namespace Program
             private const int SW_SHOWMAXIMIZED = 1;
 
             //ZmienneZlecenie
+            /// <summary>
+            /// Direction toggle for the "Numer" column redirect: 0 means the next sort is ascending, 1
+            /// means descending.
+            /// </summary>
             int sort = 0;
             int sortO = 0;
             /// <summary>
@@ -344,7 +348,7 @@ namespace Program
             /// Also a UI-thread WinForms timer, with the same blocking behaviour as timer1.
             /// </summary>
             private System.Windows.Forms.Timer timerSMS;
-            private System.Windows.Forms.ToolStripMenuItem pomocZdalnaProducentaVeldaniaNEXToolStripMenuItem;
+            private System.Windows.Forms.ToolStripMenuItem pomocZdalnaProducentaValraNexToolStripMenuItem;
             private System.Windows.Forms.ToolStripMenuItem wypiszFVZeZleceniaToolStripMenuItem;
             private System.Windows.Forms.ToolStripMenuItem wypiszParagonZeZleceniaToolStripMenuItem;
             private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -562,7 +566,7 @@ namespace Program
             private System.Windows.Forms.Label laWystawilSg;
             private System.Windows.Forms.ToolStripMenuItem zmieńKolorDlaWybranegoStatusuToolStripMenuItem;
             private System.Windows.Forms.ToolStripMenuItem stronaWwwtuplToolStripMenuItem;
-            private System.Windows.Forms.ToolStripMenuItem stronaWwwacomnexplToolStripMenuItem;
+            private System.Windows.Forms.ToolStripMenuItem stronaWwwvalranexplToolStripMenuItem;
             private System.Windows.Forms.CheckBox chZlecKlientZaawansowany;
             private System.Windows.Forms.TextBox tZlecRodzajWybrane;
             private System.Windows.Forms.TextBox tZlecNadwozieWybrane;
@@ -572,7 +576,7 @@ namespace Program
             private System.Windows.Forms.Panel panel4;
             private System.Windows.Forms.RichTextBox rOptNEXO;
             private System.Windows.Forms.RichTextBox rOptSubiektGT;
-            private System.Windows.Forms.RichTextBox rOptVeldaniaNEX;
+            private System.Windows.Forms.RichTextBox rOptAcomNEX;
             private System.Windows.Forms.TextBox tOptInstynkt;
             private System.Windows.Forms.CheckBox chOptDataZamkniecia;
             private System.Windows.Forms.ComboBox cbOptTypPod;
@@ -934,7 +938,7 @@ namespace Program
             private System.Windows.Forms.ToolStripMenuItem kartaCzasuPracyToolStripMenuItem;
             private System.Windows.Forms.RichTextBox rKartaCzasuPracySerwis163;
             private System.Windows.Forms.RichTextBox rKartaCzasuPracySprzedaz1000155;
-            private System.Windows.Forms.ToolStripMenuItem stronaFacebookacomnexToolStripMenuItem;
+            private System.Windows.Forms.ToolStripMenuItem stronaFacebookvalranexToolStripMenuItem;
             private System.Windows.Forms.RibbonButton ribbonButton120;
             private System.Windows.Forms.RibbonButton ribbonButton121;
             private System.Windows.Forms.ToolStripMenuItem wypiszPWProdukcyjneZeZleceniaToolStripMenuItem;
@@ -1255,7 +1259,7 @@ namespace Program
             private System.Windows.Forms.Label laZglZlecenieId;
             private System.Windows.Forms.CheckBox chWypDostepne;
             private System.Windows.Forms.PictureBox pictureBoxInterCars;
-            private System.Windows.Forms.RichTextBox rWypListaAcomnex;
+            private System.Windows.Forms.RichTextBox rWypListaValranex;
             private System.Windows.Forms.Panel panel18;
             private System.Windows.Forms.DataGridView dgvZleceniaLista;
             private System.Windows.Forms.Label laWypGodzOd;

@@ -889,16 +889,16 @@ namespace Program
             // 
             this.timerPowiadomienia.Tick += new System.EventHandler(this.timerPowiadomienia_Tick);
             // 
-            // pictureBoxSelvaDex
+            // pictureBoxInterCars
             // 
-            this.pictureBoxSelvaDex.Image = global::Program.Properties.Resources.ic_new_logoM2;
-            this.pictureBoxSelvaDex.Location = new System.Drawing.Point(886, 0);
-            this.pictureBoxSelvaDex.Name = "pictureBoxSelvaDex";
-            this.pictureBoxSelvaDex.Size = new System.Drawing.Size(98, 34);
-            this.pictureBoxSelvaDex.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pictureBoxSelvaDex.TabIndex = 15;
-            this.pictureBoxSelvaDex.TabStop = false;
-            this.pictureBoxSelvaDex.Visible = false;
+            this.pictureBoxInterCars.Image = global::Program.Properties.Resources.ic_new_logoM2;
+            this.pictureBoxInterCars.Location = new System.Drawing.Point(886, 0);
+            this.pictureBoxInterCars.Name = "pictureBoxInterCars";
+            this.pictureBoxInterCars.Size = new System.Drawing.Size(98, 34);
+            this.pictureBoxInterCars.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.pictureBoxInterCars.TabIndex = 15;
+            this.pictureBoxInterCars.TabStop = false;
+            this.pictureBoxInterCars.Visible = false;
             // 
             // ribbonOrbMenuItem1
             // 
@@ -1017,7 +1017,7 @@ namespace Program
             this.Controls.Add(this.panelRestoNEX);
             this.Controls.Add(this.panelPowiadomienia);
             this.Controls.Add(this.panelOptyk);
-            this.Controls.Add(this.pictureBoxSelvaDex);
+            this.Controls.Add(this.pictureBoxInterCars);
             this.Controls.Add(this.panelUstawienia);
             this.Controls.Add(this.panelMenadzer);
             this.Controls.Add(this.panelBladSql2005);

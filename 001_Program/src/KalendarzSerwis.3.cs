@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar.Schedule;
-using KalendarzSpeedFormNameSpace;
 using System;
 using System.Data;
 using System.Data.SqlClient;

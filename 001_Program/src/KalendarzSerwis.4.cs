@@ -224,7 +224,7 @@ namespace Program
                 {
                     Ping myPing = new Ping();
 
-                    string host = "1.1.1.1";
+                    string host = Properties.Settings.Default.internetPingAdres;
 
                     // The 5500 ms timeout is slightly longer than the 5000 ms acceptance limit
                     // used below.

@@ -15,53 +15,8 @@ namespace Program
 {
     public partial class Form1 : Form
     {
-        private bool demoKoniec = false;
-        private string polacz;
 
-        private System.Windows.Forms.RibbonPanel ribbonPanel1;
-        private System.Windows.Forms.RibbonPanel Operacje;
-        private System.Windows.Forms.Ribbon ribbon1;
-        private System.Windows.Forms.Panel panelRezerwacje;
-        private System.Windows.Forms.Label iloscstanowisk_label;
-        private System.Windows.Forms.RibbonPanel ribbonPanel4;
-        private System.Windows.Forms.RibbonPanel ribbonPanel2;
-        private System.Windows.Forms.RibbonPanel ribbonPanel6;
-        private System.Windows.Forms.RibbonPanel ribbonPanel7;
-        private System.Windows.Forms.Panel panelSerwis;
-        private System.Windows.Forms.RibbonPanel ribbonPanel8;
-        private System.Windows.Forms.RibbonPanel ribbonPanel10;
-        private System.Windows.Forms.Panel panelSprzedaz;
-        private System.Windows.Forms.RibbonPanel ribbonPanel11;
-        private System.Windows.Forms.RibbonPanel ribbonPanel12;
-        private System.Windows.Forms.RibbonPanel ribbonPanel13;
-        private System.Windows.Forms.RibbonPanel ribbonPanel14;
-        private System.Windows.Forms.Panel panelOptyk;
-        private System.Windows.Forms.RibbonPanel ribbonPanel16;
-        private System.Windows.Forms.RibbonPanel ribbonPanel17;
-        private System.Windows.Forms.RibbonPanel ribbonPanel18;
-        private System.Windows.Forms.Panel panelTimeZENVODOR;
-        private System.Windows.Forms.RibbonPanel ribbonPanel20;
-        private System.Windows.Forms.RibbonPanel ribbonPanel21;
-        private System.Windows.Forms.RibbonPanel ribbonPanel22;
-        private System.Windows.Forms.Panel panelRestoZENVODOR;
-        private System.Windows.Forms.RibbonPanel ribbonPanel23;
-        private System.Windows.Forms.RibbonPanel ribbonPanel24;
-        private System.Windows.Forms.RibbonPanel ribbonPanel25;
-        private System.Windows.Forms.RibbonPanel ribbonPanel27;
-        private System.Windows.Forms.RibbonPanel ribbonPanel28;
-        private System.Windows.Forms.RibbonPanel ribbonPanel29;
-        private System.Windows.Forms.RibbonPanel ribbonPanel30;
-        private System.Windows.Forms.Panel panelMenadzer;
-        private System.Windows.Forms.RibbonPanel ribbonPanel31;
-        private System.Windows.Forms.RibbonPanel ribbonPanel9;
-        private System.Windows.Forms.RibbonPanel widoki;
-        private string demo;
-        private string aboSprawdzony;
-        private int nrProgramu;
-        private int iloscstanowisk;
 
-        private string blokadaInternet;
-        private string blokadaInternetWiadomosc;
 
         private void abonament_internet(string aboWspolpraca, string aboProgram, string aboPrzeznaczenie)
         {
@@ -205,16 +160,16 @@ namespace Program
                                                 ribbonPanel17.Enabled = false;
                                                 ribbonPanel18.Enabled = false;
                                             }
-                                            else if (Properties.Settings.Default.programWybrany == "TimeZENVODOR")
+                                            else if (Properties.Settings.Default.programWybrany == "TimeNEX")
                                             {
-                                                panelTimeZENVODOR.Enabled = false;
+                                                panelTimeNEX.Enabled = false;
                                                 ribbonPanel20.Enabled = false;
                                                 ribbonPanel21.Enabled = false;
                                                 ribbonPanel22.Enabled = false;
                                             }
-                                            else if (Properties.Settings.Default.programWybrany == "RestoZENVODOR")
+                                            else if (Properties.Settings.Default.programWybrany == "RestoNEX")
                                             {
-                                                panelRestoZENVODOR.Enabled = false;
+                                                panelRestoNEX.Enabled = false;
                                                 ribbonPanel23.Enabled = false;
                                                 ribbonPanel24.Enabled = false;
                                                 ribbonPanel25.Enabled = false;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using MySql.Data.MySqlClient;
 
-using WindowsFormsApp1;
 
 
 
@@ -26,9 +25,7 @@ using Microsoft.Win32;
 using PosnetThermalLibrary;
 
 using Microsoft.Web.WebView2.Core;
-using Mail;
 using System.Collections.Concurrent;
-using Program.Agregator;
 
 namespace Program
 {

@@ -14,10 +14,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Calendar;
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
-using Program.pdfptu;
 using Program.Properties;
-using Program.taskkill;
-using Program.test;
 
 
 namespace Program {

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 
 namespace Program
 {

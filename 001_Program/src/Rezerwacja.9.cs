@@ -4,7 +4,6 @@ using System.Drawing.Text;
 using System.Net.Mail;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Program.Mysql;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using smsapi;

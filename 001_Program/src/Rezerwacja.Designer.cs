@@ -2,6 +2,1189 @@ namespace Program
 {
     partial class Rezerwacja
     {
+        /// <summary>
+        /// Creates every control, then lays out the booking window; InitializeComponentPart2, Part3 and Part5 set up the rest.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.nrWartoscBruttoPoWyposazenie = new System.Windows.Forms.NumericUpDown();
+            this.btUmowaGeneruj = new System.Windows.Forms.Button();
+            this.btUmowaUsun = new System.Windows.Forms.Button();
+            this.dgvNaglowek = new System.Windows.Forms.DataGridView();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.textReprezentant = new System.Windows.Forms.TextBox();
+            this.textPojID = new System.Windows.Forms.TextBox();
+            this.btPojEdit = new System.Windows.Forms.Button();
+            this.pcZadatek = new System.Windows.Forms.PictureBox();
+            this.nrZadatek = new System.Windows.Forms.NumericUpDown();
+            this.pcKaucja = new System.Windows.Forms.PictureBox();
+            this.nrKaucja = new System.Windows.Forms.NumericUpDown();
+            this.textSymbolZlec = new System.Windows.Forms.TextBox();
+            this.textKhId = new System.Windows.Forms.TextBox();
+            this.lbZlecNrPelny = new System.Windows.Forms.Label();
+            this.dgvTowary = new System.Windows.Forms.DataGridView();
+            this.nrTowaryWartosc = new System.Windows.Forms.NumericUpDown();
+            this.btWczytajCeny = new System.Windows.Forms.Button();
+            this.gbCeny = new System.Windows.Forms.GroupBox();
+            this.gbLimity = new System.Windows.Forms.GroupBox();
+            this.gbPodsumowanie = new System.Windows.Forms.GroupBox();
+            this.gbPaliwo = new System.Windows.Forms.GroupBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.panelZapisz = new System.Windows.Forms.Panel();
+            this.textUwagi = new System.Windows.Forms.TextBox();
+            this.panelZapisz2 = new System.Windows.Forms.Panel();
+            this.nrCenaBruttoDoba = new System.Windows.Forms.NumericUpDown();
+            this.textPojOpis = new System.Windows.Forms.TextBox();
+            this.nrCenaNettoGodzina = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.nrKaucjaDoba = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaBruttoGodzina = new System.Windows.Forms.NumericUpDown();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.pcAddPracownik = new System.Windows.Forms.PictureBox();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.pcPowiadomieniaZwrot = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaWyd = new System.Windows.Forms.PictureBox();
+            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            this.nrWartoscBruttoPoRazem = new System.Windows.Forms.NumericUpDown();
+            this.nrDoZaplaty = new System.Windows.Forms.NumericUpDown();
+            this.nrWartoscNettoPoRazem = new System.Windows.Forms.NumericUpDown();
+            this.nrWartoscBruttoPo = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaNetto = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaBruttoPo = new System.Windows.Forms.NumericUpDown();
+            this.nrWartoscNetto = new System.Windows.Forms.NumericUpDown();
+            this.nrRabat = new System.Windows.Forms.NumericUpDown();
+            this.nrWartoscNettoPo = new System.Windows.Forms.NumericUpDown();
+            this.nrWartoscBrutto = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaNettoPo = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaBrutto = new System.Windows.Forms.NumericUpDown();
+            this.tpZbiornikPrzed = new System.Windows.Forms.TrackBar();
+            this.nrPaliwoDoZaplaty = new System.Windows.Forms.NumericUpDown();
+            this.nrPaliwoCena = new System.Windows.Forms.NumericUpDown();
+            this.nrPaliwoZuzyte = new System.Windows.Forms.NumericUpDown();
+            this.tpZbiornikPo = new System.Windows.Forms.NumericUpDown();
+            this.pcModbioruAdd = new System.Windows.Forms.PictureBox();
+            this.pcMwydaniaAdd = new System.Windows.Forms.PictureBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.pcDoPlus = new System.Windows.Forms.PictureBox();
+            this.pcDoMinus = new System.Windows.Forms.PictureBox();
+            this.pcOdPlus = new System.Windows.Forms.PictureBox();
+            this.pcOdMinus = new System.Windows.Forms.PictureBox();
+            this.nrDni = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitPonad = new System.Windows.Forms.NumericUpDown();
+            this.nrPojPrzebiegRoznica = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitDoZaplaty = new System.Windows.Forms.NumericUpDown();
+            this.nrPojPrzebiegStart = new System.Windows.Forms.NumericUpDown();
+            this.nrPojPrzebiegStop = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitDzienny = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitSuma = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitCenaNetto = new System.Windows.Forms.NumericUpDown();
+            this.nrLimitCenaBrutto = new System.Windows.Forms.NumericUpDown();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown25 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown26 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown27 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown30 = new System.Windows.Forms.NumericUpDown();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown17 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown18 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown13 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown14 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown15 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown16 = new System.Windows.Forms.NumericUpDown();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown19 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown9 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown20 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown10 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown11 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown12 = new System.Windows.Forms.NumericUpDown();
+            this.groupBox7 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown23 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown5 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown24 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown6 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown7 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown8 = new System.Windows.Forms.NumericUpDown();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown21 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown22 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox11 = new System.Windows.Forms.GroupBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvWyposazenie = new System.Windows.Forms.DataGridView();
+            this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
+            this.panelWyposazenie = new System.Windows.Forms.Panel();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.panelDodatkowePojazd = new System.Windows.Forms.Panel();
+            this.dgvCenyKh = new System.Windows.Forms.DataGridView();
+            this.dgvFifo = new System.Windows.Forms.DataGridView();
+            this.nrUslugi = new System.Windows.Forms.NumericUpDown();
+            this.nrTowary = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaNettoMiesiac = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaBruttoMiesiac = new System.Windows.Forms.NumericUpDown();
+            this.nrCenaNettoDoba = new System.Windows.Forms.NumericUpDown();
+            this.rbDolicz = new System.Windows.Forms.RadioButton();
+            this.rbOsobno = new System.Windows.Forms.RadioButton();
+            this.rbGratis = new System.Windows.Forms.RadioButton();
+            this.btPojazd = new System.Windows.Forms.Button();
+            this.textUmowaId = new System.Windows.Forms.TextBox();
+            this.btOdbiorca = new System.Windows.Forms.Button();
+            this.cbRodzajRez = new System.Windows.Forms.ComboBox();
+            this.chInnaDataOdbioru = new System.Windows.Forms.CheckBox();
+            this.dtRezOdbior = new System.Windows.Forms.DateTimePicker();
+            this.dtRezDo = new System.Windows.Forms.DateTimePicker();
+            this.dtKalDoGOdbior = new System.Windows.Forms.ComboBox();
+            this.dtKalDoG = new System.Windows.Forms.ComboBox();
+            this.cbGodziny = new System.Windows.Forms.ComboBox();
+            this.dtRezOd = new System.Windows.Forms.DateTimePicker();
+            this.dtKalOdG = new System.Windows.Forms.ComboBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.btWyposazenieDodaj = new System.Windows.Forms.Button();
+            this.textPojSymbol = new System.Windows.Forms.TextBox();
+            this.textPojRodzaj = new System.Windows.Forms.TextBox();
+            this.textPojNrRej = new System.Windows.Forms.TextBox();
+            this.textPojNadwozie = new System.Windows.Forms.TextBox();
+            this.textPojMarka = new System.Windows.Forms.TextBox();
+            this.textPojModel = new System.Windows.Forms.TextBox();
+            this.textPojPojemnosc = new System.Windows.Forms.TextBox();
+            this.textPojRokprod = new System.Windows.Forms.TextBox();
+            this.textPojPaliwo = new System.Windows.Forms.TextBox();
+            this.textPojOsob = new System.Windows.Forms.TextBox();
+            this.laZlPW1 = new System.Windows.Forms.Label();
+            this.laZlPW2 = new System.Windows.Forms.Label();
+            this.laZlPW3 = new System.Windows.Forms.Label();
+            this.laZlPW4 = new System.Windows.Forms.Label();
+            this.laZlPW5 = new System.Windows.Forms.Label();
+            this.laZlPW6 = new System.Windows.Forms.Label();
+            this.cbVat = new System.Windows.Forms.ComboBox();
+            this.cbVat2 = new System.Windows.Forms.ComboBox();
+            this.cbModbioru = new System.Windows.Forms.ComboBox();
+            this.cbMwydania = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label84 = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.comboBox3 = new System.Windows.Forms.ComboBox();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label62 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label78 = new System.Windows.Forms.Label();
+            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.label59 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.label61 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
+            this.cbRodzaj = new System.Windows.Forms.ComboBox();
+            this.label77 = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.button1 = new System.Windows.Forms.Button();
+            this.btAnuluj2 = new System.Windows.Forms.Button();
+            this.btZapisz2 = new System.Windows.Forms.Button();
+            this.button4 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.toolTip001 = new System.Windows.Forms.ToolTip(this.components);
+            this.laReprezentantWybierz = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.textUwagiUkryte = new System.Windows.Forms.TextBox();
+            this.label93 = new System.Windows.Forms.Label();
+            this.textZlPw1 = new System.Windows.Forms.TextBox();
+            this.textZlPw2 = new System.Windows.Forms.TextBox();
+            this.textZlPw6 = new System.Windows.Forms.TextBox();
+            this.textZlPw4 = new System.Windows.Forms.TextBox();
+            this.textZlPw5 = new System.Windows.Forms.TextBox();
+            this.textZlPw3 = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.lbNazwa = new System.Windows.Forms.Label();
+            this.textTelefon = new System.Windows.Forms.TextBox();
+            this.textKodKreskowy = new System.Windows.Forms.TextBox();
+            this.lbSymbol = new System.Windows.Forms.Label();
+            this.lbMiasto = new System.Windows.Forms.Label();
+            this.lbUlica = new System.Windows.Forms.Label();
+            this.textEmail = new System.Windows.Forms.TextBox();
+            this.lbNip = new System.Windows.Forms.Label();
+            this.cbPracownicy = new System.Windows.Forms.ComboBox();
+            this.lbMc = new System.Windows.Forms.Label();
+            this.dtZgloszenia = new System.Windows.Forms.DateTimePicker();
+            this.lbRok = new System.Windows.Forms.Label();
+            this.lbZlecenie = new System.Windows.Forms.Label();
+            this.btAnuluj = new System.Windows.Forms.Button();
+            this.btZapisz = new System.Windows.Forms.Button();
+            this.btDrukujUmowa = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.laSumaFv = new System.Windows.Forms.Label();
+            this.laSuma = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
+            this.laZadatek = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.textMOdbioru = new System.Windows.Forms.TextBox();
+            this.textMWydania = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.btJednorazowa = new System.Windows.Forms.Button();
+            this.label5 = new System.Windows.Forms.Label();
+            this.btInfo = new System.Windows.Forms.Button();
+            this.towary = new System.Windows.Forms.DataGridView();
+            this.tpPojemnosc = new System.Windows.Forms.Label();
+            this.tpRodzajPaliwa = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.tpRokProd = new System.Windows.Forms.Label();
+            this.cbStatusRez = new System.Windows.Forms.ComboBox();
+            this.cbHandlowiec = new System.Windows.Forms.ComboBox();
+            this.wyposazenie = new System.Windows.Forms.DataGridView();
+            this.textOdebral = new System.Windows.Forms.TextBox();
+            this.textPesel = new System.Windows.Forms.TextBox();
+            this.textPrawojazdy = new System.Windows.Forms.TextBox();
+            this.textDowodOsobisty = new System.Windows.Forms.TextBox();
+            this.textAdres = new System.Windows.Forms.TextBox();
+            this.rGtInsert = new System.Windows.Forms.RichTextBox();
+            this.rGtUpdate = new System.Windows.Forms.RichTextBox();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscBruttoPoWyposazenie)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvNaglowek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcZadatek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrZadatek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcKaucja)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrKaucja)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvTowary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrTowaryWartosc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaBruttoDoba)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaNettoGodzina)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrKaucjaDoba)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaBruttoGodzina)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcAddPracownik)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcPowiadomieniaZwrot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcPowiadomieniaWyd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscBruttoPoRazem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrDoZaplaty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscNettoPoRazem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscBruttoPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaNetto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaBruttoPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscNetto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrRabat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscNettoPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrWartoscBrutto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaNettoPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaBrutto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tpZbiornikPrzed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPaliwoDoZaplaty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPaliwoCena)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPaliwoZuzyte)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tpZbiornikPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcModbioruAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcMwydaniaAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcDoPlus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcDoMinus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcOdPlus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcOdMinus)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrDni)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitPonad)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPojPrzebiegRoznica)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitDoZaplaty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPojPrzebiegStart)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPojPrzebiegStop)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitDzienny)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitSuma)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitCenaNetto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrLimitCenaBrutto)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown23)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWyposazenie)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCenyKh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvFifo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrUslugi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrTowary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaNettoMiesiac)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaBruttoMiesiac)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrCenaNettoDoba)).BeginInit();
+            this.gbCeny.SuspendLayout();
+            this.gbLimity.SuspendLayout();
+            this.gbPodsumowanie.SuspendLayout();
+            this.gbPaliwo.SuspendLayout();
+            this.panelZapisz.SuspendLayout();
+            this.panelZapisz2.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tableLayoutPanel6.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tableLayoutPanel5.SuspendLayout();
+            this.tableLayoutPanel4.SuspendLayout();
+            this.panelWyposazenie.SuspendLayout();
+            this.panel8.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tableLayoutPanel3.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.panelDodatkowePojazd.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // nrWartoscBruttoPoWyposazenie
+            // 
+            this.nrWartoscBruttoPoWyposazenie.Name = "nrWartoscBruttoPoWyposazenie";
+            this.nrWartoscBruttoPoWyposazenie.ValueChanged += new System.EventHandler(this.nrWartoscBruttoPoWyposazenie_ValueChanged);
+            // 
+            // dgvNaglowek
+            // 
+            this.dgvNaglowek.Name = "dgvNaglowek";
+            // 
+            // textPojID
+            // 
+            this.textPojID.Name = "textPojID";
+            this.textPojID.TextChanged += new System.EventHandler(this.textPojID_TextChanged);
+            // 
+            // btPojEdit
+            // 
+            this.btPojEdit.Name = "btPojEdit";
+            this.btPojEdit.Click += new System.EventHandler(this.btPojEdit_Click);
+            // 
+            // textSymbolZlec
+            // 
+            this.textSymbolZlec.Name = "textSymbolZlec";
+            // 
+            // textKhId
+            // 
+            this.textKhId.Name = "textKhId";
+            this.textKhId.TextChanged += new System.EventHandler(this.textKhId_TextChanged);
+            // 
+            // lbZlecNrPelny
+            // 
+            this.lbZlecNrPelny.Name = "lbZlecNrPelny";
+            // 
+            // dgvTowary
+            // 
+            this.dgvTowary.Name = "dgvTowary";
+            this.dgvTowary.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellClick);
+            this.dgvTowary.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvTowary_CellBeginEdit);
+            this.dgvTowary.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellEndEdit);
+            this.dgvTowary.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellDoubleClick);
+            this.dgvTowary.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgvTowary_MouseUp);
+            this.dgvTowary.SelectionChanged += new System.EventHandler(this.dgvTowary_SelectionChanged);
+            // 
+            // nrTowaryWartosc
+            // 
+            this.nrTowaryWartosc.Name = "nrTowaryWartosc";
+            this.nrTowaryWartosc.ValueChanged += new System.EventHandler(this.nrTowaryWartosc_ValueChanged);
+            // 
+            // nrCenaBruttoDoba
+            // 
+            this.nrCenaBruttoDoba.Name = "nrCenaBruttoDoba";
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // 
+            // panel1
+            // 
+            this.panel1.Name = "panel1";
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Name = "groupBox5";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Name = "groupBox4";
+            // 
+            // pcAddPracownik
+            // 
+            this.pcAddPracownik.Name = "pcAddPracownik";
+            this.pcAddPracownik.Click += new System.EventHandler(this.pcAddPracownik_Click);
+            // 
+            // panel3
+            // 
+            this.panel3.Name = "panel3";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Name = "tabControl1";
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Name = "tabPage1";
+            // 
+            // pcPowiadomieniaZwrot
+            // 
+            this.pcPowiadomieniaZwrot.Name = "pcPowiadomieniaZwrot";
+            this.pcPowiadomieniaZwrot.Click += new System.EventHandler(this.pcPowiadomieniaZwrot_Click);
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Name = "tabPage3";
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            // 
+            // panel5
+            // 
+            this.panel5.Name = "panel5";
+            // 
+            // panel2
+            // 
+            this.panel2.Name = "panel2";
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Name = "tabPage7";
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            // 
+            // dgvWyposazenie
+            // 
+            this.dgvWyposazenie.Name = "dgvWyposazenie";
+            this.dgvWyposazenie.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvWyposazenie_KeyDown);
+            this.dgvWyposazenie.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvWyposazenie_RowsAdded);
+            this.dgvWyposazenie.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvWyposazenie_RowsRemoved);
+            this.dgvWyposazenie.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvWyposazenie_CellDoubleClick);
+            // 
+            // tableLayoutPanel4
+            // 
+            this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+            // 
+            // panelWyposazenie
+            // 
+            this.panelWyposazenie.Name = "panelWyposazenie";
+            // 
+            // panel8
+            // 
+            this.panel8.Name = "panel8";
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Name = "tabPage8";
+            // 
+            // tableLayoutPanel3
+            // 
+            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            // 
+            // panel6
+            // 
+            this.panel6.Name = "panel6";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Name = "tabPage4";
+            // 
+            // panelDodatkowePojazd
+            // 
+            this.panelDodatkowePojazd.Name = "panelDodatkowePojazd";
+            // 
+            // dgvCenyKh
+            // 
+            this.dgvCenyKh.Name = "dgvCenyKh";
+            // 
+            // dgvFifo
+            // 
+            this.dgvFifo.Name = "dgvFifo";
+            // 
+            // nrUslugi
+            // 
+            this.nrUslugi.Name = "nrUslugi";
+            // 
+            // nrTowary
+            // 
+            this.nrTowary.Name = "nrTowary";
+            // 
+            // nrCenaNettoMiesiac
+            // 
+            this.nrCenaNettoMiesiac.Name = "nrCenaNettoMiesiac";
+            this.nrCenaNettoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaNettoMiesiac_ValueChanged);
+            // 
+            // nrCenaBruttoMiesiac
+            // 
+            this.nrCenaBruttoMiesiac.Name = "nrCenaBruttoMiesiac";
+            this.nrCenaBruttoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaBruttoMiesiac_ValueChanged);
+            // 
+            // nrCenaNettoDoba
+            // 
+            this.nrCenaNettoDoba.Name = "nrCenaNettoDoba";
+            this.nrCenaNettoDoba.ValueChanged += new System.EventHandler(this.nrCenaNettoDoba_ValueChanged);
+            // 
+            // rbDolicz
+            // 
+            this.rbDolicz.Name = "rbDolicz";
+            this.rbDolicz.CheckedChanged += new System.EventHandler(this.rbDolicz_CheckedChanged);
+            // 
+            // rbOsobno
+            // 
+            this.rbOsobno.Name = "rbOsobno";
+            this.rbOsobno.CheckedChanged += new System.EventHandler(this.rbOsobno_CheckedChanged);
+            // 
+            // rbGratis
+            // 
+            this.rbGratis.Name = "rbGratis";
+            this.rbGratis.CheckedChanged += new System.EventHandler(this.rbGratis_CheckedChanged);
+            // 
+            // btPojazd
+            // 
+            this.btPojazd.Name = "btPojazd";
+            this.btPojazd.Click += new System.EventHandler(this.btPojazd_Click);
+            // 
+            // btOdbiorca
+            // 
+            this.btOdbiorca.Name = "btOdbiorca";
+            // 
+            // cbRodzajRez
+            // 
+            this.cbRodzajRez.Name = "cbRodzajRez";
+            this.cbRodzajRez.SelectedIndexChanged += new System.EventHandler(this.cbRodzajRez_SelectedIndexChanged);
+            // 
+            // btWyposazenieDodaj
+            // 
+            this.btWyposazenieDodaj.Name = "btWyposazenieDodaj";
+            this.btWyposazenieDodaj.Click += new System.EventHandler(this.btWyposazenieDodaj_Click);
+            // 
+            // textPojSymbol
+            // 
+            this.textPojSymbol.Name = "textPojSymbol";
+            // 
+            // textPojRodzaj
+            // 
+            this.textPojRodzaj.Name = "textPojRodzaj";
+            // 
+            // textPojNrRej
+            // 
+            this.textPojNrRej.Name = "textPojNrRej";
+            // 
+            // textPojNadwozie
+            // 
+            this.textPojNadwozie.Name = "textPojNadwozie";
+            // 
+            // textPojMarka
+            // 
+            this.textPojMarka.Name = "textPojMarka";
+            // 
+            // textPojModel
+            // 
+            this.textPojModel.Name = "textPojModel";
+            // 
+            // textPojPojemnosc
+            // 
+            this.textPojPojemnosc.Name = "textPojPojemnosc";
+            // 
+            // textPojRokprod
+            // 
+            this.textPojRokprod.Name = "textPojRokprod";
+            // 
+            // textPojPaliwo
+            // 
+            this.textPojPaliwo.Name = "textPojPaliwo";
+            // 
+            // textPojOsob
+            // 
+            this.textPojOsob.Name = "textPojOsob";
+            // 
+            // toolTip001
+            // 
+            // 
+            // lbNazwa
+            // 
+            this.lbNazwa.Name = "lbNazwa";
+            // 
+            // textTelefon
+            // 
+            this.textTelefon.Name = "textTelefon";
+            // 
+            // textKodKreskowy
+            // 
+            this.textKodKreskowy.Name = "textKodKreskowy";
+            this.textKodKreskowy.TextChanged += new System.EventHandler(this.textKodKreskowy_TextChanged);
+            this.textKodKreskowy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textKodKreskowy_KeyDown);
+            // 
+            // lbSymbol
+            // 
+            this.lbSymbol.Name = "lbSymbol";
+            // 
+            // lbMiasto
+            // 
+            this.lbMiasto.Name = "lbMiasto";
+            // 
+            // lbUlica
+            // 
+            this.lbUlica.Name = "lbUlica";
+            // 
+            // textEmail
+            // 
+            this.textEmail.Name = "textEmail";
+            // 
+            // lbNip
+            // 
+            this.lbNip.Name = "lbNip";
+            // 
+            // cbPracownicy
+            // 
+            this.cbPracownicy.Name = "cbPracownicy";
+            this.cbPracownicy.SelectedIndexChanged += new System.EventHandler(this.cbPracownicy_SelectedIndexChanged);
+            // 
+            // lbMc
+            // 
+            this.lbMc.Name = "lbMc";
+            // 
+            // dtZgloszenia
+            // 
+            this.dtZgloszenia.Name = "dtZgloszenia";
+            this.dtZgloszenia.ValueChanged += new System.EventHandler(this.dtZgloszenia_ValueChanged);
+            // 
+            // lbRok
+            // 
+            this.lbRok.Name = "lbRok";
+            // 
+            // lbZlecenie
+            // 
+            this.lbZlecenie.Name = "lbZlecenie";
+            // 
+            // btJednorazowa
+            // 
+            this.btJednorazowa.Name = "btJednorazowa";
+            this.btJednorazowa.Click += new System.EventHandler(this.btJednorazowa_Click);
+            // 
+            // label5
+            // 
+            this.label5.Name = "label5";
+            // 
+            // btInfo
+            // 
+            this.btInfo.Name = "btInfo";
+            this.btInfo.Click += new System.EventHandler(this.btInfo_Click);
+            // 
+            // towary
+            // 
+            this.towary.Name = "towary";
+            // 
+            // tpPojemnosc
+            // 
+            this.tpPojemnosc.Name = "tpPojemnosc";
+            // 
+            // tpRodzajPaliwa
+            // 
+            this.tpRodzajPaliwa.Name = "tpRodzajPaliwa";
+            // 
+            // label48
+            // 
+            this.label48.Name = "label48";
+            // 
+            // tpRokProd
+            // 
+            this.tpRokProd.Name = "tpRokProd";
+            // 
+            // cbStatusRez
+            // 
+            this.cbStatusRez.Name = "cbStatusRez";
+            // 
+            // cbHandlowiec
+            // 
+            this.cbHandlowiec.Name = "cbHandlowiec";
+            // 
+            // wyposazenie
+            // 
+            this.wyposazenie.Name = "wyposazenie";
+            // 
+            // textOdebral
+            // 
+            this.textOdebral.Name = "textOdebral";
+            // 
+            // textPesel
+            // 
+            this.textPesel.Name = "textPesel";
+            // 
+            // textPrawojazdy
+            // 
+            this.textPrawojazdy.Name = "textPrawojazdy";
+            // 
+            // textDowodOsobisty
+            // 
+            this.textDowodOsobisty.Name = "textDowodOsobisty";
+            // 
+            // textAdres
+            // 
+            this.textAdres.Name = "textAdres";
+            // 
+            // toolTip1
+            // 
+            // 
+            // rGtInsert
+            // 
+            this.rGtInsert.Name = "rGtInsert";
+            // 
+            // rGtUpdate
+            // 
+            this.rGtUpdate.Name = "rGtUpdate";
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart5();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tabControl2, 0, 1);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 60F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 40F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(990, 700);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // panel1
+            // 
+            this.panel1.AutoScroll = true;
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Name = "panel1";
+            this.panel1.TabIndex = 0;
+            // 
+            // plain placement of the controls whose container is not known
+            // 
+            // tabControl1: pages
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.panel1.Controls.Add(this.nrWartoscBruttoPoWyposazenie);
+            this.nrWartoscBruttoPoWyposazenie.Location = new System.Drawing.Point(3, 3);
+            this.nrWartoscBruttoPoWyposazenie.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.btUmowaGeneruj);
+            this.btUmowaGeneruj.Location = new System.Drawing.Point(89, 3);
+            this.panel1.Controls.Add(this.btUmowaUsun);
+            this.btUmowaUsun.Location = new System.Drawing.Point(256, 3);
+            this.panel1.Controls.Add(this.dgvNaglowek);
+            this.dgvNaglowek.Location = new System.Drawing.Point(3, 32);
+            this.dgvNaglowek.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.textPojID);
+            this.textPojID.Location = new System.Drawing.Point(3, 188);
+            this.textPojID.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.btPojEdit);
+            this.btPojEdit.Location = new System.Drawing.Point(159, 188);
+            this.btPojEdit.Size = new System.Drawing.Size(100, 23);
+            this.btPojEdit.Text = "Poj edit";
+            this.panel1.Controls.Add(this.textSymbolZlec);
+            this.textSymbolZlec.Location = new System.Drawing.Point(265, 188);
+            this.textSymbolZlec.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textKhId);
+            this.textKhId.Location = new System.Drawing.Point(421, 188);
+            this.textKhId.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.lbZlecNrPelny);
+            this.lbZlecNrPelny.Location = new System.Drawing.Point(577, 188);
+            this.lbZlecNrPelny.AutoSize = true;
+            this.panel1.Controls.Add(this.dgvTowary);
+            this.dgvTowary.Location = new System.Drawing.Point(3, 217);
+            this.dgvTowary.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.nrTowaryWartosc);
+            this.nrTowaryWartosc.Location = new System.Drawing.Point(3, 373);
+            this.nrTowaryWartosc.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.btWczytajCeny);
+            this.btWczytajCeny.Location = new System.Drawing.Point(89, 373);
+            this.panel1.Controls.Add(this.gbCeny);
+            this.gbCeny.Location = new System.Drawing.Point(3, 402);
+            this.panel1.Controls.Add(this.gbLimity);
+            this.gbLimity.Location = new System.Drawing.Point(708, 402);
+            this.panel1.Controls.Add(this.gbPodsumowanie);
+            this.gbPodsumowanie.Location = new System.Drawing.Point(3, 540);
+            this.panel1.Controls.Add(this.gbPaliwo);
+            this.gbPaliwo.Location = new System.Drawing.Point(241, 540);
+            this.panel1.Controls.Add(this.panelZapisz);
+            this.panelZapisz.Location = new System.Drawing.Point(479, 540);
+            this.panel1.Controls.Add(this.textUwagi);
+            this.textUwagi.Location = new System.Drawing.Point(3, 644);
+            this.panel1.Controls.Add(this.nrCenaBruttoDoba);
+            this.nrCenaBruttoDoba.Location = new System.Drawing.Point(471, 644);
+            this.panel1.Controls.Add(this.textPojOpis);
+            this.textPojOpis.Location = new System.Drawing.Point(548, 644);
+            this.panel1.Controls.Add(this.nrCenaNettoGodzina);
+            this.nrCenaNettoGodzina.Location = new System.Drawing.Point(3, 770);
+            this.panel1.Controls.Add(this.label3);
+            this.label3.Location = new System.Drawing.Point(80, 770);
+            this.panel1.Controls.Add(this.label22);
+            this.label22.Location = new System.Drawing.Point(142, 770);
+            this.panel1.Controls.Add(this.nrKaucjaDoba);
+            this.nrKaucjaDoba.Location = new System.Drawing.Point(191, 770);
+            this.panel1.Controls.Add(this.nrCenaBruttoGodzina);
+            this.nrCenaBruttoGodzina.Location = new System.Drawing.Point(268, 770);
+            this.panel1.Controls.Add(this.label24);
+            this.label24.Location = new System.Drawing.Point(345, 770);
+            this.panel1.Controls.Add(this.label23);
+            this.label23.Location = new System.Drawing.Point(416, 770);
+            this.panel1.Controls.Add(this.groupBox5);
+            this.groupBox5.Location = new System.Drawing.Point(484, 770);
+            this.groupBox5.Size = new System.Drawing.Size(300, 120);
+            this.groupBox5.Text = "Group box5";
+            this.panel1.Controls.Add(this.groupBox4);
+            this.groupBox4.Location = new System.Drawing.Point(3, 896);
+            this.groupBox4.Size = new System.Drawing.Size(300, 120);
+            this.groupBox4.Text = "Group box4";
+            this.panel1.Controls.Add(this.pcAddPracownik);
+            this.pcAddPracownik.Location = new System.Drawing.Point(309, 896);
+            this.pcAddPracownik.Size = new System.Drawing.Size(21, 21);
+            this.panel1.Controls.Add(this.panel3);
+            this.panel3.Location = new System.Drawing.Point(336, 896);
+            this.panel3.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.tabControl1);
+            this.tabControl1.Location = new System.Drawing.Point(3, 1022);
+            this.tabControl1.Size = new System.Drawing.Size(950, 300);
+            this.panel1.Controls.Add(this.pcPowiadomieniaZwrot);
+            this.pcPowiadomieniaZwrot.Location = new System.Drawing.Point(3, 1328);
+            this.pcPowiadomieniaZwrot.Size = new System.Drawing.Size(21, 21);
+            this.panel1.Controls.Add(this.pcPowiadomieniaWyd);
+            this.pcPowiadomieniaWyd.Location = new System.Drawing.Point(30, 1328);
+            this.panel1.Controls.Add(this.pcModbioruAdd);
+            this.pcModbioruAdd.Location = new System.Drawing.Point(59, 1328);
+            this.panel1.Controls.Add(this.pcMwydaniaAdd);
+            this.pcMwydaniaAdd.Location = new System.Drawing.Point(86, 1328);
+            this.panel1.Controls.Add(this.groupBox3);
+            this.groupBox3.Location = new System.Drawing.Point(113, 1328);
+            this.panel1.Controls.Add(this.panel5);
+            this.panel5.Location = new System.Drawing.Point(376, 1328);
+            this.panel5.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panel2);
+            this.panel2.Location = new System.Drawing.Point(3, 1463);
+            this.panel2.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.tableLayoutPanel5);
+            this.tableLayoutPanel5.Location = new System.Drawing.Point(309, 1463);
+            this.tableLayoutPanel5.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Controls.Add(this.dgvWyposazenie);
+            this.dgvWyposazenie.Location = new System.Drawing.Point(3, 1669);
+            this.dgvWyposazenie.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.tableLayoutPanel4);
+            this.tableLayoutPanel4.Location = new System.Drawing.Point(3, 1825);
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Controls.Add(this.panelWyposazenie);
+            this.panelWyposazenie.Location = new System.Drawing.Point(409, 1825);
+            this.panelWyposazenie.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panel8);
+            this.panel8.Location = new System.Drawing.Point(3, 2031);
+            this.panel8.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.tableLayoutPanel3);
+            this.tableLayoutPanel3.Location = new System.Drawing.Point(309, 2031);
+            this.tableLayoutPanel3.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Controls.Add(this.panel6);
+            this.panel6.Location = new System.Drawing.Point(3, 2237);
+            this.panel6.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panelDodatkowePojazd);
+            this.panelDodatkowePojazd.Location = new System.Drawing.Point(309, 2237);
+            this.panelDodatkowePojazd.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.dgvCenyKh);
+            this.dgvCenyKh.Location = new System.Drawing.Point(3, 2343);
+            this.dgvCenyKh.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.dgvFifo);
+            this.dgvFifo.Location = new System.Drawing.Point(3, 2499);
+            this.dgvFifo.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.nrUslugi);
+            this.nrUslugi.Location = new System.Drawing.Point(3, 2655);
+            this.nrUslugi.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrTowary);
+            this.nrTowary.Location = new System.Drawing.Point(89, 2655);
+            this.nrTowary.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrCenaNettoMiesiac);
+            this.nrCenaNettoMiesiac.Location = new System.Drawing.Point(175, 2655);
+            this.nrCenaNettoMiesiac.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrCenaBruttoMiesiac);
+            this.nrCenaBruttoMiesiac.Location = new System.Drawing.Point(261, 2655);
+            this.nrCenaBruttoMiesiac.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrCenaNettoDoba);
+            this.nrCenaNettoDoba.Location = new System.Drawing.Point(347, 2655);
+            this.nrCenaNettoDoba.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.rbDolicz);
+            this.rbDolicz.Location = new System.Drawing.Point(433, 2655);
+            this.rbDolicz.AutoSize = true;
+            this.rbDolicz.Text = "Dolicz";
+            this.panel1.Controls.Add(this.rbOsobno);
+            this.rbOsobno.Location = new System.Drawing.Point(559, 2655);
+            this.rbOsobno.AutoSize = true;
+            this.rbOsobno.Text = "Osobno";
+            this.panel1.Controls.Add(this.rbGratis);
+            this.rbGratis.Location = new System.Drawing.Point(685, 2655);
+            this.rbGratis.AutoSize = true;
+            this.rbGratis.Text = "Gratis";
+            this.panel1.Controls.Add(this.btPojazd);
+            this.btPojazd.Location = new System.Drawing.Point(811, 2655);
+            this.btPojazd.Size = new System.Drawing.Size(100, 23);
+            this.panel1.Controls.Add(this.btOdbiorca);
+            this.btOdbiorca.Location = new System.Drawing.Point(3, 2684);
+            this.btOdbiorca.Size = new System.Drawing.Size(100, 23);
+            this.btOdbiorca.Text = "Odbiorca";
+            this.panel1.Controls.Add(this.cbRodzajRez);
+            this.cbRodzajRez.Location = new System.Drawing.Point(109, 2684);
+            this.cbRodzajRez.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.chInnaDataOdbioru);
+            this.chInnaDataOdbioru.Location = new System.Drawing.Point(265, 2684);
+            this.panel1.Controls.Add(this.dtRezOdbior);
+            this.dtRezOdbior.Location = new System.Drawing.Point(383, 2684);
+            this.panel1.Controls.Add(this.dtKalDoGOdbior);
+            this.dtKalDoGOdbior.Location = new System.Drawing.Point(489, 2684);
+            this.panel1.Controls.Add(this.btWyposazenieDodaj);
+            this.btWyposazenieDodaj.Location = new System.Drawing.Point(546, 2684);
+            this.btWyposazenieDodaj.Size = new System.Drawing.Size(100, 23);
+            this.panel1.Controls.Add(this.textPojSymbol);
+            this.textPojSymbol.Location = new System.Drawing.Point(652, 2684);
+            this.textPojSymbol.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojRodzaj);
+            this.textPojRodzaj.Location = new System.Drawing.Point(808, 2684);
+            this.textPojRodzaj.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojNrRej);
+            this.textPojNrRej.Location = new System.Drawing.Point(3, 2713);
+            this.textPojNrRej.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojNadwozie);
+            this.textPojNadwozie.Location = new System.Drawing.Point(159, 2713);
+            this.textPojNadwozie.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojMarka);
+            this.textPojMarka.Location = new System.Drawing.Point(315, 2713);
+            this.textPojMarka.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojModel);
+            this.textPojModel.Location = new System.Drawing.Point(471, 2713);
+            this.textPojModel.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojPojemnosc);
+            this.textPojPojemnosc.Location = new System.Drawing.Point(627, 2713);
+            this.textPojPojemnosc.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojRokprod);
+            this.textPojRokprod.Location = new System.Drawing.Point(783, 2713);
+            this.textPojRokprod.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojPaliwo);
+            this.textPojPaliwo.Location = new System.Drawing.Point(3, 2739);
+            this.textPojPaliwo.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPojOsob);
+            this.textPojOsob.Location = new System.Drawing.Point(159, 2739);
+            this.textPojOsob.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.cbVat2);
+            this.cbVat2.Location = new System.Drawing.Point(315, 2739);
+            this.panel1.Controls.Add(this.cbModbioru);
+            this.cbModbioru.Location = new System.Drawing.Point(370, 2739);
+            this.panel1.Controls.Add(this.cbMwydania);
+            this.cbMwydania.Location = new System.Drawing.Point(499, 2739);
+            this.panel1.Controls.Add(this.lbNazwa);
+            this.lbNazwa.Location = new System.Drawing.Point(628, 2739);
+            this.lbNazwa.AutoSize = true;
+            this.panel1.Controls.Add(this.textTelefon);
+            this.textTelefon.Location = new System.Drawing.Point(734, 2739);
+            this.textTelefon.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textKodKreskowy);
+            this.textKodKreskowy.Location = new System.Drawing.Point(3, 2766);
+            this.textKodKreskowy.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.lbSymbol);
+            this.lbSymbol.Location = new System.Drawing.Point(159, 2766);
+            this.lbSymbol.AutoSize = true;
+            this.panel1.Controls.Add(this.lbMiasto);
+            this.lbMiasto.Location = new System.Drawing.Point(265, 2766);
+            this.lbMiasto.AutoSize = true;
+            this.panel1.Controls.Add(this.lbUlica);
+            this.lbUlica.Location = new System.Drawing.Point(371, 2766);
+            this.lbUlica.AutoSize = true;
+            this.panel1.Controls.Add(this.textEmail);
+            this.textEmail.Location = new System.Drawing.Point(477, 2766);
+            this.textEmail.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.lbNip);
+            this.lbNip.Location = new System.Drawing.Point(633, 2766);
+            this.lbNip.AutoSize = true;
+            this.panel1.Controls.Add(this.cbPracownicy);
+            this.cbPracownicy.Location = new System.Drawing.Point(739, 2766);
+            this.cbPracownicy.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.lbMc);
+            this.lbMc.Location = new System.Drawing.Point(3, 2793);
+            this.lbMc.AutoSize = true;
+            this.panel1.Controls.Add(this.dtZgloszenia);
+            this.dtZgloszenia.Location = new System.Drawing.Point(109, 2793);
+            this.dtZgloszenia.Size = new System.Drawing.Size(120, 20);
+            this.panel1.Controls.Add(this.lbRok);
+            this.lbRok.Location = new System.Drawing.Point(235, 2793);
+            this.lbRok.AutoSize = true;
+            this.panel1.Controls.Add(this.lbZlecenie);
+            this.lbZlecenie.Location = new System.Drawing.Point(341, 2793);
+            this.lbZlecenie.AutoSize = true;
+            this.lbZlecenie.Text = "Zlecenie";
+            this.panel1.Controls.Add(this.btAnuluj);
+            this.btAnuluj.Location = new System.Drawing.Point(447, 2793);
+            this.panel1.Controls.Add(this.btZapisz);
+            this.btZapisz.Location = new System.Drawing.Point(515, 2793);
+            this.panel1.Controls.Add(this.btDrukujUmowa);
+            this.btDrukujUmowa.Location = new System.Drawing.Point(682, 2793);
+            this.panel1.Controls.Add(this.label16);
+            this.label16.Location = new System.Drawing.Point(711, 2793);
+            this.panel1.Controls.Add(this.label18);
+            this.label18.Location = new System.Drawing.Point(757, 2793);
+            this.panel1.Controls.Add(this.textMOdbioru);
+            this.textMOdbioru.Location = new System.Drawing.Point(3, 2822);
+            this.panel1.Controls.Add(this.textMWydania);
+            this.textMWydania.Location = new System.Drawing.Point(266, 2822);
+            this.panel1.Controls.Add(this.label17);
+            this.label17.Location = new System.Drawing.Point(529, 2822);
+            this.panel1.Controls.Add(this.btJednorazowa);
+            this.btJednorazowa.Location = new System.Drawing.Point(623, 2822);
+            this.btJednorazowa.Size = new System.Drawing.Size(100, 23);
+            this.btJednorazowa.Text = "Jednorazowa";
+            this.panel1.Controls.Add(this.label5);
+            this.label5.Location = new System.Drawing.Point(729, 2822);
+            this.label5.AutoSize = true;
+            this.label5.Text = "Label5";
+            this.panel1.Controls.Add(this.btInfo);
+            this.btInfo.Location = new System.Drawing.Point(835, 2822);
+            this.btInfo.Size = new System.Drawing.Size(100, 23);
+            this.btInfo.Text = "Info";
+            this.panel1.Controls.Add(this.towary);
+            this.towary.Location = new System.Drawing.Point(3, 2873);
+            this.towary.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.tpPojemnosc);
+            this.tpPojemnosc.Location = new System.Drawing.Point(3, 3029);
+            this.tpPojemnosc.AutoSize = true;
+            this.panel1.Controls.Add(this.tpRodzajPaliwa);
+            this.tpRodzajPaliwa.Location = new System.Drawing.Point(109, 3029);
+            this.tpRodzajPaliwa.AutoSize = true;
+            this.panel1.Controls.Add(this.label48);
+            this.label48.Location = new System.Drawing.Point(215, 3029);
+            this.label48.AutoSize = true;
+            this.panel1.Controls.Add(this.tpRokProd);
+            this.tpRokProd.Location = new System.Drawing.Point(321, 3029);
+            this.tpRokProd.AutoSize = true;
+            this.panel1.Controls.Add(this.cbStatusRez);
+            this.cbStatusRez.Location = new System.Drawing.Point(427, 3029);
+            this.cbStatusRez.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.cbHandlowiec);
+            this.cbHandlowiec.Location = new System.Drawing.Point(583, 3029);
+            this.cbHandlowiec.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.wyposazenie);
+            this.wyposazenie.Location = new System.Drawing.Point(3, 3056);
+            this.wyposazenie.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.textOdebral);
+            this.textOdebral.Location = new System.Drawing.Point(3, 3212);
+            this.textOdebral.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPesel);
+            this.textPesel.Location = new System.Drawing.Point(159, 3212);
+            this.textPesel.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textPrawojazdy);
+            this.textPrawojazdy.Location = new System.Drawing.Point(315, 3212);
+            this.textPrawojazdy.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textDowodOsobisty);
+            this.textDowodOsobisty.Location = new System.Drawing.Point(471, 3212);
+            this.textDowodOsobisty.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.textAdres);
+            this.textAdres.Location = new System.Drawing.Point(627, 3212);
+            this.textAdres.Size = new System.Drawing.Size(150, 20);
+            this.Controls.Add(this.textUmowaId);
+            this.Controls.Add(this.rGtInsert);
+            this.rGtInsert.Visible = false;
+            this.Controls.Add(this.rGtUpdate);
+            this.rGtUpdate.Visible = false;
+        }
+
         private void InitializeComponentPart2()
         {
             //
@@ -1399,5 +2582,338 @@ namespace Program
             this.nrLimitPonad.Size = new System.Drawing.Size(74, 20);
             this.nrLimitPonad.TabIndex = 172;
         }
+
+        public Rezerwacja()
+        {
+            InitializeComponent();
+        }
+
+        string polacz = Properties.Settings.Default.connectString;
+        public bool dodawanie = true;
+        public bool powiel = false;
+        public bool zapiszAutomatycznie = false;
+        public string rez_nr = "0";
+        public string rez_pojID = "0";
+        public string rez_zlId = "0";
+        public string kontrahentOnline = "";
+        bool ZmianyDokonane = false;
+        bool odczyt = true;
+        bool odczytLoadForm = true;
+        bool multiSelect = false;
+        bool zmianyGridTowary = false;
+        string przedZmiana = "";
+        decimal mnoznik = 1.23m;
+        decimal zbiornikPaliwa = 0;
+        decimal paliwoPrzed = 0;
+        decimal paliwoPo = 0;
+        long dataStart;
+        long dataStop;
+        long dataOdbior;
+        int maxIdRezerwacji;
+        string wyposazenieDolicz => rbGratis.Checked ? "gratis" : rbOsobno.Checked ? "osobno" : "dolicz";
+        private System.ComponentModel.IContainer components = null;
+        public System.Windows.Forms.Button btAnuluj;
+        private System.Windows.Forms.Button btAnuluj2;
+        private System.Windows.Forms.Button btDrukujUmowa;
+        public System.Windows.Forms.Button btInfo;
+        public System.Windows.Forms.Button btJednorazowa;
+        public System.Windows.Forms.Button btOdbiorca;
+        public System.Windows.Forms.Button btPojEdit;
+        public System.Windows.Forms.Button btPojazd;
+        public System.Windows.Forms.Button btUmowaGeneruj;
+        public System.Windows.Forms.Button btUmowaUsun;
+        private System.Windows.Forms.Button btWczytajCeny;
+        private System.Windows.Forms.Button btWyposazenieDodaj;
+        public System.Windows.Forms.Button btZapisz;
+        private System.Windows.Forms.Button btZapisz2;
+        public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.ComboBox cbGodziny;
+        private System.Windows.Forms.ComboBox cbHandlowiec;
+        private System.Windows.Forms.ComboBox cbModbioru;
+        private System.Windows.Forms.ComboBox cbMwydania;
+        private System.Windows.Forms.ComboBox cbPracownicy;
+        public System.Windows.Forms.ComboBox cbRodzaj;
+        private System.Windows.Forms.ComboBox cbRodzajRez;
+        private System.Windows.Forms.ComboBox cbStatusRez;
+        public System.Windows.Forms.ComboBox cbVat;
+        public System.Windows.Forms.ComboBox cbVat2;
+        private System.Windows.Forms.CheckBox chInnaDataOdbioru;
+        public System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox comboBox3;
+        public System.Windows.Forms.DataGridView dgvCenyKh;
+        public System.Windows.Forms.DataGridView dgvFifo;
+        public System.Windows.Forms.DataGridView dgvNaglowek;
+        public System.Windows.Forms.DataGridView dgvTowary;
+        private System.Windows.Forms.DataGridView dgvWyposazenie;
+        public System.Windows.Forms.ComboBox dtKalDoG;
+        public System.Windows.Forms.ComboBox dtKalDoGOdbior;
+        public System.Windows.Forms.ComboBox dtKalOdG;
+        public System.Windows.Forms.DateTimePicker dtRezDo;
+        public System.Windows.Forms.DateTimePicker dtRezOd;
+        public System.Windows.Forms.DateTimePicker dtRezOdbior;
+        private System.Windows.Forms.DateTimePicker dtZgloszenia;
+        private System.Windows.Forms.GroupBox gbCeny;
+        private System.Windows.Forms.GroupBox gbLimity;
+        private System.Windows.Forms.GroupBox gbPaliwo;
+        private System.Windows.Forms.GroupBox gbPodsumowanie;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox11;
+        private System.Windows.Forms.GroupBox groupBox12;
+        public System.Windows.Forms.GroupBox groupBox3;
+        public System.Windows.Forms.GroupBox groupBox4;
+        public System.Windows.Forms.GroupBox groupBox5;
+        public System.Windows.Forms.GroupBox groupBox6;
+        public System.Windows.Forms.GroupBox groupBox7;
+        public System.Windows.Forms.GroupBox groupBox8;
+        public System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.Label laReprezentantWybierz;
+        public System.Windows.Forms.Label laSuma;
+        private System.Windows.Forms.Label laSumaFv;
+        private System.Windows.Forms.Label laZadatek;
+        public System.Windows.Forms.Label laZlPW1;
+        public System.Windows.Forms.Label laZlPW2;
+        public System.Windows.Forms.Label laZlPW3;
+        public System.Windows.Forms.Label laZlPW4;
+        public System.Windows.Forms.Label laZlPW5;
+        public System.Windows.Forms.Label laZlPW6;
+        public System.Windows.Forms.Label label10;
+        public System.Windows.Forms.Label label11;
+        public System.Windows.Forms.Label label12;
+        public System.Windows.Forms.Label label14;
+        public System.Windows.Forms.Label label15;
+        public System.Windows.Forms.Label label16;
+        public System.Windows.Forms.Label label17;
+        public System.Windows.Forms.Label label18;
+        public System.Windows.Forms.Label label2;
+        public System.Windows.Forms.Label label21;
+        public System.Windows.Forms.Label label22;
+        public System.Windows.Forms.Label label23;
+        public System.Windows.Forms.Label label24;
+        public System.Windows.Forms.Label label26;
+        public System.Windows.Forms.Label label27;
+        public System.Windows.Forms.Label label28;
+        public System.Windows.Forms.Label label29;
+        public System.Windows.Forms.Label label3;
+        public System.Windows.Forms.Label label30;
+        public System.Windows.Forms.Label label31;
+        public System.Windows.Forms.Label label32;
+        public System.Windows.Forms.Label label33;
+        public System.Windows.Forms.Label label34;
+        public System.Windows.Forms.Label label35;
+        public System.Windows.Forms.Label label37;
+        public System.Windows.Forms.Label label38;
+        public System.Windows.Forms.Label label40;
+        public System.Windows.Forms.Label label41;
+        public System.Windows.Forms.Label label42;
+        public System.Windows.Forms.Label label43;
+        public System.Windows.Forms.Label label44;
+        public System.Windows.Forms.Label label45;
+        public System.Windows.Forms.Label label48;
+        public System.Windows.Forms.Label label5;
+        public System.Windows.Forms.Label label52;
+        public System.Windows.Forms.Label label53;
+        public System.Windows.Forms.Label label54;
+        public System.Windows.Forms.Label label55;
+        public System.Windows.Forms.Label label56;
+        public System.Windows.Forms.Label label57;
+        public System.Windows.Forms.Label label58;
+        public System.Windows.Forms.Label label59;
+        public System.Windows.Forms.Label label6;
+        public System.Windows.Forms.Label label60;
+        public System.Windows.Forms.Label label61;
+        public System.Windows.Forms.Label label62;
+        public System.Windows.Forms.Label label63;
+        public System.Windows.Forms.Label label64;
+        public System.Windows.Forms.Label label65;
+        public System.Windows.Forms.Label label66;
+        public System.Windows.Forms.Label label67;
+        public System.Windows.Forms.Label label68;
+        public System.Windows.Forms.Label label69;
+        public System.Windows.Forms.Label label70;
+        public System.Windows.Forms.Label label71;
+        public System.Windows.Forms.Label label72;
+        public System.Windows.Forms.Label label73;
+        public System.Windows.Forms.Label label74;
+        public System.Windows.Forms.Label label75;
+        public System.Windows.Forms.Label label76;
+        public System.Windows.Forms.Label label77;
+        public System.Windows.Forms.Label label78;
+        public System.Windows.Forms.Label label79;
+        public System.Windows.Forms.Label label80;
+        public System.Windows.Forms.Label label81;
+        public System.Windows.Forms.Label label82;
+        public System.Windows.Forms.Label label83;
+        public System.Windows.Forms.Label label84;
+        public System.Windows.Forms.Label label85;
+        public System.Windows.Forms.Label label86;
+        public System.Windows.Forms.Label label87;
+        public System.Windows.Forms.Label label88;
+        public System.Windows.Forms.Label label89;
+        public System.Windows.Forms.Label label91;
+        public System.Windows.Forms.Label label92;
+        public System.Windows.Forms.Label label93;
+        public System.Windows.Forms.Label lbMc;
+        public System.Windows.Forms.Label lbMiasto;
+        public System.Windows.Forms.Label lbNazwa;
+        public System.Windows.Forms.Label lbNip;
+        public System.Windows.Forms.Label lbRok;
+        public System.Windows.Forms.Label lbSymbol;
+        public System.Windows.Forms.Label lbUlica;
+        public System.Windows.Forms.Label lbZlecNrPelny;
+        public System.Windows.Forms.Label lbZlecenie;
+        public System.Windows.Forms.NumericUpDown nrCenaBrutto;
+        private System.Windows.Forms.NumericUpDown nrCenaBruttoDoba;
+        private System.Windows.Forms.NumericUpDown nrCenaBruttoGodzina;
+        private System.Windows.Forms.NumericUpDown nrCenaBruttoMiesiac;
+        private System.Windows.Forms.NumericUpDown nrCenaBruttoPo;
+        public System.Windows.Forms.NumericUpDown nrCenaNetto;
+        private System.Windows.Forms.NumericUpDown nrCenaNettoDoba;
+        private System.Windows.Forms.NumericUpDown nrCenaNettoGodzina;
+        private System.Windows.Forms.NumericUpDown nrCenaNettoMiesiac;
+        private System.Windows.Forms.NumericUpDown nrCenaNettoPo;
+        private System.Windows.Forms.NumericUpDown nrDni;
+        private System.Windows.Forms.NumericUpDown nrDoZaplaty;
+        public System.Windows.Forms.NumericUpDown nrKaucja;
+        private System.Windows.Forms.NumericUpDown nrKaucjaDoba;
+        private System.Windows.Forms.NumericUpDown nrLimitCenaBrutto;
+        private System.Windows.Forms.NumericUpDown nrLimitCenaNetto;
+        private System.Windows.Forms.NumericUpDown nrLimitDoZaplaty;
+        private System.Windows.Forms.NumericUpDown nrLimitDzienny;
+        private System.Windows.Forms.NumericUpDown nrLimitPonad;
+        private System.Windows.Forms.NumericUpDown nrLimitSuma;
+        private System.Windows.Forms.NumericUpDown nrPaliwoCena;
+        private System.Windows.Forms.NumericUpDown nrPaliwoDoZaplaty;
+        private System.Windows.Forms.NumericUpDown nrPaliwoZuzyte;
+        private System.Windows.Forms.NumericUpDown nrPojPrzebiegRoznica;
+        private System.Windows.Forms.NumericUpDown nrPojPrzebiegStart;
+        private System.Windows.Forms.NumericUpDown nrPojPrzebiegStop;
+        public System.Windows.Forms.NumericUpDown nrRabat;
+        public System.Windows.Forms.NumericUpDown nrTowary;
+        private System.Windows.Forms.NumericUpDown nrTowaryWartosc;
+        public System.Windows.Forms.NumericUpDown nrUslugi;
+        private System.Windows.Forms.NumericUpDown nrWartoscBrutto;
+        private System.Windows.Forms.NumericUpDown nrWartoscBruttoPo;
+        private System.Windows.Forms.NumericUpDown nrWartoscBruttoPoRazem;
+        private System.Windows.Forms.NumericUpDown nrWartoscBruttoPoWyposazenie;
+        private System.Windows.Forms.NumericUpDown nrWartoscNetto;
+        private System.Windows.Forms.NumericUpDown nrWartoscNettoPo;
+        private System.Windows.Forms.NumericUpDown nrWartoscNettoPoRazem;
+        private System.Windows.Forms.NumericUpDown nrZadatek;
+        public System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.NumericUpDown numericUpDown10;
+        private System.Windows.Forms.NumericUpDown numericUpDown11;
+        private System.Windows.Forms.NumericUpDown numericUpDown12;
+        private System.Windows.Forms.NumericUpDown numericUpDown13;
+        private System.Windows.Forms.NumericUpDown numericUpDown14;
+        private System.Windows.Forms.NumericUpDown numericUpDown15;
+        private System.Windows.Forms.NumericUpDown numericUpDown16;
+        private System.Windows.Forms.NumericUpDown numericUpDown17;
+        private System.Windows.Forms.NumericUpDown numericUpDown18;
+        private System.Windows.Forms.NumericUpDown numericUpDown19;
+        private System.Windows.Forms.NumericUpDown numericUpDown2;
+        private System.Windows.Forms.NumericUpDown numericUpDown20;
+        private System.Windows.Forms.NumericUpDown numericUpDown21;
+        private System.Windows.Forms.NumericUpDown numericUpDown22;
+        private System.Windows.Forms.NumericUpDown numericUpDown23;
+        private System.Windows.Forms.NumericUpDown numericUpDown24;
+        private System.Windows.Forms.NumericUpDown numericUpDown25;
+        private System.Windows.Forms.NumericUpDown numericUpDown26;
+        private System.Windows.Forms.NumericUpDown numericUpDown27;
+        private System.Windows.Forms.NumericUpDown numericUpDown3;
+        private System.Windows.Forms.NumericUpDown numericUpDown30;
+        private System.Windows.Forms.NumericUpDown numericUpDown4;
+        private System.Windows.Forms.NumericUpDown numericUpDown5;
+        private System.Windows.Forms.NumericUpDown numericUpDown6;
+        private System.Windows.Forms.NumericUpDown numericUpDown7;
+        private System.Windows.Forms.NumericUpDown numericUpDown8;
+        private System.Windows.Forms.NumericUpDown numericUpDown9;
+        public System.Windows.Forms.Panel panel1;
+        public System.Windows.Forms.Panel panel2;
+        public System.Windows.Forms.Panel panel3;
+        public System.Windows.Forms.Panel panel5;
+        public System.Windows.Forms.Panel panel6;
+        public System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.Panel panelDodatkowePojazd;
+        private System.Windows.Forms.Panel panelWyposazenie;
+        private System.Windows.Forms.Panel panelZapisz;
+        private System.Windows.Forms.Panel panelZapisz2;
+        private System.Windows.Forms.PictureBox pcAddPracownik;
+        private System.Windows.Forms.PictureBox pcDoMinus;
+        private System.Windows.Forms.PictureBox pcDoPlus;
+        private System.Windows.Forms.PictureBox pcKaucja;
+        private System.Windows.Forms.PictureBox pcModbioruAdd;
+        private System.Windows.Forms.PictureBox pcMwydaniaAdd;
+        private System.Windows.Forms.PictureBox pcOdMinus;
+        private System.Windows.Forms.PictureBox pcOdPlus;
+        private System.Windows.Forms.PictureBox pcPowiadomieniaWyd;
+        private System.Windows.Forms.PictureBox pcPowiadomieniaZwrot;
+        private System.Windows.Forms.PictureBox pcZadatek;
+        private System.Windows.Forms.RichTextBox rGtInsert;
+        private System.Windows.Forms.RichTextBox rGtUpdate;
+        private System.Windows.Forms.RadioButton rbDolicz;
+        private System.Windows.Forms.RadioButton rbGratis;
+        private System.Windows.Forms.RadioButton rbOsobno;
+        public System.Windows.Forms.TabControl tabControl1;
+        public System.Windows.Forms.TabControl tabControl2;
+        public System.Windows.Forms.TabPage tabPage1;
+        public System.Windows.Forms.TabPage tabPage2;
+        public System.Windows.Forms.TabPage tabPage3;
+        public System.Windows.Forms.TabPage tabPage4;
+        public System.Windows.Forms.TabPage tabPage5;
+        public System.Windows.Forms.TabPage tabPage6;
+        public System.Windows.Forms.TabPage tabPage7;
+        public System.Windows.Forms.TabPage tabPage8;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel5;
+        public System.Windows.Forms.TableLayoutPanel tableLayoutPanel6;
+        private System.Windows.Forms.TextBox textAdres;
+        private System.Windows.Forms.TextBox textDowodOsobisty;
+        public System.Windows.Forms.TextBox textEmail;
+        public System.Windows.Forms.TextBox textKhId;
+        public System.Windows.Forms.TextBox textKodKreskowy;
+        private System.Windows.Forms.TextBox textMOdbioru;
+        private System.Windows.Forms.TextBox textMWydania;
+        private System.Windows.Forms.TextBox textOdebral;
+        private System.Windows.Forms.TextBox textPesel;
+        public System.Windows.Forms.TextBox textPojID;
+        public System.Windows.Forms.TextBox textPojMarka;
+        public System.Windows.Forms.TextBox textPojModel;
+        public System.Windows.Forms.TextBox textPojNadwozie;
+        public System.Windows.Forms.TextBox textPojNrRej;
+        private System.Windows.Forms.TextBox textPojOpis;
+        private System.Windows.Forms.TextBox textPojOsob;
+        public System.Windows.Forms.TextBox textPojPaliwo;
+        public System.Windows.Forms.TextBox textPojPojemnosc;
+        public System.Windows.Forms.TextBox textPojRodzaj;
+        public System.Windows.Forms.TextBox textPojRokprod;
+        private System.Windows.Forms.TextBox textPojSymbol;
+        private System.Windows.Forms.TextBox textPrawojazdy;
+        private System.Windows.Forms.TextBox textReprezentant;
+        public System.Windows.Forms.TextBox textSymbolZlec;
+        public System.Windows.Forms.TextBox textTelefon;
+        private System.Windows.Forms.TextBox textUmowaId;
+        public System.Windows.Forms.TextBox textUwagi;
+        public System.Windows.Forms.TextBox textUwagiUkryte;
+        public System.Windows.Forms.TextBox textZlPw1;
+        public System.Windows.Forms.TextBox textZlPw2;
+        public System.Windows.Forms.TextBox textZlPw3;
+        public System.Windows.Forms.TextBox textZlPw4;
+        public System.Windows.Forms.TextBox textZlPw5;
+        public System.Windows.Forms.TextBox textZlPw6;
+        private System.Windows.Forms.ToolTip toolTip001;
+        public System.Windows.Forms.ToolTip toolTip1;
+        public System.Windows.Forms.DataGridView towary;
+        public System.Windows.Forms.Label tpPojemnosc;
+        public System.Windows.Forms.Label tpRodzajPaliwa;
+        public System.Windows.Forms.Label tpRokProd;
+        private System.Windows.Forms.NumericUpDown tpZbiornikPo;
+        private System.Windows.Forms.TrackBar tpZbiornikPrzed;
+        private System.Windows.Forms.DataGridView wyposazenie;
     }
 }

@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Net.Mime;
-using ewe;
 
 namespace Program
 {

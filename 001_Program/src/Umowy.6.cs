@@ -8,7 +8,6 @@ using System.Linq;
 using System.Net.Mail;
 using System.Net.Mime;
 using System.Windows.Forms;
-using Program.CzytnikKart;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using DevComponents.DotNetBar.Controls;

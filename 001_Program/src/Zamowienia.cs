@@ -11,7 +11,7 @@ namespace Program
         public DataTable towary = new DataTable();
         public string zl_id = "";
 
-        public Zamowienia(ZlecenieProd zlec)
+        public Zamowienia(Zlecenie zlec)
         {
             InitializeComponent();
         }

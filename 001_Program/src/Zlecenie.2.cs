@@ -1,9 +1,6 @@
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
 using PosnetThermalLibrary;
-using Program.Class;
-using Program.CRM;
-using Program.Online;
 using Program.Properties;
 using smsapi;
 using smsapi.api;
@@ -434,7 +431,7 @@ namespace Program
 							bool flag32 = Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX";
 							if (flag32)
 							{
-								selectCommandText = this.rNaglowekWczytajVeldaniaNEX.Text + " where zl_id=@zl_id";
+								selectCommandText = this.rNaglowekWczytajAcomNEX.Text + " where zl_id=@zl_id";
 							}
 							else
 							{
@@ -765,7 +762,7 @@ namespace Program
 							bool flag44 = Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX";
 							if (flag44)
 							{
-								selectCommandText2 = this.rPozycjeWczytajVeldaniaNEX.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
+								selectCommandText2 = this.rPozycjeWczytajAcomNEX.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
 							}
 							else
 							{
@@ -860,7 +857,7 @@ namespace Program
 							bool flag48 = Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX";
 							if (flag48)
 							{
-								selectCommandText3 = this.rPozycjeWczytajVeldaniaNEX.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
+								selectCommandText3 = this.rPozycjeWczytajAcomNEX.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
 							}
 							else
 							{

@@ -62,7 +62,7 @@ namespace Program
                     Ping ping = new Ping();
                     // The 5500 ms timeout is longer than the 5000 ms limit below, so slow replies
                     // are still waited for and then rejected instead of ending in a timeout.
-                    PingReply reply = ping.Send("1.1.1.1", 5500);
+                    PingReply reply = ping.Send(Properties.Settings.Default.internetPingAdres, 5500);
                     if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)
                         return true;
                     return false;

@@ -7,9 +7,6 @@ using System.Data;
 using System.Net;
 using System.IO;
 using System.Net.Mail;
-using WyplatyProgram.Zlecenie;
-using WyplatyProgram.Wyplaty.Forms.I_okna;
-using WyplatyProgram.Wyplaty;
 
 namespace Program
 {
@@ -482,7 +479,7 @@ namespace Program
                 try
                 {
                     System.Net.NetworkInformation.Ping myPing = new System.Net.NetworkInformation.Ping();
-                    string host = "1.1.1.1";
+                    string host = Properties.Settings.Default.internetPingAdres;
                     int timeout = 5500;
                     System.Net.NetworkInformation.PingReply reply = myPing.Send(host, timeout);
                     // A ping counts as success only with a round trip strictly between 0 and 5000

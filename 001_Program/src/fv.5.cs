@@ -1,9 +1,6 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Win32;
 using PosnetThermalLibrary;
-using Program.Drukowanie;
-using Program.Drukuj;
-using Program.Zlecenia;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -25,7 +25,7 @@ namespace Program
                 try
                 {
                     Ping pingSender = new Ping();
-                    PingReply reply = pingSender.Send("1.1.1.1", Convert.ToInt32(5500));
+                    PingReply reply = pingSender.Send(Properties.Settings.Default.internetPingAdres, Convert.ToInt32(5500));
                     if (reply.RoundtripTime > 0 && reply.RoundtripTime < 5000)
                         return true;
                     else return false;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Posnet;
-using Program.KalkulatorFv;
 
 namespace Program
 {
@@ -361,7 +360,7 @@ namespace Program
         {
             try
             {
-                KalkulatorFv.Narzedzia.classZlecenieEdytuj cz = new KalkulatorFv.Narzedzia.classZlecenieEdytuj();
+                classZlecenieEdytuj cz = new classZlecenieEdytuj();
                 cz.wczytajPracownicyTabela(textKhId.Text, false);
                 cbp.DisplayMember = "nazwa";
                 cbp.ValueMember = "id";

@@ -11,11 +11,9 @@ using System.Drawing;
 using Microsoft.Win32;
 using DevComponents.DotNetBar;
 using System.Drawing.Drawing2D;
-using Sytaren;
 using PosnetThermalLibrary;
 using System.ServiceModel;
 using System.Linq;
-using SytaRenFiskalizal;
 
 
 namespace Program

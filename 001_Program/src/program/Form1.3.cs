@@ -12,7 +12,6 @@ using System.Media;
 using Microsoft.Win32;
 using System.Web;
 
-using smsapi.api;
 
 
 namespace program

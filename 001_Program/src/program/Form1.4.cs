@@ -628,7 +628,9 @@ namespace program
                 }
 
                 //Wysłanie wiadomości
-                System.Web.Mail.SmtpMail.SmtpServer = serwer + ":" + port;
+                // The port already stands in the smtpserverport field; Mono takes this value as the
+                // host name alone.
+                System.Web.Mail.SmtpMail.SmtpServer = serwer;
                 System.Web.Mail.SmtpMail.Send(msg);
 
                 MessageBox.Show("Wysłano");

@@ -12,6 +12,7 @@ using System.Net.Mail;
 using SMSApi.Api;
 using SMSApi.Api.Action;
 using SMSApi.Api.Response;
+using NET.SMSAPI;
 
 
 namespace program

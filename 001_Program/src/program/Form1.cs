@@ -8,12 +8,7 @@ using System.Web;
 using System.Windows.Forms.VisualStyles;
 using System.Security.Cryptography;
 using System.Drawing.Imaging;
-using smsapi.api;
-using smsapi.api.response;
-using smsapi.api.action;
-using smsapi.pl;
-using smsapi.pl.exception;
-using smsapi.http;
+using NET.SMSAPI;
 
 namespace program
 {
@@ -222,8 +217,8 @@ namespace program
         private System.Windows.Forms.Button button7;
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.TextBox txtNazwa;
-        private System.Windows.Forms.RichTextBox richNaglowkiAcomNEX;
-        private System.Windows.Forms.RichTextBox richPozycjeAcomNEX;
+        private System.Windows.Forms.RichTextBox richNaglowkiVeldaniaNEX;
+        private System.Windows.Forms.RichTextBox richPozycjeVeldaniaNEX;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.RichTextBox rBlad;
         private System.Windows.Forms.Label label38;

@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+
+namespace Program.ServiceReferenceGUS
+{
+    /// <summary>
+    /// Parametry wyszukiwania podmiotu w rejestrze REGON (okno GUS wypełnia Nip).
+    /// </summary>
+    [DataContract(Name = "ParametryWyszukiwania", Namespace = "http://CIS/BIR/PUBL/2014/07/DataContract")]
+    public class ParametryWyszukiwania
+    {
+        [DataMember(EmitDefaultValue = false)] public string Krs { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Krsy { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Nip { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Nipy { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Regon { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Regony14zn { get; set; }
+        [DataMember(EmitDefaultValue = false)] public string Regony9zn { get; set; }
+    }
+
+    /// <summary>
+    /// Operacje usługi wyszukiwarki REGON, których używa okno GUS: sesja (Zaloguj, Wyloguj),
+    /// kod z obrazka, wyszukiwanie i pełny raport. Odpowiedzi to dokumenty XML w tekście.
+    /// </summary>
+    [ServiceContract(Namespace = "http://CIS/BIR/PUBL/2014/07", ConfigurationName = "ServiceReferenceGUS.IUslugaBIRzewnPubl")]
+    public interface IUslugaBIRzewnPubl
+    {
+        [OperationContract(Action = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/Zaloguj", ReplyAction = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/ZalogujResponse")]
+        string Zaloguj(string pKluczUzytkownika);
+
+        [OperationContract(Action = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/Wyloguj", ReplyAction = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/WylogujResponse")]
+        bool Wyloguj(string pIdentyfikatorSesji);
+
+        [OperationContract(Action = "http://CIS/BIR/2014/07/IUslugaBIR/PobierzCaptcha", ReplyAction = "http://CIS/BIR/2014/07/IUslugaBIR/PobierzCaptchaResponse")]
+        string PobierzCaptcha();
+
+        [OperationContract(Action = "http://CIS/BIR/2014/07/IUslugaBIR/SprawdzCaptcha", ReplyAction = "http://CIS/BIR/2014/07/IUslugaBIR/SprawdzCaptchaResponse")]
+        bool SprawdzCaptcha(string pCaptcha);
+
+        [OperationContract(Action = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneSzukaj", ReplyAction = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DaneSzukajResponse")]
+        string DaneSzukaj(ParametryWyszukiwania pParametryWyszukiwania);
+
+        [OperationContract(Action = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DanePobierzPelnyRaport", ReplyAction = "http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/DanePobierzPelnyRaportResponse")]
+        string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu);
+    }
+
+    /// <summary>
+    /// Klient usługi wyszukiwarki REGON. Adres usługi bierze z ustawienia GusAdresUslugi, a gdy
+    /// jest puste - z adresu podanego przez wołającego.
+    /// </summary>
+    public class UslugaBIRzewnPublClient : ClientBase<IUslugaBIRzewnPubl>, IUslugaBIRzewnPubl
+    {
+        public UslugaBIRzewnPublClient(Binding binding, EndpointAddress remoteAddress)
+            : base(binding, adres(remoteAddress))
+        {
+        }
+
+        private static EndpointAddress adres(EndpointAddress podany)
+        {
+            string ustawienie = "";
+            try { ustawienie = Convert.ToString(Properties.Settings.Default["GusAdresUslugi"]); }
+            catch (System.Configuration.SettingsPropertyNotFoundException) { }
+            return string.IsNullOrEmpty(ustawienie) ? podany : new EndpointAddress(ustawienie);
+        }
+
+        public string Zaloguj(string pKluczUzytkownika) { return Channel.Zaloguj(pKluczUzytkownika); }
+
+        public bool Wyloguj(string pIdentyfikatorSesji) { return Channel.Wyloguj(pIdentyfikatorSesji); }
+
+        public string PobierzCaptcha() { return Channel.PobierzCaptcha(); }
+
+        public bool SprawdzCaptcha(string pCaptcha) { return Channel.SprawdzCaptcha(pCaptcha); }
+
+        public string DaneSzukaj(ParametryWyszukiwania pParametryWyszukiwania) { return Channel.DaneSzukaj(pParametryWyszukiwania); }
+
+        public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) { return Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu); }
+    }
+}

@@ -1,0 +1,151 @@
+-- Stand-in schema of the host programs the main program cooperates with: it stands in for the
+-- databases of Subiekt GT / Rewizor GT (tw__Towar, kh__Kontrahent, adr__Ewid, dok__Dokument, sl_*, ...),
+-- Subiekt nexo / Rewizor nexo (schema ModelDanychContainer), WAPRO WF-MAG (FIRMA, ARTYKUL, MAGAZYN,
+-- JEDNOSTKA_PODSTAWOWA, ZAMOWIENIE) and Comarch Optima (CDN.TraNag).
+-- Only the tables and columns the code of this program reads or writes, no data. T-SQL, batches
+-- separated by GO lines; run it once on the program's database for runs and tests in those modes
+-- (the program's own nex_* tables are created by the program itself, Form1.tabele).
+
+-- Subiekt GT / Rewizor GT
+create table tw__Towar (tw_Id int, tw_Symbol nvarchar(50), tw_Nazwa nvarchar(255), tw_Opis nvarchar(max), tw_Rodzaj int,
+    tw_JednMiary nvarchar(10), tw_IdVatSp int, tw_IdGrupa int, tw_Zablokowany bit, tw_Usuniety bit, tw_PodstKodKresk nvarchar(20),
+    tw_Pole1 nvarchar(50), tw_Pole2 nvarchar(50), tw_Pole3 nvarchar(50), tw_Pole4 nvarchar(50),
+    tw_Pole5 nvarchar(50), tw_Pole6 nvarchar(50), tw_Pole7 nvarchar(50), tw_Pole8 nvarchar(50))
+GO
+create table tw_Cena (tc_IdTowar int, tc_CenaNetto0 money,
+    tc_CenaNetto1 money, tc_CenaNetto2 money, tc_CenaNetto3 money, tc_CenaNetto4 money, tc_CenaNetto5 money,
+    tc_CenaNetto6 money, tc_CenaNetto7 money, tc_CenaNetto8 money, tc_CenaNetto9 money, tc_CenaNetto10 money,
+    tc_CenaBrutto1 money, tc_CenaBrutto2 money, tc_CenaBrutto3 money, tc_CenaBrutto4 money, tc_CenaBrutto5 money,
+    tc_CenaBrutto6 money, tc_CenaBrutto7 money, tc_CenaBrutto8 money, tc_CenaBrutto9 money, tc_CenaBrutto10 money,
+    tc_Marza1 money, tc_Marza2 money, tc_Marza3 money, tc_Marza4 money, tc_Marza5 money,
+    tc_Marza6 money, tc_Marza7 money, tc_Marza8 money, tc_Marza9 money, tc_Marza10 money,
+    tc_Zysk1 money, tc_Zysk2 money, tc_Zysk3 money, tc_Zysk4 money, tc_Zysk5 money,
+    tc_Zysk6 money, tc_Zysk7 money, tc_Zysk8 money, tc_Zysk9 money, tc_Zysk10 money)
+GO
+create table tw_Stan (st_TowId int, st_MagId int, st_Stan money, st_StanRez money)
+GO
+create table tw_Parametr (twp_Id int,
+    twp_NazwaCeny1 nvarchar(50), twp_NazwaCeny2 nvarchar(50), twp_NazwaCeny3 nvarchar(50), twp_NazwaCeny4 nvarchar(50), twp_NazwaCeny5 nvarchar(50),
+    twp_NazwaCeny6 nvarchar(50), twp_NazwaCeny7 nvarchar(50), twp_NazwaCeny8 nvarchar(50), twp_NazwaCeny9 nvarchar(50), twp_NazwaCeny10 nvarchar(50),
+    twp_Nazwa1 nvarchar(50), twp_Nazwa2 nvarchar(50), twp_Nazwa3 nvarchar(50), twp_Nazwa4 nvarchar(50),
+    twp_Nazwa5 nvarchar(50), twp_Nazwa6 nvarchar(50), twp_Nazwa7 nvarchar(50), twp_Nazwa8 nvarchar(50))
+GO
+create table tw_CechaTw (cht_IdTowar int, cht_IdCecha int)
+GO
+create table tw_KodKreskowy (kk_IdTowar int, kk_Kod nvarchar(20))
+GO
+create table sl_CechaTw (ctw_Id int, ctw_Nazwa nvarchar(50))
+GO
+create table sl_GrupaTw (grt_Id int, grt_Nazwa nvarchar(50))
+GO
+create table sl_Magazyn (mag_Id int, mag_Symbol nvarchar(3), mag_Nazwa nvarchar(50))
+GO
+create table sl_StawkaVAT (vat_Id int, vat_Symbol nvarchar(5), vat_Nazwa nvarchar(50), vat_Stawka money, vat_CzyWidoczna bit, vat_PozDomyslna int)
+GO
+create table sl_FormaPlatnosci (fp_Id int, fp_Nazwa nvarchar(50))
+GO
+create table kh__Kontrahent (kh_Id int, kh_Symbol nvarchar(20), kh_Zablokowany bit, kh_EMail nvarchar(255), kh_Uwagi nvarchar(max))
+GO
+create table adr__Ewid (adr_Id int, adr_IdObiektu int, adr_TypAdresu int, adr_Symbol nvarchar(20), adr_Nazwa nvarchar(50),
+    adr_NazwaPelna nvarchar(255), adr_NIP nvarchar(20), adr_Telefon nvarchar(35), adr_Kod nvarchar(8), adr_Miejscowosc nvarchar(40),
+    adr_Adres nvarchar(60), adr_Ulica nvarchar(60), adr_NrDomu nvarchar(10), adr_NrLokalu nvarchar(10))
+GO
+create table adr_Email (am_Id int, am_IdAdres int, am_Email nvarchar(255), am_Podstawowy bit)
+GO
+create table adr_Historia (adrh_Id int, adrh_IdAdresu int)
+GO
+create table dok__Dokument (dok_Id int, dok_Typ int, dok_NrPelny nvarchar(30), dok_DataWyst datetime, dok_Podtytul nvarchar(50),
+    dok_Status int, dok_StatusEx int, dok_PlatId int, dok_PlatnikAdreshId int, dok_PlatTermin datetime,
+    dok_KwDoZaplaty money, dok_WartBrutto money, dok_WartMag money)
+GO
+create table nz__Finanse (nzf_Id int, nzf_Typ int, nzf_Data datetime, nzf_IdAdresu int, nzf_IdDokumentAuto int, nzf_IdWaluty nvarchar(3),
+    nzf_NumerPelny nvarchar(30), nzf_TerminPlatnosci datetime, nzf_Wartosc money, nzf_WartoscPierwotna money,
+    nzf_WartoscWaluta money, nzf_WartoscPierwotnaWaluta money)
+GO
+create table fl__Flagi (flg_Id int, flg_IdGrupy int, flg_Text nvarchar(50))
+GO
+create table fl_Wartosc (flw_IdFlagi int, flw_IdObiektu int)
+GO
+create table pd_Uzytkownik (uz_Id int, uz_Imie nvarchar(20), uz_Nazwisko nvarchar(51))
+GO
+
+-- Subiekt nexo / Rewizor nexo
+create schema ModelDanychContainer
+GO
+create table ModelDanychContainer.Podmioty (Id int, NIP nvarchar(20), NazwaSkrocona nvarchar(255),
+    Sygnatura_PelnaSygnatura nvarchar(50), Telefon nvarchar(50), __MdmDiscriminator__ nvarchar(50))
+GO
+create table ModelDanychContainer.Firmy (Firma_Podmiot_Id int, Nazwa nvarchar(255))
+GO
+create table ModelDanychContainer.Osoby (Id int, Podmiot_Id int, Imie nvarchar(50), Nazwisko nvarchar(100))
+GO
+create table ModelDanychContainer.Adresy (Id int, TypAdresu_Id int)
+GO
+create table ModelDanychContainer.Adresy_AdresPodmiotu (Id int, Podmiot_Id int, PodmiotAdresuPodstawowego_Id int)
+GO
+create table ModelDanychContainer.AdresySzczegoly (Adres_Id int, Ulica nvarchar(100), NrDomu nvarchar(10), NrLokalu nvarchar(10),
+    KodPocztowy nvarchar(10), Miejscowosc nvarchar(100))
+GO
+create table ModelDanychContainer.TypyAdresow (Id int, Nazwa nvarchar(50))
+GO
+create table ModelDanychContainer.Kontakty (Podmiot_Id int, Rodzaj_Id int, Podstawowy bit, Wartosc nvarchar(255))
+GO
+create table ModelDanychContainer.Grupy (Id int, Nazwa nvarchar(100))
+GO
+create table ModelDanychContainer.PodmiotGrupa (Podmioty_Id int, Grupy_Id int)
+GO
+create table ModelDanychContainer.Uzytkownicy (Login nvarchar(50), Osoba_Id int)
+GO
+create table ModelDanychContainer.Dokumenty (Id int, Podtytul nvarchar(255), NumerWewnetrzny_PelnaSygnatura nvarchar(50),
+    KosztMagazynowyTowarowWydanych money, Wartosc_NettoPoRabacie money)
+GO
+create table ModelDanychContainer.Asortymenty (Id int, Symbol nvarchar(50), Nazwa nvarchar(255), Opis nvarchar(max), Rodzaj_Id int,
+    Grupa_Id int, StawkaVatSprzedaz_Id int)
+GO
+create table ModelDanychContainer.GrupyAsortymentu (Id int, Nazwa nvarchar(100))
+GO
+create table ModelDanychContainer.CechyAsortymentu (Id int, Nazwa nvarchar(100))
+GO
+create table ModelDanychContainer.CechyAsortymentuAsortyment (Asortymenty_Id int, Cechy_Id int)
+GO
+create table ModelDanychContainer.JednostkiMiar (Id int, Symbol nvarchar(10))
+GO
+create table ModelDanychContainer.JednostkiMiarAsortymentow (Id int, Asortyment_Id int, AsortymentPodstawowej_Id int,
+    AsortymentSprzedazy_Id int, JednostkaMiary_Id int)
+GO
+create table ModelDanychContainer.PrzelicznikiJednostekMiarAsortymentu (JednostkaPodrzedna_Id int)
+GO
+create table ModelDanychContainer.KodyKreskowe (JednostkaMiaryAsortymentuZKodemPodstawowym_Id int, Kod nvarchar(50))
+GO
+create table ModelDanychContainer.StawkiVat (Id int, Symbol nvarchar(10), Stawka money, NumerPorzadkowy int)
+GO
+create table ModelDanychContainer.Magazyny (Id int, Symbol nvarchar(10), Nazwa nvarchar(100))
+GO
+create table ModelDanychContainer.StanyMagazynowe (Asortyment_Id int, Magazyn_Id int, IloscDostepna money, IloscZarezerwowanaIlosciowo money)
+GO
+create table ModelDanychContainer.Cenniki (Id int, Tytul nvarchar(100))
+GO
+create table ModelDanychContainer.PozycjeCennika (Asortyment_Id int, Cennik_Id int, CenaBazowa money, CenaNetto money,
+    CenaBrutto money, CenaKalkulacyjna money)
+GO
+create table ModelDanychContainer.JednostkiOrganizacyjne (Id int, Symbol nvarchar(50), Nazwa nvarchar(100))
+GO
+
+-- WAPRO WF-MAG (FIRMA is read by the Optima mode too)
+create table FIRMA (ID_FIRMY numeric(18,0), NAZWA nvarchar(255), NIP nvarchar(20))
+GO
+create table MAGAZYN (ID_MAGAZYNU numeric(18,0), ID_FIRMY numeric(18,0), SYMBOL nvarchar(20))
+GO
+create table JEDNOSTKA_PODSTAWOWA (ID_JEDNOSTKI numeric(18,0), SKROT nvarchar(10))
+GO
+create table ARTYKUL (ID_ARTYKULU numeric(18,0), ID_MAGAZYNU numeric(18,0), ID_JEDNOSTKI numeric(18,0), RODZAJ nvarchar(20),
+    INDEKS_KATALOGOWY nvarchar(50))
+GO
+create table ZAMOWIENIE (ID_ZAMOWIENIA numeric(18,0), NUMER nvarchar(50), NR_ZAMOWIENIA_KLIENTA nvarchar(100), PRZYCHODWZ nvarchar(100))
+GO
+
+-- Comarch Optima
+create schema CDN
+GO
+create table CDN.TraNag (TrN_TrNID int, TrN_NumerPelny nvarchar(50), TrN_NrListuPrzewozowego nvarchar(100))
+GO
