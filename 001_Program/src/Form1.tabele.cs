@@ -88,14 +88,136 @@ namespace Program
                     if (tabelaUtworz(con, "create table nex_wyp__sl_wzorceWydrukowTabele (wwt_id int, wwt_nazwa nvarchar(max), " +
                         "wwt_tresc nvarchar(max))"))
                         wierszeWzorceWydrukowTabele(con);
-                    if (tabelaUtworz(con, "create table nex_wyp_Zestawienia (zlz_id int, zlz_tresc nvarchar(max))"))
+                    if (tabelaUtworz(con, "create table nex_wyp_Zestawienia (zlz_id int, zlz_nazwa nvarchar(max), zlz_program nvarchar(max), " +
+                        "zlz_tresc nvarchar(max), zlz_del int)"))
                         wierszeZestawienia(con);
                     if (tabelaUtworz(con, "create table nex_wyp__jpkWersje (jpkw_id int, jpkw_kodSystemowy nvarchar(max), " +
                         "jpkw_naglowekXml nvarchar(max), jpkw_rodzaj nvarchar(max), jpkw_WariantFormularza nvarchar(max), " +
                         "jpkw_wersjaSchemy nvarchar(max), jpkw_zapdokumenty nvarchar(max), " +
                         "jpkw_zapDokumentyZakup nvarchar(max), jpkw_zapnaglowek nvarchar(max), jpkw_zapPozycje nvarchar(max))"))
                     {
-                        // JPK: tu wiersze domyślne nex_wyp__jpkWersje (JPK_VAT, JPK_FA)
+                        // JPK: wiersze domyślne nex_wyp__jpkWersje (JPK_VAT, JPK_FA) - czyta je jpk\jpk.exe (wynikJpk).
+                        // Zapytania: daty '19000101' i '20990101' zamieniane na okres, {..} na pola i ustawienia JPK,
+                        // "--{magazyn}" na warunek magazynu; nagłówek - wiersz na pole, wartość w kolumnie [wartość],
+                        // kolejność wierszy jak w eksporcie XML (JPK_V7M (2), JPK_FA (4)).
+                        string wstaw = "insert into nex_wyp__jpkWersje (jpkw_id,jpkw_kodSystemowy,jpkw_naglowekXml,jpkw_rodzaj,jpkw_WariantFormularza," +
+                            "jpkw_wersjaSchemy,jpkw_zapdokumenty,jpkw_zapDokumentyZakup,jpkw_zapnaglowek,jpkw_zapPozycje) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)";
+                        tabelaWiersz(con, wstaw, 1, "JPK_V7M (2)",
+                            @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<tns:JPK xmlns:etd=""http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2021/06/08/eD/DefinicjeTypy/"" xmlns:tns=""http://crd.gov.pl/wzor/2021/12/27/11148/"">",
+                            "JPK_VAT", "2", "1-0E",
+                            @"select row_number() over (order by dok_dataWystawienia, dok_id) LpSprzedazy,
+isnull(nullif(replace(kh_nip,'-',''),''),'brak') NrKontrahenta, isnull(nullif(kh_nazwapelna,''),'brak') NazwaKontrahenta,
+dok_mnem + ' ' + dok_nrpelny DowodSprzedazy, convert(varchar(10),dok_dataWystawienia,120) DataWystawienia,
+convert(varchar(10),dok_dataOtrzymania,120) DataSprzedazy, case when vtp_nazwa in ('RO','WEW','FP') then vtp_nazwa else '' end TypDokumentu,
+GTU_01, GTU_02, GTU_03, GTU_04, GTU_05, GTU_06, GTU_07, GTU_08, GTU_09, GTU_10, GTU_11, GTU_12, GTU_13,
+TP, TT_WNT, TT_D, MR_T, MR_UZ, I_42, I_63, B_SPV, B_SPV_DOSTAWA, B_MPV_PROWIZJA,
+K_10, K_13, K_15, K_16, K_17, K_18, K_19, K_20
+from nex_wyp_dokumenty
+left join nex_wyp__kontrahenci on kh_id=dok_khid and kh_id<>0
+left join nex_wyp__sl_vatTyp on vtp_typ='VRO' and vtp_id=dok_vatRodzaj
+left join nex_wyp_rejVatJpkGTU on gtu_dokId=dok_id
+left join nex_wyp_rejVatJpk on jpk_dokId=dok_id
+left join (select rvat_dokid,
+ sum(case when vat_symbol='zw' then rvat_netto end) K_10,
+ sum(case when vat_symbol<>'zw' and vat_Stawka=0 then rvat_netto end) K_13,
+ sum(case when vat_Stawka=5 then rvat_netto end) K_15, sum(case when vat_Stawka=5 then rvat_vat end) K_16,
+ sum(case when vat_Stawka=8 then rvat_netto end) K_17, sum(case when vat_Stawka=8 then rvat_vat end) K_18,
+ sum(case when vat_Stawka=23 then rvat_netto end) K_19, sum(case when vat_Stawka=23 then rvat_vat end) K_20
+ from nex_wyp_rejVat inner join nex_wyp__sl_vat on vat_id=rvat_vatId group by rvat_dokid) rv on rvat_dokid=dok_id
+where dok_typ in (10,15,2015) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+order by dok_dataWystawienia, dok_id",
+                            @"select row_number() over (order by dok_dataWystawienia, dok_id) LpZakupu,
+isnull(nullif(replace(kh_nip,'-',''),''),'brak') NrDostawcy, isnull(nullif(kh_nazwapelna,''),'brak') NazwaDostawcy,
+isnull(nullif(dok_nrOryginalu,''),dok_mnem + ' ' + dok_nrpelny) DowodZakupu, convert(varchar(10),dok_dataOtrzymania,120) DataZakupu,
+convert(varchar(10),dok_dataWystawienia,120) DataWplywu, K_42, K_43
+from nex_wyp_dokumenty
+left join nex_wyp__kontrahenci on kh_id=dok_khid and kh_id<>0
+left join (select rvat_dokid, sum(rvat_netto) K_42, sum(rvat_vat) K_43 from nex_wyp_rejVat group by rvat_dokid) rv on rvat_dokid=dok_id
+where dok_typ in (1010) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+order by dok_dataWystawienia, dok_id",
+                            @"select 'Naglowek' sekcja, 'KodFormularza' pole, '{rodzajJpk}' [wartość]
+union all select '','WariantFormularza','{warjantJpk}'
+union all select '','CelZlozenia','{celJpk}'
+union all select '','DataWytworzeniaJPK',convert(varchar(19),getdate(),126)
+union all select '','NazwaSystemu','Program'
+union all select '','Okres','19000101 - 20990101'
+union all select '','KodUrzedu','{kodUrzedu}'
+union all select '','Rok','{rok}'
+union all select '','Miesiac','{miesiac}'
+union all select 'Podmiot1','rola','Podatnik'
+union all select '','OsobaNiefizyczna',''
+union all select '','NIP',(select replace(kh_nip,'-','') from nex_wyp__kontrahenci where kh_id=0)
+union all select '','PelnaNazwa', (select kh_nazwapelna from nex_wyp__kontrahenci where kh_id=0)
+union all select '','Email',coalesce(nullif('{email}',''),(select kh_email from nex_wyp__kontrahenci where kh_id=0))
+union all select '','Telefon',coalesce(nullif('{telefon}',''),(select kh_telefon from nex_wyp__kontrahenci where kh_id=0))",
+                            "");
+                        tabelaWiersz(con, wstaw, 2, "JPK_FA (4)",
+                            @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<tns:JPK xmlns:etd=""http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/"" xmlns:tns=""http://jpk.mf.gov.pl/wzor/2022/02/17/02171/"">",
+                            "JPK_FA", "4", "1-0",
+                            @"select 'PLN' KodWaluty,
+convert(varchar(10),case when dok_typ=1010 then dok_dataOtrzymania else dok_dataWystawienia end,120) P_1,
+case when dok_typ=1010 then dok_nrOryginalu else dok_mnem + ' ' + dok_nrpelny end P_2A,
+n.kh_nazwapelna P_3A,
+case when n.kh_id is not null then isnull(n.kh_Ulica,'') + ' ' + isnull(n.kh_NrDomu,'') + case when isnull(n.kh_NrLokalu,'')<>'' then '/' + n.kh_NrLokalu else '' end + ', ' + isnull(n.kh_kod,'') + ' ' + isnull(n.kh_miasto,'') end P_3B,
+s.kh_nazwapelna P_3C,
+isnull(s.kh_Ulica,'') + ' ' + isnull(s.kh_NrDomu,'') + case when isnull(s.kh_NrLokalu,'')<>'' then '/' + s.kh_NrLokalu else '' end + ', ' + isnull(s.kh_kod,'') + ' ' + isnull(s.kh_miasto,'') P_3D,
+replace(s.kh_nip,'-','') P_4B, replace(n.kh_nip,'-','') P_5B,
+case when dok_typ=1010 then '' else convert(varchar(10),dok_dataOtrzymania,120) end P_6,
+P_13_1, P_14_1, P_13_2, P_14_2, P_13_3, P_14_3, P_13_6_1, P_13_7, P_15,
+'false' P_16, 'false' P_17, 'false' P_18, case when dok_MPP=1 then 'true' else 'false' end P_18A, 'false' P_19, 'false' P_20,
+'false' P_21, 'false' P_22, 'false' P_23, 'false' P_106E_2, 'false' P_106E_3,
+case when dok_rodzaj=-1 then 'KOREKTA' else 'VAT' end RodzajFaktury,
+case when dok_rodzaj=-1 then isnull(nullif(dok_uwagi,''),'Korekta') else '' end PrzyczynaKorekty,
+case when dok_rodzaj=-1 then isnull(dok_doDokNrPelny,'') else '' end NrFaKorygowanej
+from nex_wyp_dokumenty
+left join nex_wyp__kontrahenci s on s.kh_id=case when dok_typ=1010 then dok_khid else 0 end
+left join nex_wyp__kontrahenci n on n.kh_id=case when dok_typ=1010 then 0 else nullif(dok_khid,0) end
+left join (select rvat_dokid,
+ sum(case when vat_Stawka=23 then rvat_netto end) P_13_1, sum(case when vat_Stawka=23 then rvat_vat end) P_14_1,
+ sum(case when vat_Stawka=8 then rvat_netto end) P_13_2, sum(case when vat_Stawka=8 then rvat_vat end) P_14_2,
+ sum(case when vat_Stawka=5 then rvat_netto end) P_13_3, sum(case when vat_Stawka=5 then rvat_vat end) P_14_3,
+ sum(case when vat_symbol<>'zw' and vat_Stawka=0 then rvat_netto end) P_13_6_1,
+ sum(case when vat_symbol='zw' then rvat_netto end) P_13_7, sum(rvat_brutto) P_15
+ from nex_wyp_rejVat inner join nex_wyp__sl_vat on vat_id=rvat_vatId group by rvat_dokid) rv on rvat_dokid=dok_id
+where (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+order by dok_dataWystawienia, dok_id",
+                            "",
+                            @"select 'Naglowek' sekcja, 'KodFormularza' pole, '{rodzajJpk}' [wartość]
+union all select '','WariantFormularza','{warjantJpk}'
+union all select '','CelZlozenia','{celJpk}'
+union all select '','Okres','19000101 - 20990101'
+union all select '','DataWytworzeniaJPK',convert(varchar(19),getdate(),126)
+union all select '','DataOd',convert(varchar(10),convert(datetime,'19000101'),120)
+union all select '','DataDo',convert(varchar(10),convert(datetime,'20990101'),120)
+union all select '','DomyslnyKodWaluty','PLN'
+union all select '','KodUrzedu','{KodUrzedu}'
+union all select 'Podmiot1','',''
+union all select 'IdentyfikatorPodmiotu','',''
+union all select '','NIP',(select replace(kh_nip,'-','') from nex_wyp__kontrahenci where kh_id=0)
+union all select '','PelnaNazwa',(select kh_nazwapelna from nex_wyp__kontrahenci where kh_id=0)
+union all select '','REGON',(select kh_regon from nex_wyp__kontrahenci where kh_id=0)
+union all select 'AdresPodmiotu','',''
+union all select '','KodKraju',coalesce(nullif('{KodKraju}',''),'PL')
+union all select '','Wojewodztwo','{Wojewodztwo}'
+union all select '','Powiat','{Powiat}'
+union all select '','Gmina','{Gmina}'
+union all select '','Ulica',(select kh_Ulica from nex_wyp__kontrahenci where kh_id=0)
+union all select '','NrDomu',(select kh_NrDomu from nex_wyp__kontrahenci where kh_id=0)
+union all select '','NrLokalu',(select kh_NrLokalu from nex_wyp__kontrahenci where kh_id=0)
+union all select '','Miejscowosc',(select kh_miasto from nex_wyp__kontrahenci where kh_id=0)
+union all select '','KodPocztowy',(select kh_kod from nex_wyp__kontrahenci where kh_id=0)
+union all select '','Poczta',coalesce(nullif('{Poczta}',''),(select kh_miasto from nex_wyp__kontrahenci where kh_id=0))",
+                            @"select case when dok_typ=1010 then dok_nrOryginalu else dok_mnem + ' ' + dok_nrpelny end P_2B,
+case when dokp_rodzaj='J' then dokp_nazwa else isnull(tw_nazwa,dokp_nazwa) end P_7, isnull(tw_jm,'szt.') P_8A,
+dokp_ilosc P_8B, dokp_cenaNettoPo P_9A, dokp_wartoscNetto P_11,
+case when vat_symbol='zw' then 'zw' else convert(varchar(10),convert(int,vat_Stawka)) end P_12
+from nex_wyp_dokumentyPozycje inner join nex_wyp_dokumenty on dok_id=dokp_dokid
+left join nex_wyp__towary on tw_id=dokp_twid
+left join nex_wyp__sl_vat on vat_id=dokp_vatid
+where isnull(dokp_material,'')='' and (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+order by dok_dataWystawienia, dok_id, dokp_lp");
                     }
                     tabelaUtworz(con, "create table nex_email_szablony (sz_id bigint, sz_dni int, sz_dnido int, " +
                         "sz_inne1 nvarchar(max), sz_inne2 nvarchar(max), sz_inne3 nvarchar(max), sz_inne4 nvarchar(max), " +
@@ -407,7 +529,7 @@ namespace Program
                         "zlp_materialMag nvarchar(max), zlp_mechanik nvarchar(max), zlp_Nazwa nvarchar(max), " +
                         "zlp_Opis nvarchar(max), zlp_opisNasz nvarchar(max), zlp_opisUkryty nvarchar(max), " +
                         "zlp_rabat numeric(18,4), zlp_rodzaj nvarchar(max), zlp_status nvarchar(max), " +
-                        "zlp_Symbol nvarchar(max), zlp_tabela nvarchar(max), zlp_termin nvarchar(max), zlp_twid bigint, " +
+                        "zlp_numerseryjny nvarchar(max), zlp_Symbol nvarchar(max), zlp_tabela nvarchar(max), zlp_termin nvarchar(max), zlp_twid bigint, " +
                         "zlp_vat numeric(18,4), zlp_vatid bigint, zlp_wartoscBrutto numeric(18,4), " +
                         "zlp_wartoscNetto numeric(18,4), zlp_zlid bigint)");
                     tabelaUtworz(con, "create table nex_wyp_SerZleceniaPozycjeMaterial (zlp_id bigint, zlp_cenaBrutto numeric(18,4), " +
@@ -416,14 +538,16 @@ namespace Program
                         "zlp_materialMag nvarchar(max), zlp_mechanik nvarchar(max), zlp_Nazwa nvarchar(max), " +
                         "zlp_Opis nvarchar(max), zlp_opisNasz nvarchar(max), zlp_opisUkryty nvarchar(max), " +
                         "zlp_rabat numeric(18,4), zlp_rodzaj nvarchar(max), zlp_status nvarchar(max), " +
-                        "zlp_Symbol nvarchar(max), zlp_tabela nvarchar(max), zlp_termin nvarchar(max), zlp_twid bigint, " +
+                        "zlp_numerseryjny nvarchar(max), zlp_Symbol nvarchar(max), zlp_tabela nvarchar(max), zlp_termin nvarchar(max), zlp_twid bigint, " +
                         "zlp_vat numeric(18,4), zlp_vatid bigint, zlp_wartoscBrutto numeric(18,4), " +
                         "zlp_wartoscNetto numeric(18,4), zlp_zlid bigint)");
                     tabelaUtworz(con, "create table nex_wyp_stoliki (st_id bigint, st_del int, st_h int, st_kB int, st_kG int, st_kR int, " +
                         "st_Lx int, st_Ly int, st_miejsc int, st_nazwa nvarchar(max), st_object nvarchar(max), st_w int)");
                     tabelaUtworz(con, "create table nex_wyp_umowy (umo_id bigint, umo_dataUmowy datetime, umo_idkh bigint, umo_idRez bigint, " +
-                        "umo_nrpelny nvarchar(max), umo_nrroz nvarchar(max))");
-                    tabelaUtworz(con, "create table nex_wyp_umowyFv (umof_id bigint, umof_fvnumerpelny nvarchar(max), umof_idfv bigint, " +
+                        "umo_nr int, umo_nrroz nvarchar(max), umo_mc int, umo_rok int, umo_nrpelny nvarchar(max), " +
+                        "umo_od datetime, umo_do datetime, umo_zwrot datetime, umo_rodzaj nvarchar(max), " +
+                        "umo_fakturowanie nvarchar(max), umo_handlowiec nvarchar(max))");
+                    tabelaUtworz(con, "create table nex_wyp_umowyFv (umof_id bigint, umof_data datetime, umof_fvnumerpelny nvarchar(max), umof_idfv bigint, " +
                         "umof_idumo bigint)");
                     tabelaUtworz(con, "create table nex_wyp_zdok (zd_czas datetime, zd_dokid bigint, zd_komp nvarchar(max), " +
                         "zd_program nvarchar(max), zd_uzytkownik nvarchar(max))");

@@ -461,7 +461,7 @@ namespace jpk
                     // the end of the method.
                     Xml = Xml + xmlDT.Rows[0]["jpkw_naglowekXml"].ToString() + "\r\n";
 
-                    Xml += "<tns:Naglowek>\r\n" +
+                    Xml += ("<tns:Naglowek>\r\n" +
                     "<tns:KodFormularza kodSystemowy=\"{kodSystemowy}\" wersjaSchemy=\"{wersjaSchemy}\">{rodzaj}</tns:KodFormularza>\r\n" +
                     "<tns:WariantFormularza>{WariantFormularza}</tns:WariantFormularza>\r\n" +
                     "<tns:CelZlozenia>{CelZlozenia}</tns:CelZlozenia>\r\n" +
@@ -474,7 +474,7 @@ namespace jpk
                     "<tns:NIP>{NIP}</tns:NIP>\r\n" +
                     "<tns:PelnaNazwa>{PelnaNazwa}</tns:PelnaNazwa>\r\n" +
                     "<tns:Email>{Email}</tns:Email>\r\n" +
-                    "</tns:Podmiot1>"
+                    "</tns:Podmiot1>")
                     .Replace("{kodSystemowy}", xmlDT.Rows[0]["jpkw_kodSystemowy"].ToString())
                     .Replace("{wersjaSchemy}", xmlDT.Rows[0]["jpkw_wersjaSchemy"].ToString())
                     .Replace("{rodzaj}", xmlDT.Rows[0]["jpkw_rodzaj"].ToString())
@@ -587,7 +587,7 @@ namespace jpk
                 {
                     Xml = "";
                     Xml = Xml + xmlDT.Rows[0]["jpkw_naglowekXml"].ToString() + "\r\n";
-                    Xml += "<tns:Naglowek>\r\n" +
+                    Xml += ("<tns:Naglowek>\r\n" +
                      "<tns:KodFormularza wersjaSchemy=\"{wersjaSchemy}\"  kodSystemowy=\"{kodSystemowy}\">{rodzaj}</tns:KodFormularza>\r\n" +
                     "<tns:WariantFormularza>{WariantFormularza}</tns:WariantFormularza>\r\n" +
                     "<tns:DataWytworzeniaJPK>{DataWytworzeniaJPK}</tns:DataWytworzeniaJPK>\r\n" +
@@ -596,7 +596,7 @@ namespace jpk
                     "<tns:KodUrzedu>{urzad}</tns:KodUrzedu>\r\n" +
                         "<tns:Rok>{okresRok}</tns:Rok>\r\n" +
                         "<tns:Miesiac>{okresMiesiac}</tns:Miesiac>\r\n" +
-                    "</tns:Naglowek>"
+                    "</tns:Naglowek>")
                     .Replace("{kodSystemowy}", xmlDT.Rows[0]["jpkw_kodSystemowy"].ToString())
                     .Replace("{wersjaSchemy}", xmlDT.Rows[0]["jpkw_wersjaSchemy"].ToString())
                     .Replace("{rodzaj}", xmlDT.Rows[0]["jpkw_rodzaj"].ToString())
@@ -615,7 +615,7 @@ namespace jpk
                     {
                         // For a natural person, rows 11–16 are read as NIP, first name, surname,
                         // birth date, e-mail and phone.
-                        Xml = Xml + "<tns:Podmiot1 rola=\"Podatnik\">\r\n\r\n\r\n" + "<tns:OsobaFizyczna>\r\n" +
+                        Xml = Xml + ("<tns:Podmiot1 rola=\"Podatnik\">\r\n\r\n\r\n" + "<tns:OsobaFizyczna>\r\n" +
                     "<etd:NIP>{NIP}</etd:NIP>\r\n" +
                     "<etd:ImiePierwsze>{Imie}</etd:ImiePierwsze>\r\n" +
                     "<etd:Nazwisko>{Nazwisko}</etd:Nazwisko>\r\n" +
@@ -623,7 +623,7 @@ namespace jpk
                     "<tns:Email>{Email}</tns:Email>\r\n" +
                     "<tns:Telefon>{Telefon}</tns:Telefon>\r\n" +
                     "</tns:OsobaFizyczna>\r\n" +
-                    "</tns:Podmiot1>"
+                    "</tns:Podmiot1>")
 
 
                      .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
@@ -636,14 +636,14 @@ namespace jpk
                     else
                     {
                         // For a company, rows 11–14 are read as NIP, full name, e-mail and phone.
-                        Xml = Xml + "<tns:Podmiot1 rola=\"Podatnik\">\r\n" +
+                        Xml = Xml + ("<tns:Podmiot1 rola=\"Podatnik\">\r\n" +
                         "<tns:OsobaNiefizyczna>\r\n" +
                         "<tns:NIP>{NIP}</tns:NIP>\r\n" +
                         "<tns:PelnaNazwa>{PelnaNazwa}</tns:PelnaNazwa>\r\n" +
                         "<tns:Email>{Email}</tns:Email>\r\n" +
                         "<tns:Telefon>{Telefon}</tns:Telefon>\r\n" +
                         "</tns:OsobaNiefizyczna>\r\n" +
-                        "</tns:Podmiot1>"
+                        "</tns:Podmiot1>")
                         .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
                         .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
                         .Replace("{Email}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
@@ -753,13 +753,12 @@ namespace jpk
                     Xml = Xml + "</tns:Ewidencja> \r\n";
                 }
 
-                // Same layout as the V7 (1) branch. For the two Podmiot1 templates below, only the
-                // placeholders that are replaced here get filled.
+                // Same layout as the V7 (1) branch.
                 if (this.Text.Contains("JPK_V7M (2)") || this.Text.Contains("JPK_V7K (2)"))
                 {
                     Xml = "";
                     Xml = Xml + xmlDT.Rows[0]["jpkw_naglowekXml"].ToString() + "\r\n";
-                    Xml += "<tns:Naglowek>\r\n" +
+                    Xml += ("<tns:Naglowek>\r\n" +
                      "<tns:KodFormularza wersjaSchemy=\"{wersjaSchemy}\"  kodSystemowy=\"{kodSystemowy}\">{rodzaj}</tns:KodFormularza>\r\n" +
                     "<tns:WariantFormularza>{WariantFormularza}</tns:WariantFormularza>\r\n" +
                     "<tns:DataWytworzeniaJPK>{DataWytworzeniaJPK}</tns:DataWytworzeniaJPK>\r\n" +
@@ -768,7 +767,7 @@ namespace jpk
                     "<tns:KodUrzedu>{urzad}</tns:KodUrzedu>\r\n" +
                         "<tns:Rok>{okresRok}</tns:Rok>\r\n" +
                         "<tns:Miesiac>{okresMiesiac}</tns:Miesiac>\r\n" +
-                    "</tns:Naglowek>"
+                    "</tns:Naglowek>")
                     .Replace("{kodSystemowy}", xmlDT.Rows[0]["jpkw_kodSystemowy"].ToString())
                     .Replace("{wersjaSchemy}", xmlDT.Rows[0]["jpkw_wersjaSchemy"].ToString())
                     .Replace("{rodzaj}", xmlDT.Rows[0]["jpkw_rodzaj"].ToString())
@@ -782,7 +781,7 @@ namespace jpk
                     Xml = Xml + "\r\n";
                     if ((Properties.Settings.Default.imie != "") && (Properties.Settings.Default.nazwisko != "") && (Properties.Settings.Default.dataUrodzenia != "") && (osobaFizyczna == true))
                     {
-                        Xml = Xml + "<tns:Podmiot1 rola=\"Podatnik\">\r\n\r\n\r\n" + "<tns:OsobaFizyczna>\r\n" +
+                        Xml = Xml + ("<tns:Podmiot1 rola=\"Podatnik\">\r\n\r\n\r\n" + "<tns:OsobaFizyczna>\r\n" +
                     "<etd:NIP>{NIP}</etd:NIP>\r\n" +
                     "<etd:ImiePierwsze>{Imie}</etd:ImiePierwsze>\r\n" +
                     "<etd:Nazwisko>{Nazwisko}</etd:Nazwisko>\r\n" +
@@ -790,28 +789,30 @@ namespace jpk
                     "<tns:Email>{Email}</tns:Email>\r\n" +
                     "<tns:Telefon>{Telefon}</tns:Telefon>\r\n" +
                     "</tns:OsobaFizyczna>\r\n" +
-                    "</tns:Podmiot1>"
+                    "</tns:Podmiot1>")
 
 
                      .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
                      .Replace("{Imie}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
                     .Replace("{Nazwisko}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
                     .Replace("{dataUrodzenia}", dgvNaglowek.Rows[14].Cells["wartość"].Value.ToString())
-                     .Replace("{Email}", dgvNaglowek.Rows[15].Cells["wartość"].Value.ToString());
+                     .Replace("{Email}", dgvNaglowek.Rows[15].Cells["wartość"].Value.ToString())
+                      .Replace("{Telefon}", dgvNaglowek.Rows[16].Cells["wartość"].Value.ToString());
                     }
                     else
                     {
-                        Xml = Xml + "<tns:Podmiot1 rola=\"Podatnik\">\r\n" +
+                        Xml = Xml + ("<tns:Podmiot1 rola=\"Podatnik\">\r\n" +
                         "<tns:OsobaNiefizyczna>\r\n" +
                         "<tns:NIP>{NIP}</tns:NIP>\r\n" +
                         "<tns:PelnaNazwa>{PelnaNazwa}</tns:PelnaNazwa>\r\n" +
                         "<tns:Email>{Email}</tns:Email>\r\n" +
                         "<tns:Telefon>{Telefon}</tns:Telefon>\r\n" +
                         "</tns:OsobaNiefizyczna>\r\n" +
-                        "</tns:Podmiot1>"
+                        "</tns:Podmiot1>")
                         .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
                         .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
-                        .Replace("{Email}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString());
+                        .Replace("{Email}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
+                        .Replace("{Telefon}", dgvNaglowek.Rows[14].Cells["wartość"].Value.ToString());
                     }
 
                     Xml = Xml + "\r\n" + " <tns:Ewidencja> \r\n";
@@ -919,7 +920,7 @@ namespace jpk
                 {
                     Xml = "";
                     Xml = Xml + xmlDT.Rows[0]["jpkw_naglowekXml"].ToString() + "\r\n";
-                    Xml += "<tns:Naglowek>\r\n" +
+                    Xml += ("<tns:Naglowek>\r\n" +
                     "<tns:KodFormularza wersjaSchemy=\"{wersjaSchemy}\" kodSystemowy=\"{kodSystemowy}\">{rodzaj}</tns:KodFormularza>\r\n" +
                     "<tns:WariantFormularza>{WariantFormularza}</tns:WariantFormularza>\r\n" +
                     "<tns:CelZlozenia>{CelZlozenia}</tns:CelZlozenia>\r\n" +
@@ -947,7 +948,7 @@ namespace jpk
                     "<etd:KodPocztowy>{KodPocztowy}</etd:KodPocztowy>\r\n" +
                     "<etd:Poczta>{Poczta}</etd:Poczta>\r\n" +
                     "</tns:AdresPodmiotu>\r\n" +
-                    "</tns:Podmiot1>"
+                    "</tns:Podmiot1>")
                     .Replace("{kodSystemowy}", xmlDT.Rows[0]["jpkw_kodSystemowy"].ToString())
                     .Replace("{wersjaSchemy}", xmlDT.Rows[0]["jpkw_wersjaSchemy"].ToString())
                     .Replace("{rodzaj}", xmlDT.Rows[0]["jpkw_rodzaj"].ToString())
@@ -1018,13 +1019,13 @@ namespace jpk
                     }
 
                     //Stawki
-                    Xml = Xml + "<tns:StawkiPodatku>\r\n" +
+                    Xml = Xml + ("<tns:StawkiPodatku>\r\n" +
                     "<tns:Stawka1>{Stawka1}</tns:Stawka1>\r\n" +
                     "<tns:Stawka2>{Stawka2}</tns:Stawka2>\r\n" +
                     "<tns:Stawka3>{Stawka3}</tns:Stawka3>\r\n" +
                     "<tns:Stawka4>{Stawka4}</tns:Stawka4>\r\n" +
                     "<tns:Stawka5>{Stawka5}</tns:Stawka5>\r\n" +
-                    "</tns:StawkiPodatku>"
+                    "</tns:StawkiPodatku>")
                     .Replace("{Stawka1}", dgvNaglowek.Rows[26].Cells["wartość"].Value.ToString())
                     .Replace("{Stawka2}", dgvNaglowek.Rows[27].Cells["wartość"].Value.ToString())
                     .Replace("{Stawka3}", dgvNaglowek.Rows[28].Cells["wartość"].Value.ToString())
@@ -1078,7 +1079,7 @@ namespace jpk
                 {
                     Xml = "";
                     Xml = Xml + xmlDT.Rows[0]["jpkw_naglowekXml"].ToString() + "\r\n";
-                    Xml += "<tns:Naglowek>\r\n" +
+                    Xml += ("<tns:Naglowek>\r\n" +
                     "<tns:KodFormularza wersjaSchemy=\"{wersjaSchemy}\" kodSystemowy=\"{kodSystemowy}\">{rodzaj}</tns:KodFormularza>\r\n" +
                     "<tns:WariantFormularza>{WariantFormularza}</tns:WariantFormularza>\r\n" +
                     "<tns:CelZlozenia>{CelZlozenia}</tns:CelZlozenia>\r\n" +
@@ -1103,7 +1104,7 @@ namespace jpk
                     "<etd:Miejscowosc>{Miejscowosc}</etd:Miejscowosc>\r\n" +
                     "<etd:KodPocztowy>{KodPocztowy}</etd:KodPocztowy> \r\n" +
                     "</tns:AdresPodmiotu>\r\n" +
-                    "</tns:Podmiot1>"
+                    "</tns:Podmiot1>")
                     .Replace("{kodSystemowy}", xmlDT.Rows[0]["jpkw_kodSystemowy"].ToString())
                     .Replace("{wersjaSchemy}", xmlDT.Rows[0]["jpkw_wersjaSchemy"].ToString())
                     .Replace("{rodzaj}", xmlDT.Rows[0]["jpkw_rodzaj"].ToString())
