@@ -531,7 +531,7 @@ sealed class Session
 
     TsqlError Fail(PostgresException e, string sql)
     {
-        if (Program.Trace) Program.Log("ERROR " + e.MessageText + "\n   in: " + sql);
+        Program.Log($"[{dbName}] ERROR {e.SqlState} {e.MessageText}\n   t-sql: {currentTsql}\n   pg: {sql}");
         if (tranDepth > 0)
         {
             try { Pg("ROLLBACK TO SAVEPOINT tds_sp"); } catch { }
@@ -550,8 +550,11 @@ sealed class Session
         return new TsqlError(msg, abort, num);
     }
 
+    string currentTsql;
+
     void Simple(List<Tok> toks)
     {
+        currentTsql = string.Join(" ", toks);
         var f = toks[0];
         string u = f.T.ToUpperInvariant();
         if (f.K == TK.Word)
@@ -581,6 +584,15 @@ sealed class Session
                 case "EXEC": case "EXECUTE": ExecStmt(toks); return;
                 case "USE": UseDb(toks[1].T); return;
                 case "DBCC": case "GRANT": case "DENY": case "REVOKE": return;
+                case "ALTER" when toks.Count > 1 && toks[1].Is("LOGIN"): return;   // logins and their language: nothing to keep
+                case "CREATE" when toks.Count == 3 && toks[1].Is("DATABASE"):
+                    {
+                        var db = PgSetup.DbName(toks[2].T);
+                        if (PgSetup.Exists(db)) throw new TsqlError($"Database '{toks[2].T}' already exists. Choose a different database name.", false, 1801);
+                        PgSetup.Open(db).Dispose();
+                        w.Done(inRpc ? 0xFF : 0xFD, TdsWriter.DoneMore, 0, 0);
+                        return;
+                    }
                 case "SELECT":
                     if (IsAssignSelect(toks)) { AssignSelect(toks); return; }
                     break;
@@ -701,10 +713,28 @@ sealed class Session
         v.Value = Coerce(value, v);
     }
 
+    static readonly string[] DateForms =
+    {
+        "yyyyMMdd", "yyyyMMdd HH:mm", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.fff", "yyyy-MM-dd", "yyyy-MM-dd HH:mm", "yyyy-MM-dd HH:mm:ss",
+        "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.fff", "dd.MM.yyyy", "dd.MM.yyyy HH:mm", "dd.MM.yyyy HH:mm:ss",
+        "d.M.yyyy", "d.M.yyyy H:mm", "d.M.yyyy H:mm:ss", "yyyy.MM.dd", "yyyy.MM.dd HH:mm:ss", "dd/MM/yyyy", "dd-MM-yyyy", "yyyyMMddHHmm",
+    };
+
     static object Coerce(object value, Var v)
     {
         if (value == null || value is DBNull) return null;
         var ci = CultureInfo.InvariantCulture;
+        // '' set into a number, bit or date variable is 0, false, 1900-01-01 as in SQL Server
+        if (value is string blank && blank.Trim().Length == 0)
+            switch (v.Type)
+            {
+                case "INT": case "SMALLINT": case "TINYINT": return 0;
+                case "BIGINT": return 0L;
+                case "DECIMAL": case "NUMERIC": case "MONEY": case "SMALLMONEY": return 0m;
+                case "FLOAT": case "REAL": return 0d;
+                case "BIT": return false;
+                case "DATETIME": case "DATE": case "SMALLDATETIME": case "DATETIME2": return new DateTime(1900, 1, 1);
+            }
         try
         {
             switch (v.Type)
@@ -728,7 +758,11 @@ sealed class Session
                     if (value is string s5) return double.Parse(s5.Trim(), NumberStyles.Float, ci);
                     return System.Convert.ToDouble(value, ci);
                 case "DATETIME": case "DATE": case "SMALLDATETIME": case "DATETIME2":
-                    if (value is string s6) return DateTime.Parse(s6, CultureInfo.GetCultureInfo("pl-PL"));
+                    if (value is string s6)
+                    {
+                        if (DateTime.TryParseExact(s6.Trim(), DateForms, ci, DateTimeStyles.AllowWhiteSpaces, out var pd)) return pd;
+                        return DateTime.Parse(s6, ci);
+                    }
                     if (value is DateOnly don) return don.ToDateTime(TimeOnly.MinValue);
                     if (value is DateTimeOffset dto) return dto.LocalDateTime;
                     return System.Convert.ToDateTime(value, ci);
@@ -879,11 +913,25 @@ sealed class Session
             RunNested(stmt);
             return;
         }
+        if (name.Equals("sp_addextendedproperty", StringComparison.OrdinalIgnoreCase))
+        {
+            // a property of the database itself (name, value): what fn_listextendedproperty lists
+            var vals = new List<string>();
+            for (int k = 2; k < toks.Count; k++)
+            {
+                if (toks[k].K == TK.Var && k + 1 < toks.Count && toks[k + 1].IsOp("=")) { k++; continue; }
+                if (toks[k].K is TK.Str or TK.Num) vals.Add(toks[k].T);
+                else if (toks[k].K == TK.Var) vals.Add(vars.GetValueOrDefault(toks[k].T)?.Value?.ToString());
+            }
+            if (vals.Count < 2) throw new TsqlError("sp_addextendedproperty needs a name and a value.");
+            Pg($"insert into tsql_extprops (name, value) values ({Translator.Lit(vals[0])}, {Translator.Lit(vals[1] ?? "")}) on conflict (name) do update set value = excluded.value");
+            return;
+        }
         if (name.Equals("sp_MSForEachTable", StringComparison.OrdinalIgnoreCase))
         {
             var cmd = toks.Count > 2 && toks[2].K == TK.Str ? toks[2].T.ToLowerInvariant() : "";
             if (cmd.Contains("statistics")) Pg("ANALYZE");
-            else if (cmd.Contains("rebuild") || cmd.Contains("reindex")) Pg("REINDEX DATABASE " + Translator.Quote(pg.Database));
+            else if ((cmd.Contains("rebuild") || cmd.Contains("reindex")) && tranDepth == 0) Pg("REINDEX DATABASE " + Translator.Quote(pg.Database));
             return;
         }
         throw new TsqlError($"Could not find stored procedure '{name}'.", false, 2812);
@@ -931,7 +979,10 @@ sealed class Session
 
     void Execute(List<Tok> toks)
     {
-        var tr = Translator.Translate(toks, () => lastError);
+        Translation tr;
+        try { tr = Translator.Translate(toks, () => lastError); }
+        catch (Exception e) when (e is ArgumentException or IndexOutOfRangeException or NullReferenceException)
+        { throw new TsqlError($"Incorrect syntax near '{toks[^1]}'.", false, 102); }
         if (string.IsNullOrWhiteSpace(tr.Sql)) return;
         foreach (var b in tr.Before) RunPg(b, _ => { });
         string first = toks[0].T.ToUpperInvariant();
@@ -940,7 +991,7 @@ sealed class Session
         var results = new List<ResultSet>();
         var fieldInfo = new List<(uint table, short att)[]>();
         long affected = -1;
-        RunPg(tr.Sql, r =>
+        void Read(NpgsqlDataReader r)
         {
             do
             {
@@ -953,7 +1004,15 @@ sealed class Session
                 }
                 else if (r.RecordsAffected >= 0) affected = Math.Max(0, affected) + r.RecordsAffected;
             } while (r.NextResult());
-        });
+        }
+        try { RunPg(tr.Sql, Read); }
+        catch (TsqlError e) when (e.Message.StartsWith("UNION types") && e.Message.Contains("text"))
+        {
+            // SQL Server converts the text side of such a UNION; here the select items of the union are all made text
+            tr = Translator.Translate(toks, () => lastError, unionText: true);
+            results.Clear(); fieldInfo.Clear();
+            RunPg(tr.Sql, Read);
+        }
         foreach (var a in tr.After) try { RunPg(a, _ => { }); } catch (TsqlError) { }
         if (first is "CREATE" or "ALTER" or "DROP") origNames.Clear();
         for (int k = 0; k < results.Count; k++)

@@ -23,11 +23,12 @@ sealed class Translator
     [ThreadStatic] public static string CurrentDb;
     readonly Translation tr = new();
 
+    bool unionText;             // select items as text (retry of a UNION of text with numbers)
     Translator(List<Tok> toks) { t = toks; }
 
-    public static Translation Translate(List<Tok> toks, Func<string> errorMessage = null)
+    public static Translation Translate(List<Tok> toks, Func<string> errorMessage = null, bool unionText = false)
     {
-        var x = new Translator(toks);
+        var x = new Translator(toks) { unionText = unionText };
         if (errorMessage != null) x.ErrorMessage = errorMessage;
         x.Statement();
         x.tr.Sql = x.sb.ToString();
@@ -151,6 +152,7 @@ sealed class Translator
             parts.Add(t[i]);
         }
         if (parts.Count > 0 && parts[^1] != null && parts[^1].K == TK.Word && parts[^1].T.StartsWith('#')) { E(Id(parts[^1])); return; }
+        if (parts[^1] != null && parts[^1].T.ToLowerInvariant() is "syslogins" or "sysdatabases") { E("sys." + parts[^1].T.ToLowerInvariant()); return; }
         if (parts.Count == 4) parts.RemoveRange(0, 2);
         if (parts.Count == 3 && (parts[1] == null || parts[1].Is("dbo") || parts[1].K == TK.QIdent && parts[1].T.Equals("dbo", StringComparison.OrdinalIgnoreCase))) parts.RemoveAt(0);
         var sbn = new StringBuilder();
@@ -227,8 +229,8 @@ sealed class Translator
     static bool AliasTok(Tok k) => k.K == TK.QIdent || k.K == TK.Str || (k.K == TK.Word && !Lexer.Keywords.Contains(k.T) && !k.T.StartsWith('#'));
     static bool EndsExpr(Tok k) => k.K is TK.QIdent or TK.Num or TK.Str or TK.Raw || (k.K == TK.Word && (!Lexer.Keywords.Contains(k.T) || k.IsAny("END", "NULL"))) || k.IsOp(")");
 
-    /// <summary>SELECT with output names recorded as written.</summary>
-    void Select(int a, int b)
+    /// <summary>SELECT with output names recorded as written (those of the statement's own select list only).</summary>
+    void Select(int a, int b, bool nested = false)
     {
         E("SELECT");
         int i = a + 1;
@@ -255,7 +257,9 @@ sealed class Translator
                 if (t[e - 2].Is("AS")) { alias = t[e - 1].T; ee = e - 2; }
                 else if (EndsExpr(t[e - 2])) { alias = t[e - 1].T; ee = e - 1; }
             }
-            Expr(es, ee);
+            bool star = ee - es == 1 && t[es].IsOp("*") || ee - es >= 3 && t[ee - 1].IsOp("*") && t[ee - 2].IsOp(".");
+            if (unionText && !star) { E("("); Expr(es, ee); E(")::text"); }
+            else Expr(es, ee);
             if (alias != null) { E("AS"); E(Quote(alias.ToLowerInvariant())); names.Add(alias); }
             else
             {
@@ -266,7 +270,7 @@ sealed class Translator
                 else names.Add("");
             }
         }
-        tr.Names ??= names;
+        if (!nested) tr.Names ??= names;
         Expr(end, b, lim);
     }
 
@@ -565,7 +569,11 @@ sealed class Translator
             var k = t[i];
             switch (k.K)
             {
-                case TK.Str: E(Lit(k.T)); continue;
+                case TK.Str:
+                    // '' is 0 for a number and 1900-01-01 for a date in SQL Server: typed as text it goes through the
+                    // tsql text/number and text/date operators and casts (PgSetup.cs)
+                    if (k.T.Trim().Length == 0) { E(Lit(k.T) + "::text"); continue; }
+                    E(Lit(k.T)); continue;
                 case TK.Num: E(k.T); continue;
                 case TK.Raw: E(k.T); continue;
                 case TK.Var: E(k.T); continue;
@@ -580,6 +588,7 @@ sealed class Translator
                     if (k.IsOp("!<")) { E(">="); continue; }
                     if (k.IsOp("!>")) { E("<="); continue; }
                     if (k.IsOp(";")) { Flush(depth); continue; }
+                    if (k.IsOp(".") && i > a && t[i - 1].K == TK.Word && Lexer.Keywords.Contains(t[i - 1].T)) continue;   // "join .[schema].[table]"
                     E(k.T); continue;
                 case TK.QIdent:
                     { int ne = NameEnd(i); Name(i, ne); i = ne - 1; continue; }
@@ -595,17 +604,39 @@ sealed class Translator
             {
                 case "SELECT":
                     {
-                        E("SELECT");
-                        int j = i + 1;
-                        if (At(j)?.IsAny("DISTINCT", "ALL") == true) { E(t[j].T.ToUpperInvariant()); j++; }
-                        var lim = Top(ref j);
-                        if (lim != null) limits[depth] = lim;
+                        // a subquery or UNION branch runs to the parenthesis that closes it
+                        int j = i + 1, d = 0;
+                        for (; j < b; j++) { if (t[j].IsOp("(")) d++; else if (t[j].IsOp(")")) { if (d == 0) break; d--; } }
+                        Select(i, j, true);
                         i = j - 1;
                         continue;
                     }
                 case "UNION": case "EXCEPT": case "INTERSECT":
                     Flush(depth); E(u); continue;
-                case "LIKE": E("ILIKE"); continue;
+                case "LIKE": i = Like(i, b) - 1; continue;
+                case "ORDER" when At(i + 1)?.Is("BY") == true:
+                    {
+                        // SQL Server sorts NULL as the lowest value
+                        int e = i + 2, d = 0;
+                        for (; e < b; e++)
+                        {
+                            if (t[e].IsOp("(")) d++;
+                            else if (t[e].IsOp(")")) { if (d == 0) break; d--; }
+                            else if (d == 0 && (t[e].IsOp(";") || t[e].IsAny("UNION", "EXCEPT", "INTERSECT", "FOR", "OPTION", "OFFSET"))) break;
+                        }
+                        E("ORDER BY");
+                        bool first = true;
+                        foreach (var (ia, ib) in Split(i + 2, e))
+                        {
+                            if (ib <= ia) continue;
+                            if (!first) E(",");
+                            first = false;
+                            Expr(ia, ib);
+                            E(t[ib - 1].Is("DESC") ? "NULLS LAST" : "NULLS FIRST");
+                        }
+                        i = e - 1;
+                        continue;
+                    }
                 case "COLLATE": i++; continue;
                 case "CLUSTERED": case "NONCLUSTERED": if (ddl) continue; break;
                 case "WITH":
@@ -632,6 +663,7 @@ sealed class Translator
         "YEAR","MONTH","DAY","OBJECT_ID","COL_LENGTH","ISNUMERIC","NEWID","IIF","CEILING","ROUND","SQUARE","LOG","DB_NAME",
         "SUSER_SNAME","USER_NAME","HOST_NAME","ERROR_MESSAGE","ERROR_NUMBER","SCOPE_IDENTITY","IDENT_CURRENT","COUNT_BIG",
         "GETUTCDATE","EOMONTH","FORMAT","PATINDEX","ISDATE","TRIM","SYSUTCDATETIME","ATN2","SUSER_NAME","APP_NAME","COUNT","SUM",
+        "QUOTENAME","FN_LISTEXTENDEDPROPERTY",
     };
 
     string Arg((int a, int b) r) => Sub(r.a, r.b);
@@ -648,6 +680,37 @@ sealed class Translator
         };
     }
 
+    /// <summary>x [NOT] LIKE pattern at i (the LIKE): case-insensitive; a backslash is no escape; a pattern with [..]
+    /// (or one built from an expression) becomes an anchored regular expression. Returns the index after the pattern.</summary>
+    int Like(int i, int b)
+    {
+        int e = i + 1, d = 0;
+        for (; e < b; e++)
+        {
+            var k = t[e];
+            if (k.IsOp("(")) d++;
+            else if (k.IsOp(")")) { if (d == 0) break; d--; }
+            else if (d == 0 && (k.K == TK.Op && k.T is "," or ";" or "=" or "<" or ">" or "<=" or ">=" or "<>" or "!=" ||
+                                k.K == TK.Word && Lexer.Keywords.Contains(k.T) && !k.Is("NULL") && !(Functions.Contains(k.T) && At(e + 1)?.IsOp("(") == true))) break;
+        }
+        bool not = At(i - 1)?.Is("NOT") == true;
+        if (e == i + 2 && t[i + 1].K == TK.Str && !t[i + 1].T.Contains('['))
+        {
+            E("ILIKE");
+            E(Lit(t[i + 1].T.Replace("\\", "\\\\")));
+            return e;
+        }
+        if (not)
+        {
+            // drop the NOT already written: NOT LIKE is the regex operator !~*
+            var cur = sb.ToString().TrimEnd();
+            if (cur.EndsWith("NOT")) { sb.Length = cur.Length - 3; noSpace = false; }
+        }
+        E(not ? "!~*" : "~*");
+        E("tsql_likere(("); Expr(i + 1, e); E(")::text)");
+        return e;
+    }
+
     /// <summary>Translates a call at i (name followed by parenthesis); returns the index after it.</summary>
     int Function(int i)
     {
@@ -657,9 +720,19 @@ sealed class Translator
         if (args.Count == 1 && args[0].a == args[0].b) args.Clear();
         string A(int n) => n < args.Count ? Arg(args[n]) : "NULL";
         string Txt(int n) => "(" + A(n) + ")::text";
+        // a number written as a date is days since 1900-01-01 (dateadd(day, datediff(day, 0, getdate()), 0))
+        string D(int n) => n < args.Count && args[n].b - args[n].a == 1 && t[args[n].a].K == TK.Num
+            ? $"(timestamp '1900-01-01' + {t[args[n].a].T} * interval '1 day')"
+            : n < args.Count && args[n].b - args[n].a == 1 && t[args[n].a].K == TK.Str && t[args[n].a].T.Trim().Length == 0 ? "timestamp '1900-01-01'"
+            : $"tsql_asdate({A(n)})";
         switch (u)
         {
-            case "ISNULL": E($"tsql_isnull({A(0)}, {A(1)})"); break;
+            case "ISNULL":
+                if (A(0).Trim() == "NULL") E($"({A(1)})");
+                else E($"tsql_isnull({A(0)}, {A(1)})");
+                break;
+            case "QUOTENAME": E($"('[' || replace({Txt(0)}, ']', ']]') || ']')"); break;
+            case "FN_LISTEXTENDEDPROPERTY": E("tsql_listextendedproperty()"); break;
             case "CONVERT": case "TRY_CONVERT":
                 Convert(args[0].a, args[0].b, args[1], args.Count > 2 ? args[2] : null); break;
             case "CAST": case "TRY_CAST":
@@ -682,8 +755,8 @@ sealed class Translator
             case "STR": E($"tsql_str(({A(0)})::float8, {(args.Count > 1 ? A(1) : "10")}, {(args.Count > 2 ? A(2) : "0")})"); break;
             case "SPACE": E($"repeat(' ', ({A(0)})::int)"); break;
             case "REPLICATE": E($"repeat({Txt(0)}, ({A(1)})::int)"); break;
-            case "DATEADD": E($"tsql_dateadd('{DatePart(t[args[0].a])}', {A(1)}, {A(2)})"); break;
-            case "DATEDIFF": E($"tsql_datediff('{DatePart(t[args[0].a])}', {A(1)}, {A(2)})"); break;
+            case "DATEADD": E($"tsql_dateadd('{DatePart(t[args[0].a])}', {A(1)}, {D(2)})"); break;
+            case "DATEDIFF": E($"tsql_datediff('{DatePart(t[args[0].a])}', {D(1)}, {D(2)})"); break;
             case "DATEPART": E($"tsql_datepart('{DatePart(t[args[0].a])}', {A(1)})"); break;
             case "DATENAME": E($"tsql_datename('{DatePart(t[args[0].a])}', {A(1)})"); break;
             case "YEAR": case "MONTH": case "DAY": E($"tsql_datepart('{u.ToLowerInvariant()}', {A(0)})"); break;
