@@ -1,7 +1,9 @@
 -- Stand-in schema of the host programs the main program cooperates with: it stands in for the
 -- databases of Subiekt GT / Rewizor GT (tw__Towar, kh__Kontrahent, adr__Ewid, dok__Dokument, sl_*, ...),
 -- Subiekt nexo / Rewizor nexo (schema ModelDanychContainer), WAPRO WF-MAG (FIRMA, ARTYKUL, MAGAZYN,
--- JEDNOSTKA_PODSTAWOWA, ZAMOWIENIE) and Comarch Optima (CDN.TraNag).
+-- JEDNOSTKA_PODSTAWOWA, KONTRAHENT, ZAMOWIENIE), Comarch Optima (schema CDN) and Soneta enova (Towary,
+-- Kontrahenci, Magazyny, DokHandlowe, PozycjeDokHan - a database of its own, named by the setting enovaBaza:
+-- run this script on that database too, or name the program's database there).
 -- Only the tables and columns the code of this program reads or writes, no data. T-SQL, batches
 -- separated by GO lines; run it once on the program's database for runs and tests in those modes
 -- (the program's own nex_* tables are created by the program itself, Form1.tabele).
@@ -139,7 +141,11 @@ GO
 create table JEDNOSTKA_PODSTAWOWA (ID_JEDNOSTKI numeric(18,0), SKROT nvarchar(10))
 GO
 create table ARTYKUL (ID_ARTYKULU numeric(18,0), ID_MAGAZYNU numeric(18,0), ID_JEDNOSTKI numeric(18,0), RODZAJ nvarchar(20),
-    INDEKS_KATALOGOWY nvarchar(50))
+    INDEKS_KATALOGOWY nvarchar(50), NAZWA nvarchar(255))
+GO
+create table KONTRAHENT (ID_KONTRAHENTA numeric(18,0), ID_FIRMY numeric(18,0), NAZWA nvarchar(255), NAZWA_PELNA nvarchar(500),
+    NIP nvarchar(20), KOD_POCZTOWY nvarchar(10), MIEJSCOWOSC nvarchar(100), ULICA nvarchar(100), NR_DOMU nvarchar(10),
+    NR_LOKALU nvarchar(10), TELEFON nvarchar(50), ADRES_EMAIL nvarchar(255))
 GO
 create table ZAMOWIENIE (ID_ZAMOWIENIA numeric(18,0), NUMER nvarchar(50), NR_ZAMOWIENIA_KLIENTA nvarchar(100), PRZYCHODWZ nvarchar(100))
 GO
@@ -148,4 +154,29 @@ GO
 create schema CDN
 GO
 create table CDN.TraNag (TrN_TrNID int, TrN_NumerPelny nvarchar(50), TrN_NrListuPrzewozowego nvarchar(100))
+GO
+create table CDN.Magazyny (Mag_MagId int, Mag_Symbol nvarchar(20), Mag_Nazwa nvarchar(100))
+GO
+create table CDN.Towary (Twr_TwrId int, Twr_Kod nvarchar(50), Twr_Nazwa nvarchar(255), Twr_JM nvarchar(10), Twr_Typ int,
+    Twr_Opis nvarchar(max), Twr_NieAktywny int)
+GO
+create table CDN.Kontrahenci (Knt_KntId int, Knt_Kod nvarchar(50), Knt_Nazwa1 nvarchar(255), Knt_Nip nvarchar(20),
+    Knt_KodPocztowy nvarchar(10), Knt_Miasto nvarchar(100), Knt_Ulica nvarchar(100), Knt_NrDomu nvarchar(10),
+    Knt_NrLokalu nvarchar(10), Knt_Telefon1 nvarchar(50), Knt_Email nvarchar(255), Knt_Nieaktywny int)
+GO
+
+-- Soneta enova (its own database: setting enovaBaza)
+create table dbo.Towary (ID int, Kod nvarchar(50), Nazwa nvarchar(255), Typ int, Jednostka nvarchar(10), Opis nvarchar(max), Blokada int)
+GO
+create table dbo.Kontrahenci (ID int, Kod nvarchar(50), Nazwa nvarchar(255), NIP nvarchar(20), KodPocztowy nvarchar(10),
+    Miejscowosc nvarchar(100), Ulica nvarchar(100), NrDomu nvarchar(10), NrLokalu nvarchar(10), Telefon nvarchar(50),
+    EMAIL nvarchar(255), Blokada int)
+GO
+create table dbo.Magazyny (ID int, Symbol nvarchar(20), Nazwa nvarchar(100))
+GO
+create table dbo.DokHandlowe (ID int, Definicja nvarchar(50), Rodzaj nvarchar(20), Numer nvarchar(50), Data datetime,
+    Kontrahent int, Magazyn int, Bufor int, Obcy nvarchar(100), Opis nvarchar(max), Operator nvarchar(100))
+GO
+create table dbo.PozycjeDokHan (ID int, Dokument int, Lp int, Towar int, Nazwa nvarchar(255), Ilosc numeric(18,4),
+    Cena numeric(18,4), Rabat numeric(18,4))
 GO

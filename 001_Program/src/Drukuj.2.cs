@@ -8,12 +8,7 @@ using Microsoft.Win32;
 using Pechkin;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree;
-using DevComponents.Editors;
-using DevComponents.Editors.ComboWidgets;
-using DevComponents.Editors.DateTimeAdv;
 using System.Drawing.Drawing2D;
-using DevComponents.DotNetBar.Rendering;
 using System.Data.SqlTypes;
 using SMSApi.Api;
 using System.Data.SqlClient;
@@ -600,7 +595,7 @@ where dok_id={dok_id}".Replace("{dok_id}", id);
                 }
                 if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 {
-                    naglowek = rHistoriaNaprawVeldaniaNEX.Text.Replace("<zls_id>", id);
+                    naglowek = rHistoriaNaprawAcomNEX.Text.Replace("<zls_id>", id);
 
                     chNrSeryjny.Visible = true;
                     if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
@@ -613,7 +608,7 @@ where dok_id={dok_id}".Replace("{dok_id}", id);
                     // whole history prints together.
                     if (chNrSeryjny.Checked == true)
                     {
-                        naglowek = rHistoriaNaprawVeldaniaNEX.Text.Replace("<zls_id>", "select poj_id from nex_wyp_pojazdy where poj_vin = (select poj_vin from nex_wyp_pojazdy where poj_id= <zls_id> and poj_vin<>'')").Replace("<zls_id>", id);
+                        naglowek = rHistoriaNaprawAcomNEX.Text.Replace("<zls_id>", "select poj_id from nex_wyp_pojazdy where poj_vin = (select poj_vin from nex_wyp_pojazdy where poj_id= <zls_id> and poj_vin<>'')").Replace("<zls_id>", id);
                     }
                     
                 }

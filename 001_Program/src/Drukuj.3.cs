@@ -8,15 +8,13 @@ using Microsoft.Win32;
 using System.IO.Ports;
 using MySql.Data.MySqlClient;
 using Program.Properties;
-using PosnetThermalLibrary.Messaging;
-using DevComponents.Editors.DateTimeAdv;
 using System.Linq;
 using System.Drawing.Printing;
 using System.Runtime.Serialization.Json;
+using LiczbyNaSlowa;
 
 using System.Security.Policy;
 using static System.Net.Mime.MediaTypeNames;
-using DevComponents.DotNetBar.Metro.ColorTables;
 
 
 using Microsoft.Web.WebView2.Core;

@@ -533,7 +533,7 @@ namespace Program
                         // Both branches produce identical output. The closing body and html tags
                         // are replaced by the footer template, with {licencja} filled with the
                         // tax-id text.
-                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
             {
                 webBrowser1.DocumentText = tabelaTowaryHTML.ToString().Replace(@"</BODY></HTML>", richStopka.Text.Replace("{licencja}", "Licencja dla NIP: " + Properties.Settings.Default.SubiektNIP));
             }

@@ -120,5 +120,605 @@ namespace Program {
             tabelaMaterialyHTMLBezSymbolu = tabelaMaterialyHTMLBezSymbolu.Replace("<FONT face=\"Arial Narrow, sans-serif\">", "<FONT face=\"" + tabelaCzcionka + "\">");
             tabelaMaterialyHTMLBezSymbolu = tabelaMaterialyHTMLBezSymbolu.Replace("size=2>", "size=" + tabelaSize + ">");
         }
+
+        /// <summary>
+        /// Builds the print window: the print buttons and options, the preview and the pages holding the print templates and data.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.btPodglad = new System.Windows.Forms.Button();
+            this.btDrukuj = new System.Windows.Forms.Button();
+            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.cbWzorceWydrukow = new System.Windows.Forms.ComboBox();
+            this.btEdytujWzorzec = new System.Windows.Forms.Button();
+            this.dgvPozycje = new System.Windows.Forms.DataGridView();
+            this.richTowaryPozycje = new System.Windows.Forms.RichTextBox();
+            this.richTowaryNaglowek = new System.Windows.Forms.RichTextBox();
+            this.rNaglowekSerZlecWczytajNEXO = new System.Windows.Forms.RichTextBox();
+            this.rNaglowekRezerwacjaWczytajNEXO = new System.Windows.Forms.RichTextBox();
+            this.btEmail = new System.Windows.Forms.Button();
+            this.rHistoriaNaprawGTPlus = new System.Windows.Forms.RichTextBox();
+            this.rHistoriaNaprawNEXO = new System.Windows.Forms.RichTextBox();
+            this.rHistoriaNaprawGT = new System.Windows.Forms.RichTextBox();
+            this.btUstawienia = new System.Windows.Forms.Button();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.btDoPdf = new System.Windows.Forms.Button();
+            this.rHistoriaNaprawAcomNEX = new System.Windows.Forms.RichTextBox();
+            this.richTowaryVatPozycje = new System.Windows.Forms.RichTextBox();
+            this.richTowaryVatNaglowek = new System.Windows.Forms.RichTextBox();
+            this.dgvVat = new System.Windows.Forms.DataGridView();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.richStopka = new System.Windows.Forms.RichTextBox();
+            this.printDialog1 = new System.Windows.Forms.PrintDialog();
+            this.dgvNaglowek = new System.Windows.Forms.DataGridView();
+            this.richTowaryNaglowekBezRabatu = new System.Windows.Forms.RichTextBox();
+            this.richTowaryPozycjeBezRabatu = new System.Windows.Forms.RichTextBox();
+            this.liFiskalizuj = new System.Windows.Forms.LinkLabel();
+            this.chFiskalizuj = new System.Windows.Forms.CheckBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.nrWzorceKopii = new System.Windows.Forms.NumericUpDown();
+            this.chDrukarkaDomyslna = new System.Windows.Forms.CheckBox();
+            this.rNaglowekRozliczenie = new System.Windows.Forms.RichTextBox();
+            this.richTabelaNaglowekOponyStandard = new System.Windows.Forms.RichTextBox();
+            this.richTabelaPozycjeOponyStandard = new System.Windows.Forms.RichTextBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.operacjeDodatkoweToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.richTowaryPozycjeBezSymbolu = new System.Windows.Forms.RichTextBox();
+            this.richTowaryNaglowekBezSymbolu = new System.Windows.Forms.RichTextBox();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.dgvDodatkowa1 = new System.Windows.Forms.DataGridView();
+            this.dgvMaterialy = new System.Windows.Forms.DataGridView();
+            this.chNrSeryjny = new System.Windows.Forms.CheckBox();
+            this.btZamknij = new System.Windows.Forms.Button();
+            this.btPotwierdz = new System.Windows.Forms.Button();
+            this.btPublikacja = new System.Windows.Forms.Button();
+            this.dgvDodatkowa2 = new System.Windows.Forms.DataGridView();
+            this.dgvDodatkowa3 = new System.Windows.Forms.DataGridView();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.btCsv = new System.Windows.Forms.Button();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.btDoPlikow = new System.Windows.Forms.Button();
+            this.laFiskalna = new System.Windows.Forms.ToolStripStatusLabel();
+            this.chZapisujWzorzec = new System.Windows.Forms.CheckBox();
+            this.btScreen = new System.Windows.Forms.Button();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // 
+            // panel1
+            // 
+            this.panel1.Name = "panel1";
+            // 
+            // btPodglad
+            // 
+            this.btPodglad.Name = "btPodglad";
+            this.btPodglad.Click += new System.EventHandler(this.btPodglad_Click);
+            // 
+            // btDrukuj
+            // 
+            this.btDrukuj.Name = "btDrukuj";
+            this.btDrukuj.Click += new System.EventHandler(this.btDrukuj_Click);
+            // 
+            // webBrowser1
+            // 
+            this.webBrowser1.Name = "webBrowser1";
+            this.webBrowser1.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser1_DocumentCompleted);
+            // 
+            // cbWzorceWydrukow
+            // 
+            this.cbWzorceWydrukow.Name = "cbWzorceWydrukow";
+            this.cbWzorceWydrukow.SelectedIndexChanged += new System.EventHandler(this.cbWzorceWydrukow_SelectedIndexChanged);
+            // 
+            // btEdytujWzorzec
+            // 
+            this.btEdytujWzorzec.Name = "btEdytujWzorzec";
+            this.btEdytujWzorzec.Click += new System.EventHandler(this.btEdytujWzorzec_Click);
+            // 
+            // dgvPozycje
+            // 
+            this.dgvPozycje.Name = "dgvPozycje";
+            // 
+            // richTowaryPozycje
+            // 
+            this.richTowaryPozycje.Name = "richTowaryPozycje";
+            // 
+            // richTowaryNaglowek
+            // 
+            this.richTowaryNaglowek.Name = "richTowaryNaglowek";
+            // 
+            // rNaglowekSerZlecWczytajNEXO
+            // 
+            this.rNaglowekSerZlecWczytajNEXO.Name = "rNaglowekSerZlecWczytajNEXO";
+            // 
+            // rNaglowekRezerwacjaWczytajNEXO
+            // 
+            this.rNaglowekRezerwacjaWczytajNEXO.Name = "rNaglowekRezerwacjaWczytajNEXO";
+            // 
+            // btEmail
+            // 
+            this.btEmail.Name = "btEmail";
+            this.btEmail.Click += new System.EventHandler(this.btEmail_Click);
+            // 
+            // rHistoriaNaprawGTPlus
+            // 
+            this.rHistoriaNaprawGTPlus.Name = "rHistoriaNaprawGTPlus";
+            // 
+            // rHistoriaNaprawNEXO
+            // 
+            this.rHistoriaNaprawNEXO.Name = "rHistoriaNaprawNEXO";
+            // 
+            // rHistoriaNaprawGT
+            // 
+            this.rHistoriaNaprawGT.Name = "rHistoriaNaprawGT";
+            // 
+            // btUstawienia
+            // 
+            this.btUstawienia.Name = "btUstawienia";
+            this.btUstawienia.Click += new System.EventHandler(this.btUstawienia_Click);
+            // 
+            // toolTip1
+            // 
+            // 
+            // btDoPdf
+            // 
+            this.btDoPdf.Name = "btDoPdf";
+            this.btDoPdf.Click += new System.EventHandler(this.btDoPdf_Click);
+            // 
+            // rHistoriaNaprawAcomNEX
+            // 
+            this.rHistoriaNaprawAcomNEX.Name = "rHistoriaNaprawAcomNEX";
+            // 
+            // richTowaryVatPozycje
+            // 
+            this.richTowaryVatPozycje.Name = "richTowaryVatPozycje";
+            // 
+            // richTowaryVatNaglowek
+            // 
+            this.richTowaryVatNaglowek.Name = "richTowaryVatNaglowek";
+            // 
+            // dgvVat
+            // 
+            this.dgvVat.Name = "dgvVat";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Name = "tabControl1";
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Name = "tabPage1";
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Name = "tabPage2";
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Name = "tabPage3";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Name = "tabPage4";
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Name = "tabPage5";
+            // 
+            // tabPage6
+            // 
+            this.tabPage6.Name = "tabPage6";
+            // 
+            // richStopka
+            // 
+            this.richStopka.Name = "richStopka";
+            // 
+            // printDialog1
+            // 
+            // 
+            // dgvNaglowek
+            // 
+            this.dgvNaglowek.Name = "dgvNaglowek";
+            this.dgvNaglowek.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvNaglowek_DataError);
+            // 
+            // richTowaryNaglowekBezRabatu
+            // 
+            this.richTowaryNaglowekBezRabatu.Name = "richTowaryNaglowekBezRabatu";
+            // 
+            // richTowaryPozycjeBezRabatu
+            // 
+            this.richTowaryPozycjeBezRabatu.Name = "richTowaryPozycjeBezRabatu";
+            // 
+            // liFiskalizuj
+            // 
+            this.liFiskalizuj.Name = "liFiskalizuj";
+            this.liFiskalizuj.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.liFiskalizuj_LinkClicked);
+            // 
+            // chFiskalizuj
+            // 
+            this.chFiskalizuj.Name = "chFiskalizuj";
+            // 
+            // label27
+            // 
+            this.label27.Name = "label27";
+            // 
+            // nrWzorceKopii
+            // 
+            this.nrWzorceKopii.Name = "nrWzorceKopii";
+            // 
+            // chDrukarkaDomyslna
+            // 
+            this.chDrukarkaDomyslna.Name = "chDrukarkaDomyslna";
+            this.chDrukarkaDomyslna.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chDrukarkaDomyslna_MouseClick);
+            // 
+            // rNaglowekRozliczenie
+            // 
+            this.rNaglowekRozliczenie.Name = "rNaglowekRozliczenie";
+            // 
+            // richTabelaNaglowekOponyStandard
+            // 
+            this.richTabelaNaglowekOponyStandard.Name = "richTabelaNaglowekOponyStandard";
+            // 
+            // richTabelaPozycjeOponyStandard
+            // 
+            this.richTabelaPozycjeOponyStandard.Name = "richTabelaPozycjeOponyStandard";
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // operacjeDodatkoweToolStripMenuItem
+            // 
+            this.operacjeDodatkoweToolStripMenuItem.Name = "operacjeDodatkoweToolStripMenuItem";
+            // 
+            // ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem
+            // 
+            this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem.Name = "ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem";
+            this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem.Click += new System.EventHandler(this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem_Click);
+            // 
+            // ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem
+            // 
+            this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem.Name = "ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem";
+            this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem.Click += new System.EventHandler(this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem_Click);
+            // 
+            // timer1
+            // 
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // richTowaryPozycjeBezSymbolu
+            // 
+            this.richTowaryPozycjeBezSymbolu.Name = "richTowaryPozycjeBezSymbolu";
+            // 
+            // richTowaryNaglowekBezSymbolu
+            // 
+            this.richTowaryNaglowekBezSymbolu.Name = "richTowaryNaglowekBezSymbolu";
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Name = "tabPage7";
+            // 
+            // dgvDodatkowa1
+            // 
+            this.dgvDodatkowa1.Name = "dgvDodatkowa1";
+            this.dgvDodatkowa1.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDodatkowa1_DataError);
+            // 
+            // dgvMaterialy
+            // 
+            this.dgvMaterialy.Name = "dgvMaterialy";
+            // 
+            // chNrSeryjny
+            // 
+            this.chNrSeryjny.Name = "chNrSeryjny";
+            this.chNrSeryjny.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chNrSeryjny_MouseClick);
+            // 
+            // btZamknij
+            // 
+            this.btZamknij.Name = "btZamknij";
+            this.btZamknij.Click += new System.EventHandler(this.btZamknij_Click);
+            // 
+            // btPotwierdz
+            // 
+            this.btPotwierdz.Name = "btPotwierdz";
+            this.btPotwierdz.Click += new System.EventHandler(this.btPotwierdz_Click);
+            // 
+            // btPublikacja
+            // 
+            this.btPublikacja.Name = "btPublikacja";
+            this.btPublikacja.Click += new System.EventHandler(this.btPublikacja_Click);
+            // 
+            // dgvDodatkowa2
+            // 
+            this.dgvDodatkowa2.Name = "dgvDodatkowa2";
+            this.dgvDodatkowa2.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDodatkowa2_DataError);
+            // 
+            // dgvDodatkowa3
+            // 
+            this.dgvDodatkowa3.Name = "dgvDodatkowa3";
+            this.dgvDodatkowa3.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDodatkowa3_DataError);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Name = "statusStrip1";
+            // 
+            // toolStripStatusLabel1
+            // 
+            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            // 
+            // btCsv
+            // 
+            this.btCsv.Name = "btCsv";
+            this.btCsv.Click += new System.EventHandler(this.btCsv_Click);
+            // 
+            // timer2
+            // 
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // btDoPlikow
+            // 
+            this.btDoPlikow.Name = "btDoPlikow";
+            this.btDoPlikow.Click += new System.EventHandler(this.btDoPlikow_Click);
+            // 
+            // laFiskalna
+            // 
+            this.laFiskalna.Name = "laFiskalna";
+            // 
+            // chZapisujWzorzec
+            // 
+            this.chZapisujWzorzec.Name = "chZapisujWzorzec";
+            this.chZapisujWzorzec.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chZapisujWzorzec_MouseClick);
+            // 
+            // btScreen
+            // 
+            this.btScreen.Name = "btScreen";
+            this.btScreen.Click += new System.EventHandler(this.btScreen_Click);
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tabControl1, 0, 1);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 64F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.TabIndex = 0;
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabPage1.Text = "Podgląd";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabPage1.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabPage2.Text = "Wzorce tabel";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            this.tabPage2.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabPage3.Text = "Dane";
+            this.tabPage3.UseVisualStyleBackColor = true;
+            this.tabPage3.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabPage4.Text = "Pozycje";
+            this.tabPage4.UseVisualStyleBackColor = true;
+            this.tabPage4.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.tabPage5.Text = "Materiały";
+            this.tabPage5.UseVisualStyleBackColor = true;
+            this.tabPage5.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabPage6.Text = "VAT";
+            this.tabPage6.UseVisualStyleBackColor = true;
+            this.tabPage6.AutoScroll = true;
+            this.tabControl1.Controls.Add(this.tabPage7);
+            this.tabPage7.Text = "Dodatkowe";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            this.tabPage7.AutoScroll = true;
+            this.tabPage1.Controls.Add(this.webBrowser1);
+            this.webBrowser1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabPage4.Controls.Add(this.dgvPozycje);
+            this.dgvPozycje.Location = new System.Drawing.Point(3, 3);
+            this.dgvPozycje.Size = new System.Drawing.Size(950, 150);
+            this.tabPage5.Controls.Add(this.dgvMaterialy);
+            this.dgvMaterialy.Location = new System.Drawing.Point(3, 3);
+            this.dgvMaterialy.Size = new System.Drawing.Size(950, 150);
+            this.tabPage6.Controls.Add(this.richTowaryVatPozycje);
+            this.richTowaryVatPozycje.Location = new System.Drawing.Point(3, 3);
+            this.richTowaryVatPozycje.Size = new System.Drawing.Size(300, 60);
+            this.tabPage6.Controls.Add(this.richTowaryVatNaglowek);
+            this.richTowaryVatNaglowek.Location = new System.Drawing.Point(309, 3);
+            this.richTowaryVatNaglowek.Size = new System.Drawing.Size(300, 60);
+            this.tabPage6.Controls.Add(this.dgvVat);
+            this.dgvVat.Location = new System.Drawing.Point(3, 69);
+            this.dgvVat.Size = new System.Drawing.Size(950, 150);
+            this.tabPage3.Controls.Add(this.dgvNaglowek);
+            this.dgvNaglowek.Location = new System.Drawing.Point(3, 3);
+            this.dgvNaglowek.Size = new System.Drawing.Size(950, 150);
+            this.tabPage3.Controls.Add(this.dgvDodatkowa1);
+            this.dgvDodatkowa1.Location = new System.Drawing.Point(3, 159);
+            this.dgvDodatkowa1.Size = new System.Drawing.Size(950, 150);
+            this.tabPage3.Controls.Add(this.dgvDodatkowa2);
+            this.dgvDodatkowa2.Location = new System.Drawing.Point(3, 315);
+            this.dgvDodatkowa2.Size = new System.Drawing.Size(950, 150);
+            this.tabPage3.Controls.Add(this.dgvDodatkowa3);
+            this.dgvDodatkowa3.Location = new System.Drawing.Point(3, 471);
+            this.dgvDodatkowa3.Size = new System.Drawing.Size(950, 150);
+            this.tabPage7.Controls.Add(this.rNaglowekSerZlecWczytajNEXO);
+            this.rNaglowekSerZlecWczytajNEXO.Location = new System.Drawing.Point(3, 3);
+            this.rNaglowekSerZlecWczytajNEXO.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rNaglowekRezerwacjaWczytajNEXO);
+            this.rNaglowekRezerwacjaWczytajNEXO.Location = new System.Drawing.Point(309, 3);
+            this.rNaglowekRezerwacjaWczytajNEXO.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rHistoriaNaprawGTPlus);
+            this.rHistoriaNaprawGTPlus.Location = new System.Drawing.Point(615, 3);
+            this.rHistoriaNaprawGTPlus.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rHistoriaNaprawNEXO);
+            this.rHistoriaNaprawNEXO.Location = new System.Drawing.Point(3, 69);
+            this.rHistoriaNaprawNEXO.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rHistoriaNaprawGT);
+            this.rHistoriaNaprawGT.Location = new System.Drawing.Point(309, 69);
+            this.rHistoriaNaprawGT.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rHistoriaNaprawAcomNEX);
+            this.rHistoriaNaprawAcomNEX.Location = new System.Drawing.Point(615, 69);
+            this.rHistoriaNaprawAcomNEX.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.richStopka);
+            this.richStopka.Location = new System.Drawing.Point(3, 135);
+            this.richStopka.Size = new System.Drawing.Size(300, 60);
+            this.tabPage7.Controls.Add(this.rNaglowekRozliczenie);
+            this.rNaglowekRozliczenie.Location = new System.Drawing.Point(309, 135);
+            this.rNaglowekRozliczenie.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryPozycje);
+            this.richTowaryPozycje.Location = new System.Drawing.Point(3, 3);
+            this.richTowaryPozycje.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryNaglowek);
+            this.richTowaryNaglowek.Location = new System.Drawing.Point(309, 3);
+            this.richTowaryNaglowek.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryNaglowekBezRabatu);
+            this.richTowaryNaglowekBezRabatu.Location = new System.Drawing.Point(615, 3);
+            this.richTowaryNaglowekBezRabatu.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryPozycjeBezRabatu);
+            this.richTowaryPozycjeBezRabatu.Location = new System.Drawing.Point(3, 69);
+            this.richTowaryPozycjeBezRabatu.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTabelaNaglowekOponyStandard);
+            this.richTabelaNaglowekOponyStandard.Location = new System.Drawing.Point(309, 69);
+            this.richTabelaNaglowekOponyStandard.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTabelaPozycjeOponyStandard);
+            this.richTabelaPozycjeOponyStandard.Location = new System.Drawing.Point(615, 69);
+            this.richTabelaPozycjeOponyStandard.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryPozycjeBezSymbolu);
+            this.richTowaryPozycjeBezSymbolu.Location = new System.Drawing.Point(3, 135);
+            this.richTowaryPozycjeBezSymbolu.Size = new System.Drawing.Size(300, 60);
+            this.tabPage2.Controls.Add(this.richTowaryNaglowekBezSymbolu);
+            this.richTowaryNaglowekBezSymbolu.Location = new System.Drawing.Point(309, 135);
+            this.richTowaryNaglowekBezSymbolu.Size = new System.Drawing.Size(300, 60);
+            this.panel1.Controls.Add(this.btPodglad);
+            this.btPodglad.Location = new System.Drawing.Point(3, 3);
+            this.btPodglad.Size = new System.Drawing.Size(100, 23);
+            this.btPodglad.Text = "Podglad";
+            this.panel1.Controls.Add(this.btDrukuj);
+            this.btDrukuj.Location = new System.Drawing.Point(109, 3);
+            this.btDrukuj.Size = new System.Drawing.Size(100, 23);
+            this.btDrukuj.Text = "Drukuj";
+            this.panel1.Controls.Add(this.cbWzorceWydrukow);
+            this.cbWzorceWydrukow.Location = new System.Drawing.Point(215, 3);
+            this.cbWzorceWydrukow.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.btEdytujWzorzec);
+            this.btEdytujWzorzec.Location = new System.Drawing.Point(371, 3);
+            this.btEdytujWzorzec.Size = new System.Drawing.Size(100, 23);
+            this.btEdytujWzorzec.Text = "Edytuj wzorzec";
+            this.panel1.Controls.Add(this.btEmail);
+            this.btEmail.Location = new System.Drawing.Point(477, 3);
+            this.btEmail.Size = new System.Drawing.Size(100, 23);
+            this.btEmail.Text = "Email";
+            this.panel1.Controls.Add(this.btUstawienia);
+            this.btUstawienia.Location = new System.Drawing.Point(583, 3);
+            this.btUstawienia.Size = new System.Drawing.Size(100, 23);
+            this.btUstawienia.Text = "Ustawienia";
+            this.panel1.Controls.Add(this.btDoPdf);
+            this.btDoPdf.Location = new System.Drawing.Point(689, 3);
+            this.btDoPdf.Size = new System.Drawing.Size(100, 23);
+            this.btDoPdf.Text = "Do pdf";
+            this.panel1.Controls.Add(this.liFiskalizuj);
+            this.liFiskalizuj.Location = new System.Drawing.Point(795, 3);
+            this.liFiskalizuj.AutoSize = true;
+            this.liFiskalizuj.Text = "Fiskalizuj";
+            this.panel1.Controls.Add(this.chFiskalizuj);
+            this.chFiskalizuj.Location = new System.Drawing.Point(3, 32);
+            this.chFiskalizuj.AutoSize = true;
+            this.chFiskalizuj.Text = "Fiskalizuj";
+            this.panel1.Controls.Add(this.label27);
+            this.label27.Location = new System.Drawing.Point(129, 32);
+            this.label27.AutoSize = true;
+            this.label27.Text = "Label27";
+            this.panel1.Controls.Add(this.nrWzorceKopii);
+            this.nrWzorceKopii.Location = new System.Drawing.Point(235, 32);
+            this.nrWzorceKopii.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.chDrukarkaDomyslna);
+            this.chDrukarkaDomyslna.Location = new System.Drawing.Point(321, 32);
+            this.chDrukarkaDomyslna.AutoSize = true;
+            this.panel1.Controls.Add(this.chNrSeryjny);
+            this.chNrSeryjny.Location = new System.Drawing.Point(447, 32);
+            this.chNrSeryjny.AutoSize = true;
+            this.panel1.Controls.Add(this.btZamknij);
+            this.btZamknij.Location = new System.Drawing.Point(573, 32);
+            this.btZamknij.Size = new System.Drawing.Size(100, 23);
+            this.btZamknij.Text = "Zamknij";
+            this.panel1.Controls.Add(this.btPotwierdz);
+            this.btPotwierdz.Location = new System.Drawing.Point(679, 32);
+            this.btPotwierdz.Size = new System.Drawing.Size(100, 23);
+            this.btPotwierdz.Text = "Potwierdz";
+            this.panel1.Controls.Add(this.btPublikacja);
+            this.btPublikacja.Location = new System.Drawing.Point(785, 32);
+            this.btPublikacja.Size = new System.Drawing.Size(100, 23);
+            this.btPublikacja.Text = "Publikacja";
+            this.panel1.Controls.Add(this.btCsv);
+            this.btCsv.Location = new System.Drawing.Point(3, 61);
+            this.btCsv.Size = new System.Drawing.Size(100, 23);
+            this.btCsv.Text = "Csv";
+            this.panel1.Controls.Add(this.btDoPlikow);
+            this.btDoPlikow.Location = new System.Drawing.Point(109, 61);
+            this.btDoPlikow.Size = new System.Drawing.Size(100, 23);
+            this.btDoPlikow.Text = "Do plikow";
+            this.panel1.Controls.Add(this.chZapisujWzorzec);
+            this.chZapisujWzorzec.Location = new System.Drawing.Point(215, 61);
+            this.chZapisujWzorzec.AutoSize = true;
+            this.chZapisujWzorzec.Text = "Zapisuj wzorzec";
+            this.panel1.Controls.Add(this.btScreen);
+            this.btScreen.Location = new System.Drawing.Point(341, 61);
+            this.btScreen.Size = new System.Drawing.Size(100, 23);
+            this.btScreen.Text = "Screen";
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.operacjeDodatkoweToolStripMenuItem});
+            this.operacjeDodatkoweToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem,
+            this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem});
+            this.operacjeDodatkoweToolStripMenuItem.Text = "Operacje dodatkowe";
+            this.ustawWybranyWzorzecJakoDomyslnyDlaUzytkownikaToolStripMenuItem.Text = "Ustaw wybrany wzorzec jako domyślny dla użytkownika";
+            this.ustawZworzecDomyślnyDlaWydrukuToolStripMenuItem.Text = "Ustaw wzorzec domyślny dla wydruku";
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusLabel1,
+            this.laFiskalna});
+            // 
+            // Drukuj
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(984, 661);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.KeyPreview = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Drukuj";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Wydruk";
+            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Drukuj_Click);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Drukuj_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Drukuj_FormClosed);
+            this.Load += new System.EventHandler(this.Drukuj_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Drukuj_KeyDown);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
     }
 }

@@ -8,6 +8,31 @@ using System.Windows.Forms;
 
 namespace Program
 {
+    /// <summary>
+    /// Drukarka domyślna Windows (winspool); gdzie jej nie ma, nic nie zmienia i zwraca false.
+    /// </summary>
+    public static class myPrinters
+    {
+        [DllImport("winspool.drv", EntryPoint = "SetDefaultPrinter", CharSet = CharSet.Auto, SetLastError = true)]
+        private static extern bool SetDefaultPrinterWinspool(string Name);
+
+        public static bool SetDefaultPrinter(string Name)
+        {
+            try
+            {
+                return SetDefaultPrinterWinspool(Name);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
+    }
+
     public partial class Drukuj : Form
     {
         #region mouse_event

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using PosnetThermalLibrary.Service;
-using PosnetModels.Device.Printer.InvoiceObjects;
-using PosnetModels;
-using PosnetModels.Device.BasicStructure;
-using PosnetModels.Device.Printer;
 using System.Drawing;
 using DevComponents.DotNetBar.Schedule;
 

@@ -16,13 +16,11 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Schedule;
 using DevComponents.Schedule.Model;
-using DevComponents.DotNetBar.Metro;
 
 
 using Microsoft.Win32;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using PosnetThermalLibrary;
 using Microsoft.CSharp;
 
 namespace Program

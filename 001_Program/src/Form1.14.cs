@@ -16,12 +16,6 @@ using DevComponents.Schedule.Model;
 using smsapi.Api.Response;
 using smsapi.Api;
 using Pechkin;
-using Pechkin.Synchronized;
-using PosnetThermalAPI;
-using PosnetThermalAPIExtended;
-using PosnetThermalAPIExtended.Enums;
-using PosnetThermalAPIExtended.Enums.DatabaseEnums;
-using PosnetThermalAPI.Enums.DatabaseEnums;
 
 namespace Program
 {

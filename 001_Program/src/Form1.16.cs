@@ -73,7 +73,7 @@ namespace Program
                         {
                             myCommandb1 = new SqlDataAdapter("SELECT(select us_wartosc1 from nex_wyp_ustawienia where us_id=1)+' '+(select us_wartosc1 from nex_wyp_ustawienia where us_id=2) firma , (select NIP +'/'+NazwaSkrocona adres from [ModelDanychContainer].[Podmioty] adr__Ewid where __MdmDiscriminator__='PodmiotMojaFirma')baza FROM nex_wyp_ustawienia where us_id=1  ", myConnectionb);
                         }
-                        if (emailWspolpraca == ("Tryb samodzielny ValraNex"))
+                        if (emailWspolpraca == ("Tryb samodzielny VeldaniaNEX"))
                         {
                             myCommandb1 = new SqlDataAdapter("SELECT(select us_wartosc1 from nex_wyp_ustawienia where us_id=1)+' '+(select us_wartosc1 from nex_wyp_ustawienia where us_id=2) firma , (select kh_NIP +'/'+kh_nazwapelna+'/'+kh_telefon+'/'+kh_miasto+'/'+kh_ulica adres from nex_wyp__kontrahenci where kh_id =0)baza FROM nex_wyp_ustawienia where us_id=1   ", myConnectionb);
                         }
@@ -95,7 +95,7 @@ namespace Program
                         SqlDataAdapter myCommandb1 = new SqlDataAdapter(" select (SELECT  count(zl_id)  FROM nex_wyp_SerZlecenia),(SELECT  count(r.rez_id)  FROM nex_wyp__rezerwacje r)  ", myConnectionb);
                         // Standalone mode also counts documents, giving a third column. The body
                         // below reads index 2 only in that same mode.
-                        if (emailWspolpraca == ("Tryb samodzielny ValraNex"))
+                        if (emailWspolpraca == ("Tryb samodzielny VeldaniaNEX"))
                         {
                             myCommandb1 = new SqlDataAdapter("select (SELECT  count(zl_id)  FROM nex_wyp_SerZlecenia),(SELECT  count(r.rez_id)  FROM nex_wyp__rezerwacje r),(SELECT  count(d.dok_id)  FROM nex_wyp_dokumenty d)", myConnectionb);
                         }
@@ -108,7 +108,7 @@ namespace Program
                     // If the count query failed above, dsSerwis has no table. This line then
                     // throws, and the outer catch treats it as a failed send and may retry.
                     dane = "Ilosc zlecen:" + dsSerwis.Tables[0].Rows[0][0].ToString() + ", rezerwacji: " + dsSerwis.Tables[0].Rows[0][1].ToString();
-                    if (emailWspolpraca == ("Tryb samodzielny ValraNex"))
+                    if (emailWspolpraca == ("Tryb samodzielny VeldaniaNEX"))
                     {
                         dane = "Ilosc zlecen:" + dsSerwis.Tables[0].Rows[0][0].ToString() + ", rezerwacji: " + dsSerwis.Tables[0].Rows[0][1].ToString()+ ", dokumentow: " + dsSerwis.Tables[0].Rows[0][2].ToString();
                     }

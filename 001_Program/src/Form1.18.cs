@@ -7,7 +7,6 @@ using System.IO;
 using System.Management;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using DevComponents.UI.Schedule;
 
 namespace Program
 {
@@ -160,7 +159,7 @@ namespace Program
                     wd.rodzajDokumentuZewnetrznego = "RW";
                     wd.ShowDialog();
                 }
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && (Properties.Settings.Default.optimaPodmiot == "" && Properties.Settings.Default.enovaBaza == ""))
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && (Properties.Settings.Default.optimaPodmiot == "" && Properties.Settings.Default.enovaBaza == ""))
                 {
                     // Permission code 91300007 gates issuing RW in the built-in module; without it
                     // nothing is opened.
@@ -196,7 +195,7 @@ namespace Program
                         }
                     }
                 }
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.enovaPodmiot != "")
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.enovaPodmiot != "")
                 {
                     if (Properties.Settings.Default.enovaOperator == "")
                     {
@@ -379,7 +378,7 @@ namespace Program
                     wd.rodzajDokumentuZewnetrznego = "RWn";
                     wd.ShowDialog();
                 }
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.enovaPodmiot != "")
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.enovaPodmiot != "")
                 {
                     if (Properties.Settings.Default.enovaOperator == "")
                     {
@@ -473,7 +472,7 @@ namespace Program
                 {
 
                 }
-                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                 {
                     // The timer starts for every standalone path, including the Optima helper and
                     // the case where only enova is set, where nothing else happens.

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Diagnostics.Eventing.Reader;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
 using System.Net.Mail;
 using System.Drawing.Printing;
 using System.Drawing.Configuration;
@@ -859,6 +858,244 @@ namespace Program
             }
             // Reloads the list and keeps the current selection.
             btSzukajZlec_Click(null, null);
+        }
+
+        /// <summary>
+        /// Saves the grid's multi-row state; it is true while more than one row is selected.
+        /// </summary>
+        private void multiselectRow(DataGridView dgv)
+        {
+            multiSelect = dgv.SelectedRows.Count > 1;
+        }
+
+        private void dgvSerwisGt_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return)
+            {
+                poprawZlecenie(false);
+                e.Handled = true;
+            }
+        }
+
+        private void tZlecNumer_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) e.Handled = true;
+        }
+
+        private void tOptNumer_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar)) e.Handled = true;
+        }
+
+        /// <summary>
+        /// Enter in the branch symbol box reloads the lists for the typed branch.
+        /// </summary>
+        private void textSymbolZlec_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == Convert.ToChar(Keys.Return))
+            {
+                textSymbolZlec_TextChanged(null, null);
+            }
+        }
+
+        private void btSerwisZleceniaKolor_Click(object sender, EventArgs e)
+        {
+            if (!uprawnieniaOdczt("91200081"))
+            {
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Properties.Settings.Default.tabelaZleceniaSerwisKolor = !Properties.Settings.Default.tabelaZleceniaSerwisKolor;
+            toolTip11.ToolTipTitle = "Kolorowanie zleceń";
+            toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+            toolTip11.Show(Properties.Settings.Default.tabelaZleceniaSerwisKolor ? "Zlecenia będą kolorowane" : "Zlecenia nie będą kolorowane", btSerwisZleceniaKolor, btSerwisZleceniaKolor.Width, 0, 3000);
+            Properties.Settings.Default.Save();
+            btSzukajZlec_Click(null, null);
+        }
+
+        private void btSerwisZleceniaCzcionka_Click(object sender, EventArgs e)
+        {
+            if (!uprawnieniaOdczt("91200083"))
+            {
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            try
+            {
+                fontDialog1.Font = dgvSerwisGt.DefaultCellStyle.Font;
+                fontDialog1.ShowDialog();
+                Properties.Settings.Default.tabelaZleceniaSerwisCzcionka = fontDialog1.Font;
+                Properties.Settings.Default.Save();
+            }
+            catch (Exception x) { MessageBox.Show(x.Message); }
+            btSzukajZlec_Click(null, null);
+        }
+
+        /// <summary>
+        /// Returns the order grid and its hint label of the chosen module.
+        /// </summary>
+        private DataGridView dgvZleceniaModulu(out Label lTemat)
+        {
+            if (Properties.Settings.Default.programWybrany == "Optyk" || Properties.Settings.Default.programWybrany == "Produkcja")
+            {
+                lTemat = label37;
+                return dgvOptyk;
+            }
+            lTemat = label11;
+            return dgvSerwisGt;
+        }
+
+        private void odswiezZleceniaModulu(string zl_id)
+        {
+            if (Properties.Settings.Default.programWybrany == "Optyk" || Properties.Settings.Default.programWybrany == "Produkcja")
+                TabelaOptykZlecenia(zl_id);
+            else
+                TabelaSerwisZlecenia(zl_id);
+        }
+
+        /// <summary>
+        /// Prints the selected order with the first template of the given kind, for example
+        /// "Zlecenie serwisowe - inspekcja".
+        /// </summary>
+        private void drukujZlecenieWzorzec(string rodzaj)
+        {
+            Label lTemat;
+            DataGridView dgvTemat = dgvZleceniaModulu(out lTemat);
+            try
+            {
+                if (Convert.ToInt64(dgvTemat.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+                {
+                    new Drukuj() { rodzajWydruku = "Zlecenie " + Properties.Settings.Default.programWybrany.Replace("SerwisGT", "serwisowe").ToLower() + " - " + rodzaj, id = dgvTemat.CurrentRow.Cells["zl_id"].Value.ToString() }.ShowDialog();
+                    return;
+                }
+            }
+            catch { }
+            toolTip11.ToolTipTitle = "Zaznacz zlecenie";
+            toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+            toolTip11.Show("\r\nProszę zaznaczyć zlecenie", lTemat, 50, 50, 3000);
+        }
+
+        private void drukujInspekcjaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            drukujZlecenieWzorzec("inspekcja");
+        }
+
+        private void drukujSpecjalne1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            drukujZlecenieWzorzec("specjalne 1");
+        }
+
+        private void drukujSpecjalne2ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            drukujZlecenieWzorzec("specjalne 2");
+        }
+
+        private void wypiszFVZeZleceniaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Properties.Settings.Default.programWybrany == "Optyk" || Properties.Settings.Default.programWybrany == "Produkcja")
+                ribbonButton84_Click(null, null);
+            else
+                ribbonButton33_Click(null, null);
+        }
+
+        private void wypiszParagonZeZleceniaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ribbonButton34_Click(null, null);
+        }
+
+        private void wypiszRWZeZleceniaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wypiszRWZeZleceniaToolStripMenuItem_Click(null, null);
+        }
+
+        private void wypiszWZvZeZleceniaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wypiszWZvZeZleceniaToolStripMenuItem_Click(null, null);
+        }
+
+        /// <summary>
+        /// Issues a customer order (ZK, dok_typ 2010) or a supplier order (ZD, dok_typ 2510) from
+        /// the selected service order, in the program's own sales window or, in Subiekt GT mode,
+        /// through WystawianieDokumentow.
+        /// </summary>
+        private void wypiszZamowienieZeZlecenia(string dok_typ, string nazwa, string rodzajGT)
+        {
+            if (!uprawnieniaOdczt("91200020")) { MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+            Label lTemat;
+            DataGridView dgvTemat = dgvZleceniaModulu(out lTemat);
+            try
+            {
+                string zl_id = dgvTemat.CurrentRow.Cells["zl_id"].Value.ToString();
+                if (zlecenieClass.czyEdytowanyDokumentZlecenie(zl_id, Properties.Settings.Default.programWybrany, false)) return;
+                if (Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
+                {
+                    new WystawianieDokumentow() { rodzajWydruku = "Zlecenie serwisowe - serwis", id = zl_id, rodzajDokumentuZewnetrznego = rodzajGT }.ShowDialog();
+                }
+                else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
+                {
+                    fv f = new fv();
+                    f.Size = Properties.Settings.Default.OknoSprzedazFV;
+                    f.dok_typ = dok_typ;
+                    f.Text = nazwa;
+                    f.lbDokument.Text = nazwa;
+                    f.zeZlecenia = true;
+                    f.zl_id = zl_id;
+                    f.ShowDialog();
+                }
+                odswiezZleceniaModulu(zl_id);
+            }
+            catch
+            {
+                toolTip11.ToolTipTitle = "Zaznacz zlecenie";
+                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip11.Show("\r\nProszę zaznaczyć zlecenie", lTemat, 50, 50, 3000);
+            }
+        }
+
+        private void wypiszZKZeZleceniaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            wypiszZamowienieZeZlecenia("2010", "Zamówienie od klienta", "ZK");
+        }
+
+        private void wypiszZDZeZleceniaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            wypiszZamowienieZeZlecenia("2510", "Zamówienie do dostawcy", "ZD");
+        }
+
+        /// <summary>
+        /// Closes the selected order without a sales document: zl_dokid '-1' is the marker the
+        /// "bez dok." filter leaves out.
+        /// </summary>
+        private void zakończBezDokumentuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Label lTemat;
+            DataGridView dgvTemat = dgvZleceniaModulu(out lTemat);
+            try
+            {
+                string zl_id = dgvTemat.CurrentRow.Cells["zl_id"].Value.ToString();
+                if (zlecenieClass.czyWystawionoFV(zl_id))
+                {
+                    toolTip11.ToolTipTitle = "Uwaga";
+                    toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                    toolTip11.Show("\r\nWystawiono już dokument", lTemat, 50, 50, 3000);
+                    return;
+                }
+                if (MessageBox.Show("Zakończyć zlecenie bez dokumentu?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
+                using (SqlConnection con = new SqlConnection(polacz))
+                {
+                    con.Open();
+                    SqlCommand cmd = new SqlCommand("update nex_wyp_SerZlecenia set zl_dokid='-1' where zl_id=@id", con);
+                    cmd.Parameters.AddWithValue("@id", zl_id);
+                    cmd.ExecuteNonQuery();
+                }
+                odswiezZleceniaModulu(zl_id);
+            }
+            catch
+            {
+                toolTip11.ToolTipTitle = "Zaznacz zlecenie";
+                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip11.Show("\r\nProszę zaznaczyć zlecenie", lTemat, 50, 50, 3000);
+            }
         }
     }
 }

@@ -529,7 +529,7 @@ namespace Program
             // The list reloads at once only when incremental search is off. When it is on,
             // textSprzedazKlient_TextChanged handles the reload, because clearing the text raises
             // that event.
-            if (!wczytuje && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (!wczytuje && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 if (!Properties.Settings.Default.filtrySzukaniePrzyrostowe)
                 {
@@ -541,7 +541,7 @@ namespace Program
         private void textSprzedazKlient_TextChanged(object sender, EventArgs e)
         {
 
-            if (!wczytuje && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (!wczytuje && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 if (Properties.Settings.Default.filtrySzukaniePrzyrostowe)
                 {
@@ -735,7 +735,7 @@ namespace Program
         {
             if (!wczytuje)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                 {
                     btSprzedazSzukaj_Click(null, null);
                 }
@@ -746,7 +746,7 @@ namespace Program
         {
             if (!wczytuje)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                 {
                     btSprzedazSzukaj_Click(null, null);
                 }
@@ -882,7 +882,7 @@ namespace Program
         {
             if (!wczytuje)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                 {
                     btSprzedazSzukaj_Click(null, null);
                 }

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using PosnetThermalLibrary;
 using Environment = System.Environment;
 using Microsoft.Web.WebView2;
 using DevComponents.DotNetBar.Controls;
@@ -767,6 +766,209 @@ namespace Program
         }
 
 
+
+        private void szczegolyZleceniaOptyk(string id)
+        {
+
+            SqlConnection sqlConnection11 = new SqlConnection(polacz);
+            sqlConnection11.Open();
+
+            try
+            {
+                // Loads one order with its vehicle and its status, type and subtype names in a
+                // single query. The left joins keep the order row even when no vehicle or
+                // dictionary entry matches, so those columns come back as DBNull and ToString
+                // turns them into empty text.
+                SqlDataAdapter da = new SqlDataAdapter("select zl_zgloszenieklienta ,zl_opisserwisu,zl_uwagi,zl_wlasne1,zl_wlasne2,zl_szpieg, * from nex_wyp_SerZlecenia  left join nex_wyp_pojazdy on poj_id=zl_pojid  left join nex_wyp__sl_zlecStatus on zl_status=zlecs_id left join nex_wyp__sl_zlecRodzaj on zl_rodzaj=zlecr_id left join nex_wyp__sl_zlecRodzajPod on zl_podtyp=zlecrp_id where zl_id= @id", sqlConnection11);
+                da.SelectCommand.Parameters.AddWithValue("@id", id);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+
+                // Only the first row is read. If no order matches the id, Rows[0] throws, the
+                // outer catch shows the "f87so" message and the method returns before Close, so the
+                // connection is left open.
+                textOptSzczegolyZgloszenie.Text = dt.Rows[0]["zl_zgloszenieklienta"].ToString().Replace("\n", "\r\n");
+                textOptSzczegolyOpis.Text = dt.Rows[0]["zl_opisserwisu"].ToString().Replace("\n", "\r\n");
+                textOptSzczegolyUwagi.Text = dt.Rows[0]["zl_uwagi"].ToString();
+                textOptSzczegolyW1.Text = dt.Rows[0]["zl_wlasne1"].ToString();
+                textOptSzczegolyW2.Text = dt.Rows[0]["zl_wlasne2"].ToString();
+                // zl_wlasne3 to zl_wlasne5 and zl_notatka come from the "*" part of the select and
+                // are not named in its column list. If those columns are dropped from the table,
+                // these lines throw and the whole details view stops loading.
+                textOptSzczegolyW3.Text = dt.Rows[0]["zl_wlasne3"].ToString();
+                textOptSzczegolyW4.Text = dt.Rows[0]["zl_wlasne4"].ToString();
+                textOptSzczegolyW5.Text = dt.Rows[0]["zl_wlasne5"].ToString();
+                textOptSzczegolyHistoria.Text = dt.Rows[0]["zl_notatka"].ToString();
+                textOptSzczegolySzpieg.Text = dt.Rows[0]["zl_szpieg"].ToString().Replace("\n", "\r\n");
+
+
+                label49.Text = "Prowadzący: " + dt.Rows[0]["zl_mechanik"].ToString();
+                label50.Text = "Wystawił: " +  dt.Rows[0]["zl_handlowiec"].ToString();
+                laOptStatusSg.Text = "ST: " + dt.Rows[0]["zlecs_nazwa"].ToString() + " | T: " + dt.Rows[0]["zlecr_nazwa"].ToString() + " | pT: " + dt.Rows[0]["zlecrp_nazwa"].ToString();
+
+
+                #region tabela
+
+                SqlDataAdapter sda = new SqlDataAdapter("select zlp_lp Lp, zlp_rodzaj R,zlp_Symbol Symbol,zlp_Nazwa Nazwa," +
+                    "zlp_ilosc Ilość," +
+                    "zlp_rabat Rabat," +
+                    "zlp_cenaNettoPo [C.Netto]," +
+                    "zlp_cenaBruttoPo [C.Brutto]," +
+                    "zlp_wartoscNetto [W.Netto]," +
+                    "zlp_wartoscBrutto[W.Brutto],zlp_mechanik[Mechanik], zlp_opisNasz [Opis nasz],zlp_opisUkryty [Opis ukryty]" +
+
+                    " from nex_wyp_SerZleceniaPozycje where zlp_zlid= @id order by zlp_lp", sqlConnection11);
+                sda.SelectCommand.Parameters.AddWithValue("@id", id);
+                DataTable datatable = new DataTable();
+
+                sda.Fill(datatable);
+                dgvOptykSzczegoly.DataSource = datatable;
+                // Column names are looked up without regard to case, so "ilość" matches the
+                // "Ilość" alias from the query. If an alias is renamed, the lookup throws, and the
+                // catch skips all the formatting that comes after it.
+                try
+                {
+                    if (Program.Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                    { dgvOptykSzczegoly.Columns["Mechanik"].HeaderText = "Serwisant"; }
+                    dgvOptykSzczegoly.Columns["Lp"].Width = 20;
+                    dgvOptykSzczegoly.Columns["R"].Width = 20;
+                    dgvOptykSzczegoly.Columns["ilość"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegoly.Columns["c.netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegoly.Columns["c.brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegoly.Columns["w.netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegoly.Columns["w.brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegoly.Columns["rabat"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+                    dgvOptykSzczegoly.Columns["ilość"].DefaultCellStyle.Format = "n3";
+                    dgvOptykSzczegoly.Columns["c.netto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegoly.Columns["c.brutto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegoly.Columns["w.netto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegoly.Columns["w.brutto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegoly.Columns["rabat"].DefaultCellStyle.Format = "n2";
+
+                    // The saved setting holds column widths separated by ';', in the grid's column
+                    // order. A width below 7 hides that column.
+                    string[] sz = Properties.Settings.Default.tabelaZleceniaOptykSzczegoly.Split(';');
+
+                    foreach (DataGridViewColumn column in this.dgvOptykSzczegoly.Columns)
+                    {
+                        try
+                        {
+                            // Convert.ToInt16 throws on text that is not a number and on values
+                            // above 32767. Reading past the end of the array also throws. Either
+                            // way the break stops the loop, and the remaining columns keep their
+                            // default width.
+                            column.Width = Convert.ToInt16(sz[column.Index]);
+                            if (Convert.ToInt16(sz[column.Index]) < 7)
+                            {
+                                column.Visible = false;
+                            }
+
+                        }
+                        catch (Exception err)
+                        {
+                            break;
+                        }
+                    }
+                }
+                catch
+                { }
+
+                #endregion
+
+                #region materialy
+
+                SqlDataAdapter sdam = new SqlDataAdapter("select zlp_lp Lp, zlp_rodzaj R,zlp_Symbol Symbol,zlp_Nazwa Nazwa," +
+                    "zlp_ilosc Ilość," +
+                    "zlp_rabat Rabat," +
+                    "zlp_cenaNettoPo [C.Netto]," +
+                    "zlp_cenaBruttoPo [C.Brutto]," +
+                    "zlp_wartoscNetto [W.Netto]," +
+                    "zlp_wartoscBrutto[W.Brutto],zlp_mechanik[Mechanik], zlp_opisNasz [Opis nasz],zlp_opisUkryty [Opis ukryty]" +
+
+                    " from nex_wyp_SerZleceniaPozycjeMaterial where zlp_zlid= @id order by zlp_lp", sqlConnection11);
+                sdam.SelectCommand.Parameters.AddWithValue("@id", id);
+                DataTable datatablem = new DataTable();
+
+                sdam.Fill(datatablem);
+                dgvOptykSzczegolyMaterialy.DataSource = datatablem;
+                try
+                {
+                    if (Program.Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
+                    { dgvOptykSzczegolyMaterialy.Columns["Mechanik"].HeaderText = "Serwisant"; }
+                    dgvOptykSzczegolyMaterialy.Columns["Lp"].Width = 20;
+                    dgvOptykSzczegolyMaterialy.Columns["R"].Width = 20;
+                    dgvOptykSzczegolyMaterialy.Columns["ilość"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegolyMaterialy.Columns["c.netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegolyMaterialy.Columns["c.brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegolyMaterialy.Columns["w.netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegolyMaterialy.Columns["w.brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    dgvOptykSzczegolyMaterialy.Columns["rabat"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+                    dgvOptykSzczegolyMaterialy.Columns["ilość"].DefaultCellStyle.Format = "n3";
+                    dgvOptykSzczegolyMaterialy.Columns["c.netto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegolyMaterialy.Columns["c.brutto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegolyMaterialy.Columns["w.netto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegolyMaterialy.Columns["w.brutto"].DefaultCellStyle.Format = "n2";
+                    dgvOptykSzczegolyMaterialy.Columns["rabat"].DefaultCellStyle.Format = "n2";
+
+                    // The materials grid reads the same width setting as the work lines grid. Both
+                    // queries return the same columns in the same order, so one list of widths
+                    // fits both.
+                    string[] sz = Properties.Settings.Default.tabelaZleceniaOptykSzczegoly.Split(';');
+
+                    foreach (DataGridViewColumn column in this.dgvOptykSzczegolyMaterialy.Columns)
+                    {
+                        try
+                        {
+                            column.Width = Convert.ToInt16(sz[column.Index]);
+                            if (Convert.ToInt16(sz[column.Index]) < 7)
+                            {
+                                column.Visible = false;
+                            }
+
+                        }
+                        catch (Exception err)
+                        {
+                            break;
+                        }
+                    }
+                }
+                catch
+                { }
+
+
+                #endregion
+
+
+
+                #region foto
+
+                try
+                {
+                    // Photos are filtered on pojf_idpoj, but the value passed in is the order id
+                    // and not poj_id. Only rows tagged 'zlecSerw' are selected, so the photos tied
+                    // to an order are kept apart from the vehicle's own photos.
+                    SqlDataAdapter sdafoto = new SqlDataAdapter("select  pojf_id,pojf_nazwa Nazwa,pojf_opis Opis, pojf_plik Plik,pojf_dodano Dodano from nex_wyp_pojazdyFoto where pojf_rodzaj='zlecSerw' and pojf_idpoj=@id order by pojf_nazwa", sqlConnection11);
+                    sdafoto.SelectCommand.Parameters.AddWithValue("@id", id);
+                    DataTable tablefoto = new DataTable();
+                    sdafoto.Fill(tablefoto);
+                    dgvFotoOptyk.DataSource = tablefoto;
+                    // pojf_id stays in the data source so the row can be identified, but it is
+                    // hidden from the user.
+                    dgvFotoOptyk.Columns["pojf_id"].Visible = false;
+                }
+                catch { }
+                #endregion
+            }
+            catch (Exception err)
+            { MessageBox.Show("blad tabeli zleceń szczegoly f87so" + "\r\n" + err.Message); return; }
+
+
+            // The connection is closed only on success. An exception in the outer try returns
+            // before this line is reached.
+            sqlConnection11.Close();
+        }
     }
 
 

@@ -39,7 +39,7 @@ namespace Program
             }
 
 
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 int dokNaLiscie = 0;
                 // The list is seeded with "0," so it is never empty. Selecting ids 12 and 15 gives
@@ -169,7 +169,7 @@ namespace Program
 
 
 
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 int dokNaLiscie = 0;
                 string dokIdy = "0,";
@@ -275,7 +275,7 @@ namespace Program
             }
 
 
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 int dokNaLiscie = 0;
                 string dokIdy = "0,";
@@ -380,7 +380,7 @@ namespace Program
                 { return; }
             }
 
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 int dokNaLiscie = 0;
                 string dokIdy = "0,";

@@ -754,5 +754,75 @@ namespace Program
             }
         }
 
+
+        private void minLewoOptyk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Restores the saved expanded width of the side column before showing the panel.
+                // Any failure here (such as a missing setting) is swallowed, so the click then
+                // does nothing visible.
+                tableLayoutPanel7.ColumnStyles[0].Width = (float)global::Program.Properties.Settings.Default.tabelaZleceniaOptykLewa1Szerokosc;
+                minLewoOptyk.Visible = false;
+                minPrawoOptyk.Visible = true;
+                // Saves the expanded state right away, so the panel opens expanded in the next
+                // session.
+                global::Program.Properties.Settings.Default.tabelaZleceniaOptykLewa1 = true;
+                global::Program.Properties.Settings.Default.Save();
+                panelLewaOptyk0.Visible = true;
+                // Setting the text reselects the previously chosen item, so the panel shows the
+                // same view it had before it was collapsed.
+                cbLewaOptyk.Text = lewaOptykWybrane;
+            }
+            catch
+            {
+            }
+        }
+
+        private void minPrawoOptyk_Click(object sender, EventArgs e)
+        {
+            // Collapses the column to a fixed 11-pixel strip. The saved expanded width is left as
+            // it was, so expanding again restores it.
+            tableLayoutPanel7.ColumnStyles[0].Width = 11f;
+            minLewoOptyk.Visible = true;
+            minPrawoOptyk.Visible = false;
+            global::Program.Properties.Settings.Default.tabelaZleceniaOptykLewa1 = false;
+            global::Program.Properties.Settings.Default.Save();
+            panelLewaOptyk0.Visible = false;
+        }
+
+        private void tOptNumer_KeyUp(object sender, KeyEventArgs e)
+        {
+            // Key code 13 is Enter. It selects the first row of the filtered list and opens it for
+            // editing.
+            if (e.KeyValue.ToString() == "13")
+            {
+                try
+                {
+                    dgvOptyk.CurrentCell = dgvOptyk.Rows[0].Cells["Numer"];
+                    szczegolyZleceniaOptyk(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
+                    ribbonButton75_Click(null, null);
+                }
+                catch
+                { }
+            }
+        }
+
+        private void tOptNumer_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Refreshes the order list using the current row's id. When there is no current
+                // row, "0" is passed instead.
+                TabelaOptykZlecenia(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
+            }
+            catch { TabelaOptykZlecenia("0"); }
+            try
+            {
+                szczegolyZleceniaOptyk(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
+            }
+            catch
+            { }
+        }
     }
 }

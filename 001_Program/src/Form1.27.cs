@@ -698,5 +698,345 @@ namespace Program
             return (wartosc ?? "").Replace("'", "''");
         }
 
+
+        private void dgvSerwisGtLewa2_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (cbLewaSerwis.Text == "Komunikator - nowe wiadomości")
+            {
+                if (dgvSerwisGtLewa2.Rows.Count > 0)
+                {
+                    komunikatorWiadomościToolStripMenuItem_Click(null, null);
+                    // Blocks the UI thread for 3 seconds after opening the messenger.
+                    System.Threading.Thread.Sleep(3000);
+                }
+            }
+            else
+            {
+                try
+                {
+                    // A zl_id of "0" marks a row not tied to an order. In that case the first
+                    // order in the main grid is selected instead.
+                    if (dgvSerwisGtLewa2.CurrentRow.Cells["zl_id"].Value.ToString() != "0")
+                    {
+                        // Looks for the matching order in the main grid by comparing text. Only
+                        // the first match is shown.
+                        foreach (DataGridViewRow d in dgvSerwisGt.Rows)
+                        {
+                            if (d.Cells["zl_id"].Value.ToString() == dgvSerwisGtLewa2.CurrentRow.Cells["zl_id"].Value.ToString())
+                            {
+                                dgvSerwisGt.CurrentCell = d.Cells["Numer"];
+
+                                szczegolyZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
+
+                                break;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (dgvSerwisGt.Rows.Count > 0)
+                        {
+                            dgvSerwisGt.CurrentCell = dgvSerwisGt.Rows[0].Cells["Numer"];
+                            szczegolyZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
+                        }
+                    }
+                }
+                catch
+                {
+
+                }
+            }
+        }
+
+        private void dgvSerwisGtLewa2_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (cbLewaSerwis.Text == "Strona główna")
+            {
+            }
+            else
+            {
+                //OPTYK - lista zleceń
+                if (cbLewaSerwis.Text.Contains("Zlecenia") || cbLewaSerwis.Text == "Kolejne wizyty na 10 dni - Plan")
+                {
+                    try
+                    {
+
+                        if (!zlecenieClass.czyEdytowanyDokumentZlecenie(dgvSerwisGtLewa2.CurrentRow.Cells["zl_id"].Value.ToString(), Properties.Settings.Default.programWybrany, true))
+                        {
+                            zlecenieClass.zleceniePopraw(dgvSerwisGtLewa2.CurrentRow.Cells["zl_id"].Value.ToString(), false, true, false, false);
+                            TabelaSerwisZlecenia(zlecenieClass.zl_id);
+                        }
+
+                    }
+                    catch
+                    {
+
+                    }
+                }
+                else
+                {
+                    //OPTYK - Wizyty z www
+                    if (cbLewaSerwis.Text == "Wizyty z www - NOWE")
+                    {
+                        if (!uprawnieniaOdczt("91200009"))
+                        {
+                            MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+                        else
+                        {
+
+                            KalendarzSerwis kal = new KalendarzSerwis();
+
+                            kal.buWizytaDodaj.Enabled = true;
+                            kal.textWizytaId.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wId"].FormattedValue.ToString();
+                            kal.textData.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wData"].FormattedValue.ToString();
+                            // Keeps the first 5 characters of the formatted time, for example
+                            // "09:30:00" becomes "09:30". A shorter value throws, and no catch
+                            // covers this branch.
+                            kal.textGodz.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wGodzina"].FormattedValue.ToString().Substring(0, 5);
+                            kal.textTel.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kTelefon"].Value.ToString();
+                            kal.textEmail.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kEmail"].Value.ToString();
+
+                            kal.textNrrej.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wNrrej"].Value.ToString();
+                            kal.textMarka.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wMarka"].Value.ToString();
+                            kal.textModel.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wModel"].Value.ToString();
+                            kal.textUsterka.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wUsterka"].Value.ToString();
+
+                            kal.textNazwa.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kNazwa"].Value.ToString();
+                            kal.textNip.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kNip"].Value.ToString();
+                            kal.textUlica.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kUlica"].Value.ToString();
+                            kal.textKod.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kKodpocztowy"].Value.ToString();
+                            kal.textMiasto.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kMiasto"].Value.ToString();
+
+                            kal.dtKalOd.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wData"].FormattedValue.ToString();
+
+                            kal.ShowDialog();
+
+                            // Reloads the side list so that the handled visit leaves the "NOWE"
+                            // filter.
+                            cbLewaSerwis_SelectedIndexChanged(null, null);
+                        }
+                    }
+                    else
+                    {
+                        //OPTYK - Wizyty z www ODCZYTANE
+                        if (cbLewaSerwis.Text == "Wizyty z www - odczytane")
+                        {
+                            {
+
+                                KalendarzSerwisAddwww kal = new KalendarzSerwisAddwww();
+
+                                kal.id = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wId"].FormattedValue.ToString();
+
+                                kal.textData.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wData"].FormattedValue.ToString();
+                                kal.textGodz.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wGodzina"].FormattedValue.ToString().Substring(0, 5);
+                                kal.textTel.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kTelefon"].Value.ToString();
+                                kal.textEmail.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kEmail"].Value.ToString();
+
+                                kal.textNrrej.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wNrrej"].Value.ToString();
+                                kal.textMarka.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wMarka"].Value.ToString();
+                                kal.textModel.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wModel"].Value.ToString();
+                                kal.textUsterka.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_wUsterka"].Value.ToString();
+
+                                kal.textNazwa.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kNazwa"].Value.ToString();
+                                kal.textNip.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kNip"].Value.ToString();
+                                kal.textUlica.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kUlica"].Value.ToString();
+                                kal.textKod.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kKodpocztowy"].Value.ToString();
+                                kal.textMiasto.Text = dgvSerwisGtLewa2.CurrentRow.Cells["wi_kMiasto"].Value.ToString();
+
+                                kal.ShowDialog();
+
+                                cbLewaSerwis_SelectedIndexChanged(null, null);
+                            }
+                        }
+                        else
+                        {
+                            //OPTYK - Przypisane zlecenia  Otwarte
+                            if (cbLewaSerwis.Text == "Przypisane zlecenia - Otwarte")
+                            {
+                                try
+                                {
+                                    string a = dgvSerwisGtLewa2.CurrentRow.Cells["Prowadzący"].Value.ToString();
+                                    // The Replace turns the placeholder name as it appears in the
+                                    // grid into the form used by the combo box list. If the cell
+                                    // is null, the catch falls back to the "any" entry.
+                                    cbZlecProwadzacy.Text = dgvSerwisGtLewa2.CurrentRow.Cells["Prowadzący"].Value.ToString().Replace(".......... ..........", " ..........  ..........");
+
+                                }
+                                catch
+                                {
+                                    cbZlecProwadzacy.Text = "  Prowadzący - dowolny";
+                                }
+
+                            }
+                            else
+                            {
+                                //OPTYK - Kalendarz KLKlienta
+                                if (cbLewaSerwis.Text.Contains("Terminarz wizyty 7 dni"))
+                                {
+
+                                    try
+                                    {
+
+                                        KalendarzSerwisAdd kal = new KalendarzSerwisAdd();
+                                        kal.dodawanie = false;
+                                        kal.rez_nr = dgvSerwisGtLewa2.CurrentRow.Cells["zlk_id"].Value.ToString();
+                                        // Convert.ToInt16 throws on values above 32767, or on
+                                        // non-numeric values. The catch then ignores the
+                                        // double-click silently.
+                                        if (Convert.ToInt16(dgvSerwisGtLewa2.CurrentRow.Cells["zlk_id"].Value.ToString()) > 0)
+                                        {
+                                            kal.ShowDialog();
+                                            TabelaSerwisZlecenia("0");
+                                        }
+                                    }
+                                    catch
+                                    {
+
+                                    }
+
+                                }
+                                else
+                                {
+                                    //OPTYK - Wydruki - domyślne        (przycisk WYDRUKUJ domyślny)
+                                    if (cbLewaSerwis.Text == "Wydruki - wszystkie" || cbLewaSerwis.Text == "Wydruki - domyślne")
+                                    {
+                                        Drukuj d = new Drukuj();
+
+                                        d.rodzajWydruku = dgvSerwisGtLewa2.CurrentRow.Cells["rezw_rodzaj"].Value.ToString();
+                                        d.wzorzecLewa = dgvSerwisGtLewa2.CurrentRow.Cells["rezw_id"].Value.ToString();
+                                        try
+                                        {
+                                            // Printouts are bound to the order selected in the
+                                            // main grid, not to the side-list row. A missing
+                                            // selection, or a zl_id of 0 or less, shows a tooltip.
+                                            d.id = dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString();
+                                            if (Convert.ToInt64(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+                                            {
+                                                d.ShowDialog();
+                                            }
+                                            else
+                                            {
+                                                toolTip11.ToolTipTitle = "Zaznacz zlecenie";
+                                                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                                                toolTip11.Show("\r\nProszę zaznaczyć zlecenie", label11, 50, 50, 3000);
+                                            }
+                                        }
+                                        catch
+                                        {
+
+                                            toolTip11.ToolTipTitle = "Zaznacz zlecenie";
+                                            toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                                            toolTip11.Show("\r\nProszę zaznaczyć zlecenie", label11, 50, 50, 3000);
+                                        }
+                                    }
+
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+        }
+
+        private void dgvSerwisGt_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                try
+                {
+                    // The details panel is refreshed before the selection is moved, so it shows
+                    // the row that was current before this click.
+                    szczegolyZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
+                }
+                catch
+                {
+                }
+                // The current cell is moved to "Klient" on the clicked row. A header click gives
+                // RowIndex -1; the indexer then throws and the outer catch ignores it.
+                dgvSerwisGt.CurrentCell = dgvSerwisGt.Rows[e.RowIndex].Cells["Klient"];
+                if (e.Button == MouseButtons.Right)
+                {
+                    contextMenuStrip1.Show(Control.MousePosition.X, Control.MousePosition.Y);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void dgvSerwisGt_KeyUp(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                szczegolyZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
+            }
+            catch
+            {
+            }
+        }
+
+        private void dgvSerwisGt_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                try
+                {
+                    // Counter format is current position / selected count / total rows, e.g. row 3
+                    // of 40 with 2 selected gives "3/2/40".
+                    laLicznik.Text = "Ilość:\r\n" + (dgvSerwisGt.CurrentRow.Index + 1).ToString() + "/" + dgvSerwisGt.SelectedRows.Count.ToString() + "/" + dgvSerwisGt.Rows.Count.ToString();
+                }
+                catch { }
+
+                multiselectRow(dgvSerwisGt);
+            }
+        }
+
+        private void dgvWyliczLewaSerwis(string zapytanie, int w, DataGridView dgvLewa)
+        {
+            // The list goes to the given side grid (service or sales). A width of 11 is treated as
+            // that side panel being collapsed, and in that case no query runs.
+            if ((dgvLewa == dgvSerwisGtLewa2 && tableLayoutPanel5.ColumnStyles[0].Width == 11) || (dgvLewa == dgvSprzedazLewa2 && tableLayoutPanel16.ColumnStyles[0].Width == 11))
+            {
+                return;
+            }
+            // If Fill throws, the method returns without reaching Close, so the connection stays
+            // open.
+            SqlConnection myConnection = new SqlConnection(polacz);
+            myConnection.Open();
+            try
+            {
+                SqlDataAdapter adapter1 = new SqlDataAdapter();
+                adapter1 = new SqlDataAdapter(zapytanie, myConnection);
+
+                DataTable table = new System.Data.DataTable();
+                adapter1.Fill(table);
+                dgvLewa.DataSource = table;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("blad tabeli Lewa zleceń f875Lo " + "\r\n" + ex.Message);
+                return;
+            }
+            myConnection.Close();
+
+            // Reselects row w after the reload. An index that is out of range for the new data is
+            // swallowed, and the grid's default selection is kept.
+            try
+            {
+                if (dgvLewa.Rows.Count > 0)
+                {
+                    dgvLewa.CurrentCell = dgvLewa.Rows[w].Cells[0];
+                }
+
+            }
+            catch
+            {
+
+            }
+
+
+        }
     }
 }

@@ -12,8 +12,6 @@ using System.Threading;
 using System.Web.Configuration;
 using System.Web.UI;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
-using BarcodeLib;
 using System.Net.Mail;
 using System.Runtime.Serialization.Json;
 using System.Drawing.Drawing2D;

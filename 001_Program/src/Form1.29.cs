@@ -788,7 +788,7 @@ namespace Program
         {
             // Invoices to receipts are issued only in standalone mode. In any other mode the menu
             // item does nothing.
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
 
                 // A mismatch in branches only asks for confirmation. The default button is No.

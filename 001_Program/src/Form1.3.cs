@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using Microsoft.Win32;
-using PosnetThermalLibrary;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Program

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ServiceModel.Security;
 using System.Diagnostics;
-using PosnetThermal;
 using System.Globalization;
 using smsapi.Client;
 using smsapi.Client.Curl;

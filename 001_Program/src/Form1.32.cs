@@ -362,7 +362,7 @@ namespace Program
                     restoZakoncz.ShowDialog();
                     // "0" stays the marker for no document, so conversion also needs a real id as
                     // well as OK.
-                    if (restoZakoncz.DialogResult == DialogResult.OK && s != "0" && Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    if (restoZakoncz.DialogResult == DialogResult.OK && s != "0" && Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         // This check is weaker than the level-5 check above it, so it only matters
                         // if that one changes.

@@ -872,5 +872,336 @@ namespace Program {
 
             TabelaMenadzerWypelnij();
         }
+
+        /// <summary>
+        /// Fills the day cells of the loaded month with the hours and absences from
+        /// nex_wyp_MenCzas; cz_id is the worker id followed by the date as yyyyMMdd. The Suma
+        /// column gets the month's hours of each worker.
+        /// </summary>
+        private void TabelaMenadzerWypelnij()
+        {
+            try
+            {
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter("select cz_id, convert(varchar(10),cz_data,120) data, isnull(cz_godziny,0) g, isnull(cz_godziny100,0) g100, isnull(cz_godziny200,0) g200, isnull(cz_absencja,'') absencja, (select count(*) from nex_wyp_MenCzasAkord where ak_czid=cz_id) akordy from nex_wyp_MenCzas where convert(varchar(6),cz_data,112)=@miesiac", polaczenie);
+                sda.SelectCommand.Parameters.AddWithValue("@miesiac", menWczytanyMiesac);
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                DataTable tabela = (DataTable)dgvMenadzer.DataSource;
+                foreach (DataRow wiersz in tabela.Rows)
+                {
+                    decimal suma = 0;
+                    foreach (DataColumn kol in tabela.Columns)
+                        if (kol.Ordinal > 5) wiersz[kol] = "";
+                    foreach (DataRow czas in dt.Select("cz_id like '" + wiersz["Id"].ToString() + "________'"))
+                    {
+                        if (czas["cz_id"].ToString().Length != wiersz["Id"].ToString().Length + 8) continue;
+                        decimal godziny = Convert.ToDecimal(czas["g"]) + Convert.ToDecimal(czas["g100"]) + Convert.ToDecimal(czas["g200"]);
+                        suma += godziny;
+                        string opis = godziny.ToString("0.##") + "h";
+                        if (czas["absencja"].ToString() != "") opis += "\r\n" + czas["absencja"].ToString();
+                        if (Convert.ToInt32(czas["akordy"]) > 0) opis += "\r\nakordy: " + czas["akordy"].ToString();
+                        if (tabela.Columns.Contains(czas["data"].ToString())) wiersz[czas["data"].ToString()] = opis;
+                    }
+                    wiersz["Suma"] = suma.ToString("0.##");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Błąd wczytania czasu pracy: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns the cz_id of the worker and day of the given cell, or "" when the cell is not a
+        /// day cell.
+        /// </summary>
+        private string menCzasId(DataGridViewCell komorka)
+        {
+            DateTime dzien;
+            if (komorka == null || !DateTime.TryParse(dgvMenadzer.Columns[komorka.ColumnIndex].ToolTipText, out dzien)) return "";
+            return dgvMenadzer.Rows[komorka.RowIndex].Cells["Id"].Value.ToString() + dzien.ToString("yyyyMMdd");
+        }
+
+        private void btMenCzysc_Click(object sender, EventArgs e)
+        {
+            tMenPracownik.Text = "";
+            tMenOddzial.Text = Properties.Settings.Default.ProgramSymbolZlec;
+            menWczytanyMiesac = "";
+            btMenSzukaj_Click(null, null);
+        }
+
+        private void cbMenOddzial_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (wczytuje) return;
+            if (cbMenOddzial.Text != "---------" && cbMenOddzial.Text != "")
+            {
+                tMenOddzial.Text = cbMenOddzial.Text;
+                menWczytanyMiesac = "";
+                btMenSzukaj_Click(null, null);
+            }
+        }
+
+        private void tMenOddzial_MouseClick(object sender, MouseEventArgs e)
+        {
+            cbMenOddzial.DroppedDown = true;
+        }
+
+        private void tMenPracownik_TextChanged(object sender, EventArgs e)
+        {
+            if (wczytuje || !Properties.Settings.Default.filtrySzukaniePrzyrostowe) return;
+            menWczytanyMiesac = "";
+            btMenSzukaj_Click(null, null);
+        }
+
+        private void dtMenOd_DateChanged(object sender, DateRangeEventArgs e)
+        {
+            btMenSzukaj_Click(null, null);
+        }
+
+        private void chMenKalendarz_CheckedChanged(object sender, EventArgs e)
+        {
+            dtMenOd.Visible = !chMenKalendarz.Checked;
+        }
+
+        private void chMenSoboty_CheckedChanged(object sender, EventArgs e)
+        {
+            menWczytanyMiesac = "";
+            btMenSzukaj_Click(null, null);
+        }
+
+        private void chMenNiedziele_CheckedChanged(object sender, EventArgs e)
+        {
+            menWczytanyMiesac = "";
+            btMenSzukaj_Click(null, null);
+        }
+
+        private void chMenSzczegoly_CheckedChanged(object sender, EventArgs e)
+        {
+            dgvMenSzczegoly.Visible = !chMenSzczegoly.Checked;
+        }
+
+        /// <summary>
+        /// A day cell shows that day's hours and piecework in the details grid; the Suma cell
+        /// shows the worker's days of the month.
+        /// </summary>
+        private void dgvMenadzer_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            try
+            {
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter sda;
+                string czId = menCzasId(dgvMenadzer[e.ColumnIndex, e.RowIndex]);
+                if (czId != "")
+                {
+                    sda = new SqlDataAdapter("select 'Czas' Rodzaj, convert(varchar(10),cz_data,120) Data, cz_godziny Godziny, cz_godziny100 [Godziny nl.], cz_godziny200 [Godziny nl.ś.], cz_absencja Absencja, null Akord, null Ilość, null Stawka from nex_wyp_MenCzas where cz_id=@id " +
+                        "union all select 'Akord', null, null, null, null, ak_opis, ak_nazwa, ak_ilosc, ak_stawka from nex_wyp_MenCzasAkord where ak_czid=@id", polaczenie);
+                    sda.SelectCommand.Parameters.AddWithValue("@id", czId);
+                    dgvMenSzczegoly.Tag = "Wybrany dzień";
+                }
+                else if (dgvMenadzer.Columns[e.ColumnIndex].HeaderText == "Suma")
+                {
+                    sda = new SqlDataAdapter("select convert(varchar(10),cz_data,120) Data, cz_godziny Godziny, cz_godziny100 [Godziny nl.], cz_godziny200 [Godziny nl.ś.], cz_absencja Absencja from nex_wyp_MenCzas where cz_id like @id + '________' and len(cz_id)=len(@id)+8 and convert(varchar(6),cz_data,112)=@miesiac order by cz_data", polaczenie);
+                    sda.SelectCommand.Parameters.AddWithValue("@id", dgvMenadzer.Rows[e.RowIndex].Cells["Id"].Value.ToString());
+                    sda.SelectCommand.Parameters.AddWithValue("@miesiac", menWczytanyMiesac);
+                    dgvMenSzczegoly.Tag = "Suma godzin";
+                }
+                else return;
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                dgvMenSzczegoly.RowHeadersVisible = false;
+                dgvMenSzczegoly.DataSource = dt;
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Shows the day's details; the day's entries are kept in the details grid, where the
+        /// worker's hours and piecework are read.
+        /// </summary>
+        private void dgvMenadzer_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dgvMenadzer_CellClick(sender, e);
+        }
+
+        /// <summary>
+        /// In the month view a details row selects its day in the main table.
+        /// </summary>
+        private void dgvMenSzczegoly_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgvMenSzczegoly.Tag == (object)"Suma godzin" && e.RowIndex >= 0)
+            {
+                menWyszukajDzien(dgvMenadzer, dgvMenSzczegoly.CurrentRow.Cells["Data"].FormattedValue.ToString(), false);
+            }
+        }
+
+        private void ribbonButton143_Click(object sender, EventArgs e)
+        {
+            if (dgvMenadzer.CurrentCell == null) return;
+            dgvMenadzer_CellDoubleClick(dgvMenadzer, new DataGridViewCellEventArgs(dgvMenadzer.CurrentCell.ColumnIndex, dgvMenadzer.CurrentCell.RowIndex));
+        }
+
+        private void ribbonButton144_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                slownikiMenadzer okno = new slownikiMenadzer();
+                okno.tryb = "wyplata";
+                okno.pracId = dgvMenadzer.CurrentRow.Cells["Id"].Value.ToString();
+                okno.wyplataId = okno.pracId + menWczytanyMiesac;
+                okno.ShowDialog();
+                TabelaMenadzerWypelnij();
+            }
+            catch
+            {
+                MessageBox.Show("Wybierz pracownika");
+            }
+        }
+
+        /// <summary>
+        /// Prints one of the worker's month reports; the print id is the worker id followed by the
+        /// month as yyyyMM.
+        /// </summary>
+        private void menDrukujWyplate(string rodzaj)
+        {
+            if (uprawnieniaOdczt("91800305") == false) { MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+            try
+            {
+                new Drukuj() { rodzajWydruku = rodzaj, id = dgvMenadzer.CurrentRow.Cells["Id"].Value.ToString() + menWczytanyMiesac, email = dgvMenadzer.CurrentRow.Cells["email"].Value.ToString() }.ShowDialog();
+            }
+            catch
+            {
+                MessageBox.Show("Wybierz pracownika");
+            }
+        }
+
+        private void ribbonButton145_Click(object sender, EventArgs e)
+        {
+            menDrukujWyplate("Wypłata pracownik godziny");
+        }
+
+        private void ribbonButton146_Click(object sender, EventArgs e)
+        {
+            menDrukujWyplate("Wypłata pracownik podsumowanie");
+        }
+
+        private void ribbonButton153_Click(object sender, EventArgs e)
+        {
+            menDrukujWyplate("Wypłata pracownik");
+        }
+
+        /// <summary>
+        /// Deletes the hours and piecework of the given cells after one confirmation.
+        /// </summary>
+        private void menUsunWpisy(System.Collections.Generic.List<string> idy)
+        {
+            if (idy.Count == 0) { MessageBox.Show("Zaznacz dzień pracownika"); return; }
+            if (MessageBox.Show("Usunąć wpisy: " + idy.Count.ToString() + "?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
+            using (SqlConnection polaczenie = new SqlConnection(polacz))
+            {
+                polaczenie.Open();
+                foreach (string id in idy)
+                {
+                    SqlCommand cmd = new SqlCommand("delete from nex_wyp_MenCzasAkord where ak_czid=@id; delete from nex_wyp_MenCzas where cz_id=@id", polaczenie);
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            TabelaMenadzerWypelnij();
+        }
+
+        private void ribbonButton147_Click(object sender, EventArgs e)
+        {
+            var idy = new System.Collections.Generic.List<string>();
+            string id = menCzasId(dgvMenadzer.CurrentCell);
+            if (id != "") idy.Add(id);
+            menUsunWpisy(idy);
+        }
+
+        private void ribbonButton150_Click(object sender, EventArgs e)
+        {
+            var idy = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewCell komorka in dgvMenadzer.SelectedCells)
+            {
+                string id = menCzasId(komorka);
+                if (id != "") idy.Add(id);
+            }
+            menUsunWpisy(idy);
+        }
+
+        /// <summary>
+        /// Writes a working day for each given cell that has no entry yet: the hours and rates
+        /// come from the worker's month parameters (nex_wyp_MenStale), else from the worker's
+        /// dictionary parameters; Saturdays and Sundays are skipped.
+        /// </summary>
+        private void menWypelnij(System.Collections.Generic.List<DataGridViewCell> komorki)
+        {
+            int dodano = 0;
+            using (SqlConnection polaczenie = new SqlConnection(polacz))
+            {
+                polaczenie.Open();
+                foreach (DataGridViewCell komorka in komorki)
+                {
+                    string id = menCzasId(komorka);
+                    if (id == "") continue;
+                    DateTime dzien = Convert.ToDateTime(dgvMenadzer.Columns[komorka.ColumnIndex].ToolTipText);
+                    if (dzien.DayOfWeek == DayOfWeek.Saturday || dzien.DayOfWeek == DayOfWeek.Sunday) continue;
+                    string pracownik = dgvMenadzer.Rows[komorka.RowIndex].Cells["Id"].Value.ToString();
+                    SqlCommand cmd = new SqlCommand("if not exists (select 1 from nex_wyp_MenCzas where cz_id=@id) " +
+                        "insert into nex_wyp_MenCzas (cz_id, cz_data, cz_godziny, cz_stawka, cz_godziny100, cz_stawka100, cz_godziny200, cz_stawka200, cz_absencja, cz_absencjaStawka) " +
+                        "select @id, @data, 8, isnull((select top 1 czm_godzina from nex_wyp_MenStale where czm_mechid=@wyplata), isnull((select top 1 czm_godzina from nex_wyp__sl_mechnikMenadzer where czm_mechid=@pracownik),0)), 0, 0, 0, 0, '', 0", polaczenie);
+                    cmd.Parameters.AddWithValue("@id", id);
+                    cmd.Parameters.AddWithValue("@data", dzien.Date);
+                    cmd.Parameters.AddWithValue("@wyplata", pracownik + menWczytanyMiesac);
+                    cmd.Parameters.AddWithValue("@pracownik", pracownik);
+                    dodano += cmd.ExecuteNonQuery() > 0 ? 1 : 0;
+                }
+            }
+            TabelaMenadzerWypelnij();
+            toolTip11.ToolTipTitle = "Czas pracy";
+            toolTip11.ToolTipIcon = ToolTipIcon.Info;
+            toolTip11.Show("Dodano dni: " + dodano.ToString(), dgvMenadzer, 50, 50, 3000);
+        }
+
+        private void ribbonButton149_Click_1(object sender, EventArgs e)
+        {
+            var komorki = new System.Collections.Generic.List<DataGridViewCell>();
+            foreach (DataGridViewRow wiersz in dgvMenadzer.Rows)
+                foreach (DataGridViewCell komorka in wiersz.Cells)
+                    if (dgvMenadzer.Columns[komorka.ColumnIndex].Visible) komorki.Add(komorka);
+            menWypelnij(komorki);
+        }
+
+        private void ribbonButton151_Click(object sender, EventArgs e)
+        {
+            var komorki = new System.Collections.Generic.List<DataGridViewCell>();
+            foreach (DataGridViewCell komorka in dgvMenadzer.SelectedCells) komorki.Add(komorka);
+            menWypelnij(komorki);
+        }
+
+        /// <summary>
+        /// Lists every worker's days of the month with hours and absences in the details grid,
+        /// ready for ribbonButton157 to print.
+        /// </summary>
+        private void ribbonButton152_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter("select rezm_nazwisko+' '+rezm_imie Pracownik, convert(varchar(10),cz_data,120) Data, isnull(cz_godziny,0)+isnull(cz_godziny100,0)+isnull(cz_godziny200,0) Godziny, cz_absencja Absencja from nex_wyp_MenCzas inner join nex_wyp__sl_mechnik on REPLACE(cz_id, right(cz_id,8),'')=rezm_id where convert(varchar(6),cz_data,112)=@miesiac and rezm_oddzial=@oddzial order by Pracownik, cz_data", polaczenie);
+                sda.SelectCommand.Parameters.AddWithValue("@miesiac", menWczytanyMiesac);
+                sda.SelectCommand.Parameters.AddWithValue("@oddzial", tMenOddzial.Text.Trim());
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                dgvMenSzczegoly.RowHeadersVisible = false;
+                dgvMenSzczegoly.DataSource = dt;
+                dgvMenSzczegoly.Tag = "Lista obecności";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Lista obecności: " + ex.Message);
+            }
+        }
     }
 }

@@ -1,11 +1,9 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.Schedule;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Pechkin;
-using PosnetThermalLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -13,7 +13,6 @@ using Microsoft.Web.WebView2.Core;
 using System.Drawing.Printing;
 using Pechkin;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using System.Linq;
 
 namespace Program
@@ -218,7 +217,7 @@ namespace Program
             textSprzedazTowar.Text = "";
             if (wczytuje == false)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == false)
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == false)
                 {
                     TabelaSprzedazDokumenty("0");
                 }
@@ -229,7 +228,7 @@ namespace Program
         {
             if (wczytuje == false)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == true)
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == true)
                 {
                     if (textSprzedazTowar.Text.Length > 2)
                     {
@@ -257,7 +256,7 @@ namespace Program
         {
             if (wczytuje == false)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == true)
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == true)
                 {
                     if (textSprzedazUwagi.Text.Length > 2)
                     {
@@ -281,7 +280,7 @@ namespace Program
             textSprzedazUwagi.Text = "";
             if (wczytuje == false)
             {
-                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == false)
+                if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" && Properties.Settings.Default.filtrySzukaniePrzyrostowe == false)
                 {
                     TabelaSprzedazDokumenty("0");
                 }
@@ -608,7 +607,7 @@ namespace Program
             {
                 return;
             }
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 klientAdd log = new klientAdd();
                 log.edycja = true;

@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar.Keyboard;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -19,7 +19,6 @@ System.Windows.Forms;
 using Pechkin;
 using DevComponents.DotNetBar.Schedule;
 using System.Runtime.CompilerServices;
-using PosnetThermalLibrary;
 using System.Net.WebSockets;
 using System.Web;
 

@@ -12,12 +12,10 @@ using System.Data;
 using System.Xml.Linq;
 using DevComponents.DotNetBar.Schedule;
 using System.Net.Mail;
-using PosnetThermalLibrary;
 using MySql.Data.MySqlClient;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Security.Principal;
-using DevComponents.DotNetBar.Schedule.Model;
 
 namespace Program
 {

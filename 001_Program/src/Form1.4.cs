@@ -1,15 +1,8 @@
 using DevComponents.DotNetBar;
 using Microsoft.Web.WebView2.Core;
 using MySql.Data.MySqlClient;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using OpenQA.Selenium;
-using OpenQA.Selenium.Chrome;
-using OpenQA.Selenium.Support.UI;
 using Pechkin;
-using PosnetThermalPrinting;
 using Program.Properties;
-using Program.smsapi;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -624,13 +617,13 @@ namespace Program
                     // sqlProgram setting. Each variant uses the column its own query exposes as a
                     // symbol or a name.
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt GT lub Rewizor GT") { dodatko = dodatko + " and kh_symbol=@symbolKH "; }
-                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex") { dodatko = dodatko + " and kh_symbol=@symbolKH "; }
+                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX") { dodatko = dodatko + " and kh_symbol=@symbolKH "; }
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO") { dodatko = dodatko + " and podm.Sygnatura_PelnaSygnatura=@symbolKH "; }
                 }
                 else
                 {
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt GT lub Rewizor GT") { dodatko = dodatko + " and adr_Nazwa like @nazwaKH "; }
-                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex") { dodatko = dodatko + " and kh_nazwa like @nazwaKH "; }
+                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX") { dodatko = dodatko + " and kh_nazwa like @nazwaKH "; }
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO") { dodatko = dodatko + " and NazwaSkrocona like @nazwaKH "; }
                 }
 
@@ -661,7 +654,7 @@ namespace Program
                 "9999 and rez_stopOdbior>" + dtRezDo.Text.Replace("-", "") +
                 "9999)) " + dodatko + "";
             }
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
             {
                 kwerendaKH = " select case when rez_idOjca!=0 then '(D)' else '(G)' end rezRodzaj, case when rez_idOjca!=0 then rez_idOjca else rez_id end rezIdnO, kh_nazwa adr_nazwa, * from nex_wyp__rezerwacje left join nex_wyp__sl_rezstatus on rez_status=rezs_id  left join nex_wyp_pojazdy on rez_pojazd=poj_id left join nex_wyp__kontrahenci on kh_Id=rez_platnikid   where rez_id not in ( select rez_id from nex_wyp__rezerwacje where (rez_start<" + dtRezOd.Text.Replace("-", "") + "0000 and rez_stopOdbior<" +
                 dtRezOd.Text.Replace("-", "") +

@@ -1043,5 +1043,895 @@ namespace Program
             pcPowiadomieniaClose.Cursor = Cursors.Hand;
         }
 
+        /// <summary>
+        /// Continues the notifications panel begun in Part7, then lays out the service orders
+        /// panel with its filters, the side-panel bars and the small buttons of the optician and
+        /// sales filters; Part9 finishes the service filters.
+        /// </summary>
+        private void InitializeComponentPart8()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            pcPowiadomieniaClose.Image = global::Program.Properties.Resources.x002;
+            pcPowiadomieniaClose.Location = new System.Drawing.Point(80, 3);
+            pcPowiadomieniaClose.Margin = new System.Windows.Forms.Padding(0);
+            pcPowiadomieniaClose.Name = "pcPowiadomieniaClose";
+            pcPowiadomieniaClose.Size = new System.Drawing.Size(19, 19);
+            pcPowiadomieniaClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            pcPowiadomieniaClose.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaClose, "Zamknij");
+            pcPowiadomieniaClose.Click += new System.EventHandler(pcPowiadomieniaClose_Click);
+            // 
+            // pcPowiadomieniaMin
+            // 
+            this.pcPowiadomieniaMin.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaMin.Image = global::Program.Properties.Resources.load;
+            this.pcPowiadomieniaMin.Location = new System.Drawing.Point(55, 3);
+            this.pcPowiadomieniaMin.Name = "pcPowiadomieniaMin";
+            this.pcPowiadomieniaMin.Size = new System.Drawing.Size(19, 19);
+            this.pcPowiadomieniaMin.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaMin.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaMin, "Zwiń / rozwiń");
+            this.pcPowiadomieniaMin.Margin = new System.Windows.Forms.Padding(0);
+            this.pcPowiadomieniaMin.Click += new System.EventHandler(this.pcPowiadomieniaMin_Click);
+            // 
+            // pcPowiadomieniaDodaj
+            // 
+            this.pcPowiadomieniaDodaj.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaDodaj.Image = global::Program.Properties.Resources.add_jeden1;
+            this.pcPowiadomieniaDodaj.Location = new System.Drawing.Point(3, 3);
+            this.pcPowiadomieniaDodaj.Name = "pcPowiadomieniaDodaj";
+            this.pcPowiadomieniaDodaj.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaDodaj.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaDodaj.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaDodaj, "Dodaj przypomnienie");
+            this.pcPowiadomieniaDodaj.Click += new System.EventHandler(this.pcPowiadomieniaDodaj_Click);
+            // 
+            // pcPowiadomieniaPopraw
+            // 
+            this.pcPowiadomieniaPopraw.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaPopraw.Image = global::Program.Properties.Resources.mKALedit3;
+            this.pcPowiadomieniaPopraw.Location = new System.Drawing.Point(27, 3);
+            this.pcPowiadomieniaPopraw.Name = "pcPowiadomieniaPopraw";
+            this.pcPowiadomieniaPopraw.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaPopraw.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaPopraw.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaPopraw, "Popraw przypomnienie");
+            this.pcPowiadomieniaPopraw.Click += new System.EventHandler(this.pcPowiadomieniaPopraw_Click);
+            // 
+            // pcPowiadomieniaDelete
+            // 
+            this.pcPowiadomieniaDelete.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaDelete.Image = global::Program.Properties.Resources.del002;
+            this.pcPowiadomieniaDelete.Location = new System.Drawing.Point(51, 3);
+            this.pcPowiadomieniaDelete.Name = "pcPowiadomieniaDelete";
+            this.pcPowiadomieniaDelete.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaDelete.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaDelete.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaDelete, "Usuń przypomnienie");
+            this.pcPowiadomieniaDelete.Click += new System.EventHandler(this.pcPowiadomieniaDelete_Click);
+            // 
+            // pcPowiadomieniaOdswiez
+            // 
+            this.pcPowiadomieniaOdswiez.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaOdswiez.Image = global::Program.Properties.Resources.odswiez1;
+            this.pcPowiadomieniaOdswiez.Location = new System.Drawing.Point(75, 3);
+            this.pcPowiadomieniaOdswiez.Name = "pcPowiadomieniaOdswiez";
+            this.pcPowiadomieniaOdswiez.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaOdswiez.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaOdswiez.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaOdswiez, "Odśwież");
+            this.pcPowiadomieniaOdswiez.Click += new System.EventHandler(this.pcPowiadomieniaOdswiez_Click);
+            // 
+            // pcPowiadomieniaOdczytane
+            // 
+            this.pcPowiadomieniaOdczytane.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaOdczytane.Image = global::Program.Properties.Resources.ok15_16;
+            this.pcPowiadomieniaOdczytane.Location = new System.Drawing.Point(99, 3);
+            this.pcPowiadomieniaOdczytane.Name = "pcPowiadomieniaOdczytane";
+            this.pcPowiadomieniaOdczytane.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaOdczytane.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaOdczytane.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaOdczytane, "Oznacz jako odczytane");
+            this.pcPowiadomieniaOdczytane.Click += new System.EventHandler(this.pcPowiadomieniaOdczytane_Click);
+            // 
+            // pcPowiadomieniaGodzinaAdd
+            // 
+            this.pcPowiadomieniaGodzinaAdd.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaGodzinaAdd.Image = global::Program.Properties.Resources.history;
+            this.pcPowiadomieniaGodzinaAdd.Location = new System.Drawing.Point(123, 3);
+            this.pcPowiadomieniaGodzinaAdd.Name = "pcPowiadomieniaGodzinaAdd";
+            this.pcPowiadomieniaGodzinaAdd.Size = new System.Drawing.Size(20, 20);
+            this.pcPowiadomieniaGodzinaAdd.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcPowiadomieniaGodzinaAdd.TabStop = false;
+            toolTip1.SetToolTip(this.pcPowiadomieniaGodzinaAdd, "Przesuń o godzinę");
+            this.pcPowiadomieniaGodzinaAdd.Click += new System.EventHandler(this.pcPowiadomieniaGodzinaAdd_Click);
+            // 
+            // btSerwisZleceniaKolor
+            // 
+            this.btSerwisZleceniaKolor.Image = global::Program.Properties.Resources.kolor1;
+            this.btSerwisZleceniaKolor.Location = new System.Drawing.Point(905, 3);
+            this.btSerwisZleceniaKolor.Name = "btSerwisZleceniaKolor";
+            this.btSerwisZleceniaKolor.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSerwisZleceniaKolor, "Kolorowanie zleceń");
+            this.btSerwisZleceniaKolor.UseVisualStyleBackColor = true;
+            this.btSerwisZleceniaKolor.Click += new System.EventHandler(this.btSerwisZleceniaKolor_Click);
+            // 
+            // btSerwisZleceniaCzcionka
+            // 
+            this.btSerwisZleceniaCzcionka.Image = global::Program.Properties.Resources.font2;
+            this.btSerwisZleceniaCzcionka.Location = new System.Drawing.Point(935, 3);
+            this.btSerwisZleceniaCzcionka.Name = "btSerwisZleceniaCzcionka";
+            this.btSerwisZleceniaCzcionka.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSerwisZleceniaCzcionka, "Czcionka tabeli");
+            this.btSerwisZleceniaCzcionka.UseVisualStyleBackColor = true;
+            this.btSerwisZleceniaCzcionka.Click += new System.EventHandler(this.btSerwisZleceniaCzcionka_Click);
+            // 
+            // btOdswiez
+            // 
+            this.btOdswiez.Image = global::Program.Properties.Resources.save1;
+            this.btOdswiez.Location = new System.Drawing.Point(935, 40);
+            this.btOdswiez.Name = "btOdswiez";
+            this.btOdswiez.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btOdswiez, "Zapisz szerokości kolumn");
+            this.btOdswiez.UseVisualStyleBackColor = true;
+            this.btOdswiez.Click += new System.EventHandler(this.btOdswiez_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox1.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox1.Location = new System.Drawing.Point(765, 6);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(16, 16);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox1, "Wyczyść");
+            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox2.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox2.Location = new System.Drawing.Point(765, 30);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(16, 16);
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox2.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox2, "Wyczyść");
+            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
+            // 
+            // pcZglStronaWwwUstawienia
+            // 
+            this.pcZglStronaWwwUstawienia.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcZglStronaWwwUstawienia.Image = global::Program.Properties.Resources.ustawinia;
+            this.pcZglStronaWwwUstawienia.Location = new System.Drawing.Point(136, 3);
+            this.pcZglStronaWwwUstawienia.Name = "pcZglStronaWwwUstawienia";
+            this.pcZglStronaWwwUstawienia.Size = new System.Drawing.Size(18, 18);
+            this.pcZglStronaWwwUstawienia.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcZglStronaWwwUstawienia.TabStop = false;
+            toolTip1.SetToolTip(this.pcZglStronaWwwUstawienia, "Ustawienia strony www");
+            this.pcZglStronaWwwUstawienia.Click += new System.EventHandler(this.pcZglStronaWwwUstawienia_Click);
+            // 
+            // btZglStronaWww
+            // 
+            this.btZglStronaWww.Image = global::Program.Properties.Resources.www;
+            this.btZglStronaWww.Location = new System.Drawing.Point(3, 22);
+            this.btZglStronaWww.Name = "btZglStronaWww";
+            this.btZglStronaWww.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglStronaWww, "Strona www");
+            this.btZglStronaWww.UseVisualStyleBackColor = true;
+            // 
+            // btZglEmailNewsnex
+            // 
+            this.btZglEmailNewsnex.Image = global::Program.Properties.Resources.mail2;
+            this.btZglEmailNewsnex.Location = new System.Drawing.Point(41, 22);
+            this.btZglEmailNewsnex.Name = "btZglEmailNewsnex";
+            this.btZglEmailNewsnex.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglEmailNewsnex, "Newsletter");
+            this.btZglEmailNewsnex.UseVisualStyleBackColor = true;
+            this.btZglEmailNewsnex.Click += new System.EventHandler(this.btZglEmailNewsnex_Click);
+            // 
+            // btZglEmail
+            // 
+            this.btZglEmail.Image = global::Program.Properties.Resources.mail1;
+            this.btZglEmail.Location = new System.Drawing.Point(79, 22);
+            this.btZglEmail.Name = "btZglEmail";
+            this.btZglEmail.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglEmail, "E-mail");
+            this.btZglEmail.UseVisualStyleBackColor = true;
+            this.btZglEmail.Click += new System.EventHandler(this.btZglEmail_Click);
+            // 
+            // btZglSMS
+            // 
+            this.btZglSMS.Image = global::Program.Properties.Resources.sms1;
+            this.btZglSMS.Location = new System.Drawing.Point(117, 22);
+            this.btZglSMS.Name = "btZglSMS";
+            this.btZglSMS.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglSMS, "SMS");
+            this.btZglSMS.UseVisualStyleBackColor = true;
+            // 
+            // btZglPrzeczytane
+            // 
+            this.btZglPrzeczytane.Image = global::Program.Properties.Resources.ok15_16;
+            this.btZglPrzeczytane.Location = new System.Drawing.Point(3, 48);
+            this.btZglPrzeczytane.Name = "btZglPrzeczytane";
+            this.btZglPrzeczytane.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglPrzeczytane, "Przeczytane");
+            this.btZglPrzeczytane.UseVisualStyleBackColor = true;
+            // 
+            // btZglDodajZlecenie
+            // 
+            this.btZglDodajZlecenie.Image = global::Program.Properties.Resources.mZL3;
+            this.btZglDodajZlecenie.Location = new System.Drawing.Point(41, 48);
+            this.btZglDodajZlecenie.Name = "btZglDodajZlecenie";
+            this.btZglDodajZlecenie.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglDodajZlecenie, "Zlecenie");
+            this.btZglDodajZlecenie.UseVisualStyleBackColor = true;
+            // 
+            // btZglDodajKontrahenta
+            // 
+            this.btZglDodajKontrahenta.Image = global::Program.Properties.Resources.mKHadd3;
+            this.btZglDodajKontrahenta.Location = new System.Drawing.Point(79, 48);
+            this.btZglDodajKontrahenta.Name = "btZglDodajKontrahenta";
+            this.btZglDodajKontrahenta.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglDodajKontrahenta, "Klient");
+            this.btZglDodajKontrahenta.UseVisualStyleBackColor = true;
+            // 
+            // btZglWczytaj
+            // 
+            this.btZglWczytaj.Image = global::Program.Properties.Resources.odswiez1;
+            this.btZglWczytaj.Location = new System.Drawing.Point(117, 48);
+            this.btZglWczytaj.Name = "btZglWczytaj";
+            this.btZglWczytaj.Size = new System.Drawing.Size(36, 24);
+            toolTip1.SetToolTip(this.btZglWczytaj, "Wczytaj");
+            this.btZglWczytaj.UseVisualStyleBackColor = true;
+            this.btZglWczytaj.Click += new System.EventHandler(this.btZglWczytaj_Click);
+            // 
+            // minLewoSerwis
+            // 
+            this.minLewoSerwis.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoSerwis.Image = global::Program.Properties.Resources.stDown;
+            this.minLewoSerwis.Location = new System.Drawing.Point(0, 1);
+            this.minLewoSerwis.Name = "minLewoSerwis";
+            this.minLewoSerwis.Size = new System.Drawing.Size(10, 20);
+            this.minLewoSerwis.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoSerwis.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoSerwis, "Pokaż panel");
+            this.minLewoSerwis.Visible = false;
+            this.minLewoSerwis.Click += new System.EventHandler(this.minLewoSerwis_Click);
+            // 
+            // minPrawoSerwis
+            // 
+            this.minPrawoSerwis.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minPrawoSerwis.Image = global::Program.Properties.Resources.stUp;
+            this.minPrawoSerwis.Location = new System.Drawing.Point(11, 1);
+            this.minPrawoSerwis.Name = "minPrawoSerwis";
+            this.minPrawoSerwis.Size = new System.Drawing.Size(20, 20);
+            this.minPrawoSerwis.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minPrawoSerwis.TabStop = false;
+            toolTip1.SetToolTip(this.minPrawoSerwis, "Ukryj panel");
+            this.minPrawoSerwis.Visible = true;
+            this.minPrawoSerwis.Click += new System.EventHandler(this.minPrawoSerwis_Click);
+            // 
+            // minSerwisLewoDrukuj
+            // 
+            this.minSerwisLewoDrukuj.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minSerwisLewoDrukuj.Image = global::Program.Properties.Resources.drukujA;
+            this.minSerwisLewoDrukuj.Location = new System.Drawing.Point(192, 1);
+            this.minSerwisLewoDrukuj.Name = "minSerwisLewoDrukuj";
+            this.minSerwisLewoDrukuj.Size = new System.Drawing.Size(20, 20);
+            this.minSerwisLewoDrukuj.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minSerwisLewoDrukuj.TabStop = false;
+            toolTip1.SetToolTip(this.minSerwisLewoDrukuj, "Drukuj");
+            // 
+            // minLewoOdswiez
+            // 
+            this.minLewoOdswiez.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoOdswiez.Image = global::Program.Properties.Resources.odswiez1;
+            this.minLewoOdswiez.Location = new System.Drawing.Point(212, 1);
+            this.minLewoOdswiez.Name = "minLewoOdswiez";
+            this.minLewoOdswiez.Size = new System.Drawing.Size(20, 20);
+            this.minLewoOdswiez.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoOdswiez.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoOdswiez, "Odśwież");
+            this.minLewoOdswiez.Click += new System.EventHandler(this.minLewoOdswiez_Click);
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox7.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox7.Location = new System.Drawing.Point(576, 31);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(14, 14);
+            this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox7.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox7, "Wyczyść");
+            this.pictureBox7.Click += new System.EventHandler(this.pictureBox7_Click);
+            // 
+            // btOptKoloruj
+            // 
+            this.btOptKoloruj.Image = global::Program.Properties.Resources.kolor1;
+            this.btOptKoloruj.Location = new System.Drawing.Point(901, 3);
+            this.btOptKoloruj.Name = "btOptKoloruj";
+            this.btOptKoloruj.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btOptKoloruj, "Kolorowanie zleceń");
+            this.btOptKoloruj.UseVisualStyleBackColor = true;
+            this.btOptKoloruj.Click += new System.EventHandler(this.btOptKoloruj_Click);
+            // 
+            // btOptCzcionka
+            // 
+            this.btOptCzcionka.Image = global::Program.Properties.Resources.font2;
+            this.btOptCzcionka.Location = new System.Drawing.Point(931, 3);
+            this.btOptCzcionka.Name = "btOptCzcionka";
+            this.btOptCzcionka.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btOptCzcionka, "Czcionka tabeli");
+            this.btOptCzcionka.UseVisualStyleBackColor = true;
+            this.btOptCzcionka.Click += new System.EventHandler(this.btOptCzcionka_Click);
+            // 
+            // btOptOdswiez
+            // 
+            this.btOptOdswiez.Image = global::Program.Properties.Resources.save1;
+            this.btOptOdswiez.Location = new System.Drawing.Point(931, 40);
+            this.btOptOdswiez.Name = "btOptOdswiez";
+            this.btOptOdswiez.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btOptOdswiez, "Zapisz szerokości kolumn");
+            this.btOptOdswiez.UseVisualStyleBackColor = true;
+            this.btOptOdswiez.Click += new System.EventHandler(this.btOptOdswiez_Click);
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox5.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox5.Location = new System.Drawing.Point(765, 30);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(16, 16);
+            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox5.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox5, "Wyczyść");
+            this.pictureBox5.Click += new System.EventHandler(this.pictureBox5_Click);
+            // 
+            // minLewoOptyk
+            // 
+            this.minLewoOptyk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoOptyk.Image = global::Program.Properties.Resources.stDown;
+            this.minLewoOptyk.Location = new System.Drawing.Point(0, 1);
+            this.minLewoOptyk.Name = "minLewoOptyk";
+            this.minLewoOptyk.Size = new System.Drawing.Size(10, 20);
+            this.minLewoOptyk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoOptyk.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoOptyk, "Pokaż panel");
+            this.minLewoOptyk.Visible = false;
+            this.minLewoOptyk.Click += new System.EventHandler(this.minLewoOptyk_Click);
+            // 
+            // minPrawoOptyk
+            // 
+            this.minPrawoOptyk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minPrawoOptyk.Image = global::Program.Properties.Resources.stUp;
+            this.minPrawoOptyk.Location = new System.Drawing.Point(11, 1);
+            this.minPrawoOptyk.Name = "minPrawoOptyk";
+            this.minPrawoOptyk.Size = new System.Drawing.Size(20, 20);
+            this.minPrawoOptyk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minPrawoOptyk.TabStop = false;
+            toolTip1.SetToolTip(this.minPrawoOptyk, "Ukryj panel");
+            this.minPrawoOptyk.Visible = true;
+            this.minPrawoOptyk.Click += new System.EventHandler(this.minPrawoOptyk_Click);
+            // 
+            // minOptykLewoDrukuj
+            // 
+            this.minOptykLewoDrukuj.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minOptykLewoDrukuj.Image = global::Program.Properties.Resources.drukujA;
+            this.minOptykLewoDrukuj.Location = new System.Drawing.Point(192, 1);
+            this.minOptykLewoDrukuj.Name = "minOptykLewoDrukuj";
+            this.minOptykLewoDrukuj.Size = new System.Drawing.Size(20, 20);
+            this.minOptykLewoDrukuj.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minOptykLewoDrukuj.TabStop = false;
+            toolTip1.SetToolTip(this.minOptykLewoDrukuj, "Drukuj");
+            // 
+            // minLewoOdswiezOptyk
+            // 
+            this.minLewoOdswiezOptyk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoOdswiezOptyk.Image = global::Program.Properties.Resources.odswiez1;
+            this.minLewoOdswiezOptyk.Location = new System.Drawing.Point(212, 1);
+            this.minLewoOdswiezOptyk.Name = "minLewoOdswiezOptyk";
+            this.minLewoOdswiezOptyk.Size = new System.Drawing.Size(20, 20);
+            this.minLewoOdswiezOptyk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoOdswiezOptyk.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoOdswiezOptyk, "Odśwież");
+            // 
+            // sprzSzczEmailSend
+            // 
+            this.sprzSzczEmailSend.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczEmailSend.Image = global::Program.Properties.Resources.mail1;
+            this.sprzSzczEmailSend.Location = new System.Drawing.Point(548, 52);
+            this.sprzSzczEmailSend.Name = "sprzSzczEmailSend";
+            this.sprzSzczEmailSend.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczEmailSend.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczEmailSend.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczEmailSend, "Wyślij e-mail");
+            this.sprzSzczEmailSend.Click += new System.EventHandler(this.sprzSzczEmailSend_Click);
+            // 
+            // sprzSzczEmailNexSend
+            // 
+            this.sprzSzczEmailNexSend.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczEmailNexSend.Image = global::Program.Properties.Resources.mail2;
+            this.sprzSzczEmailNexSend.Location = new System.Drawing.Point(568, 52);
+            this.sprzSzczEmailNexSend.Name = "sprzSzczEmailNexSend";
+            this.sprzSzczEmailNexSend.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczEmailNexSend.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczEmailNexSend.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczEmailNexSend, "Wyślij e-mail z dokumentem");
+            this.sprzSzczEmailNexSend.Click += new System.EventHandler(this.sprzSzczEmailNexSend_Click);
+            // 
+            // sprzSzczSmsSend
+            // 
+            this.sprzSzczSmsSend.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczSmsSend.Image = global::Program.Properties.Resources.sms1;
+            this.sprzSzczSmsSend.Location = new System.Drawing.Point(548, 78);
+            this.sprzSzczSmsSend.Name = "sprzSzczSmsSend";
+            this.sprzSzczSmsSend.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczSmsSend.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczSmsSend.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczSmsSend, "Wyślij SMS");
+            this.sprzSzczSmsSend.Click += new System.EventHandler(this.sprzSzczSmsSend_Click);
+            // 
+            // sprzSzczEmail2Send
+            // 
+            this.sprzSzczEmail2Send.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczEmail2Send.Image = global::Program.Properties.Resources.mail1;
+            this.sprzSzczEmail2Send.Location = new System.Drawing.Point(776, 52);
+            this.sprzSzczEmail2Send.Name = "sprzSzczEmail2Send";
+            this.sprzSzczEmail2Send.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczEmail2Send.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczEmail2Send.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczEmail2Send, "Wyślij e-mail");
+            this.sprzSzczEmail2Send.Click += new System.EventHandler(this.sprzSzczEmail2Send_Click);
+            // 
+            // sprzSzczEmail2NexSend
+            // 
+            this.sprzSzczEmail2NexSend.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczEmail2NexSend.Image = global::Program.Properties.Resources.mail2;
+            this.sprzSzczEmail2NexSend.Location = new System.Drawing.Point(796, 52);
+            this.sprzSzczEmail2NexSend.Name = "sprzSzczEmail2NexSend";
+            this.sprzSzczEmail2NexSend.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczEmail2NexSend.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczEmail2NexSend.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczEmail2NexSend, "Wyślij e-mail z dokumentem");
+            this.sprzSzczEmail2NexSend.Click += new System.EventHandler(this.sprzSzczEmail2NexSend_Click);
+            // 
+            // sprzSzczSms2Send
+            // 
+            this.sprzSzczSms2Send.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.sprzSzczSms2Send.Image = global::Program.Properties.Resources.sms1;
+            this.sprzSzczSms2Send.Location = new System.Drawing.Point(776, 78);
+            this.sprzSzczSms2Send.Name = "sprzSzczSms2Send";
+            this.sprzSzczSms2Send.Size = new System.Drawing.Size(16, 16);
+            this.sprzSzczSms2Send.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.sprzSzczSms2Send.TabStop = false;
+            toolTip1.SetToolTip(this.sprzSzczSms2Send, "Wyślij SMS");
+            this.sprzSzczSms2Send.Click += new System.EventHandler(this.sprzSzczSms2Send_Click);
+            // 
+            // szczKhEdit
+            // 
+            this.szczKhEdit.Image = global::Program.Properties.Resources.mKHedit3;
+            this.szczKhEdit.Location = new System.Drawing.Point(212, 8);
+            this.szczKhEdit.Name = "szczKhEdit";
+            this.szczKhEdit.Size = new System.Drawing.Size(22, 22);
+            toolTip1.SetToolTip(this.szczKhEdit, "Popraw kontrahenta");
+            this.szczKhEdit.UseVisualStyleBackColor = true;
+            this.szczKhEdit.Click += new System.EventHandler(this.szczKhEdit_Click);
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox6.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox6.Location = new System.Drawing.Point(654, 29);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(14, 14);
+            this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox6.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox6, "Wyczyść");
+            this.pictureBox6.Click += new System.EventHandler(this.pictureBox6_Click);
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox3.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox3.Location = new System.Drawing.Point(654, 6);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(14, 14);
+            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox3.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox3, "Wyczyść");
+            this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);
+            // 
+            // btSprzedazKolorowanie
+            // 
+            this.btSprzedazKolorowanie.Image = global::Program.Properties.Resources.kolor1;
+            this.btSprzedazKolorowanie.Location = new System.Drawing.Point(901, 3);
+            this.btSprzedazKolorowanie.Name = "btSprzedazKolorowanie";
+            this.btSprzedazKolorowanie.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSprzedazKolorowanie, "Kolorowanie dokumentów");
+            this.btSprzedazKolorowanie.UseVisualStyleBackColor = true;
+            this.btSprzedazKolorowanie.Click += new System.EventHandler(this.btSprzedazKolorowanie_Click);
+            // 
+            // btSprzedazCzcionka
+            // 
+            this.btSprzedazCzcionka.Image = global::Program.Properties.Resources.font2;
+            this.btSprzedazCzcionka.Location = new System.Drawing.Point(931, 3);
+            this.btSprzedazCzcionka.Name = "btSprzedazCzcionka";
+            this.btSprzedazCzcionka.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSprzedazCzcionka, "Czcionka tabeli");
+            this.btSprzedazCzcionka.UseVisualStyleBackColor = true;
+            this.btSprzedazCzcionka.Click += new System.EventHandler(this.btSprzedazCzcionka_Click);
+            // 
+            // btSprzedazOdswiez
+            // 
+            this.btSprzedazOdswiez.Image = global::Program.Properties.Resources.save1;
+            this.btSprzedazOdswiez.Location = new System.Drawing.Point(931, 40);
+            this.btSprzedazOdswiez.Name = "btSprzedazOdswiez";
+            this.btSprzedazOdswiez.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSprzedazOdswiez, "Zapisz szerokości kolumn");
+            this.btSprzedazOdswiez.UseVisualStyleBackColor = true;
+            this.btSprzedazOdswiez.Click += new System.EventHandler(this.btSprzedazOdswiez_Click);
+            // 
+            // btSprzedazUstawienia
+            // 
+            this.btSprzedazUstawienia.Image = global::Program.Properties.Resources.ustawinia;
+            this.btSprzedazUstawienia.Location = new System.Drawing.Point(901, 40);
+            this.btSprzedazUstawienia.Name = "btSprzedazUstawienia";
+            this.btSprzedazUstawienia.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btSprzedazUstawienia, "Ustawienia");
+            this.btSprzedazUstawienia.UseVisualStyleBackColor = true;
+            this.btSprzedazUstawienia.Click += new System.EventHandler(this.btSprzedazUstawienia_Click);
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox4.Image = global::Program.Properties.Resources.x002;
+            this.pictureBox4.Location = new System.Drawing.Point(455, 6);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(14, 14);
+            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox4.TabStop = false;
+            toolTip1.SetToolTip(this.pictureBox4, "Wyczyść");
+            this.pictureBox4.Click += new System.EventHandler(this.pictureBox4_Click);
+            // 
+            // minLewoSprzedaz
+            // 
+            this.minLewoSprzedaz.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoSprzedaz.Image = global::Program.Properties.Resources.stDown;
+            this.minLewoSprzedaz.Location = new System.Drawing.Point(0, 1);
+            this.minLewoSprzedaz.Name = "minLewoSprzedaz";
+            this.minLewoSprzedaz.Size = new System.Drawing.Size(10, 20);
+            this.minLewoSprzedaz.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoSprzedaz.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoSprzedaz, "Pokaż panel");
+            this.minLewoSprzedaz.Visible = false;
+            this.minLewoSprzedaz.Click += new System.EventHandler(this.minLewoSprzedaz_Click);
+            // 
+            // minPrawoSprzedaz
+            // 
+            this.minPrawoSprzedaz.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minPrawoSprzedaz.Image = global::Program.Properties.Resources.stUp;
+            this.minPrawoSprzedaz.Location = new System.Drawing.Point(11, 1);
+            this.minPrawoSprzedaz.Name = "minPrawoSprzedaz";
+            this.minPrawoSprzedaz.Size = new System.Drawing.Size(20, 20);
+            this.minPrawoSprzedaz.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minPrawoSprzedaz.TabStop = false;
+            toolTip1.SetToolTip(this.minPrawoSprzedaz, "Ukryj panel");
+            this.minPrawoSprzedaz.Visible = true;
+            this.minPrawoSprzedaz.Click += new System.EventHandler(this.minPrawoSprzedaz_Click);
+            // 
+            // minSprzedazLewoDrukuj
+            // 
+            this.minSprzedazLewoDrukuj.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minSprzedazLewoDrukuj.Image = global::Program.Properties.Resources.drukujA;
+            this.minSprzedazLewoDrukuj.Location = new System.Drawing.Point(192, 1);
+            this.minSprzedazLewoDrukuj.Name = "minSprzedazLewoDrukuj";
+            this.minSprzedazLewoDrukuj.Size = new System.Drawing.Size(20, 20);
+            this.minSprzedazLewoDrukuj.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minSprzedazLewoDrukuj.TabStop = false;
+            toolTip1.SetToolTip(this.minSprzedazLewoDrukuj, "Drukuj");
+            this.minSprzedazLewoDrukuj.Click += new System.EventHandler(this.minSprzedazLewoDrukuj_Click);
+            // 
+            // minLewoSprzedazOdswiez
+            // 
+            this.minLewoSprzedazOdswiez.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.minLewoSprzedazOdswiez.Image = global::Program.Properties.Resources.odswiez1;
+            this.minLewoSprzedazOdswiez.Location = new System.Drawing.Point(212, 1);
+            this.minLewoSprzedazOdswiez.Name = "minLewoSprzedazOdswiez";
+            this.minLewoSprzedazOdswiez.Size = new System.Drawing.Size(20, 20);
+            this.minLewoSprzedazOdswiez.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.minLewoSprzedazOdswiez.TabStop = false;
+            toolTip1.SetToolTip(this.minLewoSprzedazOdswiez, "Odśwież");
+            this.minLewoSprzedazOdswiez.Click += new System.EventHandler(this.minLewoSprzedazOdswiez_Click);
+            // 
+            // pcMenPracownikCzysc
+            // 
+            this.pcMenPracownikCzysc.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcMenPracownikCzysc.Image = global::Program.Properties.Resources.x002;
+            this.pcMenPracownikCzysc.Location = new System.Drawing.Point(206, 6);
+            this.pcMenPracownikCzysc.Name = "pcMenPracownikCzysc";
+            this.pcMenPracownikCzysc.Size = new System.Drawing.Size(14, 14);
+            this.pcMenPracownikCzysc.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pcMenPracownikCzysc.TabStop = false;
+            toolTip1.SetToolTip(this.pcMenPracownikCzysc, "Wyczyść");
+            // 
+            // cbSprzedazWystawil
+            // 
+            this.cbSprzedazWystawil.FormattingEnabled = true;
+            this.cbSprzedazWystawil.Location = new System.Drawing.Point(672, 3);
+            this.cbSprzedazWystawil.Name = "cbSprzedazWystawil";
+            this.cbSprzedazWystawil.Size = new System.Drawing.Size(85, 21);
+            this.cbSprzedazWystawil.Text = " Wystawił";
+            this.cbSprzedazWystawil.SelectedIndexChanged += new System.EventHandler(this.cbSprzedazWystawil_SelectedIndexChanged);
+            // 
+            // cbSprzedazKategoria
+            // 
+            this.cbSprzedazKategoria.FormattingEnabled = true;
+            this.cbSprzedazKategoria.Location = new System.Drawing.Point(672, 26);
+            this.cbSprzedazKategoria.Name = "cbSprzedazKategoria";
+            this.cbSprzedazKategoria.Size = new System.Drawing.Size(85, 21);
+            this.cbSprzedazKategoria.Text = " Kategoria";
+            this.cbSprzedazKategoria.SelectedIndexChanged += new System.EventHandler(this.cbSprzedazKategoria_SelectedIndexChanged);
+            // 
+            // cbSprzedazPowiazanie
+            // 
+            this.cbSprzedazPowiazanie.FormattingEnabled = true;
+            this.cbSprzedazPowiazanie.Location = new System.Drawing.Point(672, 49);
+            this.cbSprzedazPowiazanie.Name = "cbSprzedazPowiazanie";
+            this.cbSprzedazPowiazanie.Size = new System.Drawing.Size(85, 21);
+            this.cbSprzedazPowiazanie.Text = " Powiązanie";
+            this.cbSprzedazPowiazanie.SelectedIndexChanged += new System.EventHandler(this.cbSprzedazPowiazanie_SelectedIndexChanged);
+            // 
+            // cbZlecZakresDat
+            // 
+            this.cbZlecZakresDat.FormattingEnabled = true;
+            this.cbZlecZakresDat.Items.AddRange(new object[] {"Dowolny", "Bieżący miesiąc", "Bieżący rok", "-----------------", "Styczeń br.", "Luty br.", "Marzec br.", "Kwiecień br.", "Maj br.", "Czerwiec br.", "Lipiec br.", "Sierpień br.", "Wrzesień br.", "Październik br.", "Listopad br.", "Grudzień br."});
+            this.cbZlecZakresDat.Location = new System.Drawing.Point(61, 3);
+            this.cbZlecZakresDat.Name = "cbZlecZakresDat";
+            this.cbZlecZakresDat.Size = new System.Drawing.Size(15, 21);
+            this.cbZlecZakresDat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbZlecZakresDat.DropDownWidth = 140;
+            this.cbZlecZakresDat.SelectedIndexChanged += new System.EventHandler(this.cbZlecZakresDat_SelectedIndexChanged);
+            // 
+            // pS09so01
+            // 
+            this.pS09so01.AutoSize = true;
+            this.pS09so01.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pS09so01.ForeColor = System.Drawing.Color.Navy;
+            this.pS09so01.Location = new System.Drawing.Point(3, 3);
+            this.pS09so01.Name = "pS09so01";
+            this.pS09so01.Size = new System.Drawing.Size(43, 13);
+            this.pS09so01.Text = "Zakres:";
+            // 
+            // pS09so02
+            // 
+            this.pS09so02.AutoSize = true;
+            this.pS09so02.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pS09so02.ForeColor = System.Drawing.Color.Navy;
+            this.pS09so02.Location = new System.Drawing.Point(3, 3);
+            this.pS09so02.Name = "pS09so02";
+            this.pS09so02.Size = new System.Drawing.Size(43, 13);
+            this.pS09so02.Text = "Zakres:";
+            // 
+            // pS09so03
+            // 
+            this.pS09so03.AutoSize = true;
+            this.pS09so03.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pS09so03.ForeColor = System.Drawing.Color.Navy;
+            this.pS09so03.Location = new System.Drawing.Point(3, 3);
+            this.pS09so03.Name = "pS09so03";
+            this.pS09so03.Size = new System.Drawing.Size(43, 13);
+            this.pS09so03.Text = "Zakres:";
+            // 
+            // pS09so04
+            // 
+            this.pS09so04.AutoSize = true;
+            this.pS09so04.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pS09so04.ForeColor = System.Drawing.Color.Navy;
+            this.pS09so04.Location = new System.Drawing.Point(3, 3);
+            this.pS09so04.Name = "pS09so04";
+            this.pS09so04.Size = new System.Drawing.Size(43, 13);
+            this.pS09so04.Text = "Zakres:";
+            // 
+            // panelSerwis
+            // 
+            this.panelSerwis.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(231)))), ((int)(((byte)(247)))));
+            this.panelSerwis.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelSerwis.Controls.Add(this.tableLayoutPanel2);
+            this.panelSerwis.Location = new System.Drawing.Point(700, 166);
+            this.panelSerwis.Name = "panelSerwis";
+            this.panelSerwis.Size = new System.Drawing.Size(93, 295);
+            this.panelSerwis.TabIndex = 9;
+            this.panelSerwis.Visible = false;
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.ColumnCount = 1;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Controls.Add(this.panel3, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.tabControl1, 0, 3);
+            this.tableLayoutPanel2.Controls.Add(this.tableLayoutPanel5, 0, 1);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.RowCount = 4;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 80F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 13F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 139F));
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(91, 293);
+            this.tableLayoutPanel2.TabIndex = 0;
+            // 
+            // panel3
+            // 
+            this.panel3.Controls.Add(this.cbZlecZakresDat);
+            this.panel3.Controls.Add(this.pictureBox1);
+            this.panel3.Controls.Add(this.pictureBox2);
+            this.panel3.Controls.Add(this.label10);
+            this.panel3.Controls.Add(this.label11);
+            this.panel3.Controls.Add(this.cbZlecStatus);
+            this.panel3.Controls.Add(this.cbZlecRodzaj);
+            this.panel3.Controls.Add(this.btSzukajZlecCzysc);
+            this.panel3.Controls.Add(this.btSzukajZlec);
+            this.panel3.Controls.Add(this.label13);
+            this.panel3.Controls.Add(this.zlKlientZl);
+            this.panel3.Controls.Add(this.tZlecKlient);
+            this.panel3.Controls.Add(this.dtZlecDo);
+            this.panel3.Controls.Add(this.dtZlecOd);
+            this.panel3.Controls.Add(this.laPojZl);
+            this.panel3.Controls.Add(this.tZlecPojazd);
+            this.panel3.Controls.Add(this.laOddzialZl);
+            this.panel3.Controls.Add(this.tZlecOddzial);
+            this.panel3.Controls.Add(this.rZleceniaSerwisGT);
+            this.panel3.Controls.Add(this.chBezDok);
+            this.panel3.Controls.Add(this.btUstawienia);
+            this.panel3.Controls.Add(this.btOdswiez);
+            this.panel3.Controls.Add(this.tZlecNumer);
+            this.panel3.Controls.Add(this.label23);
+            this.panel3.Controls.Add(this.rZleceniaSerwisNEXO);
+            this.panel3.Controls.Add(this.btSerwisZleceniaKolor);
+            this.panel3.Controls.Add(this.btSerwisZleceniaCzcionka);
+            this.panel3.Controls.Add(this.laLicznik);
+            this.panel3.Controls.Add(this.rZleceniaSerwisVeldaniaNEX);
+            this.panel3.Controls.Add(this.cbZlecProwadzacy);
+            this.panel3.Controls.Add(this.cbZlecWystawil);
+            this.panel3.Controls.Add(this.cbZlecPodTyp);
+            this.panel3.Controls.Add(this.cbZlecPojNadwozie);
+            this.panel3.Controls.Add(this.cbZlecPojRodzaj);
+            this.panel3.Controls.Add(this.chZlecDataZamkniecia);
+            this.panel3.Controls.Add(this.tZlecInstynkt);
+            this.panel3.Controls.Add(this.chZlecPojZaawansowany);
+            this.panel3.Controls.Add(this.cbSerwisOddzial);
+            this.panel3.Controls.Add(this.chZlecKlientZaawansowany);
+            this.panel3.Controls.Add(this.tZlecStatusWybrane);
+            this.panel3.Controls.Add(this.tZlecRodzajWybrane);
+            this.panel3.Controls.Add(this.tZlecNadwozieWybrane);
+            this.panel3.Controls.Add(this.textSerwisFiltrTowar);
+            this.panel3.Controls.Add(this.laSerwisFiltrTowar);
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel3.Location = new System.Drawing.Point(3, 3);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(85, 74);
+            this.panel3.TabIndex = 0;
+            // 
+            // laSerwisFiltrTowar
+            // 
+            this.laSerwisFiltrTowar.AutoSize = true;
+            this.laSerwisFiltrTowar.ForeColor = System.Drawing.Color.Navy;
+            this.laSerwisFiltrTowar.Location = new System.Drawing.Point(577, 54);
+            this.laSerwisFiltrTowar.Name = "laSerwisFiltrTowar";
+            this.laSerwisFiltrTowar.Text = "Towar:";
+            this.laSerwisFiltrTowar.Visible = false;
+            this.laSerwisFiltrTowar.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.laSerwisFiltrTowar.Click += new System.EventHandler(this.laSerwisFiltrTowar_Click);
+            // 
+            // tZlecStatusWybrane
+            // 
+            this.tZlecStatusWybrane.Location = new System.Drawing.Point(61, 27);
+            this.tZlecStatusWybrane.Name = "tZlecStatusWybrane";
+            this.tZlecStatusWybrane.ReadOnly = true;
+            this.tZlecStatusWybrane.Size = new System.Drawing.Size(102, 20);
+            this.tZlecStatusWybrane.Visible = false;
+            // 
+            // tZlecNadwozieWybrane
+            // 
+            this.tZlecNadwozieWybrane.Location = new System.Drawing.Point(408, 51);
+            this.tZlecNadwozieWybrane.Name = "tZlecNadwozieWybrane";
+            this.tZlecNadwozieWybrane.ReadOnly = true;
+            this.tZlecNadwozieWybrane.Size = new System.Drawing.Size(145, 20);
+            this.tZlecNadwozieWybrane.Visible = false;
+            // 
+            // tZlecRodzajWybrane
+            // 
+            this.tZlecRodzajWybrane.Location = new System.Drawing.Point(408, 27);
+            this.tZlecRodzajWybrane.Name = "tZlecRodzajWybrane";
+            this.tZlecRodzajWybrane.ReadOnly = true;
+            this.tZlecRodzajWybrane.Size = new System.Drawing.Size(145, 20);
+            this.tZlecRodzajWybrane.Visible = false;
+            // 
+            // rZleceniaSerwisNEXO
+            // 
+            this.rZleceniaSerwisNEXO.Location = new System.Drawing.Point(782, 16);
+            this.rZleceniaSerwisNEXO.Name = "rZleceniaSerwisNEXO";
+            this.rZleceniaSerwisNEXO.Size = new System.Drawing.Size(100, 46);
+            this.rZleceniaSerwisNEXO.Text = resources.GetString("rZleceniaSerwisNEXO.Text");
+            this.rZleceniaSerwisNEXO.Visible = false;
+            // 
+            // rZleceniaSerwisGT
+            // 
+            this.rZleceniaSerwisGT.Location = new System.Drawing.Point(802, 16);
+            this.rZleceniaSerwisGT.Name = "rZleceniaSerwisGT";
+            this.rZleceniaSerwisGT.Size = new System.Drawing.Size(100, 46);
+            this.rZleceniaSerwisGT.Text = resources.GetString("rZleceniaSerwisGT.Text");
+            this.rZleceniaSerwisGT.Visible = false;
+            // 
+            // rZleceniaSerwisVeldaniaNEX
+            // 
+            this.rZleceniaSerwisVeldaniaNEX.Location = new System.Drawing.Point(822, 16);
+            this.rZleceniaSerwisVeldaniaNEX.Name = "rZleceniaSerwisVeldaniaNEX";
+            this.rZleceniaSerwisVeldaniaNEX.Size = new System.Drawing.Size(100, 46);
+            this.rZleceniaSerwisVeldaniaNEX.Text = resources.GetString("rZleceniaSerwisVeldaniaNEX.Text");
+            this.rZleceniaSerwisVeldaniaNEX.Visible = false;
+            // 
+            // btUstawienia
+            // 
+            this.btUstawienia.Image = global::Program.Properties.Resources.ustawinia;
+            this.btUstawienia.Location = new System.Drawing.Point(905, 40);
+            this.btUstawienia.Name = "btUstawienia";
+            this.btUstawienia.Size = new System.Drawing.Size(30, 30);
+            toolTip1.SetToolTip(this.btUstawienia, "Ustawienia listy zleceń");
+            this.btUstawienia.UseVisualStyleBackColor = true;
+            this.btUstawienia.Click += new System.EventHandler(this.btUstawienia_Click);
+            // 
+            // laOddzialZl
+            // 
+            this.laOddzialZl.AutoSize = true;
+            this.laOddzialZl.ForeColor = System.Drawing.Color.Navy;
+            this.laOddzialZl.Location = new System.Drawing.Point(577, 54);
+            this.laOddzialZl.Name = "laOddzialZl";
+            this.laOddzialZl.Text = "Oddział:";
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.ForeColor = System.Drawing.Color.Navy;
+            this.label10.Location = new System.Drawing.Point(0, 31);
+            this.label10.Name = "label10";
+            this.label10.Text = "Zlec. status:";
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.ForeColor = System.Drawing.Color.Navy;
+            this.label11.Location = new System.Drawing.Point(0, 55);
+            this.label11.Name = "label11";
+            this.label11.Text = "Zlec. typ:";
+            // 
+            // btSzukajZlecCzysc
+            // 
+            this.btSzukajZlecCzysc.Image = global::Program.Properties.Resources.x002;
+            this.btSzukajZlecCzysc.Location = new System.Drawing.Point(844, 3);
+            this.btSzukajZlecCzysc.Name = "btSzukajZlecCzysc";
+            this.btSzukajZlecCzysc.Size = new System.Drawing.Size(59, 67);
+            this.btSzukajZlecCzysc.Text = "Czyść";
+            this.btSzukajZlecCzysc.ForeColor = System.Drawing.Color.Navy;
+            this.btSzukajZlecCzysc.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.btSzukajZlecCzysc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btSzukajZlecCzysc.UseVisualStyleBackColor = true;
+            this.btSzukajZlecCzysc.Click += new System.EventHandler(this.btSzukajZlecCzysc_Click);
+            // 
+            // btSzukajZlec
+            // 
+            this.btSzukajZlec.ForeColor = System.Drawing.Color.Navy;
+            this.btSzukajZlec.Image = global::Program.Properties.Resources.image020a;
+            this.btSzukajZlec.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.btSzukajZlec.Location = new System.Drawing.Point(782, 3);
+            this.btSzukajZlec.Name = "btSzukajZlec";
+            this.btSzukajZlec.Size = new System.Drawing.Size(59, 67);
+            this.btSzukajZlec.TabIndex = 35;
+            this.btSzukajZlec.Text = "Szukaj\r\nOdśwież";
+        }
     }
 }

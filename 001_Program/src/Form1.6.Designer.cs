@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using DevComponents.DotNetBar.Schedule;
 using Microsoft.Web.WebView2.Core;
 using System.Security.Cryptography;
-using PosnetThermalLibrary;
 
 namespace Program
 {

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using MySql.Data.MySqlClient;
 using Pechkin;
-using PosnetThermalLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -188,7 +186,7 @@ namespace Program
                     string sql3 = @",(select us_wartosc1 from nex_wyp_ustawienia where us_przeznaczenie like '%' + @przeznaczenie + '%' and us_1opis like 'abonament%' + @program + '%') Stanowiska";
                     string sql4 = @",(select us_wartosc1 from nex_wyp_ustawienia where us_przeznaczenie like '%' + @przeznaczenie + '%' and us_1opis like @program + '%Wersja Standard%') Standard";
                     string kontrahent = "";
-                    if (cbWspolpraca.Text == "Tryb samodzielny ValraNex")
+                    if (cbWspolpraca.Text == "Tryb samodzielny VeldaniaNEX")
                     {
                         nrProgramu = 1000;
                         kontrahent = @"select kh_nip " + sql1 + sql2 + sql3 + sql4 + " from nex_wyp__kontrahenci where kh_id =0";

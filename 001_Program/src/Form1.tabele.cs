@@ -575,7 +575,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "dok_nrpelny ru_doknrpelny, dok_nrOryginalu ru_doknrOryginalu, dok_nr ru_doknr, dokp_id ru_dokpid, dok_id ru_dokid " +
                         "from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id " +
                         "where dok_typ in (10,14,15,19,20,501,502,1010,1020,1501,1502) and isnull(dokp_rodzaj,'') not in ('U','J') " +
-                        "and isnull(dokp_material,'')=''");
+                        "and isnull(dok_status,1) not in (0,-10,-20)");
                     widokUtworz(con, rWidokStan.Text,
                         "create view v_stan as select ru_twid st_twId, sum(ru_ilosc) st_stan, ru_dokmag st_mag from v_ruchtowaru group by ru_twid, ru_dokmag");
                     widokUtworz(con, rWidokPzkiDoFv.Text,
@@ -583,7 +583,8 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                     widokUtworz(con, rWidokFvDoPz.Text,
                         "create view v_fvDoPz as select dok_doDokId pzId, count(*) fvDoPz from nex_wyp_dokumenty where dok_typ=1010 and dok_doDokId>0 group by dok_doDokId");
                     widokUtworz(con, rWidokDoDokId.Text,
-                        "create view v_dodokid as select dok_doDokId dodokid, count(*) dodoki from nex_wyp_dokumenty where dok_doDokId>0 group by dok_doDokId");
+                        "create view v_dodokid as select dok_doDokId dodokid, count(*) dodoki from nex_wyp_dokumenty where dok_doDokId>0 " +
+                        "and isnull(dok_doDokNrPelny,'') not like 'Zlec%' and isnull(dok_doDokNrPelny,'') not like 'Umowa%' group by dok_doDokId");
                     widokUtworz(con, rWidokNaZleceniach.Text, "");
 
                     con.Close();
@@ -913,21 +914,57 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
 
         void wierszeZestawienia(SqlConnection con)
         {
-            // zestawienia: treść z pól formularza, id z końcówki nazwy pola (np. rWypZestWynajmowGlowne2020001 -> 2020001)
-            RichTextBox[] zestawienia = {
-                rIloscZlecenProwadzacy260, rIloscZlecenWystawil270, rKartaCzasuPracySerwis163, rKartaCzasuPracySprzedaz1000155,
-                rMenZestGodzimyPrzepracowane2010001, rMenZestZbiorowka2010002, rMenZestZbiorowkaAkord2010003, rPrzyszleWizyty1000,
-                rPrzyszleWizytyKalendarz2000, rPunktyMechanikMaxy230, rPunktyMechanikSuma220, rPunktyMechanikSzczegoly219,
-                rRejestrVatSprzedaz1001010, rRejestrVatSprzedaz1001011, rRejestrVatZakupy1001000, rRejestrVatZakupy1001001,
-                rRemanentEwid1001101, rRozliczenieMechanikowGodziny160, rRozliczenieMechanikowProcentZlecenia120,
-                rRozliczenieMechanikowZpozycjiZlecenia100, rSmsPrzegladOkresowy2001002, rSmsPrzegladTechniczny2001001,
-                rSmsUbezpieczenie2001003, rSmsZlecObroty2001101, rSprzedZakupKosztWynik1000300, rSprzedazMaterialyOkres1000108,
-                rSprzedazTowOkres1000101, rSprzedazWgDok1000100, rSprzedazWgDokProw1000150, rTowaryNaZleceniachOtwartych3000,
-                rTowaryNaZleceniachOtwartychSuma3010, rWypZest2020003, rWypZest2020004, rWypZest2020005, rWypZest2020006,
-                rWypZest2020007, rWypZest2020008, rWypZestWynajmowGlowne2020001
+            // zestawienia: treść z pól formularza, id z końcówki nazwy pola (np. rWypZestWynajmowGlowne2020001 -> 2020001),
+            // nazwa i moduł (zlz_program; pusty - każdy moduł), okno Zestawienia pokazuje te z nazwą
+            object[] zestawienia = {
+                rIloscZlecenProwadzacy260, "Zlecenia - ilość wg prowadzącego", "SerwisGT",
+                rIloscZlecenWystawil270, "Zlecenia - ilość wg wystawiającego", "SerwisGT",
+                rKartaCzasuPracySerwis163, "Zlecenia - karta czasu pracy", "SerwisGT",
+                rKartaCzasuPracySprzedaz1000155, "Sprzedaż - karta czasu pracy", "Sprzedaż",
+                rMenZestGodzimyPrzepracowane2010001, "Pracownicy - godziny przepracowane", "Menadżer",
+                rMenZestZbiorowka2010002, "Pracownicy - zbiorówka wypłat", "Menadżer",
+                rMenZestZbiorowkaAkord2010003, "Pracownicy - zbiorówka akordów", "Menadżer",
+                rPrzyszleWizyty1000, "Zlecenia - kolejne wizyty", "SerwisGT",
+                rPrzyszleWizytyKalendarz2000, "Zlecenia - wizyty w terminarzu", "SerwisGT",
+                rPunktyMechanikMaxy230, "Punkty mechanika - najwyższe zlecenia", "SerwisGT",
+                rPunktyMechanikSuma220, "Punkty mechanika - suma", "SerwisGT",
+                rPunktyMechanikSzczegoly219, "Punkty mechanika - szczegóły", "SerwisGT",
+                rRejestrVatSprzedaz1001010, "Rejestr VAT sprzedaży", "",
+                rRejestrVatSprzedaz1001011, "Rejestr VAT sprzedaży - podsumowanie stawek", "",
+                rRejestrVatZakupy1001000, "Rejestr VAT zakupów", "",
+                rRejestrVatZakupy1001001, "Rejestr VAT zakupów - podsumowanie stawek", "",
+                rRemanentEwid1001101, "Remanent wg cen ewidencyjnych", "",
+                rRozliczenieMechanikowGodziny160, "Rozliczenie mechaników - godziny", "SerwisGT",
+                rRozliczenieMechanikowProcentZlecenia120, "Rozliczenie mechaników - procent zlecenia", "SerwisGT",
+                rRozliczenieMechanikowZpozycjiZlecenia100, "Rozliczenie mechaników - z pozycji zleceń", "SerwisGT",
+                rSmsPrzegladOkresowy2001002, "SMS - przegląd okresowy w okresie", "",
+                rSmsPrzegladTechniczny2001001, "SMS - przegląd techniczny w okresie", "",
+                rSmsUbezpieczenie2001003, "SMS - koniec ubezpieczenia w okresie", "",
+                rSmsZlecObroty2001101, "SMS - klienci i obroty zleceń", "SerwisGT",
+                rSprzedZakupKosztWynik1000300, "Sprzedaż, zakup, koszt, wynik", "",
+                rSprzedazMaterialyOkres1000108, "Sprzedaż materiałów w okresie", "",
+                rSprzedazTowOkres1000101, "Sprzedaż towarów i usług w okresie", "",
+                rSprzedazWgDok1000100, "Sprzedaż wg dokumentów", "",
+                rSprzedazWgDokProw1000150, "Sprzedaż wg dokumentów - prowizje", "",
+                rZakupWgDok1000200, "Zakup wg dokumentów", "",
+                rTowaryNaZleceniachOtwartych3000, "Towary na zleceniach otwartych", "SerwisGT",
+                rTowaryNaZleceniachOtwartychSuma3010, "Towary na zleceniach otwartych - suma", "SerwisGT",
+                rWypZest2020003, "Wypożyczalnia - rezerwacje w okresie", "Wypożyczalnia",
+                rWypZest2020004, "Wypożyczalnia - przychód wg pojazdów", "Wypożyczalnia",
+                rWypZest2020005, "Wypożyczalnia - przychód wg klientów", "Wypożyczalnia",
+                rWypZest2020006, "Wypożyczalnia - wykorzystanie pojazdów", "Wypożyczalnia",
+                rWypZest2020007, "Wypożyczalnia - zadatki i kaucje", "Wypożyczalnia",
+                rWypZest2020008, "Wypożyczalnia - umowy w okresie", "Wypożyczalnia",
+                rWypZestWynajmowGlowne2020001, "Wypożyczalnia - historia rezerwacji", "Wypożyczalnia"
             };
-            foreach (RichTextBox pole in zestawienia)
-                tabelaWiersz(con, "insert into nex_wyp_Zestawienia (zlz_id,zlz_tresc) values (@p0,@p1)", Convert.ToInt32(Regex.Match(pole.Name, @"\d+$").Value), pole.Text);
+            string wstaw = "insert into nex_wyp_Zestawienia (zlz_id,zlz_nazwa,zlz_program,zlz_tresc,zlz_del) values (@p0,@p1,@p2,@p3,0)";
+            for (int i = 0; i < zestawienia.Length; i += 3)
+            {
+                RichTextBox pole = (RichTextBox)zestawienia[i];
+                tabelaWiersz(con, wstaw, Convert.ToInt32(Regex.Match(pole.Name, @"\d+$").Value), zestawienia[i + 1], zestawienia[i + 2], pole.Text);
+            }
+            // 2020002 (pojazdyAdd: historia rezerwacji wszystkie) - jak 2020001, także z rezerwacjami dodatkowymi
+            tabelaWiersz(con, wstaw, 2020002, "", "Wypożyczalnia", rWypZestWynajmowGlowne2020001.Text.Replace(" and isnull(rez_idOjca,0)=0", ""));
         }
 
         void wierszeWzorceWydrukow(SqlConnection con)

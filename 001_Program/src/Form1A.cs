@@ -27,7 +27,7 @@ namespace Program
         {
             if (uprawnieniaOdczt("91200044") == false) { MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
 
-            if(Properties.Settings.Default.programWspolpraca== "Tryb samodzielny ValraNex")
+            if(Properties.Settings.Default.programWspolpraca== "Tryb samodzielny VeldaniaNEX")
             System.Diagnostics.Process.Start("https://vendor.example");
             else System.Diagnostics.Process.Start("https://partner.example");
         }

@@ -650,6 +650,7 @@ namespace Program
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Dodaj kontrahenta z danych GUS";
             this.Load += new EventHandler(this.GUS_Load);
+            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

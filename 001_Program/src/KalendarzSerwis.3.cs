@@ -1270,7 +1270,7 @@ namespace Program
 
             // This layout takes the customer name from the program's own contractor table instead
             // of the back-office tables.
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
             {
                 sql = "select kh_nazwa adr_nazwa, * from nex_wyp_SerKalendarz " +
                     "left join nex_wyp_SerZlecenia on zl_id=zlk_zlid " +

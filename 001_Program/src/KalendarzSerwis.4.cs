@@ -470,7 +470,7 @@ namespace Program
         {
             // The setting value selects the integration. Standalone mode only opens the local
             // customer form, prefilled from the request. The symbol is set to the tax number.
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 klientAdd frm = new klientAdd()
                 {

@@ -22,7 +22,6 @@ using System.Security.Cryptography;
 
 using Microsoft.Win32;
 
-using PosnetThermalLibrary;
 
 using Microsoft.Web.WebView2.Core;
 using System.Collections.Concurrent;

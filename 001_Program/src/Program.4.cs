@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Calendar;
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
 using Program.Properties;
@@ -1257,7 +1256,7 @@ namespace Program {
 
 			}
 
-			if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+			if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
 			{
 
 				// This query form computes czas as "HH:mm - HH:mm" from the last four characters

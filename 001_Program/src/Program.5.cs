@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
+using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 
 namespace Program
@@ -673,5 +675,353 @@ namespace Program
 
 
 
+
+        /// <summary>
+        /// Connection to the producer's on-line database that holds the messenger, the web
+        /// visits and reports, the versions and the promotions.
+        /// </summary>
+        private MySqlConnection polaczenieOnline()
+        {
+            return new MySqlConnection("server=db.example;database=DATABASE_NAME;uid=DATABASE_USER;password=DATABASE_PASSWORD; connectiontimeout = 5");
+        }
+
+        /// <summary>
+        /// Shows in the status bar that a newer program version than programVersja is published.
+        /// Any failure, for example no connection, leaves the label hidden.
+        /// </summary>
+        private void nowaWersja()
+        {
+            if (!Properties.Settings.Default.programDostepDoInternetu) return;
+            try
+            {
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("select max(wer_nr) from zl_wersje where wer_program=@program", conn);
+                cmd.Parameters.AddWithValue("@program", Properties.Settings.Default.programWybrany);
+                object wynik = cmd.ExecuteScalar();
+                conn.Close();
+                if (wynik != null && wynik != DBNull.Value && Convert.ToInt32(wynik) > Properties.Settings.Default.programVersja)
+                {
+                    statusForm1Wersja.Text = "Dostępna nowa wersja: " + wynik.ToString() + " |";
+                    statusForm1Wersja.ForeColor = System.Drawing.Color.Red;
+                    statusForm1Wersja.Visible = true;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Reads the producer's current promotion for this module and shows it once in a
+        /// tooltip over the ribbon.
+        /// </summary>
+        private void promocjeWWW()
+        {
+            promocja("all");
+        }
+
+        /// <summary>
+        /// The same for a promotion addressed to this company's tax id.
+        /// </summary>
+        private void promocjeWWWnip()
+        {
+            promocja(Properties.Settings.Default.SubiektNIP);
+        }
+
+        private void promocja(string nip)
+        {
+            if (!Properties.Settings.Default.programDostepDoInternetu) return;
+            try
+            {
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlDataAdapter da = new MySqlDataAdapter("select pro_tytul, pro_tresc from zl_promocje where pro_nip=@nip and (pro_program=@program or pro_program='all') and pro_wazneDo >= @dzis order by pro_id desc limit 1", conn);
+                da.SelectCommand.Parameters.AddWithValue("@nip", nip ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@program", Properties.Settings.Default.programWybrany);
+                da.SelectCommand.Parameters.AddWithValue("@dzis", DateTime.Now.ToString("yyyyMMdd"));
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                conn.Close();
+                if (dt.Rows.Count > 0)
+                {
+                    toolTip11.ToolTipTitle = dt.Rows[0]["pro_tytul"].ToString();
+                    toolTip11.ToolTipIcon = ToolTipIcon.Info;
+                    toolTip11.Show(dt.Rows[0]["pro_tresc"].ToString(), ribbon1, 200, 50, 10000);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Counts the unread messenger messages for this user and client (KomunikatorId, else
+        /// the tax id) and reports them in a tooltip.
+        /// </summary>
+        private void komunikatorNoweWiadomosci()
+        {
+            try
+            {
+                string klient = Properties.Settings.Default.KomunikatorId;
+                if (klient.Trim() == "") klient = Properties.Settings.Default.SubiektNIP;
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("SELECT count(*) FROM `zl_komunikator` where (wia_do like CONCAT('%', @uzytkownik, '%') or wia_do like '%(Wszyscy)%') and (wia_klient=@klient or wia_klient='!valranex!') and wia_odczyt =0", conn);
+                cmd.Parameters.AddWithValue("@uzytkownik", Properties.Settings.Default.programUzytkownikNazwiskoImie ?? "");
+                cmd.Parameters.AddWithValue("@klient", klient ?? "");
+                int ile = Convert.ToInt32(cmd.ExecuteScalar());
+                conn.Close();
+                if (ile > 0)
+                {
+                    toolTip11.ToolTipTitle = "Komunikator";
+                    toolTip11.ToolTipIcon = ToolTipIcon.Info;
+                    toolTip11.Show("Nowe wiadomości: " + ile.ToString() + "\r\nZobacz je w panelu: Komunikator - nowe wiadomości", ribbon1, 50, 50, 10000);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void timerKomunikator_Tick(object sender, EventArgs e)
+        {
+            komunikatorNoweWiadomosci();
+        }
+
+        /// <summary>
+        /// Shows the message selected in the side panel and marks it read on the server.
+        /// </summary>
+        private void komunikatorWiadomościToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataGridView dgvLewa = dgvSerwisGtLewa2;
+            if (Properties.Settings.Default.programWybrany == "Optyk" || Properties.Settings.Default.programWybrany == "Produkcja") dgvLewa = dgvOptykLewa2;
+            try
+            {
+                DataGridViewRow w = dgvLewa.CurrentRow;
+                MessageBox.Show(w.Cells["wia_tresc"].Value.ToString(), w.Cells["wia_temat"].Value.ToString() + " - od: " + w.Cells["wia_od"].Value.ToString());
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("update `zl_komunikator` set wia_odczyt=1 where wia_id=@id", conn);
+                cmd.Parameters.AddWithValue("@id", w.Cells["wia_id"].Value.ToString());
+                cmd.ExecuteNonQuery();
+                conn.Close();
+            }
+            catch
+            {
+                toolTip11.ToolTipTitle = "Komunikator";
+                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip11.Show("Wybierz wiadomość w panelu: Komunikator - nowe wiadomości", ribbon1, 50, 50, 3000);
+            }
+        }
+
+        /// <summary>
+        /// Counts the new visits booked through the web page (zl_wizyty, status 0) for this tax id
+        /// and branch and reports them in the status bar.
+        /// </summary>
+        private void nowaWizytaInternet()
+        {
+            try
+            {
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlCommand cmd = new MySqlCommand("select count(*) from zl_wizyty where wi_wSymbol = @symbol and wi_wstatus=0", conn);
+                cmd.Parameters.AddWithValue("@symbol", Properties.Settings.Default.SubiektNIP + Properties.Settings.Default.ProgramSymbolZlec);
+                int ile = Convert.ToInt32(cmd.ExecuteScalar());
+                conn.Close();
+                statusForm1Wizyty.Visible = ile > 0;
+                statusForm1Wizyty.Text = ile.ToString() + " nowe wizyty www |";
+                statusForm1Wizyty.ForeColor = System.Drawing.Color.Red;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Loads the orders reported through the web page into dgvZgloszeniaWww: unread ones, or
+        /// all when chZglWszystkie is ticked. Demo installs use the "_demo" key, as for on-line
+        /// bookings.
+        /// </summary>
+        void noweZgloszenia(bool zakladka)
+        {
+            if (!czyJestInternet())
+                return;
+            string nip = Properties.Settings.Default.SubiektNIP;
+            if (Properties.Settings.Default.wwwPanelId != "")
+                nip = Properties.Settings.Default.wwwPanelId;
+            if (Properties.Settings.Default.Demo)
+                nip += "_demo";
+            try
+            {
+                string odczyt = "and zg_odczytane=0";
+                if (chZglWszystkie.Checked)
+                    odczyt = "";
+                MySqlConnection conn = polaczenieOnline();
+                conn.Open();
+                MySqlDataAdapter da = new MySqlDataAdapter("SELECT `zg_id`, `zg_czas` Dodano, `zg_nazwa` Nazwa, `zg_telefon` Telefon, `zg_email` 'e-mail', `zg_pojazd` Pojazd, `zg_opis` Zgłoszenie, `zg_pojId` FROM `zl_zgloszenia` where zg_nip=@nip and zg_oddzial=@oddzial " + odczyt + " order by zg_czas", conn);
+                da.SelectCommand.Parameters.AddWithValue("@nip", nip);
+                da.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                conn.Close();
+                dgvZgloszeniaWww.RowHeadersVisible = false;
+                dgvZgloszeniaWww.DataSource = dt;
+                dgvZgloszeniaWww.Columns["zg_id"].Visible = false;
+                dgvZgloszeniaWww.Columns["zg_pojId"].Visible = false;
+                if (dgvZgloszeniaWww.Rows.Count > 0 && !chZglWszystkie.Checked)
+                {
+                    toolTip11.ToolTipTitle = "Zgłoszenia www";
+                    toolTip11.ToolTipIcon = ToolTipIcon.Info;
+                    toolTip11.Show("Istnieją nowe zgłoszenia www\r\nilość: " + dgvZgloszeniaWww.Rows.Count.ToString(), ribbon1, 50, 50, 10000);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void chZglWszystkie_CheckedChanged(object sender, EventArgs e)
+        {
+            noweZgloszenia(false);
+        }
+
+        /// <summary>
+        /// Shows the vehicle, the linked order and the client count of the selected web report.
+        /// </summary>
+        private void dgvZgloszeniaWww_SelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                DataGridViewRow w = dgvZgloszeniaWww.CurrentRow;
+                laZglPojazd.Text = "Pojazd: " + w.Cells["Pojazd"].Value.ToString();
+                laZglPojazdId.Text = w.Cells["zg_pojId"].Value.ToString();
+                using (SqlConnection con = new SqlConnection(polacz))
+                {
+                    SqlDataAdapter da = new SqlDataAdapter("select zl_id, zl_nrpelny from nex_wyp_SerZlecenia where zl_onlineZlId=@zg_id", con);
+                    da.SelectCommand.Parameters.AddWithValue("@zg_id", w.Cells["zg_id"].Value.ToString());
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    laZglZlecenieNr.Text = dt.Rows.Count > 0 ? "Zlecenie: " + dt.Rows[0]["zl_nrpelny"].ToString() : "Zlecenie: Brak";
+                    laZglZlecenieId.Text = dt.Rows.Count > 0 ? dt.Rows[0]["zl_id"].ToString() : "0";
+                    laZglZlecenia.Text = "Zleceń: " + dt.Rows.Count.ToString();
+                    da = new SqlDataAdapter("select count(*) from nex_wyp__kontrahenci where kh_telefon=@tel and @tel<>''", con);
+                    da.SelectCommand.Parameters.AddWithValue("@tel", w.Cells["Telefon"].Value.ToString());
+                    DataTable dtKh = new DataTable();
+                    da.Fill(dtKh);
+                    laZglKlient.Text = "Klientów: " + dtKh.Rows[0][0].ToString();
+                }
+            }
+            catch
+            {
+                laZglZlecenieNr.Text = "Zlecenie: Brak";
+                laZglZlecenieId.Text = "0";
+            }
+        }
+
+        private void dgvZgloszeniaWww_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dgvZgloszeniaWww_SelectionChanged(null, null);
+        }
+
+        /// <summary>
+        /// Opens the order made from the web report, when there is one.
+        /// </summary>
+        private void dgvZgloszeniaWww_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (laZglZlecenieId.Text != "0" && laZglZlecenieId.Text != "")
+            {
+                if (!zlecenieClass.czyEdytowanyDokumentZlecenie(laZglZlecenieId.Text, Properties.Settings.Default.programWybrany, true))
+                {
+                    zlecenieClass.zleceniePopraw(laZglZlecenieId.Text, false, false, false, false);
+                    TabelaSerwisZlecenia(laZglZlecenieId.Text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens the card of the vehicle given in the selected web report.
+        /// </summary>
+        private void btZglPojazdEdit_Click(object sender, EventArgs e)
+        {
+            if (laZglPojazdId.Text == "0" || laZglPojazdId.Text == "")
+            {
+                toolTip11.ToolTipTitle = "Uwaga";
+                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip11.Show("Zgłoszenie nie ma pojazdu z kartoteki", btZglPojazdEdit, btZglPojazdEdit.Width, 0, 3000);
+                return;
+            }
+            pojazdyAdd pojazdyAdd = new pojazdyAdd();
+            pojazdyAdd.dodawanie = false;
+            pojazdyAdd.id_pojazdu = laZglPojazdId.Text;
+            pojazdyAdd.ShowDialog();
+        }
+
+        /// <summary>
+        /// Starts the SMS tool in its automatic mode, which sends the messages waiting in the
+        /// schedule without asking.
+        /// </summary>
+        private void timerSMS_Tick(object sender, EventArgs e)
+        {
+            timerSMS.Stop();
+            try
+            {
+                string haslo_mysql = AppSettingManager.GetApplicationSettingActual("sqlPass");
+                if (AppSettingManager.GetApplicationSettingActual("sqlBaza").Contains("_nex_"))
+                    haslo_mysql = "xen" + AppSettingManager.GetApplicationSettingActual("sqlPass");
+                string parametry = "";
+                foreach (string p in new string[] { Properties.Settings.Default.connectString, AppSettingManager.GetApplicationSettingActual("sqlSerwer"), AppSettingManager.GetApplicationSettingActual("sqlBaza"), AppSettingManager.GetApplicationSettingActual("sqlLogowanie"), AppSettingManager.GetApplicationSettingActual("sqlUser"), haslo_mysql, Properties.Settings.Default.programUzytkownikId, Properties.Settings.Default.programUzytkownikHaslo, Properties.Settings.Default.programWybrany, Properties.Settings.Default.programWspolpraca, Properties.Settings.Default.SubiektNIP, Properties.Settings.Default.SMShaslo, Properties.Settings.Default.SMSwysylajacy, Properties.Settings.Default.programWybranyPrzeznaczenie, Properties.Settings.Default.Demo.ToString(), Properties.Settings.Default.SMScentrum, "auto" })
+                    parametry = parametry + " " + "\"" + p + "\"";
+                string uruchom = Application.StartupPath + "\\SMSwysylka\\program.exe";
+                System.Diagnostics.Process proc = new System.Diagnostics.Process();
+                proc.StartInfo.Arguments = parametry;
+                proc.StartInfo.FileName = uruchom;
+                proc.StartInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(uruchom);
+                proc.Start();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Starts the archiving program with the connection; the mode is appended as further
+        /// arguments, for example " \"auto\"" for the automatic run.
+        /// </summary>
+        private void archiwizuj(string tryb)
+        {
+            try
+            {
+                string Argument = " \"" + Properties.Settings.Default.connectString + "\"" + tryb;
+                String sciezka = Application.StartupPath + "\\archiwizator.exe";
+                System.Diagnostics.Process proc1 = new System.Diagnostics.Process();
+                proc1.StartInfo.Arguments = Argument;
+                proc1.StartInfo.FileName = sciezka;
+                proc1.StartInfo.WorkingDirectory = System.IO.Path.GetDirectoryName(sciezka);
+                proc1.Start();
+            }
+            catch
+            {
+            }
+        }
+
+        private void archiwizujPodmiotToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Properties.Settings.Default.programUzytkownikId != "1")
+            {
+                MessageBox.Show("Nie masz uprawnień do tej czynności. Tylko Szef.");
+                return;
+            }
+            archiwizuj(" \"reczny\"");
+        }
+
+        private void pomocZdalnaProducentaValraNexToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start("https://vendor.example");
+            }
+            catch { }
+        }
     }
 }

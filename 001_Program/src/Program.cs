@@ -324,13 +324,13 @@ namespace Program
                     if (textSymbolKH.Text.Trim().StartsWith("S#: "))
                     {
                         if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt GT lub Rewizor GT") { sqlFiltr = sqlFiltr + " and kh_symbol='" + textSymbolKH.Text.Trim().Replace("S#: ", "").Replace("'", "''") + "' "; }
-                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex") { sqlFiltr = sqlFiltr + " and kh_symbol='" + textSymbolKH.Text.Trim().Replace("S#: ", "").Replace("'", "''") + "' "; }
+                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX") { sqlFiltr = sqlFiltr + " and kh_symbol='" + textSymbolKH.Text.Trim().Replace("S#: ", "").Replace("'", "''") + "' "; }
                         if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO") { sqlFiltr = sqlFiltr + " and podm.Sygnatura_PelnaSygnatura='" + textSymbolKH.Text.Trim().Replace("S#: ", "").Replace("'", "''") + "' "; }
                     }
                     else
                     {
                         if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt GT lub Rewizor GT") { sqlFiltr = sqlFiltr + " and adr_Nazwa like '%" + textSymbolKH.Text.Trim().Replace(" ", "%").Replace("'", "''") + "%' "; }
-                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex") { sqlFiltr = sqlFiltr + " and kh_nazwa like '%" + textSymbolKH.Text.Trim().Replace(" ", "%").Replace("'", "''") + "%' "; }
+                        if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX") { sqlFiltr = sqlFiltr + " and kh_nazwa like '%" + textSymbolKH.Text.Trim().Replace(" ", "%").Replace("'", "''") + "%' "; }
                         if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO") { sqlFiltr = sqlFiltr + " and NazwaSkrocona like '%" + textSymbolKH.Text.Trim().Replace(" ", "%").Replace("'", "''") + "%' "; }
                     }
                 }
@@ -378,7 +378,7 @@ namespace Program
                                  " (rez_start<" + dataStart.Replace("-", "") + "0000 and rez_stopOdbior<" + dataStart.Replace("-", "") + "0000) or" +
                                   "(rez_start>" + dataStop.Replace("-", "") + "9999 and rez_stopOdbior>" + dataStop.Replace("-", "") + "9999)) " + sqlFiltr;
                 }
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 {
                     sqlOrder = " select poj_symbol+' '+poj_marka+' '+ poj_model+ CHAR(13)+CHAR(10) + poj_nrrej [urzadzenieNazwa], "+
                         "poj_marka+' '+ poj_model+ CHAR(13)+CHAR(10) + poj_nrrej [pojazdNazwa], "+

@@ -29,7 +29,7 @@ namespace Program
             cbGodziny.Text = "doba";
             // The deposit and down-payment panels show only in standalone mode, and only when no
             // Optima entity, enova database or WF-MAG warehouse is configured.
-            if (Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 if (Settings.Default.optimaPodmiot == "" && Settings.Default.enovaBaza == "" && Settings.Default.wfmagMagazyn == "")
                 {
@@ -72,7 +72,7 @@ namespace Program
             // When an Optima entity is set, "osobno" is not offered. A default of "osobno" is
             // switched to "dolicz" before the button is disabled, so no option is left checked but
             // disabled.
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
             {
                 btInfo.Visible = true;
                 if (Settings.Default.optimaPodmiot != "")
@@ -160,7 +160,7 @@ namespace Program
                 try { col.Width = Convert.ToInt16(linia[col.Index]); } catch { break; }
             }
             filtry();
-            if (Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex" &&
+            if (Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" &&
                 Settings.Default.optimaPodmiot == "" && Settings.Default.enovaBaza == "")
             {
                 cbVat.Enabled = true;
@@ -379,7 +379,7 @@ namespace Program
                 {
                     sqlIDs = " select *, podm.id kh_id,podm.NazwaSkrocona adr_nazwa,podm.NIP adr_nip, podm.Sygnatura_PelnaSygnatura kh_symbol, KodPocztowy+' '+Miejscowosc Miasto,Ulica +' '+ NrDomu + case when NrLokalu <>'' then '/'+NrLokalu else '' end Ulica from nex_wyp__rezerwacje left join nex_wyp_umowy on rez_id=umo_idRez left join nex_wyp_pojazdy on rez_pojazd=poj_id inner join [ModelDanychContainer].[Podmioty] podm on rez_platnikid=podm.id left join [ModelDanychContainer].[Firmy] firmy on firmy.Firma_Podmiot_Id=podm.Id left join ModelDanychContainer.Osoby osoby on osoby.Podmiot_Id=podm.Id    left join [ModelDanychContainer].[Adresy_AdresPodmiotu] lacz on podm.Id=lacz.Podmiot_Id  and PodmiotAdresuPodstawowego_Id is not null left join [ModelDanychContainer].[Adresy] adr on adr.Id=lacz.Id   left join [ModelDanychContainer].[AdresySzczegoly] szczegoly on adr.Id=szczegoly.Adres_Id   left join [ModelDanychContainer].[TypyAdresow] typadresu on adr.TypAdresu_Id=typadresu.Id   left join [ModelDanychContainer].[PodmiotGrupa] grlacz on grlacz.Podmioty_Id=podm.Id   left join  [ModelDanychContainer].[Grupy] gr on gr.Id=grlacz.Grupy_Id   left join [ModelDanychContainer].[Kontakty] email on email.Podstawowy=1 and email.Rodzaj_Id=3 and email.Podmiot_Id=podm.id where (typadresu.Nazwa='główny' or typadresu.Nazwa is null) and rez_nr=@rezNr";
                 }
-                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 {
                     sqlIDs = "select *,kh_nazwa adr_nazwa,kh_nip adr_nip ,kh_kod+' '+kh_miasto Miasto,kh_Ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end Ulica from nex_wyp__rezerwacje left join nex_wyp_umowy on rez_id=umo_idRez left join nex_wyp_pojazdy on rez_pojazd=poj_id left join nex_wyp__kontrahenci on kh_Id=rez_platnikid where rez_nr=@rezNr";
                 }

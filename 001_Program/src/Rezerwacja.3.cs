@@ -100,9 +100,9 @@ namespace Program
                         // In hour mode the period is the whole-hour difference; hour boxes hold
                         // text like "14.00", so ".00" is stripped before parsing. Unparsable text
                         // leaves nrDni unchanged.
-                        nrDni.Value = Convert.ToInt32((dtRezDo.Value.Date.AddHours(Convert.ToInt32(dtKalDoG.Text.Replace(".00", "")))) -
+                        nrDni.Value = Convert.ToInt32(((dtRezDo.Value.Date.AddHours(Convert.ToInt32(dtKalDoG.Text.Replace(".00", "")))) -
                                (dtRezOd.Value.Date.AddHours(Convert.ToInt32(dtKalOdG.Text.Replace(".00", "")))))
-                                .TotalHours;
+                                .TotalHours);
                     }
                     catch
                     {
@@ -400,7 +400,7 @@ namespace Program
         /// excluding this reservation. With cicho set, a vehicle clash only updates label21;
         /// otherwise a message box is shown. Equipment results are written into the given row.
         /// </summary>
-        private bool sprawdzTermin(bool cicho,long wypozyczenieOd, long odbiorDo, string pojazdId, string rezerwacjaId, bool czyWyposazenie, DataGridViewRow rowWyposazenie)
+        private bool sprawdzTermin(bool cicho,long wypozyczenieOd, long odbiorDo, string pojazdId, string rezerwacjaId, bool czyWyposazenie = false, DataGridViewRow rowWyposazenie = null)
         {
             try
             {

@@ -771,5 +771,103 @@ namespace Program
 
        
         
+
+        private void btOdbiorca_Click(object sender, EventArgs e)
+        {
+            kontrahenci oknoKh = new kontrahenci();
+            if (kontrahentOnline != "") oknoKh.symbol.Text = kontrahentOnline;
+            oknoKh.ShowDialog();
+            if (oknoKh.DialogResult == DialogResult.OK)
+            {
+                ZmianyDokonane = true;
+                textKhId.Text = oknoKh.dgvKH.CurrentRow.Cells["kh_id"].Value.ToString();
+                lbSymbol.Text = oknoKh.dgvKH.CurrentRow.Cells["symbol"].Value.ToString();
+                lbNazwa.Text = oknoKh.dgvKH.CurrentRow.Cells["nazwa"].Value.ToString();
+                lbMiasto.Text = oknoKh.dgvKH.CurrentRow.Cells["miejscowosc"].Value.ToString();
+                lbUlica.Text = oknoKh.dgvKH.CurrentRow.Cells["ulica"].Value.ToString();
+                textTelefon.Text = oknoKh.dgvKH.CurrentRow.Cells["telefon"].Value.ToString();
+                textEmail.Text = oknoKh.dgvKH.CurrentRow.Cells["e-mail"].Value.ToString().Trim().Replace("\r\n", "; ").TrimEnd(';');
+                lbNip.Text = oknoKh.dgvKH.CurrentRow.Cells["NIP"].Value.ToString();
+                wczytajRabaty(textKhId.Text);
+            }
+            vip();
+        }
+
+        /// <summary>
+        /// Sets the discounts for goods and services and the client's own prices from the
+        /// client's card; the first two nex_wyp_rabaty rows are the goods and services discounts.
+        /// </summary>
+        void wczytajRabaty(string kontrahent)
+        {
+            try
+            {
+                SqlConnection sklep = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter(@"select * from [nex_wyp_rabaty] where rab_khid=@kh_id order by rab_ogolny, rab_grupa ", sklep);
+                sda.SelectCommand.Parameters.AddWithValue("@kh_id", kontrahent);
+                DataTable ds = new DataTable();
+                sda.Fill(ds);
+                if (ds.Rows.Count > 1)
+                {
+                    nrTowary.Value = Convert.ToDecimal(ds.Rows[0]["rab_wartosc"].ToString());
+                    nrUslugi.Value = Convert.ToDecimal(ds.Rows[1]["rab_wartosc"].ToString());
+                    toolTip1.ToolTipTitle = "Rabaty";
+                    toolTip1.ToolTipIcon = ToolTipIcon.Warning;
+                    toolTip1.Show("Ustawiono rabaty.\r\nTowary -" + nrTowary.Value.ToString("n2") + "\r\nUsługi -" + nrUslugi.Value.ToString("n2"), btOdbiorca, btOdbiorca.Width, 0, 5000);
+                }
+                else
+                {
+                    nrTowary.Value = 0;
+                    nrUslugi.Value = 0;
+                }
+                SqlDataAdapter sdaCeny = new SqlDataAdapter(@"SELECT tw_id, tw_symbol Symbol, tw_nazwa Nazwa,khc_cenaB [Cena brutto] ,khc_rabat [Rab.] FROM nex_wyp__KantrahenciCena inner join nex_wyp__towary on khc_twid=tw_id where khc_khid =@kh_id  order by tw_symbol", sklep);
+                sdaCeny.SelectCommand.Parameters.AddWithValue("@kh_id", kontrahent);
+                DataTable wczytaneCenyKh = new DataTable();
+                sdaCeny.Fill(wczytaneCenyKh);
+                dgvCenyKh.DataSource = wczytaneCenyKh;
+                dgvCenyKh.Columns["tw_id"].Visible = false;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Marks a client as VIP when, within VipDni days, they had at least VipDokumentow sales
+        /// documents worth at least VipWartosc.
+        /// </summary>
+        void vip()
+        {
+            try
+            {
+                if (Properties.Settings.Default.VipDni + Properties.Settings.Default.VipDokumentow + Properties.Settings.Default.VipWartosc < 1 || Properties.Settings.Default.programStandard)
+                {
+                    label7.ForeColor = Color.Navy;
+                    label7.Text = "VIP";
+                    return;
+                }
+                SqlConnection sklep = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter("select COUNT(dok_id) zlecen, CONVERT(DECIMAL(10,2),SUM(dok_wartoscBrutto)) wartosc from nex_wyp_dokumenty where dok_typ<1000 and dok_khid=@khid and dok_dataWystawienia >= GETDATE()-@dni having COUNT(dok_id)>=@dokumentow and SUM(dok_wartoscBrutto)>=@wartosc", sklep);
+                sda.SelectCommand.Parameters.AddWithValue("@khid", textKhId.Text);
+                sda.SelectCommand.Parameters.AddWithValue("@dni", Properties.Settings.Default.VipDni);
+                sda.SelectCommand.Parameters.AddWithValue("@dokumentow", Properties.Settings.Default.VipDokumentow);
+                sda.SelectCommand.Parameters.AddWithValue("@wartosc", Properties.Settings.Default.VipWartosc);
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    toolTip1.Show("Uwaga klient VIP\r\n\r\nW ciągu ostatnich " + Properties.Settings.Default.VipDni.ToString() + " dni\r\ndokumentów: " + dt.Rows[0]["zlecen"].ToString() + "\r\no wartości: " + dt.Rows[0]["wartosc"].ToString() + " pln", btOdbiorca, 0, 0, 5000);
+                    label7.ForeColor = Color.Red;
+                    label7.Text = "--VIP--";
+                }
+                else
+                {
+                    label7.ForeColor = Color.Navy;
+                    label7.Text = "VIP";
+                }
+            }
+            catch
+            {
+            }
+        }
     }
 }

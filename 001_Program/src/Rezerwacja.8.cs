@@ -261,7 +261,7 @@ namespace Program
             }
 
 
-            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+            if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
             {
                 klientAdd frm = new klientAdd();
                 frm.edycja = true;

@@ -7,6 +7,22 @@ namespace Program
         /// </summary>
         private void InitializeComponent()
         {
+            this.tpRodzaj = new System.Windows.Forms.Label();
+            this.tpNrRej = new System.Windows.Forms.Label();
+            this.tpNadwozie = new System.Windows.Forms.Label();
+            this.tpIloscOsob = new System.Windows.Forms.Label();
+            this.tpOpis = new System.Windows.Forms.Label();
+            this.tpStart = new System.Windows.Forms.Label();
+            this.tpStop = new System.Windows.Forms.Label();
+            this.btTowarDodaj = new System.Windows.Forms.Button();
+            this.btTowarPopraw = new System.Windows.Forms.Button();
+            this.btTowarUsun = new System.Windows.Forms.Button();
+            this.btWyposazenieUsun = new System.Windows.Forms.Button();
+            this.btCzytnik = new System.Windows.Forms.Button();
+            this.chGodziny = new System.Windows.Forms.CheckBox();
+            this.chOdPo17 = new System.Windows.Forms.CheckBox();
+            this.chDoPo17 = new System.Windows.Forms.CheckBox();
+            this.label7 = new System.Windows.Forms.Label();
             this.components = new System.ComponentModel.Container();
             this.nrWartoscBruttoPoWyposazenie = new System.Windows.Forms.NumericUpDown();
             this.btUmowaGeneruj = new System.Windows.Forms.Button();
@@ -76,7 +92,7 @@ namespace Program
             this.nrPaliwoDoZaplaty = new System.Windows.Forms.NumericUpDown();
             this.nrPaliwoCena = new System.Windows.Forms.NumericUpDown();
             this.nrPaliwoZuzyte = new System.Windows.Forms.NumericUpDown();
-            this.tpZbiornikPo = new System.Windows.Forms.NumericUpDown();
+            this.tpZbiornikPo = new System.Windows.Forms.TrackBar();
             this.pcModbioruAdd = new System.Windows.Forms.PictureBox();
             this.pcMwydaniaAdd = new System.Windows.Forms.PictureBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -295,14 +311,12 @@ namespace Program
             this.btJednorazowa = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.btInfo = new System.Windows.Forms.Button();
-            this.towary = new System.Windows.Forms.DataGridView();
             this.tpPojemnosc = new System.Windows.Forms.Label();
             this.tpRodzajPaliwa = new System.Windows.Forms.Label();
             this.label48 = new System.Windows.Forms.Label();
             this.tpRokProd = new System.Windows.Forms.Label();
             this.cbStatusRez = new System.Windows.Forms.ComboBox();
             this.cbHandlowiec = new System.Windows.Forms.ComboBox();
-            this.wyposazenie = new System.Windows.Forms.DataGridView();
             this.textOdebral = new System.Windows.Forms.TextBox();
             this.textPesel = new System.Windows.Forms.TextBox();
             this.textPrawojazdy = new System.Windows.Forms.TextBox();
@@ -766,10 +780,6 @@ namespace Program
             this.btInfo.Name = "btInfo";
             this.btInfo.Click += new System.EventHandler(this.btInfo_Click);
             // 
-            // towary
-            // 
-            this.towary.Name = "towary";
-            // 
             // tpPojemnosc
             // 
             this.tpPojemnosc.Name = "tpPojemnosc";
@@ -793,10 +803,6 @@ namespace Program
             // cbHandlowiec
             // 
             this.cbHandlowiec.Name = "cbHandlowiec";
-            // 
-            // wyposazenie
-            // 
-            this.wyposazenie.Name = "wyposazenie";
             // 
             // textOdebral
             // 
@@ -840,7 +846,6 @@ namespace Program
             this.tableLayoutPanel1.Controls.Add(this.tabControl2, 0, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 60F));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 40F));
@@ -851,7 +856,6 @@ namespace Program
             // 
             this.panel1.AutoScroll = true;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel1.Name = "panel1";
             this.panel1.TabIndex = 0;
             // 
             // plain placement of the controls whose container is not known
@@ -1139,9 +1143,6 @@ namespace Program
             this.btInfo.Location = new System.Drawing.Point(835, 2822);
             this.btInfo.Size = new System.Drawing.Size(100, 23);
             this.btInfo.Text = "Info";
-            this.panel1.Controls.Add(this.towary);
-            this.towary.Location = new System.Drawing.Point(3, 2873);
-            this.towary.Size = new System.Drawing.Size(950, 150);
             this.panel1.Controls.Add(this.tpPojemnosc);
             this.tpPojemnosc.Location = new System.Drawing.Point(3, 3029);
             this.tpPojemnosc.AutoSize = true;
@@ -1160,9 +1161,6 @@ namespace Program
             this.panel1.Controls.Add(this.cbHandlowiec);
             this.cbHandlowiec.Location = new System.Drawing.Point(583, 3029);
             this.cbHandlowiec.Size = new System.Drawing.Size(150, 21);
-            this.panel1.Controls.Add(this.wyposazenie);
-            this.wyposazenie.Location = new System.Drawing.Point(3, 3056);
-            this.wyposazenie.Size = new System.Drawing.Size(950, 150);
             this.panel1.Controls.Add(this.textOdebral);
             this.textOdebral.Location = new System.Drawing.Point(3, 3212);
             this.textOdebral.Size = new System.Drawing.Size(150, 20);
@@ -1183,6 +1181,153 @@ namespace Program
             this.rGtInsert.Visible = false;
             this.Controls.Add(this.rGtUpdate);
             this.rGtUpdate.Visible = false;
+            // 
+            // tpRodzaj
+            // 
+            this.panel1.Controls.Add(this.tpRodzaj);
+            this.tpRodzaj.Name = "tpRodzaj";
+            this.tpRodzaj.AutoSize = true;
+            this.tpRodzaj.Location = new System.Drawing.Point(3, 3240);
+            this.tpRodzaj.Text = "Rodzaj:";
+            // 
+            // tpNrRej
+            // 
+            this.panel1.Controls.Add(this.tpNrRej);
+            this.tpNrRej.Name = "tpNrRej";
+            this.tpNrRej.AutoSize = true;
+            this.tpNrRej.Location = new System.Drawing.Point(109, 3240);
+            this.tpNrRej.Text = "Nr rej.:";
+            // 
+            // tpNadwozie
+            // 
+            this.panel1.Controls.Add(this.tpNadwozie);
+            this.tpNadwozie.Name = "tpNadwozie";
+            this.tpNadwozie.AutoSize = true;
+            this.tpNadwozie.Location = new System.Drawing.Point(215, 3240);
+            this.tpNadwozie.Text = "Nadwozie:";
+            // 
+            // tpIloscOsob
+            // 
+            this.panel1.Controls.Add(this.tpIloscOsob);
+            this.tpIloscOsob.Name = "tpIloscOsob";
+            this.tpIloscOsob.AutoSize = true;
+            this.tpIloscOsob.Location = new System.Drawing.Point(321, 3240);
+            this.tpIloscOsob.Text = "Ilość osób:";
+            // 
+            // tpOpis
+            // 
+            this.panel1.Controls.Add(this.tpOpis);
+            this.tpOpis.Name = "tpOpis";
+            this.tpOpis.AutoSize = true;
+            this.tpOpis.Location = new System.Drawing.Point(427, 3240);
+            this.tpOpis.Text = "Opis:";
+            // 
+            // tpStart
+            // 
+            this.panel1.Controls.Add(this.tpStart);
+            this.tpStart.Name = "tpStart";
+            this.tpStart.AutoSize = true;
+            this.tpStart.Location = new System.Drawing.Point(533, 3240);
+            this.tpStart.Text = "Start:";
+            // 
+            // tpStop
+            // 
+            this.panel1.Controls.Add(this.tpStop);
+            this.tpStop.Name = "tpStop";
+            this.tpStop.AutoSize = true;
+            this.tpStop.Location = new System.Drawing.Point(639, 3240);
+            this.tpStop.Text = "Stop:";
+            // 
+            // btTowarDodaj
+            // 
+            this.panel1.Controls.Add(this.btTowarDodaj);
+            this.btTowarDodaj.Name = "btTowarDodaj";
+            this.btTowarDodaj.Location = new System.Drawing.Point(745, 3240);
+            this.btTowarDodaj.Size = new System.Drawing.Size(110, 23);
+            this.btTowarDodaj.Text = "Dodaj pozycję";
+            this.btTowarDodaj.UseVisualStyleBackColor = true;
+            this.btTowarDodaj.Click += new System.EventHandler(this.btTowarDodaj_Click);
+            // 
+            // btTowarPopraw
+            // 
+            this.panel1.Controls.Add(this.btTowarPopraw);
+            this.btTowarPopraw.Name = "btTowarPopraw";
+            this.btTowarPopraw.Location = new System.Drawing.Point(3, 3270);
+            this.btTowarPopraw.Size = new System.Drawing.Size(110, 23);
+            this.btTowarPopraw.Text = "Popraw pozycję";
+            this.btTowarPopraw.UseVisualStyleBackColor = true;
+            this.btTowarPopraw.Click += new System.EventHandler(this.btTowarPopraw_Click);
+            // 
+            // btTowarUsun
+            // 
+            this.panel1.Controls.Add(this.btTowarUsun);
+            this.btTowarUsun.Name = "btTowarUsun";
+            this.btTowarUsun.Location = new System.Drawing.Point(119, 3270);
+            this.btTowarUsun.Size = new System.Drawing.Size(110, 23);
+            this.btTowarUsun.Text = "Usuń pozycję";
+            this.btTowarUsun.UseVisualStyleBackColor = true;
+            this.btTowarUsun.Click += new System.EventHandler(this.btTowarUsun_Click);
+            // 
+            // btWyposazenieUsun
+            // 
+            this.panel1.Controls.Add(this.btWyposazenieUsun);
+            this.btWyposazenieUsun.Name = "btWyposazenieUsun";
+            this.btWyposazenieUsun.Location = new System.Drawing.Point(235, 3270);
+            this.btWyposazenieUsun.Size = new System.Drawing.Size(110, 23);
+            this.btWyposazenieUsun.Text = "Usuń wyposażenie";
+            this.btWyposazenieUsun.UseVisualStyleBackColor = true;
+            this.btWyposazenieUsun.Click += new System.EventHandler(this.btWyposazenieUsun_Click);
+            // 
+            // btCzytnik
+            // 
+            this.panel1.Controls.Add(this.btCzytnik);
+            this.btCzytnik.Name = "btCzytnik";
+            this.btCzytnik.Location = new System.Drawing.Point(351, 3270);
+            this.btCzytnik.Size = new System.Drawing.Size(110, 23);
+            this.btCzytnik.Text = "Czytnik";
+            this.btCzytnik.UseVisualStyleBackColor = true;
+            this.btCzytnik.Click += new System.EventHandler(this.btCzytnik_Click);
+            // 
+            // chGodziny
+            // 
+            this.panel1.Controls.Add(this.chGodziny);
+            this.chGodziny.Name = "chGodziny";
+            this.chGodziny.AutoSize = true;
+            this.chGodziny.Location = new System.Drawing.Point(467, 3270);
+            this.chGodziny.Text = "Godziny";
+            this.chGodziny.UseVisualStyleBackColor = true;
+            this.chGodziny.CheckedChanged += new System.EventHandler(this.chGodziny_CheckedChanged);
+            this.chGodziny.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chGodziny_MouseClick);
+            // 
+            // chOdPo17
+            // 
+            this.panel1.Controls.Add(this.chOdPo17);
+            this.chOdPo17.Name = "chOdPo17";
+            this.chOdPo17.AutoSize = true;
+            this.chOdPo17.Location = new System.Drawing.Point(583, 3270);
+            this.chOdPo17.Text = "Od po 17:00";
+            this.chOdPo17.UseVisualStyleBackColor = true;
+            this.chOdPo17.CheckedChanged += new System.EventHandler(this.chOdPo17_CheckedChanged);
+            // 
+            // chDoPo17
+            // 
+            this.panel1.Controls.Add(this.chDoPo17);
+            this.chDoPo17.Name = "chDoPo17";
+            this.chDoPo17.AutoSize = true;
+            this.chDoPo17.Location = new System.Drawing.Point(699, 3270);
+            this.chDoPo17.Text = "Do po 17:00";
+            this.chDoPo17.UseVisualStyleBackColor = true;
+            this.chDoPo17.CheckedChanged += new System.EventHandler(this.chDoPo17_CheckedChanged);
+            // 
+            // label7
+            // 
+            this.panel1.Controls.Add(this.label7);
+            this.label7.Name = "label7";
+            this.label7.AutoSize = true;
+            this.label7.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.label7.Location = new System.Drawing.Point(815, 3270);
+            this.label7.Text = "VIP";
+            this.label7.Click += new System.EventHandler(this.label7_Click);
         }
 
         private void InitializeComponentPart2()
@@ -2609,8 +2754,8 @@ namespace Program
         long dataStart;
         long dataStop;
         long dataOdbior;
-        int maxIdRezerwacji;
-        string wyposazenieDolicz => rbGratis.Checked ? "gratis" : rbOsobno.Checked ? "osobno" : "dolicz";
+        public int maxIdRezerwacji;
+        string wyposazenieDolicz = "dolicz";
         private System.ComponentModel.IContainer components = null;
         public System.Windows.Forms.Button btAnuluj;
         private System.Windows.Forms.Button btAnuluj2;
@@ -2908,12 +3053,29 @@ namespace Program
         public System.Windows.Forms.TextBox textZlPw6;
         private System.Windows.Forms.ToolTip toolTip001;
         public System.Windows.Forms.ToolTip toolTip1;
-        public System.Windows.Forms.DataGridView towary;
+        System.Data.DataTable towary = new System.Data.DataTable();
         public System.Windows.Forms.Label tpPojemnosc;
         public System.Windows.Forms.Label tpRodzajPaliwa;
         public System.Windows.Forms.Label tpRokProd;
-        private System.Windows.Forms.NumericUpDown tpZbiornikPo;
+        private System.Windows.Forms.TrackBar tpZbiornikPo;
         private System.Windows.Forms.TrackBar tpZbiornikPrzed;
-        private System.Windows.Forms.DataGridView wyposazenie;
+        System.Data.DataTable wyposazenie = new System.Data.DataTable();
+        private System.Windows.Forms.Label tpRodzaj;
+        private System.Windows.Forms.Label tpNrRej;
+        private System.Windows.Forms.Label tpNadwozie;
+        private System.Windows.Forms.Label tpIloscOsob;
+        private System.Windows.Forms.Label tpOpis;
+        private System.Windows.Forms.Label tpStart;
+        private System.Windows.Forms.Label tpStop;
+        private System.Windows.Forms.Button btTowarDodaj;
+        private System.Windows.Forms.Button btTowarPopraw;
+        private System.Windows.Forms.Button btTowarUsun;
+        private System.Windows.Forms.Button btWyposazenieUsun;
+        private System.Windows.Forms.Button btCzytnik;
+        private System.Windows.Forms.CheckBox chGodziny;
+        private System.Windows.Forms.CheckBox chOdPo17;
+        private System.Windows.Forms.CheckBox chDoPo17;
+        private System.Windows.Forms.Label label7;
+        classZlecenieEdytuj zlecenieClass = new classZlecenieEdytuj();
     }
 }

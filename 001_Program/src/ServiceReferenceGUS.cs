@@ -48,21 +48,37 @@ namespace Program.ServiceReferenceGUS
 
     /// <summary>
     /// Klient usługi wyszukiwarki REGON. Adres usługi bierze z ustawienia GusAdresUslugi, a gdy
-    /// jest puste - z adresu podanego przez wołającego.
+    /// jest puste - z adresu podanego przez wołającego; adres http:// idzie bez szyfrowania transportu.
     /// </summary>
     public class UslugaBIRzewnPublClient : ClientBase<IUslugaBIRzewnPubl>, IUslugaBIRzewnPubl
     {
         public UslugaBIRzewnPublClient(Binding binding, EndpointAddress remoteAddress)
-            : base(binding, adres(remoteAddress))
+            : base(wiazanie(binding, adres(remoteAddress)), adres(remoteAddress))
         {
         }
 
         private static EndpointAddress adres(EndpointAddress podany)
         {
-            string ustawienie = "";
-            try { ustawienie = Convert.ToString(Properties.Settings.Default["GusAdresUslugi"]); }
-            catch (System.Configuration.SettingsPropertyNotFoundException) { }
+            string ustawienie = Properties.Settings.Default.GusAdresUslugi;
             return string.IsNullOrEmpty(ustawienie) ? podany : new EndpointAddress(ustawienie);
+        }
+
+        private static Binding wiazanie(Binding podane, EndpointAddress adres)
+        {
+            WSHttpBinding ws = podane as WSHttpBinding;
+            if (ws != null && adres.Uri.Scheme == Uri.UriSchemeHttp) ws.Security.Mode = SecurityMode.None;
+            return podane;
+        }
+
+        /// <summary>
+        /// Otwarcie kanału; Mono zostawia po nim własną transakcję jako bieżącą (Transaction.Current),
+        /// do której dołączałyby się późniejsze połączenia z bazą - przywracana jest ta sprzed otwarcia.
+        /// </summary>
+        public new void Open()
+        {
+            System.Transactions.Transaction przed = System.Transactions.Transaction.Current;
+            base.Open();
+            System.Transactions.Transaction.Current = przed;
         }
 
         public string Zaloguj(string pKluczUzytkownika) { return Channel.Zaloguj(pKluczUzytkownika); }

@@ -849,6 +849,101 @@ namespace Program
                 }
             }
         }
+
+        /// <summary>
+        /// Hides every editor panel and the list before a section shows its own.
+        /// </summary>
+        private void ukryj()
+        {
+            foreach (GroupBox gb in new GroupBox[] { gbAkord, gbHandlowcy, gbKategorie, gbMechanicy, gbRodzWyp, gbStanowiska, gbStatusRez, gbWzorceWydrukow, gbZlecStatus, gbZlecTyp, gbZlecTypPod })
+                gb.Visible = false;
+            dgvSlownik.Visible = false;
+        }
+
+        /// <summary>
+        /// After a reload, puts the selection back on the row whose first cell (the id) is given,
+        /// and fills the editor from it.
+        /// </summary>
+        private void znajdzWiersz(string id)
+        {
+            if (id == "") return;
+            foreach (DataGridViewRow wiersz in dgvSlownik.Rows)
+            {
+                if (wiersz.Cells[0].Value != null && wiersz.Cells[0].Value.ToString() == id)
+                {
+                    int kolumna = 0;
+                    while (kolumna < dgvSlownik.Columns.Count && !dgvSlownik.Columns[kolumna].Visible) kolumna++;
+                    if (kolumna >= dgvSlownik.Columns.Count) return;
+                    dgvSlownik.CurrentCell = wiersz.Cells[kolumna];
+                    try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(kolumna, wiersz.Index)); } catch { }
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A click on a row loads it into the visible editor (the same as a double click).
+        /// </summary>
+        private void dgvSlownik_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dgvSlownik.CurrentRow == null) return;
+            dgvSlownik_CellDoubleClick(sender, e);
+        }
+
+        /// <summary>
+        /// Fills the shared grid for one section and shows its editor; the id column and the
+        /// colour channels stay hidden.
+        /// </summary>
+        private void slownikPokaz(GroupBox gb, string zapytanie, params string[] ukryte)
+        {
+            string idWiersza = "";
+            try { idWiersza = dgvSlownik.CurrentRow.Cells[0].Value.ToString(); } catch { }
+
+            ukryj();
+
+            if (Properties.Settings.Default.programUzytkownikUpr < 8)
+            {
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            gb.Dock = DockStyle.Fill;
+            gb.BringToFront();
+            gb.Visible = true;
+            dgvSlownik.Visible = true;
+
+            SqlConnection con = new SqlConnection(polacz);
+            SqlDataAdapter adapter = new SqlDataAdapter(zapytanie, con);
+            adapter.SelectCommand.Parameters.AddWithValue("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie.ToString());
+            DataTable tabela = new DataTable();
+            try { adapter.Fill(tabela); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
+
+            dgvSlownik.RowHeadersVisible = false;
+            dgvSlownik.DataSource = tabela;
+            foreach (DataGridViewColumn dgvc in dgvSlownik.Columns)
+            {
+                if (dgvc.Name == "id" || Array.IndexOf(ukryte, dgvc.Name) >= 0) dgvc.Visible = false;
+            }
+
+            try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(0, 0)); } catch { }
+            znajdzWiersz(idWiersza);
+        }
+
+        private void btZlecTyp_Click(object sender, EventArgs e)
+        {
+            slownikPokaz(gbZlecTyp, " select zlecr_id id, zlecr_symbol Symbol, zlecr_nazwa Nazwa, zlecr_nazwa2 [Nazwa własna],zlecr_dom Kolejność,zlecr_kR,zlecr_kG,zlecr_kB,zlecr_del Zablokowany from nex_wyp__sl_zlecRodzaj where zlecr_przeznaczenie =@przeznaczenie  order by zlecr_dom, zlecr_nazwa ", "zlecr_kR", "zlecr_kG", "zlecr_kB");
+        }
+
+        private void btRodzWyp_Click(object sender, EventArgs e)
+        {
+            slownikPokaz(gbRodzWyp, " select rezr_id id, rezr_nazwa Nazwa, rezr_fakturowanie Fakturowanie, rezr_kR, rezr_kG, rezr_kB, rezr_del Zablokowany from nex_wyp__sl_rezrodzaj where rezr_przeznaczenie =@przeznaczenie order by rezr_nazwa ", "rezr_kR", "rezr_kG", "rezr_kB");
+        }
+
+        private void btStatRez_Click(object sender, EventArgs e)
+        {
+            slownikPokaz(gbStatusRez, " select rezs_id id, rezs_nazwa Nazwa, rezs_statusglowny [Status główny], rezs_kolejnosc Kolejność, rezs_kR, rezs_kG, rezs_kB, rezs_del Zablokowany from nex_wyp__sl_rezstatus where rezs_przeznaczenie =@przeznaczenie order by rezs_kolejnosc, rezs_nazwa ", "rezs_kR", "rezs_kG", "rezs_kB");
+        }
     }
 
  

@@ -22,7 +22,7 @@ namespace Program
                 MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            else if (Properties.Settings.Default["programWspolpraca"].ToString() == "Tryb samodzielny ValraNex")
+            else if (Properties.Settings.Default["programWspolpraca"].ToString() == "Tryb samodzielny VeldaniaNEX")
             {
                 // && binds tighter than ||, so this reads: (enova subject set and enova store id
                 // above 0) or optima subject set or (wfmag subject above 0 and SubiektNIP differs
@@ -289,7 +289,7 @@ namespace Program
                 MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            else if (Properties.Settings.Default["programWspolpraca"].ToString() == "Tryb samodzielny ValraNex")
+            else if (Properties.Settings.Default["programWspolpraca"].ToString() == "Tryb samodzielny VeldaniaNEX")
             {
                 // Same precedence as in the service handler: (enova and store) or optima or (wfmag
                 // and NIP differs) blocks local adding.

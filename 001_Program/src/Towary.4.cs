@@ -28,7 +28,7 @@ namespace Program
                     #region tryb samodzielny 
                     // The mode is matched by exact text. A setting value that matches none of the
                     // three branches leaves the click without effect.
-                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         edycjeKartotek form = new edycjeKartotek();
                         form.edycjaZ_Grida(dgvKH, true);
@@ -604,7 +604,7 @@ namespace Program
                     #endregion
 
                     #region tryb samodzielny 
-                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         // The standalone mode has no informer. It shows the movement report for
                         // the selected item instead.

@@ -11,7 +11,7 @@ namespace Program
         {
             // Bulk changes run only in the standalone mode and only while the synchronise button
             // is hidden; any other combination stops here.
-            if (Properties.Settings.Default.programWspolpraca != "Tryb samodzielny ValraNex"
+            if (Properties.Settings.Default.programWspolpraca != "Tryb samodzielny VeldaniaNEX"
                 || btSynchronizuj.Visible)
             {
                 MessageBox.Show("Operacje zbiorcze dostępne dla: Tryb samodzielny ValraNex.");
@@ -53,7 +53,7 @@ namespace Program
 
         private void zmieńGTUToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Properties.Settings.Default.programWspolpraca != "Tryb samodzielny ValraNex"
+            if (Properties.Settings.Default.programWspolpraca != "Tryb samodzielny VeldaniaNEX"
                 || btSynchronizuj.Visible)
             {
                 MessageBox.Show("Operacje zbiorcze dostępne dla: Tryb samodzielny ValraNex.");

@@ -351,7 +351,7 @@ and baz_przeznaczenie = @przeznaczenie
                     }
 
 
-                    string wariant = Properties.Settings.Default.programStandard;
+                    string wariant = Properties.Settings.Default.programStandard.ToString();
                     twReceptury = "";
                     if (chReceptury.Checked == true)
                     {
@@ -1033,6 +1033,81 @@ and baz_przeznaczenie = @przeznaczenie
                 // The key is marked handled so the grid does not also move to the next row on
                 // Enter.
                 e.Handled = true;
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+
+        /// <summary>
+        /// Restores the saved filters, picks the accounting program the F12 synchronisation
+        /// works with, loads the groups and fills the list.
+        /// </summary>
+        private void Towary_Load(object sender, EventArgs e)
+        {
+            odczyt = true;
+            polaczenie = new SqlConnection(polacz);
+            chStan.Checked = Properties.Settings.Default.OknoTowaryStanyDodatnie;
+            chUslugi.Checked = Properties.Settings.Default.OknoTowaryUslugi;
+            chTowary.Checked = Properties.Settings.Default.OknoTowaryTowary;
+            chPetlaSzukaj.Checked = Properties.Settings.Default.OknoTowarySzukaniePetla;
+            chPrzyrostoweTowar.Checked = Properties.Settings.Default.OknoTowarySzukaniePrzyrostowe;
+            try
+            {
+                if (Convert.ToInt16(Properties.Settings.Default.wfmagPodmiot) > 0 && Properties.Settings.Default.wfmagMagazyn.Trim() != "") synch = "wfmag";
+                else if (Convert.ToInt16(Properties.Settings.Default.optimaMagazynId) > 0) synch = "optima";
+                else if (Convert.ToInt16(Properties.Settings.Default.enovaMagazynId) > 0 && Properties.Settings.Default.enovaBaza != "") synch = "enova";
+            }
+            catch { }
+            if (tryb == "zamienniki") this.Text = this.Text + " - dodaj zamiennik";
+            filtry();
+            odczyt = false;
+            tabela("");
+            symbol.Select();
+        }
+
+        /// <summary>
+        /// Lists the service orders the item was used on.
+        /// </summary>
+        private void zlecenia(string twId)
+        {
+            szczegolyTowaru(dgvZlecenia, "select zl_nrpelny Numer, zl_dataotwarcia Data, kh_nazwa Klient, zlp_ilosc Ilość, zlp_cenaBruttoPo [Cena brutto], zl_id from nex_wyp_SerZleceniaPozycje inner join nex_wyp_SerZlecenia on zl_id=zlp_zlid left join nex_wyp__kontrahenci on kh_id=zl_khid where zlp_twid=@tw_id order by zl_dataotwarcia desc", twId, "zl_id");
+        }
+
+        /// <summary>
+        /// Lists the substitutes of the item: the ids kept with it in one nex_wyp__towaryZamienniki
+        /// group.
+        /// </summary>
+        private void zamienniki(string twId)
+        {
+            szczegolyTowaru(dgvZamienniki, "select tw_symbol Symbol, tw_nazwa Nazwa, tw_cenaBrutto Brutto, tw_id from nex_wyp__towary where tw_id<>@tw_id and exists (select 1 from nex_wyp__towaryZamienniki where zam_idtw like '%;'+convert(varchar(20),@tw_id)+';%' and zam_idtw like '%;'+convert(varchar(20),tw_id)+';%') order by tw_symbol", twId, "tw_id");
+        }
+
+        /// <summary>
+        /// Lists the documents of the given branch the item is on.
+        /// </summary>
+        private void dokumenty(string twId, string oddzial)
+        {
+            szczegolyTowaru(dgvDokumenty, "select dok_nrpelny Numer, dok_dataWystawienia Data, kh_nazwa Klient, dokp_ilosc Ilość, dok_id from nex_wyp_dokumentyPozycje inner join nex_wyp_dokumenty on dok_id=dokp_dokid left join nex_wyp__kontrahenci on kh_id=dok_khid where dokp_twid=@tw_id and dok_nrpelny like '%' + @oddzial + '%' order by dok_dataWystawienia desc", twId, "dok_id", oddzial);
+        }
+
+        private void szczegolyTowaru(DataGridView dgv, string zapytanie, string twId, string ukryj, string oddzial = "")
+        {
+            try
+            {
+                SqlConnection polaczenieSzcz = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter(zapytanie, polaczenieSzcz);
+                sda.SelectCommand.Parameters.AddWithValue("@tw_id", twId);
+                sda.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial ?? "");
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                dgv.RowHeadersVisible = false;
+                dgv.DataSource = dt;
+                dgv.Columns[ukryj].Visible = false;
+            }
+            catch
+            {
+                dgv.DataSource = null;
             }
         }
     }

@@ -68,7 +68,7 @@ namespace Program
                      // The three integration branches below are separate ifs on the same setting
                      // string, so at most one of them runs. Only an exact match with the literal
                      // text, including case, selects a branch.
-                     if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                     if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                      {
                          // In standalone mode Optima takes precedence over enova, and the built-in
                          // window is used only when neither is configured. Convert.ToInt16 throws

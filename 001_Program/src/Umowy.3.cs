@@ -49,7 +49,7 @@ namespace Program
 
                     // Only the standalone mode issues a document here. In any other cooperation
                     // mode nothing is issued, but the list is still refreshed.
-                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         // Convert.ToInt16 throws on a non-numeric or out-of-range enovaMagazynId,
                         // and the outer catch then shows that exception's message.

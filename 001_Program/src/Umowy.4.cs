@@ -50,7 +50,7 @@ namespace Program
 
                     // The three modes are matched by exact setting text. If none matches, no
                     // document is issued, but the list is still refreshed.
-                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         fv wyp = new fv();
                         wyp.zl_id = dgvUmowy.CurrentRow.Cells["rez_id"].Value.ToString();

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -223,5 +224,118 @@ namespace Program
             Properties.Settings.Default.Save();
         }
 
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
+
+        private bool uprawnieniaOdczt(string uprawnienie)
+        {
+            try
+            {
+                foreach (DataRow wiersz in Properties.Settings.Default.programUprawnieniaTabela.Rows)
+                {
+                    if (wiersz["upr_id"].ToString() == uprawnienie)
+                        return false;
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The contracts list starts with the invoicing dates of the current month.
+        /// </summary>
+        private void Umowy_Load(object sender, EventArgs e)
+        {
+            DateTime dzis = DateTime.Now;
+            dtUmowyOd.Value = new DateTime(dzis.Year, 1, 1);
+            dtUmowyDo.Value = dzis;
+            dtFakturyOd.Value = new DateTime(dzis.Year, dzis.Month, 1);
+            dtFakturyDo.Value = dtFakturyOd.Value.AddMonths(1).AddDays(-1);
+            chUmowy.Checked = false;
+            chFakturowanie.Checked = rezerwacjaId == "0";
+            chUmowy_CheckedChanged(null, null);
+            chFakturowanie_CheckedChanged(null, null);
+            try { dgvUmowy.DefaultCellStyle.Font = Properties.Settings.Default.TabelaUmowy1Czczonka; } catch { }
+            button3_Click(null, null);
+        }
+
+        private void Umowy_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.DialogResult = dialogRez;
+        }
+
+        /// <summary>
+        /// Lists the invoicing terms of the contracts (one row per nex_wyp_umowyFv term) with
+        /// their booking and vehicle, filtered by contract date, invoicing date and, when opened
+        /// for one booking, by that booking.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                string zapytanie = "select umo_nrpelny [Nr umowy], umof_data [Fakturowanie], umof_fvnumerpelny Faktura, kh_nazwa Klient, poj_nrrej+' '+poj_marka+' '+poj_model pojazd, umo_dataUmowy [Data umowy], " +
+                    "rez_paliwoCena/rez_vat rez_paliwoCenaNetto, ((rez_licznikStop-rez_licznikStart)-(rez_limit*rez_dni)) nadLimit, rez_limit*rez_dni limit, rez_licznikStop-rez_licznikStart licznikRoznica, " +
+                    "case when rez_godziny=0 then 'Doba' when rez_godziny=2 then 'm-c' else 'Godz.' end Jednostka, * " +
+                    "from nex_wyp_umowyFv inner join nex_wyp_umowy on umof_idumo=umo_id inner join nex_wyp__rezerwacje on rez_id=umo_idRez left join nex_wyp_pojazdy on rez_pojazd=poj_id left join nex_wyp__kontrahenci on kh_id=umo_idkh where 1=1";
+                SqlDataAdapter sda = new SqlDataAdapter("", polaczenie);
+                if (chUmowy.Checked)
+                {
+                    zapytanie += " and umo_dataUmowy between @umoOd and @umoDo";
+                    sda.SelectCommand.Parameters.AddWithValue("@umoOd", dtUmowyOd.Value.Date);
+                    sda.SelectCommand.Parameters.AddWithValue("@umoDo", dtUmowyDo.Value.Date.AddDays(1));
+                }
+                if (chFakturowanie.Checked)
+                {
+                    zapytanie += " and umof_data between @fvOd and @fvDo";
+                    sda.SelectCommand.Parameters.AddWithValue("@fvOd", dtFakturyOd.Value.Date);
+                    sda.SelectCommand.Parameters.AddWithValue("@fvDo", dtFakturyDo.Value.Date.AddDays(1));
+                }
+                if (rezerwacjaId != "0" && rezerwacjaId != "")
+                {
+                    zapytanie += " and (rez_id=@rezId or rez_idOjca=@rezId)";
+                    sda.SelectCommand.Parameters.AddWithValue("@rezId", rezerwacjaId);
+                }
+                sda.SelectCommand.CommandText = zapytanie + " order by umof_data, umo_nrpelny";
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                dgvUmowy.DataSource = dt;
+                string[] szerokosci = Properties.Settings.Default.TabelaUmowy1.Split(';');
+                for (int i = 0; i < dgvUmowy.Columns.Count; i++)
+                {
+                    DataGridViewColumn kol = dgvUmowy.Columns[i];
+                    kol.Visible = i < 11 || kol.Name == "rez_nr";
+                    int szer;
+                    if (i < szerokosci.Length && int.TryParse(szerokosci[i], out szer) && szer > 5) kol.Width = szer;
+                }
+                if (Properties.Settings.Default.TabelaUmowy1KolumnaSort != "" && dgvUmowy.Columns.Contains(Properties.Settings.Default.TabelaUmowy1KolumnaSort))
+                    dgvUmowy.Sort(dgvUmowy.Columns[Properties.Settings.Default.TabelaUmowy1KolumnaSort], Properties.Settings.Default.TabelaUmowy1KolumnaSortKierunek);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Umowy: " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// True when the selected invoicing term already has its invoice; the user is told so.
+        /// </summary>
+        private bool czyFV()
+        {
+            string idFv = dgvUmowy.CurrentRow.Cells["umof_idfv"].Value.ToString();
+            if (idFv != "" && idFv != "0")
+            {
+                ToolTip podpowiedz = new ToolTip();
+                podpowiedz.ToolTipTitle = "Uwaga";
+                podpowiedz.ToolTipIcon = ToolTipIcon.Warning;
+                podpowiedz.Show("Wystawiono już dokument: " + dgvUmowy.CurrentRow.Cells["umof_fvnumerpelny"].Value.ToString(), dgvUmowy, 50, 50, 3000);
+                return true;
+            }
+            return false;
+        }
     }
 }

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.TabStrip;
 
 namespace Program
 {

@@ -61,7 +61,7 @@ namespace Program
 
                     // The three programWspolpraca checks are separate if blocks, not else-if, but
                     // they compare against different literal values, so at most one branch runs.
-                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                         
                         // Optima is used only when a warehouse id above zero and a warehouse

@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using ListViewItem = System.Windows.Forms.ListViewItem;
-using DevComponents.DotNetBar.SuperGrid;
 using MySql.Data.MySqlClient;
 using DevComponents.DotNetBar;
 using System.Runtime.Serialization.Json;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
-using PosnetThermalLibrary;
 using Program.Properties;
 using smsapi;
 using smsapi.api;

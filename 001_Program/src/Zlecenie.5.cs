@@ -31,7 +31,6 @@ using RadioButton = System.Windows.Forms.RadioButton;
 using Label = System.Windows.Forms.Label;
 using RichTextBox = System.Windows.Forms.RichTextBox;
 using Control = System.Windows.Forms.Control;
-using PosnetThermal;
 
 namespace Program
 {
@@ -656,7 +655,7 @@ namespace Program
                     sqlS = "select poj_khid from nex_wyp_pojazdy inner join kh__kontrahent on kh_id= isnull(poj_khid,-1) where poj_id=@poj_id and poj_khid is not null and poj_khid<>0 ";
                     if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO")
                         sqlS = "select poj_khid from nex_wyp_pojazdy inner join [ModelDanychContainer].[Podmioty]  on id= isnull(poj_khid,0) where poj_id=@poj_id and poj_khid is not null and poj_khid<>0 ";
-                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+                    if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                         sqlS = "select poj_khid from nex_wyp_pojazdy inner join nex_wyp__kontrahenci  on kh_id= isnull(poj_khid,0) where poj_id=@poj_id and poj_khid is not null and poj_khid<>0 ";
                     SqlDataAdapter ad = new SqlDataAdapter(sqlS, conn);
                     ad.SelectCommand.Parameters.AddWithValue("@poj_id", textPojID.Text);

@@ -247,7 +247,7 @@ namespace Program
 
 				}
 
-				else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+				else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
 				{
 
 					zaw = ("select case when tw_rodzaj=2 then 'U' else 'T' end R," +

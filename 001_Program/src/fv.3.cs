@@ -532,7 +532,7 @@ namespace Program
 
                 if (Properties.Settings.Default.programStandard == false && liczFifo==true)
                 {
-                    if(okno.dgvKH.CurrentRow.Cells["R"].Value.ToString() == "T" && dok_typ != "1010" && dok_typ != "1020" && dok_typ != "1501" && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny AcomNEX")
+                    if(okno.dgvKH.CurrentRow.Cells["R"].Value.ToString() == "T" && dok_typ != "1010" && dok_typ != "1020" && dok_typ != "1501" && Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
 
                         try
@@ -671,6 +671,184 @@ namespace Program
 
             podsumowanie();
 
+        }
+
+        /// <summary>
+        /// Splits the document total over the chosen payment form: cash and card are paid at
+        /// once, a transfer stays to pay with its due date after the given days. Skipped while
+        /// the document loads and for several payment forms, which are settled separately.
+        /// </summary>
+        private void cbPlatnosc_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            wieleFormPlatnosci = cbPlatnosc.Text.Contains("Wiele");
+            if (wczytuje || wieleFormPlatnosci) return;
+            try
+            {
+                decimal razem = Convert.ToDecimal(lRazemBrutto.Text) - nrPlatnoscZaplaconoZadatek.Value;
+                nrPlatnoscZaplacono.Value = 0;
+                nrPlatnoscZaplaconoKarta.Value = 0;
+                nrPlatnoscZaplaconoPrzelew.Value = 0;
+                nrPlatnoscPozostaje.Value = 0;
+                if (cbPlatnosc.Text.Contains("Gotówka")) nrPlatnoscZaplacono.Value = razem;
+                else if (cbPlatnosc.Text.Contains("Karta")) nrPlatnoscZaplaconoKarta.Value = razem;
+                else nrPlatnoscPozostaje.Value = razem;
+                if (cbPlatnosc.Text.Contains("Przelew"))
+                {
+                    int dni = 0;
+                    int.TryParse(new string(cbPlatnosc.Text.Where(char.IsDigit).ToArray()), out dni);
+                    dtPlatnoscTermin.Value = dtFvWystawienia.Value.AddDays(dni);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Adds a one-off service line that is not in the goods list.
+        /// </summary>
+        private void btJednorazowa_Click(object sender, EventArgs e)
+        {
+            TowarWstaw forma_wstaw = new TowarWstaw();
+            forma_wstaw.textTwId.Text = "0";
+            forma_wstaw.textRodzaj.Text = "J";
+            forma_wstaw.textTwSymbol.Text = "Usługa jednorazowa";
+            forma_wstaw.vat.Value = Convert.ToDecimal("1,23");
+            forma_wstaw.textTwVatId.Text = "1000";
+            forma_wstaw.cenaBezRabatu.Value = 0;
+            forma_wstaw.Kalkulacyjna.Value = 0;
+            forma_wstaw.textTwOpis.ReadOnly = false;
+            forma_wstaw.textTwNazwa.ReadOnly = false;
+            forma_wstaw.ShowDialog();
+            if (forma_wstaw.DialogResult == DialogResult.OK || forma_wstaw.DialogResult == DialogResult.Yes)
+            {
+                dodajZWstawienia(forma_wstaw, false);
+                if (forma_wstaw.DialogResult == DialogResult.Yes)
+                {
+                    btTowarDodaj_Click(null, null);
+                }
+            }
+            podsumowanie();
+        }
+
+        /// <summary>
+        /// Adds the line filled in the insert window; the duplicate question is asked for goods
+        /// already on the document unless pytaj is false.
+        /// </summary>
+        private void dodajZWstawienia(TowarWstaw okno2, bool pytaj)
+        {
+            string cenapr = okno2.cenaPoRabacie.Value.ToString("n2");
+            if (pytaj)
+            {
+                foreach (DataGridViewRow wiersz in dgvTowary.Rows)
+                {
+                    if (wiersz.Cells["Symbol"].Value.ToString() == okno2.textTwSymbol.Text && okno2.textRodzaj.Text != "J"
+                        && MessageBox.Show("Towar istnieje w dokumencie, czy dodać?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                        return;
+                }
+            }
+            dodajTowarRowsAdd((dgvTowary.Rows.Count + 1).ToString(), DateTime.Now.ToString("yyMMddHHmmssfff"), dok_id, okno2.textTwId.Text, okno2.textRodzaj.Text, "",
+                okno2.textTwSymbol.Text, okno2.textTwNazwa.Text, okno2.ilosc.Value.ToString("n3"), (okno2.cenaBezRabatu.Value / okno2.vat.Value).ToString("n2"),
+                okno2.vat.Value.ToString("n2"), okno2.laVatSymbol.Text, okno2.cenaBezRabatu.Value.ToString("n2"), okno2.rabat.Value.ToString("n2"),
+                (okno2.cenaPoRabacie.Value / okno2.vat.Value).ToString("n2"), cenapr, okno2.cbmechanik.Text, okno2.textTwOpisNasz.Text, okno2.textOpisUkryty.Text, okno2.textTwOpis.Text,
+                (Convert.ToDecimal(cenapr) * okno2.ilosc.Value / okno2.vat.Value).ToString("n2"), (Convert.ToDecimal(cenapr) * okno2.ilosc.Value).ToString("n2"),
+                okno2.Kalkulacyjna.Value.ToString("n2"), okno2.textTwVatId.Text, "0", "0");
+            dgvTowary.Select();
+        }
+
+        /// <summary>
+        /// Quick search: the goods whose symbol, name or description contain every word typed in
+        /// textSzukaj are listed in dgvInstynkt; chStan limits them to goods in stock.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            if (textSzukaj.Text.Trim() == "")
+            {
+                dgvInstynkt.Visible = false;
+                return;
+            }
+            try
+            {
+                string where = "";
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter da = new SqlDataAdapter("", polaczenie);
+                string[] slowa = textSzukaj.Text.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                for (int i = 0; i < slowa.Length; i++)
+                {
+                    where += " and (tw_symbol + ' ' + tw_nazwa + ' ' + isnull(tw_opis,'')) like @s" + i.ToString();
+                    da.SelectCommand.Parameters.AddWithValue("@s" + i.ToString(), "%" + slowa[i] + "%");
+                }
+                da.SelectCommand.CommandText = "select top 50 tw_id, case when tw_rodzaj=2 then 'U' else 'T' end R, tw_symbol Symbol, tw_nazwa Nazwa, tw_jm jm, tw_cenaBrutto Brutto from nex_wyp__towary where isnull(tw_aktywny,1)=1" + where + " order by tw_symbol";
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                dgvInstynkt.DataSource = dt;
+                dgvInstynkt.Columns["tw_id"].Visible = false;
+                dgvInstynkt.BringToFront();
+                dgvInstynkt.Visible = dt.Rows.Count > 0;
+            }
+            catch (Exception ex)
+            {
+                toolTip1.ToolTipTitle = "FindNEX";
+                toolTip1.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip1.Show(ex.Message, textSzukaj, 0, 24, 5000);
+            }
+        }
+
+        private void textSzukaj_TextChanged(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            timer1.Interval = 500;
+            timer1.Start();
+        }
+
+        private void textSzukaj_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && dgvInstynkt.Visible && dgvInstynkt.Rows.Count > 0) dgvInstynktDodajTowar();
+            else if (e.KeyCode == Keys.Down && dgvInstynkt.Visible) dgvInstynkt.Select();
+            else if (e.KeyCode == Keys.Escape) dgvInstynkt.Visible = false;
+        }
+
+        /// <summary>
+        /// Adds the goods highlighted in the quick-search list through the insert window, with the
+        /// client's discount for goods or services.
+        /// </summary>
+        private void dgvInstynktDodajTowar()
+        {
+            try
+            {
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter da = new SqlDataAdapter("select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, tw_cenaBrutto Brutto, tw_cenaNettoEwidencyjna Kalkulacyjna, (vat_Stawka+100)/100 vat, vat_id tw_vatid, vat_symbol [VAT ] from nex_wyp__towary inner join nex_wyp__sl_vat on tw_vatid=vat_id where tw_id=@towId", polaczenie);
+                da.SelectCommand.Parameters.AddWithValue("@towId", dgvInstynkt.CurrentRow.Cells["tw_id"].Value.ToString());
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                if (dt.Rows.Count == 0) return;
+                DataRow tw = dt.Rows[0];
+                TowarWstaw okno2 = new TowarWstaw();
+                okno2.textTwId.Text = tw["tw_id"].ToString();
+                okno2.textRodzaj.Text = tw["R"].ToString();
+                okno2.textTwSymbol.Text = tw["Symbol"].ToString();
+                okno2.textTwNazwa.Text = tw["Nazwa"].ToString();
+                okno2.textTwOpis.Text = tw["Opis"].ToString();
+                okno2.vat.Value = Convert.ToDecimal(tw["vat"]);
+                okno2.textTwVatId.Text = tw["tw_vatid"].ToString();
+                okno2.laVatSymbol.Text = tw["VAT "].ToString();
+                okno2.cenaBezRabatu.Value = Convert.ToDecimal(tw["Brutto"]);
+                okno2.Kalkulacyjna.Value = Convert.ToDecimal(tw["Kalkulacyjna"]);
+                okno2.rabat.Value = tw["R"].ToString() == "T" ? nrTowary.Value : nrUslugi.Value;
+                okno2.ShowDialog();
+                if (okno2.DialogResult == DialogResult.OK || okno2.DialogResult == DialogResult.Yes)
+                {
+                    dodajZWstawienia(okno2, true);
+                }
+                dgvInstynkt.Visible = false;
+                textSzukaj.Text = "";
+                podsumowanie();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("FindNEX: " + ex.Message);
+            }
         }
     }
 }

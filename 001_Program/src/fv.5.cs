@@ -1,6 +1,5 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Win32;
-using PosnetThermalLibrary;
 using System;
 using System.Data;
 using System.Data.SqlClient;

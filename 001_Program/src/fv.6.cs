@@ -108,7 +108,7 @@ namespace Program
 
                 // liczenie FIFO
                 if (!Properties.Settings.Default.programStandard && liczFifo && dgvAdded.Rows[e.RowIndex].Cells["R"].FormattedValue.ToString()=="T" && dok_typ != "1010" && 
-                    dok_typ != "1020" && dok_typ != "1501" && Properties.Settings.Default.programWspolpraca== "Tryb samodzielny ValraNex")
+                    dok_typ != "1020" && dok_typ != "1501" && Properties.Settings.Default.programWspolpraca== "Tryb samodzielny VeldaniaNEX")
                 {
                     try
                     {

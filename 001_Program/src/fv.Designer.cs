@@ -663,5 +663,1171 @@ namespace Program
             lZyskNettoMaterial.Text = (RazemNetto - suma_koszt).ToString("n2");
            
         }
+
+        /// <summary>
+        /// Creates every control and lays out the document window; InitializeComponentPart3 and Part4 set up the rest.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.btSerwisZlecenieTowaryCzcionka = new System.Windows.Forms.Button();
+            this.components = new System.ComponentModel.Container();
+            this.textSzukaj = new System.Windows.Forms.TextBox();
+            this.dgvInstynkt = new System.Windows.Forms.DataGridView();
+            this.dgvTowary = new System.Windows.Forms.DataGridView();
+            this.chPlatnoscWybor = new System.Windows.Forms.CheckBox();
+            this.chResztaMala = new System.Windows.Forms.CheckBox();
+            this.nrIlosc = new System.Windows.Forms.NumericUpDown();
+            this.chKolejnyParagon = new System.Windows.Forms.CheckBox();
+            this.dgvFifo = new System.Windows.Forms.DataGridView();
+            this.btTowarDodaj = new System.Windows.Forms.Button();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.lbSymbol = new System.Windows.Forms.Label();
+            this.textKhId = new System.Windows.Forms.TextBox();
+            this.lbNazwa = new System.Windows.Forms.Label();
+            this.lbMiasto = new System.Windows.Forms.Label();
+            this.lbUlica = new System.Windows.Forms.Label();
+            this.textTelefon = new System.Windows.Forms.TextBox();
+            this.textEmail = new System.Windows.Forms.TextBox();
+            this.lbNip = new System.Windows.Forms.Label();
+            this.contextMenuStrip3 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.chLiczOdNetto = new System.Windows.Forms.CheckBox();
+            this.panelDaty = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.chLiczOdNettoZawsze = new System.Windows.Forms.CheckBox();
+            this.dgvMaterialy = new System.Windows.Forms.DataGridView();
+            this.cbWczytajDane = new System.Windows.Forms.ComboBox();
+            this.btPojazd = new System.Windows.Forms.Button();
+            this.textPojId = new System.Windows.Forms.TextBox();
+            this.cbCykliczna = new System.Windows.Forms.ComboBox();
+            this.gbNarzut = new System.Windows.Forms.GroupBox();
+            this.chPublikujWww = new System.Windows.Forms.CheckBox();
+            this.chDrukuj = new System.Windows.Forms.CheckBox();
+            this.chInstynktIlosc = new System.Windows.Forms.CheckBox();
+            this.chInstynktIloscInnaSzt = new System.Windows.Forms.CheckBox();
+            this.cbRabatNanies = new System.Windows.Forms.ComboBox();
+            this.cbPlatnosc = new System.Windows.Forms.ComboBox();
+            this.chAutomatOdbiorca = new System.Windows.Forms.CheckBox();
+            this.textSymbolZlec = new System.Windows.Forms.TextBox();
+            this.chJpkGtuAutomat = new System.Windows.Forms.CheckBox();
+            this.rNaglowekWczytajGT = new System.Windows.Forms.RichTextBox();
+            this.rNaglowekWczytajNEXO = new System.Windows.Forms.RichTextBox();
+            this.rNaglowekFvWczytajVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.dgvNaglowek = new System.Windows.Forms.DataGridView();
+            this.chMpp = new System.Windows.Forms.CheckBox();
+            this.cbVatRodzaj = new System.Windows.Forms.ComboBox();
+            this.lbDokument = new System.Windows.Forms.Label();
+            this.gbMenadzer = new System.Windows.Forms.GroupBox();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lbWystawieniaOtrzymania = new System.Windows.Forms.Label();
+            this.lbZakonczeniaWystawienia = new System.Windows.Forms.Label();
+            this.laMmZoddzialu = new System.Windows.Forms.Label();
+            this.cbMmDoOdzialu = new System.Windows.Forms.ComboBox();
+            this.btZapisz = new System.Windows.Forms.Button();
+            this.lbNrOryginalu = new System.Windows.Forms.Label();
+            this.textNrOryginalu = new System.Windows.Forms.TextBox();
+            this.chFZk = new System.Windows.Forms.CheckBox();
+            this.laCykliczna = new System.Windows.Forms.Label();
+            this.cbStatus = new System.Windows.Forms.ComboBox();
+            this.cbKategoria = new System.Windows.Forms.ComboBox();
+            this.dtFvWystawienia = new System.Windows.Forms.DateTimePicker();
+            this.dtFvZakonczenia = new System.Windows.Forms.DateTimePicker();
+            this.lbZlecNrPelny = new System.Windows.Forms.Label();
+            this.lbZlecenie = new System.Windows.Forms.Label();
+            this.lbMc = new System.Windows.Forms.Label();
+            this.lbRok = new System.Windows.Forms.Label();
+            this.textUwagi = new System.Windows.Forms.TextBox();
+            this.textUwagiUkryte = new System.Windows.Forms.TextBox();
+            this.textZlPw1 = new System.Windows.Forms.TextBox();
+            this.textZlPw2 = new System.Windows.Forms.TextBox();
+            this.textZlPw3 = new System.Windows.Forms.TextBox();
+            this.textZlPw4 = new System.Windows.Forms.TextBox();
+            this.textZlPw5 = new System.Windows.Forms.TextBox();
+            this.textZlPw6 = new System.Windows.Forms.TextBox();
+            this.cbUzytkownik = new System.Windows.Forms.ComboBox();
+            this.cbMechanik = new System.Windows.Forms.ComboBox();
+            this.textZlTelefon = new System.Windows.Forms.TextBox();
+            this.textUwagiZlecenie = new System.Windows.Forms.TextBox();
+            this.cbOdebral = new System.Windows.Forms.ComboBox();
+            this.nrPlatnoscZaplacono = new System.Windows.Forms.NumericUpDown();
+            this.nrPlatnoscZaplaconoKarta = new System.Windows.Forms.NumericUpDown();
+            this.nrPlatnoscZaplaconoKartaPo = new System.Windows.Forms.NumericUpDown();
+            this.nrPlatnoscZaplaconoGotowkaPo = new System.Windows.Forms.NumericUpDown();
+            this.nrPlatnoscZaplaconoPrzelew = new System.Windows.Forms.NumericUpDown();
+            this.nrPlatnoscZaplaconoZadatek = new System.Windows.Forms.NumericUpDown();
+            this.dtPlatnoscTermin = new System.Windows.Forms.DateTimePicker();
+            this.textKhId2 = new System.Windows.Forms.TextBox();
+            this.textOdbiorca2 = new System.Windows.Forms.TextBox();
+            this.rPozycjeWczytajGT = new System.Windows.Forms.RichTextBox();
+            this.rPozycjeWczytajNEXO = new System.Windows.Forms.RichTextBox();
+            this.rPozycjeFvWczytajVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.button8 = new System.Windows.Forms.Button();
+            this.nrPlatnoscPozostaje = new System.Windows.Forms.NumericUpDown();
+            this.lRazemBrutto = new System.Windows.Forms.Label();
+            this.btOdbiorca = new System.Windows.Forms.Button();
+            this.rNaglowekWczytajVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.rPozycjeWczytajVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.dgvNaglowekWyposazenie = new System.Windows.Forms.DataGridView();
+            this.lZyskNetto = new System.Windows.Forms.Label();
+            this.lKosztNetto = new System.Windows.Forms.Label();
+            this.lKosztNettoTowar = new System.Windows.Forms.Label();
+            this.lKosztNettoUslugi = new System.Windows.Forms.Label();
+            this.laStatus = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.btAkordDodaj = new System.Windows.Forms.Button();
+            this.btWyliczCenySprzedazy = new System.Windows.Forms.Button();
+            this.nrNarzut = new System.Windows.Forms.NumericUpDown();
+            this.chNarzut = new System.Windows.Forms.CheckBox();
+            this.btOdebralAdd = new System.Windows.Forms.Button();
+            this.laPojNrRej = new System.Windows.Forms.Label();
+            this.laPojMarkaModel = new System.Windows.Forms.Label();
+            this.btPojEdit = new System.Windows.Forms.Button();
+            this.dgvJpkGtu = new System.Windows.Forms.DataGridView();
+            this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
+            this.label82 = new System.Windows.Forms.Label();
+            this.laZlPW6 = new System.Windows.Forms.Label();
+            this.laZlPW5 = new System.Windows.Forms.Label();
+            this.laZlPW3 = new System.Windows.Forms.Label();
+            this.laZlPW4 = new System.Windows.Forms.Label();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.laCzcionkaExpress = new System.Windows.Forms.Label();
+            this.laCzcionkaTabeli = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.btOdkryjKolumny = new System.Windows.Forms.Button();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.dgvVat = new System.Windows.Forms.DataGridView();
+            this.poprawTowarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ruchTowaruSprzedażToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.historiaCenToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.sprzedażzakupKlientaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.dgvImport = new System.Windows.Forms.DataGridView();
+            this.dgvTowaryExpress = new System.Windows.Forms.DataGridView();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvJpkVat = new System.Windows.Forms.DataGridView();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.tabControl4 = new System.Windows.Forms.TabControl();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.pcTelKartotekaKh = new System.Windows.Forms.PictureBox();
+            this.pcSMSszybkiKh = new System.Windows.Forms.PictureBox();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.nrUslugi = new System.Windows.Forms.NumericUpDown();
+            this.nrTowary = new System.Windows.Forms.NumericUpDown();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.dgvCenyKh = new System.Windows.Forms.DataGridView();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.pcEmail = new System.Windows.Forms.PictureBox();
+            this.pcPrzeniesMechanika = new System.Windows.Forms.PictureBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.pcTelKartoteka = new System.Windows.Forms.PictureBox();
+            this.pcSMSszybki = new System.Windows.Forms.PictureBox();
+            this.pcEmailPoprzedniaWizyta = new System.Windows.Forms.PictureBox();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.btTowarPopraw = new System.Windows.Forms.Button();
+            this.btTowarUsun = new System.Windows.Forms.Button();
+            this.rNaglowekDodaj = new System.Windows.Forms.RichTextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.laZlPW1 = new System.Windows.Forms.Label();
+            this.laZlPW2 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.lRazemNetto = new System.Windows.Forms.Label();
+            this.lUslugiNetto = new System.Windows.Forms.Label();
+            this.lUslugiBrutto = new System.Windows.Forms.Label();
+            this.lTowaryNetto = new System.Windows.Forms.Label();
+            this.lTowaryBrutto = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.rNaglowekPopraw = new System.Windows.Forms.RichTextBox();
+            this.rPozycjeDodaj = new System.Windows.Forms.RichTextBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.fontDialog1 = new System.Windows.Forms.FontDialog();
+            this.laZapGotowka = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.laZapPozostalo = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.btJednorazowa = new System.Windows.Forms.Button();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.laZapKarta = new System.Windows.Forms.Label();
+            this.laZapPrzelew = new System.Windows.Forms.Label();
+            this.laZapGotowkaPo = new System.Windows.Forms.Label();
+            this.rZapiszRozliczenia = new System.Windows.Forms.RichTextBox();
+            this.laZapKartaPo = new System.Windows.Forms.Label();
+            this.rNaglowekUmowyWczytajVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.chStan = new System.Windows.Forms.CheckBox();
+            this.rVeldaniaNExInstynkt = new System.Windows.Forms.RichTextBox();
+            this.rImportDodajTw = new System.Windows.Forms.RichTextBox();
+            this.btMaterialDoTowarow = new System.Windows.Forms.Button();
+            this.lKosztNettoMaterial = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.lZyskNettoMaterial = new System.Windows.Forms.Label();
+            this.lUslugiNettoMaterial = new System.Windows.Forms.Label();
+            this.lUslugiBruttoMaterial = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.btMaterialUsun = new System.Windows.Forms.Button();
+            this.btMaterialTowarDodaj = new System.Windows.Forms.Button();
+            this.btMaterialJednorazowa = new System.Windows.Forms.Button();
+            this.btMaterialPopraw = new System.Windows.Forms.Button();
+            this.lRazemNettoMaterial = new System.Windows.Forms.Label();
+            this.lRazemBruttoMaterial = new System.Windows.Forms.Label();
+            this.lTowaryNettoMaterial = new System.Windows.Forms.Label();
+            this.lTowaryBruttoMaterial = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.btRabatKlient = new System.Windows.Forms.Button();
+            this.label76 = new System.Windows.Forms.Label();
+            this.label77 = new System.Windows.Forms.Label();
+            this.btTowaryExpress = new System.Windows.Forms.Button();
+            this.btInfo = new System.Windows.Forms.Button();
+            this.rMaterialyDoTowarow = new System.Windows.Forms.RichTextBox();
+            this.chMaterialyPytanie = new System.Windows.Forms.CheckBox();
+            this.laMaterialySpytaj = new System.Windows.Forms.Label();
+            this.laTrybExpress = new System.Windows.Forms.Label();
+            this.btTowaryGrupa = new System.Windows.Forms.Button();
+            this.btAkordZaznaczAll = new System.Windows.Forms.Button();
+            this.chMenNalProw = new System.Windows.Forms.CheckBox();
+            this.laPojUsun = new System.Windows.Forms.Label();
+            this.btOdbiorca2 = new System.Windows.Forms.Button();
+            this.label5 = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvInstynkt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvTowary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrIlosc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvFifo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvMaterialy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvNaglowek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplacono)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplaconoKarta)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplaconoKartaPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplaconoGotowkaPo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplaconoPrzelew)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscZaplaconoZadatek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrPlatnoscPozostaje)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvNaglowekWyposazenie)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrNarzut)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvJpkGtu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvVat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvImport)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvTowaryExpress)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvJpkVat)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcTelKartotekaKh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcSMSszybkiKh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrUslugi)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nrTowary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvCenyKh)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcEmail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcPrzeniesMechanika)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcTelKartoteka)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcSMSszybki)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcEmailPoprzedniaWizyta)).BeginInit();
+            this.contextMenuStrip1.SuspendLayout();
+            this.contextMenuStrip3.SuspendLayout();
+            this.panelDaty.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.gbNarzut.SuspendLayout();
+            this.gbMenadzer.SuspendLayout();
+            this.panel10.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.tableLayoutPanel5.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.tabPage13.SuspendLayout();
+            this.tableLayoutPanel3.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.tabControl4.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // textSzukaj
+            // 
+            this.textSzukaj.Name = "textSzukaj";
+            this.textSzukaj.TextChanged += new System.EventHandler(this.textSzukaj_TextChanged);
+            this.textSzukaj.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textSzukaj_KeyUp);
+            // 
+            // dgvInstynkt
+            // 
+            this.dgvInstynkt.Name = "dgvInstynkt";
+            this.dgvInstynkt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInstynkt_KeyDown);
+            // 
+            // dgvTowary
+            // 
+            this.dgvTowary.Name = "dgvTowary";
+            this.dgvTowary.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvTowary_MouseClick);
+            this.dgvTowary.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvTowary_UserDeletedRow);
+            this.dgvTowary.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvTowary_UserDeletingRow);
+            this.dgvTowary.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgvTowary_MouseUp);
+            this.dgvTowary.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvTowary_CellMouseClick);
+            this.dgvTowary.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellValueChanged);
+            this.dgvTowary.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellEndEdit);
+            this.dgvTowary.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvTowary_CellBeginEdit);
+            this.dgvTowary.CurrentCellChanged += new System.EventHandler(this.dgvTowary_CurrentCellChanged);
+            this.dgvTowary.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvTowary_KeyDown);
+            this.dgvTowary.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvTowary_RowsAdded);
+            this.dgvTowary.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvTowary_RowsRemoved);
+            this.dgvTowary.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvTowary_CellMouseDoubleClick);
+            this.dgvTowary.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvTowary_DataError);
+            this.dgvTowary.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellClick);
+            // 
+            // nrIlosc
+            // 
+            this.nrIlosc.Name = "nrIlosc";
+            this.nrIlosc.MouseUp += new System.Windows.Forms.MouseEventHandler(this.nrIlosc_MouseUp);
+            this.nrIlosc.ValueChanged += new System.EventHandler(this.nrIlosc_ValueChanged);
+            // 
+            // toolTip1
+            // 
+            // 
+            // btTowarDodaj
+            // 
+            this.btTowarDodaj.Name = "btTowarDodaj";
+            this.btTowarDodaj.Click += new System.EventHandler(this.btTowarDodaj_Click);
+            // 
+            // chLiczOdNetto
+            // 
+            this.chLiczOdNetto.Name = "chLiczOdNetto";
+            this.chLiczOdNetto.CheckedChanged += new System.EventHandler(this.chLiczOdNetto_CheckedChanged);
+            // 
+            // panelDaty
+            // 
+            this.panelDaty.Name = "panelDaty";
+            // 
+            // panel1
+            // 
+            this.panel1.Name = "panel1";
+            // 
+            // dgvMaterialy
+            // 
+            this.dgvMaterialy.Name = "dgvMaterialy";
+            this.dgvMaterialy.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaterialy_CellValueChanged);
+            this.dgvMaterialy.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvMaterialy_RowsAdded);
+            this.dgvMaterialy.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaterialy_CellClick);
+            this.dgvMaterialy.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvMaterialy_UserDeletingRow);
+            this.dgvMaterialy.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvMaterialy_RowsRemoved);
+            this.dgvMaterialy.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvMaterialy_CellMouseDoubleClick);
+            // 
+            // cbWczytajDane
+            // 
+            this.cbWczytajDane.Name = "cbWczytajDane";
+            this.cbWczytajDane.SelectedIndexChanged += new System.EventHandler(this.cbWczytajDane_SelectedIndexChanged);
+            // 
+            // gbNarzut
+            // 
+            this.gbNarzut.Name = "gbNarzut";
+            // 
+            // textSymbolZlec
+            // 
+            this.textSymbolZlec.Name = "textSymbolZlec";
+            // 
+            // chJpkGtuAutomat
+            // 
+            this.chJpkGtuAutomat.Name = "chJpkGtuAutomat";
+            this.chJpkGtuAutomat.CheckedChanged += new System.EventHandler(this.chJpkGtuAutomat_CheckedChanged);
+            // 
+            // rNaglowekWczytajGT
+            // 
+            this.rNaglowekWczytajGT.Name = "rNaglowekWczytajGT";
+            // 
+            // rNaglowekWczytajNEXO
+            // 
+            this.rNaglowekWczytajNEXO.Name = "rNaglowekWczytajNEXO";
+            // 
+            // rNaglowekFvWczytajVeldaniaNEX
+            // 
+            this.rNaglowekFvWczytajVeldaniaNEX.Name = "rNaglowekFvWczytajVeldaniaNEX";
+            // 
+            // dgvNaglowek
+            // 
+            this.dgvNaglowek.Name = "dgvNaglowek";
+            // 
+            // cbVatRodzaj
+            // 
+            this.cbVatRodzaj.Name = "cbVatRodzaj";
+            // 
+            // lbDokument
+            // 
+            this.lbDokument.Name = "lbDokument";
+            // 
+            // gbMenadzer
+            // 
+            this.gbMenadzer.Name = "gbMenadzer";
+            // 
+            // panel10
+            // 
+            this.panel10.Name = "panel10";
+            // 
+            // panel3
+            // 
+            this.panel3.Name = "panel3";
+            // 
+            // lbWystawieniaOtrzymania
+            // 
+            this.lbWystawieniaOtrzymania.Name = "lbWystawieniaOtrzymania";
+            // 
+            // lbZakonczeniaWystawienia
+            // 
+            this.lbZakonczeniaWystawienia.Name = "lbZakonczeniaWystawienia";
+            // 
+            // lbNrOryginalu
+            // 
+            this.lbNrOryginalu.Name = "lbNrOryginalu";
+            // 
+            // textNrOryginalu
+            // 
+            this.textNrOryginalu.Name = "textNrOryginalu";
+            // 
+            // dtFvWystawienia
+            // 
+            this.dtFvWystawienia.Name = "dtFvWystawienia";
+            // 
+            // dtFvZakonczenia
+            // 
+            this.dtFvZakonczenia.Name = "dtFvZakonczenia";
+            // 
+            // lbZlecNrPelny
+            // 
+            this.lbZlecNrPelny.Name = "lbZlecNrPelny";
+            // 
+            // lbZlecenie
+            // 
+            this.lbZlecenie.Name = "lbZlecenie";
+            // 
+            // lbMc
+            // 
+            this.lbMc.Name = "lbMc";
+            // 
+            // lbRok
+            // 
+            this.lbRok.Name = "lbRok";
+            // 
+            // nrPlatnoscZaplacono
+            // 
+            this.nrPlatnoscZaplacono.Name = "nrPlatnoscZaplacono";
+            // 
+            // nrPlatnoscZaplaconoKarta
+            // 
+            this.nrPlatnoscZaplaconoKarta.Name = "nrPlatnoscZaplaconoKarta";
+            // 
+            // nrPlatnoscZaplaconoKartaPo
+            // 
+            this.nrPlatnoscZaplaconoKartaPo.Name = "nrPlatnoscZaplaconoKartaPo";
+            // 
+            // nrPlatnoscZaplaconoGotowkaPo
+            // 
+            this.nrPlatnoscZaplaconoGotowkaPo.Name = "nrPlatnoscZaplaconoGotowkaPo";
+            // 
+            // nrPlatnoscZaplaconoPrzelew
+            // 
+            this.nrPlatnoscZaplaconoPrzelew.Name = "nrPlatnoscZaplaconoPrzelew";
+            // 
+            // nrPlatnoscZaplaconoZadatek
+            // 
+            this.nrPlatnoscZaplaconoZadatek.Name = "nrPlatnoscZaplaconoZadatek";
+            // 
+            // rPozycjeWczytajGT
+            // 
+            this.rPozycjeWczytajGT.Name = "rPozycjeWczytajGT";
+            // 
+            // rPozycjeWczytajNEXO
+            // 
+            this.rPozycjeWczytajNEXO.Name = "rPozycjeWczytajNEXO";
+            // 
+            // rPozycjeFvWczytajVeldaniaNEX
+            // 
+            this.rPozycjeFvWczytajVeldaniaNEX.Name = "rPozycjeFvWczytajVeldaniaNEX";
+            // 
+            // nrPlatnoscPozostaje
+            // 
+            this.nrPlatnoscPozostaje.Name = "nrPlatnoscPozostaje";
+            // 
+            // rNaglowekWczytajVeldaniaNEX
+            // 
+            this.rNaglowekWczytajVeldaniaNEX.Name = "rNaglowekWczytajVeldaniaNEX";
+            // 
+            // rPozycjeWczytajVeldaniaNEX
+            // 
+            this.rPozycjeWczytajVeldaniaNEX.Name = "rPozycjeWczytajVeldaniaNEX";
+            // 
+            // dgvNaglowekWyposazenie
+            // 
+            this.dgvNaglowekWyposazenie.Name = "dgvNaglowekWyposazenie";
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Name = "groupBox3";
+            // 
+            // btAkordDodaj
+            // 
+            this.btAkordDodaj.Name = "btAkordDodaj";
+            this.btAkordDodaj.Click += new System.EventHandler(this.btAkordDodaj_Click);
+            // 
+            // btWyliczCenySprzedazy
+            // 
+            this.btWyliczCenySprzedazy.Name = "btWyliczCenySprzedazy";
+            this.btWyliczCenySprzedazy.Click += new System.EventHandler(this.btWyliczCenySprzedazy_Click);
+            // 
+            // nrNarzut
+            // 
+            this.nrNarzut.Name = "nrNarzut";
+            // 
+            // chNarzut
+            // 
+            this.chNarzut.Name = "chNarzut";
+            this.chNarzut.CheckedChanged += new System.EventHandler(this.chNarzut_CheckedChanged);
+            // 
+            // dgvJpkGtu
+            // 
+            this.dgvJpkGtu.Name = "dgvJpkGtu";
+            // 
+            // toolTip2
+            // 
+            // 
+            // timer1
+            // 
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.tabControl3_MouseClick);
+            this.tabControl3.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl3_Selecting);
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Name = "tabPage5";
+            // 
+            // dgvImport
+            // 
+            this.dgvImport.Name = "dgvImport";
+            // 
+            // dgvTowaryExpress
+            // 
+            this.dgvTowaryExpress.Name = "dgvTowaryExpress";
+            this.dgvTowaryExpress.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowaryExpress_CellClick);
+            this.dgvTowaryExpress.MouseLeave += new System.EventHandler(this.dgvTowaryExpress_MouseLeave);
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Name = "tabPage4";
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            // 
+            // panel7
+            // 
+            this.panel7.Name = "panel7";
+            // 
+            // tabPage13
+            // 
+            this.tabPage13.Name = "tabPage13";
+            // 
+            // tableLayoutPanel3
+            // 
+            this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            // 
+            // dgvJpkVat
+            // 
+            this.dgvJpkVat.Name = "dgvJpkVat";
+            // 
+            // panel4
+            // 
+            this.panel4.Name = "panel4";
+            // 
+            // panel5
+            // 
+            this.panel5.Name = "panel5";
+            // 
+            // btTowarPopraw
+            // 
+            this.btTowarPopraw.Name = "btTowarPopraw";
+            this.btTowarPopraw.Click += new System.EventHandler(this.btTowarPopraw_Click);
+            // 
+            // btTowarUsun
+            // 
+            this.btTowarUsun.Name = "btTowarUsun";
+            this.btTowarUsun.Click += new System.EventHandler(this.btTowarUsun_Click);
+            // 
+            // rNaglowekDodaj
+            // 
+            this.rNaglowekDodaj.Name = "rNaglowekDodaj";
+            // 
+            // rNaglowekPopraw
+            // 
+            this.rNaglowekPopraw.Name = "rNaglowekPopraw";
+            // 
+            // rPozycjeDodaj
+            // 
+            this.rPozycjeDodaj.Name = "rPozycjeDodaj";
+            // 
+            // fontDialog1
+            // 
+            // 
+            // btJednorazowa
+            // 
+            this.btJednorazowa.Name = "btJednorazowa";
+            // 
+            // label11
+            // 
+            this.label11.Name = "label11";
+            // 
+            // label39
+            // 
+            this.label39.Name = "label39";
+            // 
+            // label41
+            // 
+            this.label41.Name = "label41";
+            // 
+            // label40
+            // 
+            this.label40.Name = "label40";
+            // 
+            // laZapPrzelew
+            // 
+            this.laZapPrzelew.Name = "laZapPrzelew";
+            // 
+            // laZapGotowkaPo
+            // 
+            this.laZapGotowkaPo.Name = "laZapGotowkaPo";
+            // 
+            // rZapiszRozliczenia
+            // 
+            this.rZapiszRozliczenia.Name = "rZapiszRozliczenia";
+            // 
+            // laZapKartaPo
+            // 
+            this.laZapKartaPo.Name = "laZapKartaPo";
+            // 
+            // rNaglowekUmowyWczytajVeldaniaNEX
+            // 
+            this.rNaglowekUmowyWczytajVeldaniaNEX.Name = "rNaglowekUmowyWczytajVeldaniaNEX";
+            // 
+            // chStan
+            // 
+            this.chStan.Name = "chStan";
+            // 
+            // rVeldaniaNExInstynkt
+            // 
+            this.rVeldaniaNExInstynkt.Name = "rVeldaniaNExInstynkt";
+            // 
+            // rImportDodajTw
+            // 
+            this.rImportDodajTw.Name = "rImportDodajTw";
+            // 
+            // btMaterialDoTowarow
+            // 
+            this.btMaterialDoTowarow.Name = "btMaterialDoTowarow";
+            this.btMaterialDoTowarow.Click += new System.EventHandler(this.btMaterialDoTowarow_Click);
+            // 
+            // lKosztNettoMaterial
+            // 
+            this.lKosztNettoMaterial.Name = "lKosztNettoMaterial";
+            // 
+            // label20
+            // 
+            this.label20.Name = "label20";
+            // 
+            // lZyskNettoMaterial
+            // 
+            this.lZyskNettoMaterial.Name = "lZyskNettoMaterial";
+            // 
+            // lUslugiNettoMaterial
+            // 
+            this.lUslugiNettoMaterial.Name = "lUslugiNettoMaterial";
+            // 
+            // lUslugiBruttoMaterial
+            // 
+            this.lUslugiBruttoMaterial.Name = "lUslugiBruttoMaterial";
+            // 
+            // label72
+            // 
+            this.label72.Name = "label72";
+            // 
+            // btMaterialUsun
+            // 
+            this.btMaterialUsun.Name = "btMaterialUsun";
+            this.btMaterialUsun.Click += new System.EventHandler(this.btMaterialUsun_Click);
+            // 
+            // btMaterialTowarDodaj
+            // 
+            this.btMaterialTowarDodaj.Name = "btMaterialTowarDodaj";
+            this.btMaterialTowarDodaj.Click += new System.EventHandler(this.btMaterialTowarDodaj_Click);
+            // 
+            // btMaterialJednorazowa
+            // 
+            this.btMaterialJednorazowa.Name = "btMaterialJednorazowa";
+            this.btMaterialJednorazowa.Click += new System.EventHandler(this.btMaterialJednorazowa_Click);
+            // 
+            // btMaterialPopraw
+            // 
+            this.btMaterialPopraw.Name = "btMaterialPopraw";
+            this.btMaterialPopraw.Click += new System.EventHandler(this.btMaterialPopraw_Click);
+            // 
+            // lRazemNettoMaterial
+            // 
+            this.lRazemNettoMaterial.Name = "lRazemNettoMaterial";
+            // 
+            // lRazemBruttoMaterial
+            // 
+            this.lRazemBruttoMaterial.Name = "lRazemBruttoMaterial";
+            // 
+            // lTowaryNettoMaterial
+            // 
+            this.lTowaryNettoMaterial.Name = "lTowaryNettoMaterial";
+            // 
+            // lTowaryBruttoMaterial
+            // 
+            this.lTowaryBruttoMaterial.Name = "lTowaryBruttoMaterial";
+            // 
+            // label55
+            // 
+            this.label55.Name = "label55";
+            // 
+            // label73
+            // 
+            this.label73.Name = "label73";
+            // 
+            // btTowaryExpress
+            // 
+            this.btTowaryExpress.Name = "btTowaryExpress";
+            this.btTowaryExpress.Click += new System.EventHandler(this.btTowaryExpress_Click);
+            // 
+            // rMaterialyDoTowarow
+            // 
+            this.rMaterialyDoTowarow.Name = "rMaterialyDoTowarow";
+            // 
+            // laTrybExpress
+            // 
+            this.laTrybExpress.Name = "laTrybExpress";
+            // 
+            // btTowaryGrupa
+            // 
+            this.btTowaryGrupa.Name = "btTowaryGrupa";
+            this.btTowaryGrupa.Click += new System.EventHandler(this.btTowaryGrupa_Click);
+            // 
+            // btAkordZaznaczAll
+            // 
+            this.btAkordZaznaczAll.Name = "btAkordZaznaczAll";
+            this.btAkordZaznaczAll.Click += new System.EventHandler(this.btAkordZaznaczAll_Click);
+            // 
+            // chMenNalProw
+            // 
+            this.chMenNalProw.Name = "chMenNalProw";
+            // 
+            // label5
+            // 
+            this.label5.Name = "label5";
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tabControl3, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.panel2, 0, 2);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 200F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 156F));
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // panel1
+            // 
+            this.panel1.AutoScroll = true;
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl3.Controls.Add(this.tabPage5);
+            this.tabPage5.Text = "Towary i usługi";
+            this.tabPage5.UseVisualStyleBackColor = true;
+            this.tabPage5.Controls.Add(this.dgvTowary);
+            this.dgvTowary.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl3.Controls.Add(this.tabPage4);
+            this.tabPage4.Text = "Materiały";
+            this.tabPage4.UseVisualStyleBackColor = true;
+            this.tabPage4.Controls.Add(this.dgvMaterialy);
+            this.dgvMaterialy.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl3.Controls.Add(this.tabPage13);
+            this.tabPage13.Text = "JPK";
+            this.tabPage13.UseVisualStyleBackColor = true;
+            this.tabPage13.Controls.Add(this.dgvJpkGtu);
+            this.dgvJpkGtu.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabPage13.Controls.Add(this.dgvJpkVat);
+            this.dgvJpkVat.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // plain placement of the controls whose container is not known
+            // 
+            this.panel1.Controls.Add(this.textSzukaj);
+            this.textSzukaj.Location = new System.Drawing.Point(3, 3);
+            this.textSzukaj.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.nrIlosc);
+            this.nrIlosc.Location = new System.Drawing.Point(159, 3);
+            this.nrIlosc.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.btTowarDodaj);
+            this.btTowarDodaj.Location = new System.Drawing.Point(245, 3);
+            this.btTowarDodaj.Size = new System.Drawing.Size(100, 23);
+            this.btTowarDodaj.Text = "Towar dodaj";
+            this.panel1.Controls.Add(this.chLiczOdNetto);
+            this.chLiczOdNetto.Location = new System.Drawing.Point(351, 3);
+            this.chLiczOdNetto.AutoSize = true;
+            this.chLiczOdNetto.Text = "Licz od netto";
+            this.panel1.Controls.Add(this.panelDaty);
+            this.panelDaty.Location = new System.Drawing.Point(477, 3);
+            this.panelDaty.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.cbWczytajDane);
+            this.cbWczytajDane.Location = new System.Drawing.Point(783, 3);
+            this.cbWczytajDane.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.gbNarzut);
+            this.gbNarzut.Location = new System.Drawing.Point(3, 109);
+            this.gbNarzut.Size = new System.Drawing.Size(300, 120);
+            this.gbNarzut.Text = "Narzut";
+            this.panel1.Controls.Add(this.textSymbolZlec);
+            this.textSymbolZlec.Location = new System.Drawing.Point(309, 109);
+            this.textSymbolZlec.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.chJpkGtuAutomat);
+            this.chJpkGtuAutomat.Location = new System.Drawing.Point(465, 109);
+            this.chJpkGtuAutomat.AutoSize = true;
+            this.chJpkGtuAutomat.Text = "Jpk gtu automat";
+            this.panel1.Controls.Add(this.cbVatRodzaj);
+            this.cbVatRodzaj.Location = new System.Drawing.Point(591, 109);
+            this.cbVatRodzaj.Size = new System.Drawing.Size(150, 21);
+            this.panel1.Controls.Add(this.lbDokument);
+            this.lbDokument.Location = new System.Drawing.Point(747, 109);
+            this.lbDokument.AutoSize = true;
+            this.panel1.Controls.Add(this.gbMenadzer);
+            this.gbMenadzer.Location = new System.Drawing.Point(3, 235);
+            this.gbMenadzer.Size = new System.Drawing.Size(300, 120);
+            this.gbMenadzer.Text = "Menadzer";
+            this.panel1.Controls.Add(this.panel10);
+            this.panel10.Location = new System.Drawing.Point(309, 235);
+            this.panel10.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panel3);
+            this.panel3.Location = new System.Drawing.Point(615, 235);
+            this.panel3.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.lbWystawieniaOtrzymania);
+            this.lbWystawieniaOtrzymania.Location = new System.Drawing.Point(3, 361);
+            this.lbWystawieniaOtrzymania.AutoSize = true;
+            this.panel1.Controls.Add(this.lbZakonczeniaWystawienia);
+            this.lbZakonczeniaWystawienia.Location = new System.Drawing.Point(109, 361);
+            this.lbZakonczeniaWystawienia.AutoSize = true;
+            this.panel1.Controls.Add(this.lbNrOryginalu);
+            this.lbNrOryginalu.Location = new System.Drawing.Point(215, 361);
+            this.lbNrOryginalu.AutoSize = true;
+            this.lbNrOryginalu.Text = "Nr oryginalu";
+            this.panel1.Controls.Add(this.textNrOryginalu);
+            this.textNrOryginalu.Location = new System.Drawing.Point(321, 361);
+            this.textNrOryginalu.Size = new System.Drawing.Size(150, 20);
+            this.panel1.Controls.Add(this.dtFvWystawienia);
+            this.dtFvWystawienia.Location = new System.Drawing.Point(477, 361);
+            this.dtFvWystawienia.Size = new System.Drawing.Size(120, 20);
+            this.panel1.Controls.Add(this.dtFvZakonczenia);
+            this.dtFvZakonczenia.Location = new System.Drawing.Point(603, 361);
+            this.dtFvZakonczenia.Size = new System.Drawing.Size(120, 20);
+            this.panel1.Controls.Add(this.lbZlecNrPelny);
+            this.lbZlecNrPelny.Location = new System.Drawing.Point(729, 361);
+            this.lbZlecNrPelny.AutoSize = true;
+            this.panel1.Controls.Add(this.lbZlecenie);
+            this.lbZlecenie.Location = new System.Drawing.Point(835, 361);
+            this.lbZlecenie.AutoSize = true;
+            this.panel1.Controls.Add(this.lbMc);
+            this.lbMc.Location = new System.Drawing.Point(3, 387);
+            this.lbMc.AutoSize = true;
+            this.panel1.Controls.Add(this.lbRok);
+            this.lbRok.Location = new System.Drawing.Point(109, 387);
+            this.lbRok.AutoSize = true;
+            this.panel1.Controls.Add(this.nrPlatnoscZaplacono);
+            this.nrPlatnoscZaplacono.Location = new System.Drawing.Point(215, 387);
+            this.nrPlatnoscZaplacono.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscZaplaconoKarta);
+            this.nrPlatnoscZaplaconoKarta.Location = new System.Drawing.Point(301, 387);
+            this.nrPlatnoscZaplaconoKarta.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscZaplaconoKartaPo);
+            this.nrPlatnoscZaplaconoKartaPo.Location = new System.Drawing.Point(387, 387);
+            this.nrPlatnoscZaplaconoKartaPo.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscZaplaconoGotowkaPo);
+            this.nrPlatnoscZaplaconoGotowkaPo.Location = new System.Drawing.Point(473, 387);
+            this.nrPlatnoscZaplaconoGotowkaPo.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscZaplaconoPrzelew);
+            this.nrPlatnoscZaplaconoPrzelew.Location = new System.Drawing.Point(559, 387);
+            this.nrPlatnoscZaplaconoPrzelew.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscZaplaconoZadatek);
+            this.nrPlatnoscZaplaconoZadatek.Location = new System.Drawing.Point(645, 387);
+            this.nrPlatnoscZaplaconoZadatek.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.nrPlatnoscPozostaje);
+            this.nrPlatnoscPozostaje.Location = new System.Drawing.Point(731, 387);
+            this.nrPlatnoscPozostaje.Size = new System.Drawing.Size(80, 20);
+            this.panel1.Controls.Add(this.dgvNaglowekWyposazenie);
+            this.dgvNaglowekWyposazenie.Location = new System.Drawing.Point(3, 413);
+            this.dgvNaglowekWyposazenie.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.groupBox3);
+            this.groupBox3.Location = new System.Drawing.Point(3, 569);
+            this.groupBox3.Size = new System.Drawing.Size(300, 120);
+            this.groupBox3.Text = "Group box3";
+            this.panel1.Controls.Add(this.btAkordDodaj);
+            this.btAkordDodaj.Location = new System.Drawing.Point(309, 569);
+            this.btAkordDodaj.Size = new System.Drawing.Size(100, 23);
+            this.btAkordDodaj.Text = "Akord dodaj";
+            this.panel1.Controls.Add(this.btWyliczCenySprzedazy);
+            this.btWyliczCenySprzedazy.Location = new System.Drawing.Point(415, 569);
+            this.btWyliczCenySprzedazy.Size = new System.Drawing.Size(100, 23);
+            this.btWyliczCenySprzedazy.Text = "Wylicz ceny sprzedazy";
+            this.panel1.Controls.Add(this.chNarzut);
+            this.chNarzut.Location = new System.Drawing.Point(521, 569);
+            this.chNarzut.AutoSize = true;
+            this.panel1.Controls.Add(this.tableLayoutPanel2);
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(3, 695);
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Controls.Add(this.dgvImport);
+            this.dgvImport.Location = new System.Drawing.Point(3, 901);
+            this.dgvImport.Size = new System.Drawing.Size(950, 150);
+            this.panel1.Controls.Add(this.tableLayoutPanel5);
+            this.tableLayoutPanel5.Location = new System.Drawing.Point(3, 1057);
+            this.tableLayoutPanel5.Size = new System.Drawing.Size(400, 200);
+            this.panel1.Controls.Add(this.panel7);
+            this.panel7.Location = new System.Drawing.Point(409, 1057);
+            this.panel7.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panel4);
+            this.panel4.Location = new System.Drawing.Point(3, 1263);
+            this.panel4.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.panel5);
+            this.panel5.Location = new System.Drawing.Point(309, 1263);
+            this.panel5.Size = new System.Drawing.Size(300, 100);
+            this.panel1.Controls.Add(this.tabControl4);
+            this.tabControl4.Location = new System.Drawing.Point(3, 1369);
+            this.panel1.Controls.Add(this.btTowarPopraw);
+            this.btTowarPopraw.Location = new System.Drawing.Point(541, 1369);
+            this.btTowarPopraw.Size = new System.Drawing.Size(100, 23);
+            this.btTowarPopraw.Text = "Towar popraw";
+            this.panel1.Controls.Add(this.btTowarUsun);
+            this.btTowarUsun.Location = new System.Drawing.Point(647, 1369);
+            this.btTowarUsun.Size = new System.Drawing.Size(100, 23);
+            this.btTowarUsun.Text = "Towar usun";
+            this.panel1.Controls.Add(this.btJednorazowa);
+            this.btJednorazowa.Location = new System.Drawing.Point(753, 1369);
+            this.btJednorazowa.Size = new System.Drawing.Size(100, 23);
+            this.btJednorazowa.Text = "Jednorazowa";
+            this.panel1.Controls.Add(this.label11);
+            this.label11.Location = new System.Drawing.Point(859, 1369);
+            this.label11.AutoSize = true;
+            this.label11.Text = "Label11";
+            this.panel1.Controls.Add(this.label39);
+            this.label39.Location = new System.Drawing.Point(3, 1518);
+            this.label39.AutoSize = true;
+            this.label39.Text = "Label39";
+            this.panel1.Controls.Add(this.label41);
+            this.label41.Location = new System.Drawing.Point(109, 1518);
+            this.label41.AutoSize = true;
+            this.label41.Text = "Label41";
+            this.panel1.Controls.Add(this.label40);
+            this.label40.Location = new System.Drawing.Point(215, 1518);
+            this.label40.AutoSize = true;
+            this.label40.Text = "Label40";
+            this.panel1.Controls.Add(this.laZapPrzelew);
+            this.laZapPrzelew.Location = new System.Drawing.Point(321, 1518);
+            this.laZapPrzelew.AutoSize = true;
+            this.laZapPrzelew.Text = "Zap przelew";
+            this.panel1.Controls.Add(this.laZapGotowkaPo);
+            this.laZapGotowkaPo.Location = new System.Drawing.Point(427, 1518);
+            this.laZapGotowkaPo.AutoSize = true;
+            this.laZapGotowkaPo.Text = "Zap gotowka po";
+            this.panel1.Controls.Add(this.laZapKartaPo);
+            this.laZapKartaPo.Location = new System.Drawing.Point(533, 1518);
+            this.laZapKartaPo.AutoSize = true;
+            this.laZapKartaPo.Text = "Zap karta po";
+            this.panel1.Controls.Add(this.chStan);
+            this.chStan.Location = new System.Drawing.Point(639, 1518);
+            this.chStan.AutoSize = true;
+            this.chStan.Text = "Stan";
+            this.panel1.Controls.Add(this.btMaterialDoTowarow);
+            this.btMaterialDoTowarow.Location = new System.Drawing.Point(765, 1518);
+            this.btMaterialDoTowarow.Size = new System.Drawing.Size(100, 23);
+            this.btMaterialDoTowarow.Text = "Material do towarow";
+            this.panel1.Controls.Add(this.lKosztNettoMaterial);
+            this.lKosztNettoMaterial.Location = new System.Drawing.Point(3, 1547);
+            this.lKosztNettoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.label20);
+            this.label20.Location = new System.Drawing.Point(109, 1547);
+            this.label20.AutoSize = true;
+            this.label20.Text = "Label20";
+            this.panel1.Controls.Add(this.lZyskNettoMaterial);
+            this.lZyskNettoMaterial.Location = new System.Drawing.Point(215, 1547);
+            this.lZyskNettoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.lUslugiNettoMaterial);
+            this.lUslugiNettoMaterial.Location = new System.Drawing.Point(321, 1547);
+            this.lUslugiNettoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.lUslugiBruttoMaterial);
+            this.lUslugiBruttoMaterial.Location = new System.Drawing.Point(427, 1547);
+            this.lUslugiBruttoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.label72);
+            this.label72.Location = new System.Drawing.Point(533, 1547);
+            this.label72.AutoSize = true;
+            this.label72.Text = "Label72";
+            this.panel1.Controls.Add(this.btMaterialUsun);
+            this.btMaterialUsun.Location = new System.Drawing.Point(639, 1547);
+            this.btMaterialUsun.Size = new System.Drawing.Size(100, 23);
+            this.btMaterialUsun.Text = "Material usun";
+            this.panel1.Controls.Add(this.btMaterialTowarDodaj);
+            this.btMaterialTowarDodaj.Location = new System.Drawing.Point(745, 1547);
+            this.btMaterialTowarDodaj.Size = new System.Drawing.Size(100, 23);
+            this.btMaterialTowarDodaj.Text = "Material towar dodaj";
+            this.panel1.Controls.Add(this.btMaterialJednorazowa);
+            this.btMaterialJednorazowa.Location = new System.Drawing.Point(851, 1547);
+            this.btMaterialJednorazowa.Size = new System.Drawing.Size(100, 23);
+            this.btMaterialJednorazowa.Text = "Material jednorazowa";
+            this.panel1.Controls.Add(this.btMaterialPopraw);
+            this.btMaterialPopraw.Location = new System.Drawing.Point(3, 1576);
+            this.btMaterialPopraw.Size = new System.Drawing.Size(100, 23);
+            this.btMaterialPopraw.Text = "Material popraw";
+            this.panel1.Controls.Add(this.lRazemNettoMaterial);
+            this.lRazemNettoMaterial.Location = new System.Drawing.Point(109, 1576);
+            this.lRazemNettoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.lRazemBruttoMaterial);
+            this.lRazemBruttoMaterial.Location = new System.Drawing.Point(215, 1576);
+            this.lRazemBruttoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.lTowaryNettoMaterial);
+            this.lTowaryNettoMaterial.Location = new System.Drawing.Point(321, 1576);
+            this.lTowaryNettoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.lTowaryBruttoMaterial);
+            this.lTowaryBruttoMaterial.Location = new System.Drawing.Point(427, 1576);
+            this.lTowaryBruttoMaterial.AutoSize = true;
+            this.panel1.Controls.Add(this.label55);
+            this.label55.Location = new System.Drawing.Point(533, 1576);
+            this.label55.AutoSize = true;
+            this.label55.Text = "Label55";
+            this.panel1.Controls.Add(this.label73);
+            this.label73.Location = new System.Drawing.Point(639, 1576);
+            this.label73.AutoSize = true;
+            this.label73.Text = "Label73";
+            this.panel1.Controls.Add(this.btTowaryExpress);
+            this.btTowaryExpress.Location = new System.Drawing.Point(745, 1576);
+            this.btTowaryExpress.Size = new System.Drawing.Size(100, 23);
+            this.btTowaryExpress.Text = "Towary express";
+            this.panel1.Controls.Add(this.laTrybExpress);
+            this.laTrybExpress.Location = new System.Drawing.Point(851, 1576);
+            this.laTrybExpress.AutoSize = true;
+            this.panel1.Controls.Add(this.btTowaryGrupa);
+            this.btTowaryGrupa.Location = new System.Drawing.Point(3, 1605);
+            this.btTowaryGrupa.Size = new System.Drawing.Size(100, 23);
+            this.panel1.Controls.Add(this.btAkordZaznaczAll);
+            this.btAkordZaznaczAll.Location = new System.Drawing.Point(109, 1605);
+            this.btAkordZaznaczAll.Size = new System.Drawing.Size(100, 23);
+            this.btAkordZaznaczAll.Text = "Akord zaznacz all";
+            this.panel1.Controls.Add(this.chMenNalProw);
+            this.chMenNalProw.Location = new System.Drawing.Point(215, 1605);
+            this.chMenNalProw.AutoSize = true;
+            this.chMenNalProw.Text = "Men nal prow";
+            this.panel1.Controls.Add(this.label5);
+            this.label5.Location = new System.Drawing.Point(341, 1605);
+            this.label5.AutoSize = true;
+            this.label5.Text = "Label5";
+            this.Controls.Add(this.dgvInstynkt);
+            this.Controls.Add(this.rNaglowekWczytajGT);
+            this.rNaglowekWczytajGT.Visible = false;
+            this.Controls.Add(this.rNaglowekWczytajNEXO);
+            this.rNaglowekWczytajNEXO.Visible = false;
+            this.Controls.Add(this.rNaglowekFvWczytajVeldaniaNEX);
+            this.rNaglowekFvWczytajVeldaniaNEX.Visible = false;
+            this.Controls.Add(this.dgvNaglowek);
+            this.Controls.Add(this.chFZk);
+            this.Controls.Add(this.rPozycjeWczytajGT);
+            this.rPozycjeWczytajGT.Visible = false;
+            this.Controls.Add(this.rPozycjeWczytajNEXO);
+            this.rPozycjeWczytajNEXO.Visible = false;
+            this.Controls.Add(this.rPozycjeFvWczytajVeldaniaNEX);
+            this.rPozycjeFvWczytajVeldaniaNEX.Visible = false;
+            this.Controls.Add(this.rNaglowekWczytajVeldaniaNEX);
+            this.rNaglowekWczytajVeldaniaNEX.Visible = false;
+            this.Controls.Add(this.rPozycjeWczytajVeldaniaNEX);
+            this.rPozycjeWczytajVeldaniaNEX.Visible = false;
+            this.Controls.Add(this.nrNarzut);
+            this.Controls.Add(this.dgvTowaryExpress);
+            this.Controls.Add(this.tableLayoutPanel3);
+            this.Controls.Add(this.rNaglowekDodaj);
+            this.rNaglowekDodaj.Visible = false;
+            this.Controls.Add(this.rNaglowekPopraw);
+            this.rNaglowekPopraw.Visible = false;
+            this.Controls.Add(this.rPozycjeDodaj);
+            this.rPozycjeDodaj.Visible = false;
+            this.Controls.Add(this.rZapiszRozliczenia);
+            this.rZapiszRozliczenia.Visible = false;
+            this.Controls.Add(this.rNaglowekUmowyWczytajVeldaniaNEX);
+            this.rNaglowekUmowyWczytajVeldaniaNEX.Visible = false;
+            this.Controls.Add(this.rVeldaniaNExInstynkt);
+            this.rVeldaniaNExInstynkt.Visible = false;
+            this.Controls.Add(this.rImportDodajTw);
+            this.rImportDodajTw.Visible = false;
+            this.Controls.Add(this.rMaterialyDoTowarow);
+            this.rMaterialyDoTowarow.Visible = false;
+            // 
+            // btSerwisZlecenieTowaryCzcionka
+            // 
+            this.panel1.Controls.Add(this.btSerwisZlecenieTowaryCzcionka);
+            this.btSerwisZlecenieTowaryCzcionka.Name = "btSerwisZlecenieTowaryCzcionka";
+            this.btSerwisZlecenieTowaryCzcionka.Location = new System.Drawing.Point(900, 3);
+            this.btSerwisZlecenieTowaryCzcionka.Size = new System.Drawing.Size(60, 23);
+            this.btSerwisZlecenieTowaryCzcionka.Text = "Czcionka";
+            this.btSerwisZlecenieTowaryCzcionka.UseVisualStyleBackColor = true;
+            this.btSerwisZlecenieTowaryCzcionka.Click += new System.EventHandler(this.btSerwisZlecenieTowaryCzcionka_Click);
+        }
+        private System.Windows.Forms.Button btSerwisZlecenieTowaryCzcionka;
     }
 }

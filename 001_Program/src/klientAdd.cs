@@ -181,7 +181,7 @@ namespace Program
                     nrlok.Text = gus.d_adSiedzNumerLokalu;
                     if (gus.d_numerTelefonu != "") textTelefon.Text = gus.d_numerTelefonu;
                     if (gus.d_adresEmail != "") email.Text = gus.d_adresEmail;
-                    if (symbol.Text.Trim() == "") symbol.Text = nip.Text.Trim();
+                    if (Properties.Settings.Default.kontrahentGusNipDoSymbolu) symbol.Text = nip.Text.Trim();
                 }
             }
             catch (Exception ex)

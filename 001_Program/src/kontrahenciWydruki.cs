@@ -203,7 +203,7 @@ namespace Program {
                 // doubled so they stay inside the SQL literal.
                 foreach(DataGridViewRow dw in dgvWydruki.Rows) {
                     if(trybWyswietlenia == "") {
-                        usuwanie += " INSERT INTO [nex_wyp__KantrahenciWydruki]\r\n" +
+                        usuwanie += (" INSERT INTO [nex_wyp__KantrahenciWydruki]\r\n" +
                         "           ([khw_id]\r\n" +
                         "      ,[khw_khid]\r\n" +
                         "      ,[khw_wydrukRodzaj]\r\n" +
@@ -212,7 +212,7 @@ namespace Program {
                         "           (<khw_id>\r\n" +
                         "           ,<khw_khid>\r\n" +
                         "           ,'<khw_wydrukRodzaj>'\r\n" +
-                        "           ,<khw_wydrukId>)"
+                        "           ,<khw_wydrukId>)")
                         .Replace("<khw_id>", " (select isnull(max(khw_id)+1,1) from nex_wyp__KantrahenciWydruki)")
                         .Replace("<khw_khid>", "@khId")
                         .Replace("<khw_wydrukRodzaj>", dw.Cells["rodzaj"].Value.ToString().Replace("'", "''"))
@@ -220,7 +220,7 @@ namespace Program {
                         usuwanie += "\r\n";
                     } else if(trybWyswietlenia == "RODO") {
 
-                        usuwanie += " INSERT INTO [nex_wyp__KantrahenciWydruki]\r\n" +
+                        usuwanie += (" INSERT INTO [nex_wyp__KantrahenciWydruki]\r\n" +
                         "           ([khw_id]\r\n" +
                         "      ,[khw_khid]\r\n" +
                         "      ,[khw_wydrukRodzaj]\r\n" +
@@ -235,7 +235,7 @@ namespace Program {
                         "           ,<khw_wydrukId>\r\n" +
                         "           ,'<khw_dodano>'\r\n" +
                         "           ,'<khw_wygasa>'\r\n" +
-                        "           ,'<khw_uwagi>')"
+                        "           ,'<khw_uwagi>')")
                         .Replace("<khw_id>", " (select isnull(max(khw_id)+1,1) from nex_wyp__KantrahenciWydruki)")
                         .Replace("<khw_khid>", "@khId")
                         .Replace("<khw_wydrukRodzaj>", dw.Cells["rodzaj"].Value.ToString().Replace("'", "''"))

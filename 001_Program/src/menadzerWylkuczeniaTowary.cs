@@ -65,7 +65,7 @@ namespace Program
                 txtSql = "select 0 id,' Wybierz'nazwa union all SELECT  [Id] ,[Nazwa] FROM [ModelDanychContainer].GrupyAsortymentu order by nazwa ";
             // In this mode groups come from tw_grupa of the item table, and every group gets id 1.
             // Empty or NULL groups show as 'Brak'. Only the displayed name is used later.
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 txtSql = "select 0 id,' Wybierz'nazwa union all SELECT  1 id , case when tw_grupa='' then 'Brak' else isnull(tw_grupa,'Brak') end   nazwa FROM nex_wyp__towary group by tw_grupa order by id, nazwa  ";
 
             SqlDataAdapter dataAdapterC = new SqlDataAdapter(txtSql, cnn);
@@ -91,7 +91,7 @@ namespace Program
             // the grid setup below serve all three modes.
             if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO")
                 dataAdapterT.SelectCommand.CommandText = @"SELECT tw.id tw_id,ROW_NUMBER() OVER(ORDER BY tw.symbol) LP, tw.Symbol Symbol, tw.Nazwa Nazwa,wyk_prowizja Prowizja FROM nex_wyp_MenWylkuczeniaTowary inner join ModelDanychContainer.Asortymenty tw on wyk_twId=tw.Id where wyk_mechId =@pracId  order by tw.Symbol";
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 dataAdapterT.SelectCommand.CommandText = @"SELECT tw_id,ROW_NUMBER() OVER(ORDER BY tw_symbol) LP, tw_symbol Symbol, tw_nazwa Nazwa,wyk_prowizja Prowizja FROM nex_wyp_MenWylkuczeniaTowary inner join nex_wyp__towary on wyk_twId=tw_id where wyk_mechId =@pracId  order by tw_symbol";
 
             // Columns arrive as tw_id, LP, Symbol, Nazwa, Prowizja. CellEndEdit checks index 4,
@@ -131,7 +131,7 @@ namespace Program
             // every mode.
             if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Subiekt NEXO lub Rewizor NEXO")
                 dataAdapterG.SelectCommand.CommandText = @"SELECT ROW_NUMBER() OVER(ORDER BY wyk_Grupa) LP, wyk_Grupa Grupa,wyk_prowizja Prowizja FROM nex_wyp_MenWylkuczeniaTowary where wyk_mechId =@pracId and wyk_Grupa is not null  order by wyk_Grupa";
-            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny ValraNex")
+            if (AppSettingManager.GetApplicationSettingActual("sqlProgram") == "Tryb samodzielny VeldaniaNEX")
                 dataAdapterG.SelectCommand.CommandText = @"SELECT ROW_NUMBER() OVER(ORDER BY wyk_Grupa) LP, wyk_Grupa Grupa,wyk_prowizja Prowizja FROM nex_wyp_MenWylkuczeniaTowary where wyk_mechId =@pracId and wyk_Grupa is not null  order by wyk_Grupa";
 
 

@@ -188,7 +188,7 @@ namespace Program
     .Replace("{kodkreskowy}", textKodKreskowy.Text.Trim().Replace("'", "''"))
     .Replace("{twz_id}", zestId);
                     }
-                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny ValraNex")
+                    else if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
                     {
                          query2 = @"select twz_id from [nex_wyp__towaryZestawy] where twz_kodkreskowy = '{kodkreskowy}'  and twz_id <> {twz_id}
   union all

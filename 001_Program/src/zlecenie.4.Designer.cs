@@ -7,6 +7,8 @@ namespace Program
         /// </summary>
         private void InitializeComponent()
         {
+            this.btAkordZaznaczAll = new System.Windows.Forms.Button();
+            this.label1 = new System.Windows.Forms.Label();
             this.components = new System.ComponentModel.Container();
             this.textPojID = new System.Windows.Forms.TextBox();
             this.lbMc = new System.Windows.Forms.Label();
@@ -542,6 +544,7 @@ namespace Program
             this.laTrybProsty = new System.Windows.Forms.Label();
             this.button3 = new System.Windows.Forms.Button();
             this.btMaxZgloszenieKlient = new System.Windows.Forms.Button();
+            this.button7 = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvZastepcze)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvZastepczeTerminy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nrmech1)).BeginInit();
@@ -957,6 +960,29 @@ namespace Program
             this.InitializeComponentPart6();
             this.InitializeComponentPart7();
             this.InitializeComponentPart8();
+            // 
+            // btAkordZaznaczAll
+            // 
+            this.gbMenadzer.Controls.Add(this.btAkordZaznaczAll);
+            this.btAkordZaznaczAll.Name = "btAkordZaznaczAll";
+            this.btAkordZaznaczAll.Location = new System.Drawing.Point(162, 19);
+            this.btAkordZaznaczAll.Size = new System.Drawing.Size(100, 23);
+            this.btAkordZaznaczAll.TabIndex = 2;
+            this.btAkordZaznaczAll.Text = "Zaznacz wszystko";
+            this.btAkordZaznaczAll.UseVisualStyleBackColor = true;
+            this.btAkordZaznaczAll.Click += new System.EventHandler(this.btAkordZaznaczAll_Click);
+            // 
+            // label1
+            // 
+            this.panel8.Controls.Add(this.label1);
+            this.label1.Name = "label1";
+            this.label1.AutoSize = true;
+            this.label1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.label1.ForeColor = System.Drawing.Color.Navy;
+            this.label1.Location = new System.Drawing.Point(700, 22);
+            this.label1.TabIndex = 30;
+            this.label1.Text = "zapisz kolumny";
+            this.label1.Click += new System.EventHandler(this.label1_Click);
         }
 
         private void InitializeComponentPart8()
@@ -1792,5 +1818,8 @@ namespace Program
         public System.Windows.Forms.Label tpW4;
         private System.Windows.Forms.WebBrowser webKatalog;
         public System.Windows.Forms.Button btMaxZgloszenieKlient;
+        private System.Windows.Forms.Button btAkordZaznaczAll;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button button7;
     }
 }

@@ -11,7 +11,6 @@ using System.Drawing;
 using Microsoft.Win32;
 using DevComponents.DotNetBar;
 using System.Drawing.Drawing2D;
-using PosnetThermalLibrary;
 using System.ServiceModel;
 using System.Linq;
 
@@ -227,7 +226,7 @@ namespace Program
                 {
                     // In these two program modes, a line of kind "T" cannot take a recipe unless
                     // the standalone cooperation mode is set.
-                    if (dgvTowary.CurrentRow.Cells["R"].Value.ToString() == "T" && Properties.Settings.Default.programWspolpraca != "Tryb samodzielny ValraNex")
+                    if (dgvTowary.CurrentRow.Cells["R"].Value.ToString() == "T" && Properties.Settings.Default.programWspolpraca != "Tryb samodzielny VeldaniaNEX")
                     {
                         MessageBox.Show("Receptury można użyć do usługi");
                         return;
@@ -677,6 +676,556 @@ namespace Program
             // persists the default.
             Properties.Settings.Default.oknoZlecenieLiczOdNetto = chLiczOdNettoZawsze.Checked;
             Properties.Settings.Default.Save();
+        }
+
+        private void Zlecenie_Shown(object sender, EventArgs e)
+        {
+            szerokieOkno();
+        }
+
+        private bool uprawnieniaOdczt(string uprawnienie)
+        {
+            try
+            {
+                foreach (DataRow wiersz in Properties.Settings.Default.programUprawnieniaTabela.Rows)
+                {
+                    if (wiersz["upr_id"].ToString() == uprawnienie)
+                        return false;
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private void btOdbiorca_Click(object sender, EventArgs e)
+        {
+            oknoKh.ShowDialog();
+            if (oknoKh.DialogResult == DialogResult.OK)
+            {
+                textKhId.Text = oknoKh.dgvKH.CurrentRow.Cells["kh_id"].Value.ToString();
+                lbSymbol.Text = oknoKh.dgvKH.CurrentRow.Cells["symbol"].Value.ToString();
+                lbNazwa.Text = oknoKh.dgvKH.CurrentRow.Cells["nazwa"].Value.ToString();
+                lbMiasto.Text = oknoKh.dgvKH.CurrentRow.Cells["miejscowosc"].Value.ToString();
+                lbUlica.Text = oknoKh.dgvKH.CurrentRow.Cells["ulica"].Value.ToString();
+                textTelefon.Text = oknoKh.dgvKH.CurrentRow.Cells["telefon"].Value.ToString();
+                textEmail.Text = oknoKh.dgvKH.CurrentRow.Cells["e-mail"].Value.ToString().Trim().Replace("\r\n", "; ").TrimEnd(';');
+                lbNip.Text = oknoKh.dgvKH.CurrentRow.Cells["NIP"].Value.ToString();
+
+                wczytajRabaty(textKhId.Text);
+                sprawdzNaleznosci(textKhId.Text);
+            }
+            oknoKh = new kontrahenci();
+            vip();
+        }
+
+        private void textKhId_TextChanged(object sender, EventArgs e)
+        {
+            wczytajPracownikow(cbOdebral);
+        }
+
+        private void cbOdebral_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (wczytuje) return;
+            try
+            {
+                if (Convert.ToInt64(cbOdebral.SelectedValue) > 0)
+                {
+                    classZlecenieEdytuj edPrac = new classZlecenieEdytuj();
+                    if (edPrac.wczytajPracownika(cbOdebral.SelectedValue.ToString()))
+                    {
+                        if (edPrac.pracownikTelefon != "") textZlTelefon.Text = edPrac.pracownikTelefon;
+                        if (edPrac.pracownikEmail != "") textEmail.Text = edPrac.pracownikEmail;
+                    }
+                }
+            }
+            catch { }
+        }
+
+        private void btOdebralAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToInt64(textKhId.Text) != 0)
+                {
+                    slownik1 okno = new slownik1();
+                    okno.idGlowny = textKhId.Text;
+                    okno.laOpis.Text = "Pracownicy kontrahenta:\r\n" + lbNazwa.Text;
+                    okno.typSlownik = "Pracownicy kontrahenta";
+                    okno.ShowDialog();
+                    string odebralaDto = cbOdebral.Text;
+                    wczytajPracownikow(cbOdebral);
+                    cbOdebral.Text = odebralaDto;
+                    return;
+                }
+            }
+            catch { }
+            toolTip1.ToolTipTitle = "Uwaga";
+            toolTip1.ToolTipIcon = ToolTipIcon.Info;
+            toolTip1.Show("Wybierz kontrahenta", btOdebralAdd, 50, 0, 5000);
+        }
+
+        /// <summary>
+        /// Sets the discounts for goods and services and the client's own prices from the
+        /// client's card; the first two nex_wyp_rabaty rows are the goods and services discounts.
+        /// </summary>
+        void wczytajRabaty(string kontrahent)
+        {
+            try
+            {
+                SqlConnection sklep = new SqlConnection(Properties.Settings.Default.connectString);
+                sklep.Open();
+                SqlDataAdapter sda = new SqlDataAdapter(@"select * from [nex_wyp_rabaty] where rab_khid=@kh_id order by rab_ogolny, rab_grupa ", sklep);
+                sda.SelectCommand.Parameters.AddWithValue("@kh_id", kontrahent);
+                DataTable ds = new DataTable();
+                sda.Fill(ds);
+                if (ds.Rows.Count > 1)
+                {
+                    nrTowary.Value = Convert.ToDecimal(ds.Rows[0]["rab_wartosc"].ToString());
+                    nrUslugi.Value = Convert.ToDecimal(ds.Rows[1]["rab_wartosc"].ToString());
+                    toolTip2.ToolTipTitle = "Rabaty";
+                    toolTip2.ToolTipIcon = ToolTipIcon.Warning;
+                    toolTip2.Show("Ustawiono rabaty.\r\nTowary -" + nrTowary.Value.ToString("n2") + "\r\nUsługi -" + nrUslugi.Value.ToString("n2"), btOdbiorca, btOdbiorca.Width, 0, 5000);
+                }
+                else
+                {
+                    nrTowary.Value = 0;
+                    nrUslugi.Value = 0;
+                }
+                SqlDataAdapter sdaCeny = new SqlDataAdapter(@"SELECT tw_id, tw_symbol Symbol, tw_nazwa Nazwa,khc_cenaB [Cena brutto] ,khc_rabat [Rab.] FROM nex_wyp__KantrahenciCena inner join nex_wyp__towary on khc_twid=tw_id where khc_khid =@kh_id  order by tw_symbol", sklep);
+                sdaCeny.SelectCommand.Parameters.AddWithValue("@kh_id", kontrahent);
+                DataTable wczytaneCenyKh = new DataTable();
+                sdaCeny.Fill(wczytaneCenyKh);
+                dgvCenyKh.DataSource = wczytaneCenyKh;
+                dgvCenyKh.Columns["tw_id"].Visible = false;
+                dgvCenyKh.Columns["Cena brutto"].DefaultCellStyle.Format = "n2";
+                dgvCenyKh.Columns["Cena brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+                sklep.Close();
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Marks a client as VIP when, within VipDni days, they had at least VipDokumentow sales
+        /// documents worth at least VipWartosc.
+        /// </summary>
+        void vip()
+        {
+            try
+            {
+                if (Properties.Settings.Default.VipDni + Properties.Settings.Default.VipDokumentow + Properties.Settings.Default.VipWartosc < 1 || Properties.Settings.Default.programStandard)
+                {
+                    label7.ForeColor = Color.Navy;
+                    label7.Text = "Symbol:";
+                    return;
+                }
+                SqlConnection sklep = new SqlConnection(polacz);
+                SqlDataAdapter sda = new SqlDataAdapter("select COUNT(dok_id) zlecen, CONVERT(DECIMAL(10,2),SUM(dok_wartoscBrutto)) wartosc from nex_wyp_dokumenty where dok_typ<1000 and dok_khid=@khid and dok_dataWystawienia >= GETDATE()-@dni having COUNT(dok_id)>=@dokumentow and SUM(dok_wartoscBrutto)>=@wartosc", sklep);
+                sda.SelectCommand.Parameters.AddWithValue("@khid", textKhId.Text);
+                sda.SelectCommand.Parameters.AddWithValue("@dni", Properties.Settings.Default.VipDni);
+                sda.SelectCommand.Parameters.AddWithValue("@dokumentow", Properties.Settings.Default.VipDokumentow);
+                sda.SelectCommand.Parameters.AddWithValue("@wartosc", Properties.Settings.Default.VipWartosc);
+                DataTable dt = new DataTable();
+                sda.Fill(dt);
+                if (dt.Rows.Count > 0)
+                {
+                    toolTip2.Show("Uwaga klient VIP\r\n\r\nW ciągu ostatnich " + Properties.Settings.Default.VipDni.ToString() + " dni\r\ndokumentów: " + dt.Rows[0]["zlecen"].ToString() + "\r\no wartości: " + dt.Rows[0]["wartosc"].ToString() + " pln", btOdbiorca, 0, 0, 5000);
+                    label7.ForeColor = Color.Red;
+                    label7.Text = "--VIP--";
+                }
+                else
+                {
+                    label7.ForeColor = Color.Navy;
+                    label7.Text = "Symbol:";
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Warns when the client has sales documents paid later than the client's allowed delay
+        /// (kh_spoznienie).
+        /// </summary>
+        private void sprawdzNaleznosci(string kontrahent)
+        {
+            try
+            {
+                SqlConnection sklep = new SqlConnection(Properties.Settings.Default.connectString);
+                SqlDataAdapter sda = new SqlDataAdapter("select count(dok_id) ile, sum((dok_wartoscTowaryB+dok_wartoscUslugiB)-(dok_zaplaconoGotowka+dok_zaplaconoGotowkaPo+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew)) wartosc, max(DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE())) dni " +
+                    "from nex_wyp_dokumenty inner join nex_wyp__kontrahenci on kh_Id=dok_khid where dok_typ in (10,15,19) and kh_spoznienie>0 and kh_id=@kh_id " +
+                    "and (dok_wartoscTowaryB+dok_wartoscUslugiB) <> (dok_zaplaconoGotowka+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew+dok_zaplaconoGotowkaPo) " +
+                    "and DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) >= kh_spoznienie", sklep);
+                sda.SelectCommand.Parameters.AddWithValue("@kh_id", kontrahent);
+                DataTable ds = new DataTable();
+                sda.Fill(ds);
+                if (ds.Rows.Count > 0 && Convert.ToInt32(ds.Rows[0]["ile"]) > 0)
+                {
+                    toolTip2.ToolTipTitle = "Należności";
+                    toolTip2.ToolTipIcon = ToolTipIcon.Warning;
+                    toolTip2.Show("Przekroczone należności: \r\ndokumentów: " + ds.Rows[0]["ile"].ToString() + "\r\nwartość: " + Convert.ToDecimal(ds.Rows[0]["wartosc"]).ToString("n2") + "\r\ndni po terminie: " + ds.Rows[0]["dni"].ToString(), btOdbiorca, btOdbiorca.Width, 0, 8000);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Colours the positions already done on the web order panel; the colouring itself is
+        /// kept by the main window, so here it is reloaded for this order's positions.
+        /// </summary>
+        private void kolorowanieWierszyWykonane(DataGridView dgv, string dok_id)
+        {
+            if (Properties.Settings.Default.programStandard || !Properties.Settings.Default.OknoSprzedazPublikujNaWww || dgv.Rows.Count <= 0)
+                return;
+            string nip = Properties.Settings.Default.wwwPanelId != "" ? Properties.Settings.Default.wwwPanelId : Properties.Settings.Default.SubiektNIP;
+            try
+            {
+                MySql.Data.MySqlClient.MySqlConnection connection = new MySql.Data.MySqlClient.MySqlConnection("server=db.example;database=YOUR_DATABASE;uid=YOUR_USER;password=YOUR_PASSWORD; connectiontimeout = 2");
+                connection.Open();
+                MySql.Data.MySqlClient.MySqlDataAdapter da = new MySql.Data.MySqlClient.MySqlDataAdapter("SELECT zlw_dokpid FROM `zl_zamowieniaWykonane` where zlw_nip=@nip and zlw_oddzial =@oddzial and zlw_dokid=@dokid", connection);
+                da.SelectCommand.Parameters.AddWithValue("@nip", nip);
+                da.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec);
+                da.SelectCommand.Parameters.AddWithValue("@dokid", dok_id);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                connection.Close();
+                foreach (DataGridViewRow wiersz in dgv.Rows)
+                    foreach (DataRow w in dt.Rows)
+                        if (wiersz.Cells["id"].Value.ToString() == w[0].ToString())
+                            wiersz.DefaultCellStyle.BackColor = Color.LightGreen;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Adds a one-off service line that is not in the goods list.
+        /// </summary>
+        private void btJednorazowa_Click(object sender, EventArgs e)
+        {
+            TowarWstaw t = new TowarWstaw();
+            t.textTwId.Text = "0";
+            t.textRodzaj.Text = "J";
+            t.textTwSymbol.Text = "Usługa jednorazowa";
+            t.vat.Value = Convert.ToDecimal("1,23");
+            t.textTwVatId.Text = "1000";
+            t.cenaBezRabatu.Value = 0;
+            t.Kalkulacyjna.Value = 0;
+            t.textTwOpis.ReadOnly = false;
+            t.textTwNazwa.ReadOnly = false;
+            t.ShowDialog();
+            if (t.DialogResult == DialogResult.OK || t.DialogResult == DialogResult.Yes)
+            {
+                zmianyGridTowary = true;
+                string lp = (dgvTowary.Rows.Count + 1).ToString();
+                string indeksowanie = DateTime.Now.ToString("yyMMddHHmmssfff");
+                string cenabruttorabat = t.cenaPoRabacie.Value.ToString("n2");
+                towary.Rows.Add(lp, indeksowanie, this.zl_id, t.textTwId.Text, t.textRodzaj.Text, t.textTwSymbol.Text, t.textTwNazwa.Text, t.ilosc.Value.ToString("n3"),
+                    (t.cenaBezRabatu.Value / t.vat.Value).ToString("n2"), t.vat.Value.ToString("n2"), t.cenaBezRabatu.Value.ToString("n2"), t.rabat.Value.ToString("n2"),
+                    (t.cenaPoRabacie.Value / t.vat.Value).ToString("n2"), cenabruttorabat, t.cbmechanik.Text, t.textTwOpisNasz.Text, t.textOpisUkryty.Text, t.textTwOpis.Text,
+                    (Convert.ToDecimal(cenabruttorabat) * t.ilosc.Value / t.vat.Value).ToString("n2"), (Convert.ToDecimal(cenabruttorabat) * t.ilosc.Value).ToString("n2"),
+                    t.Kalkulacyjna.Value.ToString("n2"), t.textTwVatId.Text, "0");
+                dgvTowary.Select();
+                if (t.DialogResult == DialogResult.Yes)
+                {
+                    btTowarDodaj_Click(null, null);
+                }
+            }
+            podsumowanie();
+        }
+
+        private void dgvTowary_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (dgvInstynkt.Visible)
+            {
+                dgvInstynkt.Visible = false;
+                textInstynkt.Text = "";
+            }
+        }
+
+        private void dgvTowary_Sorted(object sender, EventArgs e)
+        {
+            podsumowanie();
+        }
+
+        private void dgvTowary_ColumnSortModeChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            e.Column.SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
+
+        /// <summary>
+        /// Quick search (FindNEX): lists the goods whose symbol, name or description contain every
+        /// typed word; chStan limits the list to goods in stock.
+        /// </summary>
+        private void pcInstynkt_Click(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            if (textInstynkt.Text.Trim() == "")
+            {
+                dgvInstynkt.Visible = false;
+                return;
+            }
+            try
+            {
+                string where = "";
+                SqlConnection polaczenie = new SqlConnection(polacz);
+                SqlDataAdapter da = new SqlDataAdapter("", polaczenie);
+                string[] slowa = textInstynkt.Text.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                for (int i = 0; i < slowa.Length; i++)
+                {
+                    where += " and (tw_symbol + ' ' + tw_nazwa + ' ' + isnull(tw_opis,'')) like @s" + i.ToString();
+                    da.SelectCommand.Parameters.AddWithValue("@s" + i.ToString(), "%" + slowa[i] + "%");
+                }
+                if (Properties.Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
+                {
+                    da.SelectCommand.CommandText = "select top 50 tw_id, case when tw_rodzaj=2 then 'U' else 'T' end R, tw_symbol Symbol, tw_nazwa Nazwa, tw_JednMiary jm, st_Stan Stan from tw__towar inner join tw_stan on tw_id=st_towid inner join sl_magazyn on mag_id=st_magid where tw_Zablokowany = 0 and mag_symbol=@mag" + where + (chStan.Checked ? " and (st_Stan>0 or tw_rodzaj=2)" : "") + " order by tw_symbol";
+                    da.SelectCommand.Parameters.AddWithValue("@mag", Properties.Settings.Default.SubiektMagazynSymbol ?? "");
+                }
+                else
+                {
+                    da.SelectCommand.CommandText = "select top 50 tw_id, case when tw_rodzaj=2 then 'U' else 'T' end R, tw_symbol Symbol, tw_nazwa Nazwa, tw_jm jm, tw_cenaBrutto Brutto from nex_wyp__towary where isnull(tw_aktywny,1)=1" + where + " order by tw_symbol";
+                }
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                dgvInstynkt.DataSource = dt;
+                dgvInstynkt.Columns["tw_id"].Visible = false;
+                dgvInstynkt.Location = new Point(textInstynkt.Left, 0);
+                dgvInstynkt.BringToFront();
+                dgvInstynkt.Visible = dt.Rows.Count > 0;
+            }
+            catch (Exception ex)
+            {
+                toolTip1.ToolTipTitle = "FindNEX";
+                toolTip1.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip1.Show(ex.Message, pcInstynkt, 0, 24, 5000);
+            }
+        }
+
+        /// <summary>
+        /// Typing restarts the search delay, so the list is searched once the typing pauses.
+        /// </summary>
+        private void textInstynkt_TextChanged(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            timer1.Interval = 500;
+            timer1.Start();
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            pcInstynkt_Click(null, null);
+        }
+
+        /// <summary>
+        /// Enter adds the first found item, the down arrow moves into the list and Escape closes
+        /// it.
+        /// </summary>
+        private void textInstynkt_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && dgvInstynkt.Visible && dgvInstynkt.Rows.Count > 0)
+            {
+                KodKreskowyWstaw("", dgvInstynkt.CurrentRow.Cells["tw_id"].Value.ToString());
+                dgvInstynkt.Visible = false;
+                textInstynkt.Text = "";
+            }
+            else if (e.KeyCode == Keys.Down && dgvInstynkt.Visible)
+            {
+                dgvInstynkt.Select();
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                dgvInstynkt.Visible = false;
+            }
+        }
+
+        private void chStan_CheckedChanged(object sender, EventArgs e)
+        {
+            if (textInstynkt.Text.Trim() != "") pcInstynkt_Click(null, null);
+        }
+
+        private void chInstynktIlosc_MouseClick(object sender, MouseEventArgs e)
+        {
+            Properties.Settings.Default.OknoSprzedazFVInstynktIlosc = chInstynktIlosc.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        private void chInstynktIloscInnaSzt_MouseClick(object sender, MouseEventArgs e)
+        {
+            Properties.Settings.Default.OknoSprzedazFVInstynktIloscInnaSzt = chInstynktIloscInnaSzt.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        private void chPytajIloscDniNaWykonanie_CheckedChanged(object sender, EventArgs e)
+        {
+            nrDniPlus.Enabled = !chDniPlusPytaj.Checked;
+        }
+
+        /// <summary>
+        /// Opens the visits calendar to book the next visit for this order's client and vehicle.
+        /// </summary>
+        private void pcAddKalendarz_Click(object sender, EventArgs e)
+        {
+            KalendarzSerwisAdd kal = new KalendarzSerwisAdd();
+            kal.dodawanie = true;
+            kal.ShowDialog();
+        }
+
+        private void label81_Click(object sender, EventArgs e)
+        {
+            vip();
+        }
+
+        private void btZastepczeDodaj_Click(object sender, EventArgs e)
+        {
+            zastepczeDodaj();
+        }
+
+        private void dgvZastepcze_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            zastepczeDodaj();
+        }
+
+        private void dgvZastepcze_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                zastepczeSzczegoly(dgvZastepcze.CurrentRow.Cells["poj_id"].Value.ToString());
+            }
+            catch
+            {
+                dgvZastepczeTerminy.DataSource = null;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the booking of the replacement vehicle or device made from this order.
+        /// </summary>
+        private void btZastepczeUsun_Click(object sender, EventArgs e)
+        {
+            if (textZastepczeIdRezerwacji.Text == "0" || textZastepczeIdRezerwacji.Text == "") return;
+            if (MessageBox.Show("Usunąć rezerwację nr: " + textZastepczeIdRezerwacji.Text + "?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No) return;
+            using (SqlConnection con = new SqlConnection(polacz))
+            {
+                con.Open();
+                SqlCommand usun = new SqlCommand(" delete from nex_wyp__rezerwacje where rez_id=@id" + " delete from nex_wyp__rezerwacje where rez_idOjca=@id" + " delete from nex_wyp__rezerwacjePozycje where rezp_rezid=@id", con);
+                usun.Parameters.AddWithValue("@id", textZastepczeIdRezerwacji.Text);
+                usun.ExecuteNonQuery();
+            }
+            zastepczeZnajdz();
+        }
+
+        private void btZastepczeDrukuj_Click(object sender, EventArgs e)
+        {
+            if (textZastepczeIdRezerwacji.Text == "0" || textZastepczeIdRezerwacji.Text == "") return;
+            new Drukuj() { rodzajWydruku = "Użyczenie - zastępcze", id = textZastepczeIdRezerwacji.Text }.ShowDialog();
+        }
+
+        private void btListaZadanDrukuj_Click(object sender, EventArgs e)
+        {
+            Drukuj drukuj = new Drukuj();
+            drukuj.rodzajWydruku = "Tabela";
+            drukuj.nadTabela = "Lista zadań - " + lbZlecNrPelny.Text;
+            drukuj.dgvNaglowek.DataSource = dgvListaZadan.DataSource;
+            drukuj.ShowDialog();
+        }
+
+        /// <summary>
+        /// Result and date cells of the task list are edited with the shared combo box and
+        /// date picker shown over the clicked cell.
+        /// </summary>
+        private void dgvListaZadan_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            try
+            {
+                Rectangle r = dgvListaZadan.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
+                Point p = this.PointToClient(dgvListaZadan.PointToScreen(r.Location));
+                if (dgvListaZadan.Columns[e.ColumnIndex].Name == "Wynik")
+                {
+                    cb.Location = p;
+                    cb.Width = r.Width;
+                    cb.DropDownStyle = ComboBoxStyle.DropDownList;
+                    cb.BringToFront();
+                    cb.Visible = true;
+                    cb.DroppedDown = true;
+                }
+                else if (dgvListaZadan.Columns[e.ColumnIndex].Name.ToLower() == "data")
+                {
+                    if (!this.Controls.Contains(dtPicker)) this.Controls.Add(dtPicker);
+                    dtPicker.Format = DateTimePickerFormat.Short;
+                    dtPicker.Location = p;
+                    dtPicker.Width = r.Width;
+                    DateTime d;
+                    dtPicker.Value = DateTime.TryParse(dgvListaZadan.CurrentCell.FormattedValue.ToString(), out d) ? d : DateTime.Now;
+                    dtPicker.BringToFront();
+                    dtPicker.Visible = true;
+                    dtPicker.Select();
+                }
+            }
+            catch { }
+        }
+
+        private void dgvListaZadan_Click(object sender, EventArgs e)
+        {
+            dtPicker.Visible = false;
+        }
+
+        private void dgvListaZadan_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right) cb.Visible = false;
+        }
+
+        private void dgvListaZadan_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.Cancel = true;
+        }
+
+        private void dtPicker_ValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dtPicker.Visible && dgvListaZadan.CurrentCell != null)
+                    dgvListaZadan.CurrentCell.Value = dtPicker.Value.ToString("yyyy-MM-dd");
+            }
+            catch { }
+        }
+
+        private void dtPicker_Validated(object sender, EventArgs e)
+        {
+            dtPicker.Visible = false;
+        }
+
+        /// <summary>
+        /// Reads a client's order (ZK) into this order's positions: every position of the chosen
+        /// order document is added as a line.
+        /// </summary>
+        private void btZamowienieWczytaj_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvZamowienia.CurrentRow == null) return;
+                string dokId = dgvZamowienia.CurrentRow.Cells["dok_id"].Value.ToString();
+                SqlConnection con = new SqlConnection(polacz);
+                SqlDataAdapter da = new SqlDataAdapter("select dokp_twid from nex_wyp_dokumentyPozycje where dokp_dokid=@dok order by dokp_lp", con);
+                da.SelectCommand.Parameters.AddWithValue("@dok", dokId);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                foreach (DataRow w in dt.Rows)
+                    KodKreskowyWstaw("", w[0].ToString());
+                podsumowanie();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Wczytanie zamówienia: " + ex.Message);
+            }
         }
     }
 }

@@ -662,6 +662,18 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8095/wsBIR/UslugaBIRzewnPubl.svc")]
+        public string GusAdresUslugi {
+            get {
+                return ((string)(this["GusAdresUslugi"]));
+            }
+            set {
+                this["GusAdresUslugi"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string lic_Dystrybucja {
             get {
