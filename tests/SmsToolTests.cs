@@ -37,7 +37,7 @@ namespace Tests
         const int PORT_SMTP = 2526;
         static readonly string poczta = "/tmp/smtpsink-testy";
         static readonly string bramka = Path.Combine(Path.GetTempPath(), "smsapi-testy");
-        static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
+        static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
 
         [DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
