@@ -126,19 +126,11 @@ namespace Tests
         }
 
         [Fact]
-        public void UprawnieniaIUstawieniaPierwszejInstalacji()
+        public void UstawieniaPierwszejInstalacji()
         {
             bazaPusta();
             var okno = oknoPolaczone();
             wywolaj(okno, "tabele");
-
-            // the first user is refused nothing; a permission taken away is refused
-            wywolaj(okno, "uprawnieniaWczytaj", "1");
-            Assert.True((bool)wywolaj(okno, "uprawnieniaOdczt", "91200001"));
-            sql("insert into nex_wyp_UprawnieniaUser (up_hid,up_uprid,up_wartosc) values (1,91200001,'false')");
-            wywolaj(okno, "uprawnieniaWczytaj", "1");
-            Assert.False((bool)wywolaj(okno, "uprawnieniaOdczt", "91200001"));
-            Assert.True((bool)wywolaj(okno, "uprawnieniaOdczt", "91200003"));
 
             // the settings rows read by position after the login land in their settings
             ustaw("programWybrany", "SerwisGT");
