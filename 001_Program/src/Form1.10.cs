@@ -299,12 +299,12 @@ select zlp_zlid from nex_wyp_SerZleceniaPozycjeMaterial where isnull(zlp_Symbol,
 
             if (Properties.Settings.Default.programWybrany=="Optyk" || Properties.Settings.Default.programWybrany=="Produkcja")
             {
-                dgvOptyk.Columns["pojazd"].Visible = false;
+                dgvOptyk.Columns["Pojazd"].Visible = false;
             }
 
             if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia" )
             {
-                dgvOptyk.Columns["pojazd"].HeaderText = "Urządzenie";
+                dgvOptyk.Columns["Pojazd"].HeaderText = "Urządzenie";
                 dgvOptyk.Columns["Zgłoszenie"].HeaderText = "Uwagi klienta";
             }
 

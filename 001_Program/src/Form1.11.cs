@@ -394,7 +394,7 @@ namespace Program
             // the result, or this throws.
             if (Properties.Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
             {
-                dgvSerwisGt.Columns["pojazd"].HeaderText = "Urządzenie";
+                dgvSerwisGt.Columns["Pojazd"].HeaderText = "Urządzenie";
                 dgvSerwisGt.Columns["Zgłoszenie"].HeaderText = "Zgłoszenie klienta";
 
             }

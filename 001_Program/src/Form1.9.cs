@@ -479,7 +479,7 @@ where isnull(tw_kodkreskowy1,'')+tw_symbol+tw_nazwa+isnull(tw_opis,'')+isnull(tw
             // This assumes the query returns a column named pojazd. Without it, this line throws
             // outside any try.
             if (Settings.Default.programWybranyPrzeznaczenie == "Urządzenia") {
-                dgvSprzedazFV.Columns["pojazd"].HeaderText = "Urządzenie";
+                dgvSprzedazFV.Columns["Pojazd"].HeaderText = "Urządzenie";
             }
             // Sales lists show the source document instead of the original number; every other
             // list does the reverse. Both columns must exist in each template.

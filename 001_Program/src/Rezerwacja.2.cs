@@ -168,7 +168,7 @@ namespace Program
 
             // If the saved VAT id cannot be selected, the text is forced to "23". The second
             // fallback, "23%", is tried only if setting "23" throws.
-            try { cbVat.SelectedValue = Settings.Default.vatWypozyczalnia; }
+            try { cbVat.SelectedValue = Settings.Default.vatWypozyczalnia; if (cbVat.SelectedValue == null) throw new ArgumentException(); }
             catch
             {
                 try { if (!cbVat.Text.Contains("23")) cbVat.Text = "23"; } catch { if (!cbVat.Text.Contains("23")) cbVat.Text = "23%"; }
@@ -284,9 +284,8 @@ namespace Program
             dgvWyposazenie.Columns["Miesiąc Brutto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             dgvWyposazenie.Columns["Suma"].DefaultCellStyle.Format = "n2";
             dgvWyposazenie.Columns["Suma"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-            // Column lookup by name is case-insensitive, so "kaucja" finds the "Kaucja" column.
-            dgvWyposazenie.Columns["kaucja"].DefaultCellStyle.Format = "n2";
-            dgvWyposazenie.Columns["kaucja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
+            dgvWyposazenie.Columns["Kaucja"].DefaultCellStyle.Format = "n2";
+            dgvWyposazenie.Columns["Kaucja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             if (Settings.Default.programWybranyPrzeznaczenie == "Urządzenia")
             {
                 dgvWyposazenie.Columns["Nr rej."].HeaderText = "Nazwa";

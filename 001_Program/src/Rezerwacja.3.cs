@@ -448,8 +448,8 @@ namespace Program
                     }
                     else
                     {
-                        rowWyposazenie.Cells["LP"].Value = "Błąd";
-                        rowWyposazenie.Cells["LP"].ToolTipText = "Zajęty rez.:" + table.Rows[0]["rezIdnO"].ToString() + "\r\n" + table.Rows[0]["rez_start"].ToString().Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":") + " / " +
+                        rowWyposazenie.Cells["Lp"].Value = "Błąd";
+                        rowWyposazenie.Cells["Lp"].ToolTipText = "Zajęty rez.:" + table.Rows[0]["rezIdnO"].ToString() + "\r\n" + table.Rows[0]["rez_start"].ToString().Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":") + " / " +
                            table.Rows[0]["rez_stopOdbior"].ToString().Insert(4, "-").Insert(7, "-").Insert(10, " ").Insert(13, ":");
                         rowWyposazenie.DefaultCellStyle.ForeColor = Color.Red;
 
@@ -477,8 +477,8 @@ namespace Program
                     {
                         // A free slot restores the row's ordinal number in LP, undoing an earlier
                         // "Błąd" marker.
-                        rowWyposazenie.Cells["LP"].Value = (rowWyposazenie.Index + 1).ToString();
-                        rowWyposazenie.Cells["LP"].ToolTipText = "";
+                        rowWyposazenie.Cells["Lp"].Value = (rowWyposazenie.Index + 1).ToString();
+                        rowWyposazenie.Cells["Lp"].ToolTipText = "";
                         rowWyposazenie.DefaultCellStyle.ForeColor = Color.Black;
                         return true;
                     }

@@ -130,7 +130,7 @@ namespace Program
             // An equipment row whose LP starts with "Błąd" marks a date clash and blocks the save.
             foreach(DataGridViewRow row in dgvWyposazenie.Rows)
             {
-                if (row.Cells["LP"].Value.ToString().StartsWith("Błąd") == true)
+                if (row.Cells["Lp"].Value.ToString().StartsWith("Błąd") == true)
                 {
                     MessageBox.Show("Zajęte teminy rezerwacji tabeli wyposażenie.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cs.Close();
@@ -431,7 +431,7 @@ namespace Program
                     .Replace("<rez_cenaBruttoDzienNow>", liczbaSql(dgr.Cells["Doba Brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")))
                     .Replace("<rez_cenaBruttoGodzinaNow>", liczbaSql(dgr.Cells["Godz. Brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")))
                     .Replace("<rez_cenaBruttoMiesiacNow>", liczbaSql(dgr.Cells["Miesiąc Brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")))
-                    .Replace("<rez_cenaKaucjaNow>", liczbaSql(dgr.Cells["kaucja"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")))
+                    .Replace("<rez_cenaKaucjaNow>", liczbaSql(dgr.Cells["Kaucja"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", "")))
                     .Replace("<rez_wyposazenieDolicz>", "'" + wyposazenieDolicz.ToString().Replace("'", "''") + "'")
                       .Replace("<rez_wartoscNettoPoRazem>", nrWartoscNettoPoRazem.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
                     .Replace("<rez_wartoscBruttoPoRazem>", nrWartoscBruttoPoRazem.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
@@ -547,7 +547,7 @@ namespace Program
                 // Any error before the commit undoes every statement in the batch and leaves the
                 // form open.
                 tr.Rollback();
-                MessageBox.Show(ee.Message);
+                MessageBox.Show(ee.ToString());
                 return;
             }
 

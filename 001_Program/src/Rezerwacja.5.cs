@@ -499,7 +499,7 @@ namespace Program
                         r.Cells["brutto godz."].FormattedValue.ToString(),
                         r.Cells["brutto doba"].FormattedValue.ToString(),
                         r.Cells["brutto m-c"].FormattedValue.ToString(), "0",
-                        r.Cells["kaucja"].FormattedValue.ToString());
+                        r.Cells["Kaucja"].FormattedValue.ToString());
 
                     if (rbDolicz.Checked == true)
                     {
@@ -518,7 +518,7 @@ namespace Program
                                 Convert.ToDecimal(
                                     r.Cells["brutto doba"].FormattedValue.ToString());
                         }
-                        nrKaucja.Value += Convert.ToDecimal(r.Cells["kaucja"].FormattedValue.ToString());
+                        nrKaucja.Value += Convert.ToDecimal(r.Cells["Kaucja"].FormattedValue.ToString());
                     }
                     else
                     {
@@ -536,7 +536,7 @@ namespace Program
                         }
                         if (rbOsobno.Checked == true)
                         {
-                            nrKaucja.Value += Convert.ToDecimal(r.Cells["kaucja"].FormattedValue.ToString());
+                            nrKaucja.Value += Convert.ToDecimal(r.Cells["Kaucja"].FormattedValue.ToString());
                         }
                     }
                 }

@@ -108,9 +108,9 @@ namespace Program
                     //docelowa kaucja + wyposazenie
                     if (aktualizacja)
                     {
-                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                     }
-                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                 }
             }
             else if (wyposazenieDolicz == "osobno")
@@ -186,9 +186,9 @@ namespace Program
                     //docelowa kaucja + wyposazenie
                     if (aktualizacja)
                     {
-                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                     }
-                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                 }
             }
             else if (wyposazenieDolicz == "gratis")
@@ -237,9 +237,9 @@ namespace Program
                     //docelowa kaucja                    
                     if (aktualizacja)
                     {
-                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                        nrKaucja.Value = nrKaucja.Value + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                     }
-                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["kaucja"].FormattedValue.ToString());
+                    kaucjaBrutto = kaucjaBrutto + Convert.ToDecimal(wyp.Cells["Kaucja"].FormattedValue.ToString());
                 }
             }
             //koloruj

@@ -7,6 +7,7 @@ namespace Program
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Rezerwacja));
             this.tpRodzaj = new System.Windows.Forms.Label();
             this.tpNrRej = new System.Windows.Forms.Label();
             this.tpNadwozie = new System.Windows.Forms.Label();
@@ -452,11 +453,15 @@ namespace Program
             // nrWartoscBruttoPoWyposazenie
             // 
             this.nrWartoscBruttoPoWyposazenie.Name = "nrWartoscBruttoPoWyposazenie";
+            this.nrWartoscBruttoPoWyposazenie.DecimalPlaces = 2;
+            this.nrWartoscBruttoPoWyposazenie.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrWartoscBruttoPoWyposazenie.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.nrWartoscBruttoPoWyposazenie.ValueChanged += new System.EventHandler(this.nrWartoscBruttoPoWyposazenie_ValueChanged);
             // 
             // dgvNaglowek
             // 
             this.dgvNaglowek.Name = "dgvNaglowek";
+            this.dgvNaglowek.AllowUserToAddRows = false;
             // 
             // textPojID
             // 
@@ -484,6 +489,7 @@ namespace Program
             // dgvTowary
             // 
             this.dgvTowary.Name = "dgvTowary";
+            this.dgvTowary.AllowUserToAddRows = false;
             this.dgvTowary.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellClick);
             this.dgvTowary.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvTowary_CellBeginEdit);
             this.dgvTowary.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowary_CellEndEdit);
@@ -494,11 +500,17 @@ namespace Program
             // nrTowaryWartosc
             // 
             this.nrTowaryWartosc.Name = "nrTowaryWartosc";
+            this.nrTowaryWartosc.DecimalPlaces = 2;
+            this.nrTowaryWartosc.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrTowaryWartosc.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.nrTowaryWartosc.ValueChanged += new System.EventHandler(this.nrTowaryWartosc_ValueChanged);
             // 
             // nrCenaBruttoDoba
             // 
             this.nrCenaBruttoDoba.Name = "nrCenaBruttoDoba";
+            this.nrCenaBruttoDoba.DecimalPlaces = 2;
+            this.nrCenaBruttoDoba.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrCenaBruttoDoba.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             // 
             // tableLayoutPanel1
             // 
@@ -565,6 +577,7 @@ namespace Program
             // dgvWyposazenie
             // 
             this.dgvWyposazenie.Name = "dgvWyposazenie";
+            this.dgvWyposazenie.AllowUserToAddRows = false;
             this.dgvWyposazenie.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvWyposazenie_KeyDown);
             this.dgvWyposazenie.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvWyposazenie_RowsAdded);
             this.dgvWyposazenie.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvWyposazenie_RowsRemoved);
@@ -605,32 +618,49 @@ namespace Program
             // dgvCenyKh
             // 
             this.dgvCenyKh.Name = "dgvCenyKh";
+            this.dgvCenyKh.AllowUserToAddRows = false;
             // 
             // dgvFifo
             // 
             this.dgvFifo.Name = "dgvFifo";
+            this.dgvFifo.AllowUserToAddRows = false;
             // 
             // nrUslugi
             // 
             this.nrUslugi.Name = "nrUslugi";
+            this.nrUslugi.DecimalPlaces = 2;
+            this.nrUslugi.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrUslugi.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             // 
             // nrTowary
             // 
             this.nrTowary.Name = "nrTowary";
+            this.nrTowary.DecimalPlaces = 2;
+            this.nrTowary.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrTowary.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             // 
             // nrCenaNettoMiesiac
             // 
             this.nrCenaNettoMiesiac.Name = "nrCenaNettoMiesiac";
+            this.nrCenaNettoMiesiac.DecimalPlaces = 2;
+            this.nrCenaNettoMiesiac.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrCenaNettoMiesiac.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.nrCenaNettoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaNettoMiesiac_ValueChanged);
             // 
             // nrCenaBruttoMiesiac
             // 
             this.nrCenaBruttoMiesiac.Name = "nrCenaBruttoMiesiac";
+            this.nrCenaBruttoMiesiac.DecimalPlaces = 2;
+            this.nrCenaBruttoMiesiac.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrCenaBruttoMiesiac.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.nrCenaBruttoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaBruttoMiesiac_ValueChanged);
             // 
             // nrCenaNettoDoba
             // 
             this.nrCenaNettoDoba.Name = "nrCenaNettoDoba";
+            this.nrCenaNettoDoba.DecimalPlaces = 2;
+            this.nrCenaNettoDoba.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.nrCenaNettoDoba.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.nrCenaNettoDoba.ValueChanged += new System.EventHandler(this.nrCenaNettoDoba_ValueChanged);
             // 
             // rbDolicz
@@ -830,10 +860,12 @@ namespace Program
             // rGtInsert
             // 
             this.rGtInsert.Name = "rGtInsert";
+            this.rGtInsert.Text = resources.GetString("rGtInsert.Text");
             // 
             // rGtUpdate
             // 
             this.rGtUpdate.Name = "rGtUpdate";
+            this.rGtUpdate.Text = resources.GetString("rGtUpdate.Text");
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart5();

@@ -123,7 +123,7 @@ namespace Program {
             }
             else
             {
-                this.cbVat.SelectedValue = this.textTwVatId.Text;
+                this.cbVat.SelectedValue = Convert.ToInt32(this.textTwVatId.Text);
                 this.cbVat2_SelectedIndexChanged(null, null);
                 if (this.cbVat.Text == "")
                 {

@@ -743,7 +743,8 @@ and baz_przeznaczenie = @przeznaczenie
                     // This restores the last used group. If the name is no longer in the list, the
                     // combo keeps its current selection, and falls back to ' Dowolna' only if
                     // setting the text throws.
-                    try { cbgrupa.Text = defa; }
+                    // Mono reads saved settings trimmed, so a stored " Dowolna" comes back as "Dowolna".
+                    try { cbgrupa.Text = defa.Trim() == "Dowolna" ? " Dowolna" : defa; }
                     catch { cbgrupa.Text = " Dowolna"; }
                 }
 

@@ -323,10 +323,10 @@ namespace Program
                     // does not act on an active cell. Focus then moves to the new row's quantity
                     // cell in edit mode.
                     dgvTowary.CurrentCell = null;
-                    if (dgvTowary.Columns["ilość"].Visible == false)
+                    if (dgvTowary.Columns["Ilość"].Visible == false)
                     {
-                        dgvTowary.Columns["ilość"].Visible = true;
-                        dgvTowary.Columns["ilość"].Width = 50;
+                        dgvTowary.Columns["Ilość"].Visible = true;
+                        dgvTowary.Columns["Ilość"].Width = 50;
                     }
 
                     dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];

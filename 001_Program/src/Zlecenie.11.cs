@@ -374,10 +374,10 @@ namespace Program
                     // it moves to the new last row, since a cell in a hidden column cannot be made
                     // current.
                     dgvTowary.CurrentCell = null;
-                    if (dgvTowary.Columns["ilość"].Visible == false)
+                    if (dgvTowary.Columns["Ilość"].Visible == false)
                     {
-                        dgvTowary.Columns["ilość"].Visible = true;
-                        dgvTowary.Columns["ilość"].Width = 50;
+                        dgvTowary.Columns["Ilość"].Visible = true;
+                        dgvTowary.Columns["Ilość"].Width = 50;
                     }
                     dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];
 
@@ -392,10 +392,10 @@ namespace Program
                         {
                             if (_drcen.Cells["tw_id"].Value.ToString() == dgvTowary.CurrentRow.Cells["tw_id"].Value.ToString())
                             {
-                                if (dgvTowary.Columns["Cena brutto"].Visible == false)
+                                if (dgvTowary.Columns["Cena Brutto"].Visible == false)
                                 {
-                                    dgvTowary.Columns["Cena brutto"].Visible = true;
-                                    dgvTowary.Columns["Cena brutto"].Width = 60;
+                                    dgvTowary.Columns["Cena Brutto"].Visible = true;
+                                    dgvTowary.Columns["Cena Brutto"].Width = 60;
                                 }
                                 dgvTowary.CurrentRow.Cells["Cena brutto"].Value = Convert.ToDecimal(_drcen.Cells["Cena brutto"].FormattedValue.ToString());
                                 // _getRow3 records the outcome: 0 means no customer price, 1 means

@@ -480,9 +480,9 @@ namespace Program
 					this.cbUzytkownik.Text = this.dgvNaglowek.Rows[0].Cells["zl_handlowiec"].FormattedValue.ToString();
 					this.cbMechanik.Text = this.dgvNaglowek.Rows[0].Cells["zl_mechanik"].FormattedValue.ToString();
 					this.textZlTelefon.Text = this.dgvNaglowek.Rows[0].Cells["zl_telefon"].FormattedValue.ToString().Trim();
-					this.cbStatus.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_status"].FormattedValue.ToString();
-					this.cbZlecRodzaj.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_rodzaj"].FormattedValue.ToString();
-					this.cbZlecPodTyp.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_podtyp"].FormattedValue.ToString();
+					this.cbStatus.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_status"].Value;
+					this.cbZlecRodzaj.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_rodzaj"].Value;
+					this.cbZlecPodTyp.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_podtyp"].Value;
 					try
 					{
 						// The flag is compared against its formatted text "True". Any other value,
@@ -503,7 +503,7 @@ namespace Program
 					}
 					try
 					{
-						this.cbKategoria.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_katid"].FormattedValue.ToString();
+						this.cbKategoria.SelectedValue = Convert.ToInt32(this.dgvNaglowek.Rows[0].Cells["zl_katid"].Value);
 						bool flag35 = this.cbKategoria.SelectedValue == null;
 						if (flag35)
 						{
@@ -518,7 +518,7 @@ namespace Program
 					}
 					try
 					{
-						this.cbStanowiska.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_stanowiskoid"].FormattedValue.ToString();
+						this.cbStanowiska.SelectedValue = this.dgvNaglowek.Rows[0].Cells["zl_stanowiskoid"].Value;
 					}
 					catch
 					{
@@ -942,14 +942,13 @@ namespace Program
 						{
 							this.dgvTowary.Select();
 							this.dgvTowary.CurrentCell = null;
-							// Column lookup by name ignores case, so "ilość" finds "Ilość". The
-							// column is forced visible because a hidden cell can't become
+							// The quantity column is forced visible because a hidden cell can't become
 							// CurrentCell.
-							bool flag51 = !this.dgvTowary.Columns["ilość"].Visible;
+							bool flag51 = !this.dgvTowary.Columns["Ilość"].Visible;
 							if (flag51)
 							{
-								this.dgvTowary.Columns["ilość"].Visible = true;
-								this.dgvTowary.Columns["ilość"].Width = 50;
+								this.dgvTowary.Columns["Ilość"].Visible = true;
+								this.dgvTowary.Columns["Ilość"].Width = 50;
 							}
 							this.dgvTowary.CurrentCell = this.dgvTowary.Rows[this.dgvTowary.Rows.Count - 1].Cells["ilość"];
 							// This simulates a click on the last item's quantity cell so the
@@ -972,7 +971,7 @@ namespace Program
 					// The preview number is built as number/symbol/MM/yyyy, replacing the "(AUTO)"
 					// marker in the label.
 					this.lbZlecNrPelny.Text = this.lbZlecNrPelny.Text.Replace("(AUTO)", this.lbZlecenie.Text + "/" + this.textSymbolZlec.Text + "/" + this.lbMc.Text + "/" + this.lbRok.Text);
-					this.cbUzytkownik.SelectedValue = Settings.Default.programUzytkownikId;
+					this.cbUzytkownik.SelectedValue = Convert.ToInt32(Settings.Default.programUzytkownikId);
 					this.btOdbiorca.Select();
 					// Without an online customer, the pickers open only when the automatic options
 					// are on and nothing is chosen yet. With one, they always open.
@@ -1107,10 +1106,10 @@ namespace Program
 			bool flag67 = !this.uprawnieniaOdczt("91210012");
 			if (flag67)
 			{
-				this.dgvTowary.Columns["cena netto po"].ReadOnly = true;
-				this.dgvTowary.Columns["cena netto"].ReadOnly = true;
-				this.dgvTowary.Columns["cena brutto"].ReadOnly = true;
-				this.dgvTowary.Columns["cena brutto po"].ReadOnly = true;
+				this.dgvTowary.Columns["Cena Netto Po"].ReadOnly = true;
+				this.dgvTowary.Columns["Cena Netto"].ReadOnly = true;
+				this.dgvTowary.Columns["Cena Brutto"].ReadOnly = true;
+				this.dgvTowary.Columns["Cena Brutto Po"].ReadOnly = true;
 			}
 			bool flag68 = !this.uprawnieniaOdczt("91210013");
 			if (flag68)
@@ -1184,7 +1183,7 @@ namespace Program
 				this.lbRok.Text = DateTime.Now.ToString("yyyy");
 				this.textSymbolZlec.Text = Settings.Default.ProgramSymbolZlec;
 				this.lbZlecNrPelny.Text = this.lbZlecNrPelny.Text.Replace("(AUTO)", this.lbZlecenie.Text + "/" + this.textSymbolZlec.Text + "/" + this.lbMc.Text + "/" + this.lbRok.Text);
-				this.cbUzytkownik.SelectedValue = Settings.Default.programUzytkownikId;
+				this.cbUzytkownik.SelectedValue = Convert.ToInt32(Settings.Default.programUzytkownikId);
 				// The duplicate gets a new id built from the current time as yyMMddHHmmssfff, 15
 				// digits down to the millisecond. It is assigned only after the lock row for the
 				// source order was deleted above, because that delete still needs the old id.

@@ -239,10 +239,10 @@ namespace Program
 
                                                 // The quantity column must be visible, because a
                                                 // hidden cell cannot become CurrentCell.
-                                                if (dgvTowary.Columns["ilość"].Visible == false)
+                                                if (dgvTowary.Columns["Ilość"].Visible == false)
                                                 {
-                                                        dgvTowary.Columns["ilość"].Visible = true;
-                                                        dgvTowary.Columns["ilość"].Width = 50;
+                                                        dgvTowary.Columns["Ilość"].Visible = true;
+                                                        dgvTowary.Columns["Ilość"].Width = 50;
                                                 }
                                                 
                                                 dgvTowary.CurrentCell = dgvTowary.Rows[dgvTowary.Rows.Count - 1].Cells["ilość"];

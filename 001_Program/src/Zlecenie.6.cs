@@ -682,7 +682,7 @@ namespace Program
             // have to be set again after each binding.
             this.dgvVat.DataSource = dataTable;
             this.dgvVat.Columns["vatId"].Visible = false;
-            this.dgvVat.Columns["procent"].Visible = false;
+            this.dgvVat.Columns["Procent"].Visible = false;
             this.dgvVat.Columns["Netto"].DefaultCellStyle.Format = "n2";
             this.dgvVat.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             this.dgvVat.Columns["Vat"].DefaultCellStyle.Format = "n2";

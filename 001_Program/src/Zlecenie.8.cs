@@ -38,6 +38,8 @@ namespace Program
 
             // The grid builds its columns from the DataTable at this point, so the cast and column
             // lookups below depend on the aliases used in the query.
+            // Mono leaves byte[] out of the columns it generates; the photo column is made here as .NET makes it.
+            if (dgvFoto.Columns["Zdjęcie"] == null) dgvFoto.Columns.Add(new DataGridViewImageColumn { Name = "Zdjęcie", DataPropertyName = "Zdjęcie" });
             dgvFoto.DataSource = data;
 
             ((DataGridViewImageColumn)dgvFoto.Columns["Zdjęcie"]).ImageLayout = DataGridViewImageCellLayout.Zoom;

@@ -331,10 +331,10 @@ namespace Program
 						dgvTowary.CurrentCell = null;
 						//ustawienie kursora
 
-						if (dgvTowary.Columns["ilość"].Visible == false)
+						if (dgvTowary.Columns["Ilość"].Visible == false)
 						{
-							dgvTowary.Columns["ilość"].Visible = true;
-							dgvTowary.Columns["ilość"].Width = 50;
+							dgvTowary.Columns["Ilość"].Visible = true;
+							dgvTowary.Columns["Ilość"].Width = 50;
 						}
 
 						//ilosc
@@ -365,10 +365,10 @@ namespace Program
 
 						//cena brutto
 
-						if (dgvTowary.Columns["cena brutto"].Visible == false)
+						if (dgvTowary.Columns["Cena Brutto"].Visible == false)
 						{
-							dgvTowary.Columns["cena brutto"].Visible = true;
-							dgvTowary.Columns["cena brutto"].Width = 50;
+							dgvTowary.Columns["Cena Brutto"].Visible = true;
+							dgvTowary.Columns["Cena Brutto"].Width = 50;
 						}
 
 

@@ -482,11 +482,11 @@ namespace Program
         {
             if (chJpkGtuAutomat.Checked)
             {
-                dgvJpkGtu.Columns["x"].ReadOnly = true;
+                dgvJpkGtu.Columns["X"].ReadOnly = true;
             }
             else
             {
-                dgvJpkGtu.Columns["x"].ReadOnly = false;
+                dgvJpkGtu.Columns["X"].ReadOnly = false;
             }
 
             if (dgvJpkGtu.DataSource != null)

@@ -337,7 +337,7 @@ namespace Program
                 //zmiana trybu vat na stan wczytania
                 try
                 {
-                    cbVatRodzaj.SelectedValue = dgvNaglowek.Rows[0].Cells["dok_vatRodzaj"].Value.ToString();
+                    cbVatRodzaj.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["dok_vatRodzaj"].Value);
                 }
                 catch { cbVatRodzaj.SelectedValue = 1000; }
                 //gtu----------------------
@@ -546,7 +546,7 @@ namespace Program
                 catch { }
                 try
                 {
-                    cbKategoria.SelectedValue = dgvNaglowek.Rows[0].Cells["dok_katid"].FormattedValue.ToString();
+                    cbKategoria.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["dok_katid"].Value);
                     // SelectedValue stays null when the stored category is not in the list, so
                     // category 1 is used instead, as it is when reading the value fails.
                     if (cbKategoria.SelectedValue == null)
@@ -979,7 +979,7 @@ namespace Program
                 // The preview number has the form number/symbol/MM/yyyy, built from the issue date
                 // set just above.
                 lbZlecNrPelny.Text = lbZlecNrPelny.Text.Replace("(AUTO)", lbZlecenie.Text + "/" + textSymbolZlec.Text + "/" + lbMc.Text + "/" + lbRok.Text);
-                cbUzytkownik.SelectedValue = Settings.Default.programUzytkownikId;
+                cbUzytkownik.SelectedValue = Convert.ToInt32(Settings.Default.programUzytkownikId);
 
                 btOdbiorca.Select();
                 if (typMnemonik == "PA") { textSzukaj.Select(); }
@@ -1035,7 +1035,7 @@ namespace Program
                     textUwagiZlecenie.Text = textUwagiZlecenie.Text.Replace(" ,  licznik: , ", ", ");
                     try
                     {
-                        cbKategoria.SelectedValue = dgvNaglowek.Rows[0].Cells["zl_katid"].FormattedValue.ToString();
+                        cbKategoria.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["zl_katid"].Value);
                         if (cbKategoria.SelectedValue == null)
                         {
                             cbKategoria.SelectedValue = 1;
@@ -1153,7 +1153,7 @@ namespace Program
                     else if (dgvNaglowek.Rows[0].Cells["dok_typ"].FormattedValue.ToString() == "1020") { zDokumentuTyp = "PZv "; cbStatus.SelectedValue = "-20"; }
                     try
                     {
-                        cbKategoria.SelectedValue = dgvNaglowek.Rows[0].Cells["dok_katid"].FormattedValue.ToString();
+                        cbKategoria.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["dok_katid"].Value);
                         if (cbKategoria.SelectedValue == null)
                         {
                             cbKategoria.SelectedValue = 1;
@@ -1205,7 +1205,7 @@ namespace Program
                     //zmiana trybu vat na stan wczytania
                     try
                     {
-                        cbVatRodzaj.SelectedValue = dgvNaglowek.Rows[0].Cells["dok_vatRodzaj"].Value.ToString();
+                        cbVatRodzaj.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["dok_vatRodzaj"].Value);
                     }
                     catch { cbVatRodzaj.SelectedValue = 1000; }
 

@@ -534,7 +534,7 @@ namespace Program
 
             dgvVat.DataSource = vatTab;
             dgvVat.Columns["vatId"].Visible = false;
-            dgvVat.Columns["procent"].Visible = false;
+            dgvVat.Columns["Procent"].Visible = false;
             dgvVat.Columns["Netto"].DefaultCellStyle.Format = "n2";
             dgvVat.Columns["Netto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
             dgvVat.Columns["Vat"].DefaultCellStyle.Format = "n2";
@@ -669,6 +669,7 @@ namespace Program
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fv));
             this.btSerwisZlecenieTowaryCzcionka = new System.Windows.Forms.Button();
             this.components = new System.ComponentModel.Container();
             this.textSzukaj = new System.Windows.Forms.TextBox();
@@ -996,11 +997,14 @@ namespace Program
             // dgvInstynkt
             // 
             this.dgvInstynkt.Name = "dgvInstynkt";
+            this.dgvInstynkt.Visible = false;
+            this.dgvInstynkt.AllowUserToAddRows = false;
             this.dgvInstynkt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInstynkt_KeyDown);
             // 
             // dgvTowary
             // 
             this.dgvTowary.Name = "dgvTowary";
+            this.dgvTowary.AllowUserToAddRows = false;
             this.dgvTowary.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvTowary_MouseClick);
             this.dgvTowary.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvTowary_UserDeletedRow);
             this.dgvTowary.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvTowary_UserDeletingRow);
@@ -1047,6 +1051,7 @@ namespace Program
             // dgvMaterialy
             // 
             this.dgvMaterialy.Name = "dgvMaterialy";
+            this.dgvMaterialy.AllowUserToAddRows = false;
             this.dgvMaterialy.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaterialy_CellValueChanged);
             this.dgvMaterialy.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvMaterialy_RowsAdded);
             this.dgvMaterialy.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaterialy_CellClick);
@@ -1062,6 +1067,7 @@ namespace Program
             // gbNarzut
             // 
             this.gbNarzut.Name = "gbNarzut";
+            this.gbNarzut.Visible = false;
             // 
             // textSymbolZlec
             // 
@@ -1087,6 +1093,7 @@ namespace Program
             // dgvNaglowek
             // 
             this.dgvNaglowek.Name = "dgvNaglowek";
+            this.dgvNaglowek.AllowUserToAddRows = false;
             // 
             // cbVatRodzaj
             // 
@@ -1099,6 +1106,7 @@ namespace Program
             // gbMenadzer
             // 
             this.gbMenadzer.Name = "gbMenadzer";
+            this.gbMenadzer.Visible = false;
             // 
             // panel10
             // 
@@ -1119,10 +1127,12 @@ namespace Program
             // lbNrOryginalu
             // 
             this.lbNrOryginalu.Name = "lbNrOryginalu";
+            this.lbNrOryginalu.Visible = false;
             // 
             // textNrOryginalu
             // 
             this.textNrOryginalu.Name = "textNrOryginalu";
+            this.textNrOryginalu.Visible = false;
             // 
             // dtFvWystawienia
             // 
@@ -1135,18 +1145,22 @@ namespace Program
             // lbZlecNrPelny
             // 
             this.lbZlecNrPelny.Name = "lbZlecNrPelny";
+            this.lbZlecNrPelny.Text = "Nr: (AUTO)";
             // 
             // lbZlecenie
             // 
             this.lbZlecenie.Name = "lbZlecenie";
+            this.lbZlecenie.Text = "(AUTO)";
             // 
             // lbMc
             // 
             this.lbMc.Name = "lbMc";
+            this.lbMc.Text = "(AUTO)";
             // 
             // lbRok
             // 
             this.lbRok.Name = "lbRok";
+            this.lbRok.Text = "(AUTO)";
             // 
             // nrPlatnoscZaplacono
             // 
@@ -1199,6 +1213,7 @@ namespace Program
             // dgvNaglowekWyposazenie
             // 
             this.dgvNaglowekWyposazenie.Name = "dgvNaglowekWyposazenie";
+            this.dgvNaglowekWyposazenie.AllowUserToAddRows = false;
             // 
             // groupBox3
             // 
@@ -1226,6 +1241,7 @@ namespace Program
             // dgvJpkGtu
             // 
             this.dgvJpkGtu.Name = "dgvJpkGtu";
+            this.dgvJpkGtu.AllowUserToAddRows = false;
             // 
             // toolTip2
             // 
@@ -1254,10 +1270,13 @@ namespace Program
             // dgvImport
             // 
             this.dgvImport.Name = "dgvImport";
+            this.dgvImport.AllowUserToAddRows = false;
             // 
             // dgvTowaryExpress
             // 
             this.dgvTowaryExpress.Name = "dgvTowaryExpress";
+            this.dgvTowaryExpress.Visible = false;
+            this.dgvTowaryExpress.AllowUserToAddRows = false;
             this.dgvTowaryExpress.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTowaryExpress_CellClick);
             this.dgvTowaryExpress.MouseLeave += new System.EventHandler(this.dgvTowaryExpress_MouseLeave);
             // 
@@ -1284,6 +1303,7 @@ namespace Program
             // dgvJpkVat
             // 
             this.dgvJpkVat.Name = "dgvJpkVat";
+            this.dgvJpkVat.AllowUserToAddRows = false;
             // 
             // panel4
             // 
@@ -1469,6 +1489,7 @@ namespace Program
             // chMenNalProw
             // 
             this.chMenNalProw.Name = "chMenNalProw";
+            this.chMenNalProw.Visible = false;
             // 
             // label5
             // 
@@ -1784,6 +1805,7 @@ namespace Program
             this.rNaglowekWczytajGT.Visible = false;
             this.Controls.Add(this.rNaglowekWczytajNEXO);
             this.rNaglowekWczytajNEXO.Visible = false;
+            this.rNaglowekFvWczytajVeldaniaNEX.Text = resources.GetString("rNaglowekFvWczytajVeldaniaNEX.Text");
             this.Controls.Add(this.rNaglowekFvWczytajVeldaniaNEX);
             this.rNaglowekFvWczytajVeldaniaNEX.Visible = false;
             this.Controls.Add(this.dgvNaglowek);
@@ -1792,29 +1814,38 @@ namespace Program
             this.rPozycjeWczytajGT.Visible = false;
             this.Controls.Add(this.rPozycjeWczytajNEXO);
             this.rPozycjeWczytajNEXO.Visible = false;
+            this.rPozycjeFvWczytajVeldaniaNEX.Text = resources.GetString("rPozycjeFvWczytajVeldaniaNEX.Text");
             this.Controls.Add(this.rPozycjeFvWczytajVeldaniaNEX);
             this.rPozycjeFvWczytajVeldaniaNEX.Visible = false;
+            this.rNaglowekWczytajVeldaniaNEX.Text = resources.GetString("rNaglowekWczytajVeldaniaNEX.Text");
             this.Controls.Add(this.rNaglowekWczytajVeldaniaNEX);
             this.rNaglowekWczytajVeldaniaNEX.Visible = false;
+            this.rPozycjeWczytajVeldaniaNEX.Text = resources.GetString("rPozycjeWczytajVeldaniaNEX.Text");
             this.Controls.Add(this.rPozycjeWczytajVeldaniaNEX);
             this.rPozycjeWczytajVeldaniaNEX.Visible = false;
             this.Controls.Add(this.nrNarzut);
             this.Controls.Add(this.dgvTowaryExpress);
             this.Controls.Add(this.tableLayoutPanel3);
+            this.rNaglowekDodaj.Text = resources.GetString("rNaglowekDodaj.Text");
             this.Controls.Add(this.rNaglowekDodaj);
             this.rNaglowekDodaj.Visible = false;
+            this.rNaglowekPopraw.Text = resources.GetString("rNaglowekPopraw.Text");
             this.Controls.Add(this.rNaglowekPopraw);
             this.rNaglowekPopraw.Visible = false;
+            this.rPozycjeDodaj.Text = resources.GetString("rPozycjeDodaj.Text");
             this.Controls.Add(this.rPozycjeDodaj);
             this.rPozycjeDodaj.Visible = false;
+            this.rZapiszRozliczenia.Text = resources.GetString("rZapiszRozliczenia.Text");
             this.Controls.Add(this.rZapiszRozliczenia);
             this.rZapiszRozliczenia.Visible = false;
             this.Controls.Add(this.rNaglowekUmowyWczytajVeldaniaNEX);
             this.rNaglowekUmowyWczytajVeldaniaNEX.Visible = false;
             this.Controls.Add(this.rVeldaniaNExInstynkt);
             this.rVeldaniaNExInstynkt.Visible = false;
+            this.rImportDodajTw.Text = resources.GetString("rImportDodajTw.Text");
             this.Controls.Add(this.rImportDodajTw);
             this.rImportDodajTw.Visible = false;
+            this.rMaterialyDoTowarow.Text = resources.GetString("rMaterialyDoTowarow.Text");
             this.Controls.Add(this.rMaterialyDoTowarow);
             this.rMaterialyDoTowarow.Visible = false;
             // 

@@ -1281,7 +1281,7 @@ namespace Program
         bool trybProsty = false;
         bool wystawionaFV = false;
         decimal sumProc = 0;
-        bool wczytuje = true;
+        bool wczytuje = false;
         MySql.Data.MySqlClient.MySqlConnection connwww;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TextBox boladd;

@@ -302,7 +302,7 @@ namespace Program
 
 
             // The default "0" points at the prompt row added by the query above.
-            cbStanowiska.SelectedValue = WybranyStanowisko;
+            cbStanowiska.SelectedValue = Convert.ToInt64(WybranyStanowisko);
 
 
             // A matching row exists only when the setting is stored with the value 't'. Any other

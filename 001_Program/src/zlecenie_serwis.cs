@@ -324,7 +324,7 @@ namespace Program
                                         }
                                         catch
                                         {
-                                            dgvTowary.Columns["cena netto"].Visible = true;
+                                            dgvTowary.Columns["Cena Netto"].Visible = true;
                                             dgvTowary.CurrentCell = dgvTowary.CurrentRow.Cells["cena netto"];
                                         }
                                         dgvTowary.CurrentRow.Cells["koszt szt."].Value = decimal.Round(okno.koszt / Convert.ToDecimal(dgvTowary.CurrentRow.Cells["ilość"].Value.ToString()), 2);
@@ -375,7 +375,7 @@ namespace Program
                                             }
                                             catch
                                             {
-                                                dgvTowary.Columns["cena netto"].Visible = true;
+                                                dgvTowary.Columns["Cena Netto"].Visible = true;
                                                 dgvTowary.CurrentCell = dgvTowary.CurrentRow.Cells["cena netto"];
                                                 dgvTowary.BeginEdit(true);
                                             }
@@ -405,7 +405,7 @@ namespace Program
                                             catch
                                             {
 
-                                                dgvTowary.Columns["cena brutto"].Visible = true;
+                                                dgvTowary.Columns["Cena Brutto"].Visible = true;
                                                 dgvTowary.CurrentCell = dgvTowary.CurrentRow.Cells["cena brutto"];
                                                 dgvTowary.BeginEdit(true);
                                             }
@@ -427,10 +427,10 @@ namespace Program
                         {
                             // The quantity column is forced visible, because it is made current
                             // and edited next.
-                            if (dgvTowary.Columns["ilość"].Visible == false)
+                            if (dgvTowary.Columns["Ilość"].Visible == false)
                             {
-                                dgvTowary.Columns["ilość"].Visible = true;
-                                dgvTowary.Columns["ilość"].Width = 50;
+                                dgvTowary.Columns["Ilość"].Visible = true;
+                                dgvTowary.Columns["Ilość"].Width = 50;
                             }
                             dgvTowary.CurrentCell = dgvTowary.CurrentRow.Cells["ilość"];
                             dgvTowary.BeginEdit(true);
@@ -604,10 +604,10 @@ namespace Program
                 btAkordDodaj_Click(null, null);
                 dgvTowary.Select();
                 dgvTowary.CurrentCell = null;
-                if (dgvTowary.Columns["ilość"].Visible == false)
+                if (dgvTowary.Columns["Ilość"].Visible == false)
                 {
-                    dgvTowary.Columns["ilość"].Visible = true;
-                    dgvTowary.Columns["ilość"].Width = 50;
+                    dgvTowary.Columns["Ilość"].Visible = true;
+                    dgvTowary.Columns["Ilość"].Width = 50;
                 }
                 // Focus is moved to the quantity cell of the last row. This throws on an empty
                 // grid, and the catch swallows it.

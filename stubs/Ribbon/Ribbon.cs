@@ -181,7 +181,7 @@ namespace System.Windows.Forms
             get => activeTab;
             set
             {
-                if (activeTab == value) return;
+                // raised on every set, also for the tab already active: the program selects its module's tab this way
                 activeTab = value;
                 LayoutChanged();
                 ActiveTabChanged?.Invoke(this, EventArgs.Empty);

@@ -171,7 +171,8 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
                    }
                 }
                 catch { }
-                dgvNaglowki.Columns["miasto"].Visible = false;
+                // Column names as the queries give them: Mono looks them up case-sensitively.
+                dgvNaglowki.Columns["Miasto"].Visible = false;
                 dgvNaglowki.Columns["ulica"].Visible = false;
 
 
@@ -328,11 +329,11 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
                     if (column.Name != "Wybrane") { column.ReadOnly = true; } 
                 }
 
-                dgvPozycje.Columns["nzf_typ"].Visible = false;
+                dgvPozycje.Columns["nzf_Typ"].Visible = false;
                 
                 dgvPozycje.Columns["Nazwa"].Visible = false;
                 dgvPozycje.Columns["NIP"].Visible = false;
-                dgvPozycje.Columns["telefon"].Visible = false;
+                dgvPozycje.Columns["Telefon"].Visible = false;
                 dgvPozycje.Columns["email"].Visible = false;
                
 

@@ -197,9 +197,9 @@ namespace program
             // 
             // tabControl2
             // 
-            this.tabControl2.Controls.Add(this.tabPage4);
-            this.tabControl2.Controls.Add(this.tabPage6);
             this.tabControl2.Controls.Add(this.tabPage5);
+            this.tabControl2.Controls.Add(this.tabPage6);
+            this.tabControl2.Controls.Add(this.tabPage4);
             this.tabControl2.Location = new System.Drawing.Point(12, 387);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(1076, 353);
@@ -207,9 +207,9 @@ namespace program
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Size = new System.Drawing.Size(1076, 369);
@@ -993,7 +993,7 @@ namespace program
             this.richPozycjeVeldaniaNEX.Name = "richPozycjeVeldaniaNEX";
             this.richPozycjeVeldaniaNEX.Size = new System.Drawing.Size(280, 18);
             this.richPozycjeVeldaniaNEX.TabIndex = 10;
-            this.richPozycjeVeldaniaNEX.Text = "select CONVERT(bit, 1) AS Wybrane, dok_dataWystawienia [Data wystawienia], dok_mnem+' '+dok_nrpelny [Nr dokumentu]\r\n, DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) [Dni spóźnienia], dok_zaplaconoPrzelewTermin [Termin płatności], 39 nzf_typ\r\n, dok_wartoscTowaryB+dok_wartoscUslugiB [Wartość z dokumentu]\r\n, (dok_wartoscTowaryB+dok_wartoscUslugiB)-(dok_zaplaconoGotowka+dok_zaplaconoGotowkaPo+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew) [Pozostało do zapłaty]\r\n, kh_nazwapelna Nazwa, kh_nip NIP, kh_email email, kh_telefon Telefon\r\nfrom nex_wyp_dokumenty\r\ninner join nex_wyp__kontrahenci on kh_Id=dok_khid\r\nwhere dok_id >0 and dok_typ in (10,15,19) and kh_id={@id@}\r\nand (dok_wartoscTowaryB+dok_wartoscUslugiB) <> (dok_zaplaconoGotowka+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew+dok_zaplaconoGotowkaPo)\r\nand DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) between {@od@} and {@do@}\r\norder by dok_dataWystawienia";
+            this.richPozycjeVeldaniaNEX.Text = "select CONVERT(bit, 1) AS Wybrane, dok_dataWystawienia [Data wystawienia], dok_mnem+' '+dok_nrpelny [Nr dokumentu]\r\n, DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) [Dni spóźnienia], dok_zaplaconoPrzelewTermin [Termin płatności], 39 nzf_Typ\r\n, dok_wartoscTowaryB+dok_wartoscUslugiB [Wartość z dokumentu]\r\n, (dok_wartoscTowaryB+dok_wartoscUslugiB)-(dok_zaplaconoGotowka+dok_zaplaconoGotowkaPo+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew) [Pozostało do zapłaty]\r\n, kh_nazwapelna Nazwa, kh_nip NIP, kh_email email, kh_telefon Telefon\r\nfrom nex_wyp_dokumenty\r\ninner join nex_wyp__kontrahenci on kh_Id=dok_khid\r\nwhere dok_id >0 and dok_typ in (10,15,19) and kh_id={@id@}\r\nand (dok_wartoscTowaryB+dok_wartoscUslugiB) <> (dok_zaplaconoGotowka+dok_zaplaconoKarta+dok_zaplaconoKartaPo+dok_zaplaconoPrzelew+dok_zaplaconoGotowkaPo)\r\nand DATEDIFF(day,(ISNULL(dok_zaplaconoPrzelewTermin,GETDATE())),GETDATE()) between {@od@} and {@do@}\r\norder by dok_dataWystawienia";
             // 
             // groupBox4
             // 
