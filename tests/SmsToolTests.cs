@@ -14,10 +14,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Every test class here drives WinForms on the one X display, and the starts set the process's
-// command line: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     /// <summary>
@@ -37,7 +33,9 @@ namespace Tests
         const int PORT_SMTP = 2526;
         static readonly string poczta = "/tmp/smtpsink-testy";
         static readonly string bramka = Path.Combine(Path.GetTempPath(), "smsapi-testy");
-        static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+        // the checkout: the first folder above the tests that holds stubs/
+        static readonly string korzen = Enumerable.Repeat(0, 5).Aggregate(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'),
+            (k, _) => Directory.Exists(Path.Combine(k, "stubs")) ? k : Path.GetDirectoryName(k));
 
         [DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
@@ -53,7 +51,7 @@ namespace Tests
         {
             var p = Process.Start(new ProcessStartInfo("bash", Path.Combine(korzen, skrypt) + " " + string.Join(" ", argumenty)) { UseShellExecute = false });
             p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
+            Assert.True(p.ExitCode == 0, skrypt + ": " + p.ExitCode);
         }
 
         public SmsToolTests()
@@ -128,6 +126,9 @@ namespace Tests
             }
 
             public string wszystkie => string.Join("\n", komunikaty);
+
+            /// <summary>No message came up (an error box included).</summary>
+            public void brak() => Assert.True(komunikaty.Count == 0, wszystkie);
 
             public void Dispose() => timer.Dispose();
         }
@@ -214,7 +215,7 @@ namespace Tests
                 ? Directory.GetFiles(Path.Combine(bramka, "nex" + NIP, "wiadomosci")).OrderBy(p => p).Select(File.ReadAllText).ToArray()
                 : new string[0];
 
-        static string[] maile() => Directory.Exists(poczta) ? Directory.GetFiles(poczta, "*.eml").Select(File.ReadAllText).ToArray() : new string[0];
+        static string[] maile() => Directory.Exists(poczta) ? Directory.GetFiles(poczta, "*.eml") : new string[0];
 
         static void smtp(program.Form1 f, string port)
         {
@@ -278,6 +279,7 @@ namespace Tests
                 pole<TextBox>(f, "textSzukajNAL").Text = "Krak";
                 klik(f, "btSzukajNAL_Click");
                 Assert.Equal("BETA", naglowki.Rows.Cast<DataGridViewRow>().Single().Cells["Symbol"].Value);
+                okna.brak();
             }
         }
 
@@ -301,7 +303,7 @@ namespace Tests
             sql("insert into sl_FormaPlatnosci values (1,'Przelew'),(2,'Za pobraniem')");
             sql("insert into dok__Dokument values (100,1),(101,1),(102,2)");
             foreach (var n in new[] { new object[] { 1, 100, "FS 1/GT", -20, 500m, "PLN" }, new object[] { 2, 101, "FS 2/GT", -8, 100m, "EUR" }, new object[] { 3, 102, "FS 3/GT", -8, 70m, "PLN" } })
-                sql("insert into nz__Finanse values (@p0,39,70,@p1,@p2,@p3,@p4,@p5,@p5,@p5,@p5,@p6)", n[0], n[1], DateTime.Today.AddDays(-30), n[2], DateTime.Today.AddDays((int)n[3]), n[4], n[5]);
+                sql("insert into nz__Finanse values (@p0,39,70,@p1,@p2,@p3,@p4,@p5,@p5,@p5,@p5,@p6)", n[0], n[1], DateTime.Today.AddDays(-30 + (int)n[0]), n[2], DateTime.Today.AddDays((int)n[3]), n[4], n[5]);
 
             using (var okna = new Okna())
             using (var f = start(SUBIEKT))
@@ -318,6 +320,7 @@ namespace Tests
                 Assert.Equal(new[] { "FS 1/GT (PLN)", "FS 2/GT (EUR)" }, pozycje.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nr dokumentu"].Value.ToString()));
 
                 klik(f, "button3_Click");
+                okna.brak();
             }
             var w = wiadomosci("E").Rows.Cast<DataRow>().Single();
             Assert.Equal("Wezwanie do zapłaty - Delta SA", w["wia_temat"]);
@@ -339,6 +342,7 @@ namespace Tests
                 klik(f, "liWypiszZaznaczonym_LinkClicked");
 
                 Assert.Equal(2, pole<DataGridView>(f, "dgvWiadomosci").Rows.Count);
+                okna.brak();
             }
             var w = wiadomosci("E");
             Assert.Equal(2, w.Rows.Count);
@@ -365,6 +369,7 @@ namespace Tests
                 klik(f, "btUtworzSMSzaznaczone_Click");
                 Assert.Contains("Zaznacz firmy którym wygenerować wezwania", okna.wszystkie);
                 Assert.Equal(0, wiadomosci("S").Rows.Count);
+                okna.komunikaty.Clear();
 
                 wybierz(f, "BETA");
                 klik(f, "btUtworzSMSjeden_Click");
@@ -373,6 +378,7 @@ namespace Tests
                 foreach (DataGridViewRow r in pole<DataGridView>(f, "dgvNaglowki").Rows) r.Cells["Wybrane"].Value = true;
                 klik(f, "btUtworzSMSzaznaczone_Click");
                 Assert.Equal(3, pole<DataGridView>(f, "dgvWiadomosciSMS").Rows.Count);
+                okna.brak();
             }
             var s = wiadomosci("S");
             Assert.Equal(new[] { "600200300", "500100200", "600200300" }.OrderBy(t => t), s.Rows.Cast<DataRow>().Select(r => r["wia_tel"].ToString()).OrderBy(t => t));
@@ -388,9 +394,11 @@ namespace Tests
                 "(3,'email','N',getdate(),0,'Gamma','Gdańsk','Morska 9','gamma@firma.example','','T','x','','1,00','','','','','',0,0,'1,00')," +
                 "(4,'S','N',getdate(),0,'Alfa','Warszawa','Prosta 1','','500100200','T','x','','1,00','','','','','',0,0,'1,00')," +
                 "(5,'S','N',getdate(),0,'Beta','Kraków','Długa 5','','600200300','T','x','','1,00','','','','','',0,0,'1,00')");
+            // started from the main program's messages view: the messages fill the screen
             using (var okna = new Okna())
-            using (var f = start(SAMODZIELNY))
+            using (var f = start(SAMODZIELNY, "pelnyekran"))
             {
+                Assert.Equal(DockStyle.Fill, pole<TabControl>(f, "tabControl2").Dock);
                 var email = pole<DataGridView>(f, "dgvWiadomosci");
                 Func<DataGridView, string[]> nazwy = d => d.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value.ToString()).OrderBy(n => n).ToArray();
                 Assert.Equal(new[] { "Alfa", "Gamma" }, nazwy(email));
@@ -414,6 +422,7 @@ namespace Tests
                 smsy.Rows[0].Cells["Wybrane"].Value = true;
                 klik(f, "button12_Click");
                 Assert.Empty(nazwy(smsy));
+                okna.brak();
             }
             Assert.Equal(new[] { 1m, 2m, 4m }, sql("select wia_id from nex_email_wiadomosci order by wia_id").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
@@ -448,7 +457,7 @@ namespace Tests
             // BETA has no e-mail address: left to send
             Assert.Equal("N", w.Rows[1]["wia_status"]);
 
-            string mail = maile().Except(przed).Single();
+            string mail = File.ReadAllText(maile().Except(przed).Single());
             Assert.Contains("X-Sink-To: <alfa@firma.example>", mail);
             Assert.Contains("biuro@serwis.example", mail);
             string tresc = tekst(mail);
@@ -457,7 +466,7 @@ namespace Tests
             Assert.DoesNotContain("{", tresc);
         }
 
-        /// <summary>The body of a stored mail, decoded from its transfer encoding.</summary>
+        /// <summary>The body of a stored mail (read as UTF-8), decoded from its transfer encoding.</summary>
         static string tekst(string mail)
         {
             int i = mail.IndexOf("\r\n\r\n");
@@ -475,7 +484,7 @@ namespace Tests
                 }
                 return Encoding.UTF8.GetString(bajty.ToArray());
             }
-            return Encoding.UTF8.GetString(Encoding.GetEncoding("ISO-8859-1").GetBytes(tresc));
+            return tresc;
         }
 
         [Fact]
@@ -486,17 +495,18 @@ namespace Tests
             using (var okna = new Okna())
             using (var f = start(SAMODZIELNY))
             {
-                wybierz(f, "BETA");
-                klik(f, "btUtworzSMSjeden_Click");
+                // sent newest first: BETA's, then ALFA's
                 wybierz(f, "ALFA");
+                klik(f, "btUtworzSMSjeden_Click");
+                wybierz(f, "BETA");
                 klik(f, "btUtworzSMSjeden_Click");
                 klik(f, "btWyslijSMS_Click");
                 Assert.Contains("Not enough points", okna.wszystkie);
             }
             var s = wiadomosci("S");
-            Assert.Equal("W", s.Rows[0]["wia_status"]);
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(s.Rows[0]["wia_dataWyslania"]));
-            Assert.Equal("N", s.Rows[1]["wia_status"]);
+            Assert.Equal("W", s.Rows[1]["wia_status"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(s.Rows[1]["wia_dataWyslania"]));
+            Assert.Equal("N", s.Rows[0]["wia_status"]);
 
             string wyslany = sms().Single();
             Assert.Contains("numer=600200300", wyslany);
@@ -527,7 +537,7 @@ namespace Tests
                 klik(f, "btTestSMS_Click");
                 Assert.Contains("Błąd autoryzacji", okna.wszystkie);
             }
-            string mail = maile().Except(przed).Single();
+            string mail = File.ReadAllText(maile().Except(przed).Single());
             Assert.Contains("X-Sink-To: <biuro@serwis.example>", mail);
             Assert.Contains("Wiadomość testowa wezwań do zapłaty", tekst(mail));
             string wyslany = sms().Single();

@@ -21,8 +21,6 @@ using Microsoft.Web.WebView2.Core;
 
 using DevComponents.DotNetBar.Controls;
 
-using smsapi.api;
-using smsapi.api.response;
 
 
 namespace Program

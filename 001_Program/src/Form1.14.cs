@@ -13,8 +13,6 @@ using System.Linq;
 using Microsoft.Win32;
 using System.ServiceModel;
 using DevComponents.Schedule.Model;
-using smsapi.Api.Response;
-using smsapi.Api;
 using Pechkin;
 
 namespace Program

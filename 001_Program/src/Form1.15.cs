@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Net.Mail;
 using System.Xml.Serialization; 
 using System.ServiceModel;
-using smsapi.api;
 using System.Drawing.Imaging;
 using System.Timers;
 using DevComponents.DotNetBar.Schedule;

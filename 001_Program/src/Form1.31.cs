@@ -8,17 +8,6 @@ using System.Windows.Forms;
 using System.ServiceModel.Security;
 using System.Diagnostics;
 using System.Globalization;
-using smsapi.Client;
-using smsapi.Client.Curl;
-using smsapi.Api.Response;
-using smsapi.Api.Action.Sms;
-using smsapi.Api.Action.Format;
-using smsapi.Api.Action.Hlr;
-using smsapi.Api.Action.Mms;
-using smsapi.Api.Action.Vms;
-using smsapi.Api.Action.Personalization;
-using smsapi.Api.Action.Pro;
-using smsapi.Api.Proxy;
 
 namespace Program
 {

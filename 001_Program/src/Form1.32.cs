@@ -4,7 +4,6 @@ using Microsoft.Web.WebView2.Core;
 using MySql.Data.MySqlClient;
 using Pechkin;
 using Program.Properties;
-using smsapi.api;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections;

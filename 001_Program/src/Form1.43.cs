@@ -1,8 +1,6 @@
 using MySql.Data.MySqlClient;
 using System.ComponentModel;
 using System.Windows.Forms;
-using smsapi.api;
-using smsapi.api.response;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Microsoft.Win32;
@@ -13,7 +11,6 @@ using DevComponents.DotNetBar.Controls;
 using System.Xml.Serialization;
 using System.Security.AccessControl;
 using System.Security.Permissions;
-using EASendMail;
 using System.Data.OleDb;
 using System.Security.Cryptography.X509Certificates;
 using Pechkin;

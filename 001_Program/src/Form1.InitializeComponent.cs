@@ -3,7 +3,6 @@ namespace Program {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using smsapi;
     using System.Data.SqlClient;
     using System.Net.Sockets;
     using MySql.Data.MySqlClient;

@@ -2,8 +2,6 @@ using DevComponents.DotNetBar;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using MySql.Data.MySqlClient;
-using smsapi.api;
-using smsapi.api.response;
 using System;
 using System.ComponentModel;
 using System.Drawing;

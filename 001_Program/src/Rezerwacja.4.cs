@@ -9,8 +9,6 @@ using Pechkin;
 using System.Drawing.Printing;
 using System.Net.Mail;
 using MySql.Data.MySqlClient;
-using smsapi.api;
-using smsapi.api.response;
 
 namespace Program
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using smsapi;
 
 
 namespace Program

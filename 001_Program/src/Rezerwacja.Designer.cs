@@ -923,6 +923,7 @@ namespace Program
             this.panel1.Controls.Add(this.lbZlecNrPelny);
             this.lbZlecNrPelny.Location = new System.Drawing.Point(577, 188);
             this.lbZlecNrPelny.AutoSize = true;
+            this.lbZlecNrPelny.Text = "Rezerwacja nr: (AUTO)";
             this.panel1.Controls.Add(this.dgvTowary);
             this.dgvTowary.Location = new System.Drawing.Point(3, 217);
             this.dgvTowary.Size = new System.Drawing.Size(950, 150);
@@ -1146,7 +1147,7 @@ namespace Program
             this.panel1.Controls.Add(this.lbZlecenie);
             this.lbZlecenie.Location = new System.Drawing.Point(341, 2793);
             this.lbZlecenie.AutoSize = true;
-            this.lbZlecenie.Text = "Zlecenie";
+            this.lbZlecenie.Text = "(AUTO)";
             this.panel1.Controls.Add(this.btAnuluj);
             this.btAnuluj.Location = new System.Drawing.Point(447, 2793);
             this.panel1.Controls.Add(this.btZapisz);

@@ -1,10 +1,6 @@
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
 using Program.Properties;
-using smsapi;
-using smsapi.api;
-using smsapi.client;
-using smsapi.exception;
 using System;
 using System.ComponentModel;
 using System.Data;

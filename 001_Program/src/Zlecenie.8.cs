@@ -12,9 +12,6 @@ using Program.Properties;
 using System.Security.Cryptography;
 using System.Xml.Linq;
 using System.Linq.Expressions;
-using smsapi;
-using smsapi.Responses;
-using smsapi.Amqp;
 
 namespace Program
 {

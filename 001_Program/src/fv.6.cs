@@ -272,6 +272,7 @@ namespace Program
                             // example 1234.5 becomes "1 234,50" in a Polish culture and then
                             // "1234,50".
                             row.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
+                            dgvTowary.RefreshEdit();
                             // EndEdit commits the value before fvRabatZmiana recalculates the
                             // current row. Making the row current first is what points that
                             // recalculation at this row.
@@ -296,6 +297,7 @@ namespace Program
                                 dgvTowary.CurrentCell = row.Cells["Rabat"];
                                 dgvTowary.BeginEdit(true);
                                 row.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
+                                dgvTowary.RefreshEdit();
                                 dgvTowary.EndEdit();
 
                                 fvRabatZmiana();
@@ -316,6 +318,7 @@ namespace Program
                                 dgvTowary.CurrentCell = row.Cells["Rabat"];
                                 dgvTowary.BeginEdit(true);
                                 row.Cells["Rabat"].Value = rabat.ToString("n2").Replace(".", ",").Replace("\u00A0", "");
+                                dgvTowary.RefreshEdit();
                                 dgvTowary.EndEdit();
 
                                 fvRabatZmiana();
