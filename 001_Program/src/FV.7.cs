@@ -10,7 +10,7 @@ namespace Program
         {
             // Enter adds the highlighted product. Space is sent on to the search box with the
             // caret at the end, so typing continues there.
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 dgvInstynktDodajTowar();
             }

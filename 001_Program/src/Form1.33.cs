@@ -893,7 +893,7 @@ namespace Program {
                     decimal suma = 0;
                     foreach (DataColumn kol in tabela.Columns)
                         if (kol.Ordinal > 5) wiersz[kol] = "";
-                    foreach (DataRow czas in dt.Select("cz_id like '" + wiersz["Id"].ToString() + "________'"))
+                    foreach (DataRow czas in dt.Select("Convert(cz_id, 'System.String') like '" + wiersz["Id"].ToString() + "*'"))
                     {
                         if (czas["cz_id"].ToString().Length != wiersz["Id"].ToString().Length + 8) continue;
                         decimal godziny = Convert.ToDecimal(czas["g"]) + Convert.ToDecimal(czas["g100"]) + Convert.ToDecimal(czas["g200"]);

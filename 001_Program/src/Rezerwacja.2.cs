@@ -168,7 +168,7 @@ namespace Program
 
             // If the saved VAT id cannot be selected, the text is forced to "23". The second
             // fallback, "23%", is tried only if setting "23" throws.
-            try { cbVat.SelectedValue = Settings.Default.vatWypozyczalnia; if (cbVat.SelectedValue == null) throw new ArgumentException(); }
+            try { cbVat.SelectedValue = Settings.Default.vatWypozyczalnia; }
             catch
             {
                 try { if (!cbVat.Text.Contains("23")) cbVat.Text = "23"; } catch { if (!cbVat.Text.Contains("23")) cbVat.Text = "23%"; }

@@ -263,7 +263,7 @@ namespace Program
                         cbGrupa.Text = dataGridView1.Rows[0].Cells["tw_grupa"].FormattedValue.ToString();
                         try
                         {
-                            cbGTU.SelectedValue = dataGridView1.Rows[0].Cells["tw_gtu"].FormattedValue.ToString();
+                            cbGTU.SelectedValue = Convert.ToInt32(dataGridView1.Rows[0].Cells["tw_gtu"].FormattedValue.ToString());
                             if (cbGTU.SelectedValue == null) cbGTU.SelectedValue = 0;
                         }
                         catch
@@ -286,7 +286,7 @@ namespace Program
                         }
                         pkwiu.Text = dataGridView1.Rows[0].Cells["tw_pkwiu"].FormattedValue.ToString();
                         czyTowar = dataGridView1.Rows[0].Cells["tw_rodzaj"].FormattedValue.ToString();
-                        cbVat.SelectedValue = dataGridView1.Rows[0].Cells["tw_vatid"].FormattedValue.ToString();
+                        cbVat.SelectedValue = Convert.ToInt32(dataGridView1.Rows[0].Cells["tw_vatid"].FormattedValue.ToString());
                         nrCenaZakup.Value = Convert.ToDecimal(dataGridView1.Rows[0].Cells["tw_cenanettoewidencyjna"].FormattedValue.ToString());
                         nrKlient.Value = Convert.ToDecimal(dataGridView1.Rows[0].Cells["tw_pktKlient"].FormattedValue.ToString());
                         nrMechanik.Value = Convert.ToDecimal(dataGridView1.Rows[0].Cells["tw_pktMechanik"].FormattedValue.ToString());

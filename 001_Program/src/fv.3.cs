@@ -810,39 +810,44 @@ namespace Program
         }
 
         /// <summary>
-        /// Adds the goods highlighted in the quick-search list through the insert window, with the
-        /// client's discount for goods or services.
+        /// Adds the goods highlighted in the quick-search list with the quantity from nrIlosc (or
+        /// asked in fvIlosc, as chInstynktIlosc and chInstynktIloscInnaSzt say) and the client's
+        /// discount for goods or services.
         /// </summary>
         private void dgvInstynktDodajTowar()
         {
             try
             {
                 SqlConnection polaczenie = new SqlConnection(polacz);
-                SqlDataAdapter da = new SqlDataAdapter("select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, tw_cenaBrutto Brutto, tw_cenaNettoEwidencyjna Kalkulacyjna, (vat_Stawka+100)/100 vat, vat_id tw_vatid, vat_symbol [VAT ] from nex_wyp__towary inner join nex_wyp__sl_vat on tw_vatid=vat_id where tw_id=@towId", polaczenie);
+                SqlDataAdapter da = new SqlDataAdapter("select case when tw_rodzaj=2 then 'U' else 'T' end R,tw_symbol Symbol, tw_nazwa Nazwa,tw_opis Opis, tw_id, tw_jm jm, tw_cenaBrutto Brutto, tw_cenaNettoEwidencyjna Kalkulacyjna, (vat_Stawka+100)/100 vat, vat_id tw_vatid, vat_symbol [VAT ] from nex_wyp__towary inner join nex_wyp__sl_vat on tw_vatid=vat_id where tw_id=@towId", polaczenie);
                 da.SelectCommand.Parameters.AddWithValue("@towId", dgvInstynkt.CurrentRow.Cells["tw_id"].Value.ToString());
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 if (dt.Rows.Count == 0) return;
                 DataRow tw = dt.Rows[0];
-                TowarWstaw okno2 = new TowarWstaw();
-                okno2.textTwId.Text = tw["tw_id"].ToString();
-                okno2.textRodzaj.Text = tw["R"].ToString();
-                okno2.textTwSymbol.Text = tw["Symbol"].ToString();
-                okno2.textTwNazwa.Text = tw["Nazwa"].ToString();
-                okno2.textTwOpis.Text = tw["Opis"].ToString();
-                okno2.vat.Value = Convert.ToDecimal(tw["vat"]);
-                okno2.textTwVatId.Text = tw["tw_vatid"].ToString();
-                okno2.laVatSymbol.Text = tw["VAT "].ToString();
-                okno2.cenaBezRabatu.Value = Convert.ToDecimal(tw["Brutto"]);
-                okno2.Kalkulacyjna.Value = Convert.ToDecimal(tw["Kalkulacyjna"]);
-                okno2.rabat.Value = tw["R"].ToString() == "T" ? nrTowary.Value : nrUslugi.Value;
-                okno2.ShowDialog();
-                if (okno2.DialogResult == DialogResult.OK || okno2.DialogResult == DialogResult.Yes)
+
+                decimal ilosc = nrIlosc.Value;
+                string jm = tw["jm"].ToString();
+                if (chInstynktIlosc.Checked || (chInstynktIloscInnaSzt.Checked && jm != "Szt." && jm != "szt." && jm != "szt" && jm != "Szt"))
                 {
-                    dodajZWstawienia(okno2, true);
+                    fvIlosc fvIlosc = new fvIlosc();
+                    fvIlosc.nrIlosc.Value = nrIlosc.Value;
+                    fvIlosc.lbJm.Text = jm;
+                    fvIlosc.ShowDialog();
+                    if (fvIlosc.DialogResult != DialogResult.OK) return;
+                    ilosc = fvIlosc.nrIlosc.Value;
                 }
+                decimal vat = Convert.ToDecimal(tw["vat"]);
+                decimal brutto = Convert.ToDecimal(tw["Brutto"]);
+                decimal rabat = tw["R"].ToString() == "T" ? nrTowary.Value : nrUslugi.Value;
+                decimal bruttoPo = decimal.Round(brutto * (100 - rabat) / 100, 2);
+                dodajTowarRowsAdd((dgvTowary.Rows.Count + 1).ToString(), DateTime.Now.ToString("yyMMddHHmmssfff"), dok_id, tw["tw_id"].ToString(), tw["R"].ToString(), "",
+                    tw["Symbol"].ToString(), tw["Nazwa"].ToString(), ilosc.ToString("n3"), (brutto / vat).ToString("n2"), vat.ToString("n2"), tw["VAT "].ToString(),
+                    brutto.ToString("n2"), rabat.ToString("n2"), (bruttoPo / vat).ToString("n2"), bruttoPo.ToString("n2"), ".......... ..........", "", "", tw["Opis"].ToString(),
+                    (bruttoPo * ilosc / vat).ToString("n2"), (bruttoPo * ilosc).ToString("n2"), Convert.ToDecimal(tw["Kalkulacyjna"]).ToString("n2"), tw["tw_vatid"].ToString(), "0", "0");
                 dgvInstynkt.Visible = false;
                 textSzukaj.Text = "";
+                zmianyGridTowary = true;
                 podsumowanie();
             }
             catch (Exception ex)

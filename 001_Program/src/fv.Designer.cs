@@ -1024,6 +1024,9 @@ namespace Program
             // nrIlosc
             // 
             this.nrIlosc.Name = "nrIlosc";
+            this.nrIlosc.DecimalPlaces = 3;
+            this.nrIlosc.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrIlosc.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.nrIlosc.MouseUp += new System.Windows.Forms.MouseEventHandler(this.nrIlosc_MouseUp);
             this.nrIlosc.ValueChanged += new System.EventHandler(this.nrIlosc_ValueChanged);
             // 
@@ -1062,6 +1065,34 @@ namespace Program
             // cbWczytajDane
             // 
             this.cbWczytajDane.Name = "cbWczytajDane";
+            this.cbWczytajDane.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbWczytajDane.Items.AddRange(new object[] {
+            "Wczytaj z pliku wymiany",
+            "Inter Cars FV - plik xml",
+            "Inter Cars WZ - plik xml",
+            "Inter Cars Zam. - plik xml",
+            "Inter Cars e-Catalog (CSV)",
+            "S-Auto FV - plik xml",
+            "Elit Polska FV/WZ - plik csv",
+            "Larsson FV/WZ  - plik csv",
+            "Auto Partner FV/WZ  - plik xml",
+            "Auto Partner FV/WZ v 1.0 - plik txt",
+            "Auto Partner FV v 1.1 - plik txt",
+            "Autostacja - plik xml",
+            "Elite - plik xml",
+            "InterTeam WZ - plik csv",
+            "InterTeam FV - plik csv",
+            "InterTeam FV - plik txt",
+            "InterTeam FV - plik xml",
+            "Celkar - plik csv",
+            "AcomNEX v1.01 - plik nex",
+            "Interparts / Autoland - plik csv",
+            "AD Polska - plik csv",
+            "SubiektGT - plik epp",
+            "Gordon FV - plik epp",
+            "Gordon WZ - plik csv",
+            "Autos FV - plik xml",
+            "Hart - plik txt"});
             this.cbWczytajDane.SelectedIndexChanged += new System.EventHandler(this.cbWczytajDane_SelectedIndexChanged);
             // 
             // gbNarzut
@@ -1165,26 +1196,44 @@ namespace Program
             // nrPlatnoscZaplacono
             // 
             this.nrPlatnoscZaplacono.Name = "nrPlatnoscZaplacono";
+            this.nrPlatnoscZaplacono.DecimalPlaces = 2;
+            this.nrPlatnoscZaplacono.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplacono.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // nrPlatnoscZaplaconoKarta
             // 
             this.nrPlatnoscZaplaconoKarta.Name = "nrPlatnoscZaplaconoKarta";
+            this.nrPlatnoscZaplaconoKarta.DecimalPlaces = 2;
+            this.nrPlatnoscZaplaconoKarta.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplaconoKarta.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // nrPlatnoscZaplaconoKartaPo
             // 
             this.nrPlatnoscZaplaconoKartaPo.Name = "nrPlatnoscZaplaconoKartaPo";
+            this.nrPlatnoscZaplaconoKartaPo.DecimalPlaces = 2;
+            this.nrPlatnoscZaplaconoKartaPo.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplaconoKartaPo.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // nrPlatnoscZaplaconoGotowkaPo
             // 
             this.nrPlatnoscZaplaconoGotowkaPo.Name = "nrPlatnoscZaplaconoGotowkaPo";
+            this.nrPlatnoscZaplaconoGotowkaPo.DecimalPlaces = 2;
+            this.nrPlatnoscZaplaconoGotowkaPo.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplaconoGotowkaPo.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // nrPlatnoscZaplaconoPrzelew
             // 
             this.nrPlatnoscZaplaconoPrzelew.Name = "nrPlatnoscZaplaconoPrzelew";
+            this.nrPlatnoscZaplaconoPrzelew.DecimalPlaces = 2;
+            this.nrPlatnoscZaplaconoPrzelew.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplaconoPrzelew.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // nrPlatnoscZaplaconoZadatek
             // 
             this.nrPlatnoscZaplaconoZadatek.Name = "nrPlatnoscZaplaconoZadatek";
+            this.nrPlatnoscZaplaconoZadatek.DecimalPlaces = 2;
+            this.nrPlatnoscZaplaconoZadatek.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscZaplaconoZadatek.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // rPozycjeWczytajGT
             // 
@@ -1201,6 +1250,9 @@ namespace Program
             // nrPlatnoscPozostaje
             // 
             this.nrPlatnoscPozostaje.Name = "nrPlatnoscPozostaje";
+            this.nrPlatnoscPozostaje.DecimalPlaces = 2;
+            this.nrPlatnoscPozostaje.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.nrPlatnoscPozostaje.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             // 
             // rNaglowekWczytajVeldaniaNEX
             // 
@@ -1232,6 +1284,8 @@ namespace Program
             // nrNarzut
             // 
             this.nrNarzut.Name = "nrNarzut";
+            this.nrNarzut.DecimalPlaces = 2;
+            this.nrNarzut.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             // 
             // chNarzut
             // 

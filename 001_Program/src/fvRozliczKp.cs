@@ -145,6 +145,14 @@ namespace Program
                     cmd.Parameters.AddWithValue("@tytulem", textTytulem.Text);
                     cmd.Parameters.AddWithValue("@uwagi", textUwagi.Text);
                     cmd.ExecuteNonQuery();
+                    // spłaty dokumentu (ro_typ2=2) liczone na nowo, jak po usunięciu rozliczenia w fvRozlicz
+                    SqlCommand aktualizuj = new SqlCommand(@"update nex_wyp_dokumenty set
+ dok_zaplaconoGotowkaPo=isnull((select sum(ro_splata) from nex_wyp_rozliczenia where ro_dokid=dok_id and ro_typ2=2 and ro_typ=100),0)
+,dok_zaplaconoKartaPo=isnull((select sum(ro_splata) from nex_wyp_rozliczenia where ro_dokid=dok_id and ro_typ2=2 and ro_typ=300),0)
+,dok_zaplaconoPrzelew=isnull((select sum(ro_splata) from nex_wyp_rozliczenia where ro_dokid=dok_id and ro_typ2=2 and ro_typ=200),0)
+ where dok_id=(select ro_dokid from nex_wyp_rozliczenia where ro_id=@id) and dok_id<>0", conn);
+                    aktualizuj.Parameters.AddWithValue("@id", roId);
+                    aktualizuj.ExecuteNonQuery();
                     conn.Close();
                 }
             }

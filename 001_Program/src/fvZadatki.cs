@@ -122,6 +122,7 @@ namespace Program
 
         private void btOk_Click(object sender, EventArgs e)
         {
+            przelicz();
             if (laID.Text == "0") { MessageBox.Show("Zaznacz zadatki"); return; }
             DialogResult = DialogResult.OK;
             Close();

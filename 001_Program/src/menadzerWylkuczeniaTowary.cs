@@ -120,7 +120,7 @@ namespace Program
             dgvTowary.Columns["Prowizja"].DefaultCellStyle.Format = "n0";
             dgvTowary.Columns["Prowizja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
-            dgvTowary.Columns["lp"].ReadOnly = true;
+            dgvTowary.Columns["LP"].ReadOnly = true;
             dgvTowary.Columns["Symbol"].ReadOnly = true;
             dgvTowary.Columns["Nazwa"].ReadOnly = true;
 
@@ -156,7 +156,7 @@ namespace Program
             dgvGrupy.Columns["Prowizja"].DefaultCellStyle.Format = "n0";
             dgvGrupy.Columns["Prowizja"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
 
-            dgvGrupy.Columns["lp"].ReadOnly = true;
+            dgvGrupy.Columns["LP"].ReadOnly = true;
             dgvGrupy.Columns["Grupa"].ReadOnly = true;
             cnn.Close();
         }

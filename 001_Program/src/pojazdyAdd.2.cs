@@ -27,7 +27,7 @@ namespace Program
             inneCeny.Columns.Add("Lp", typeof(int));
             inneCeny.Columns.Add("Ilość", typeof(int));
             inneCeny.Columns.Add("Typ", typeof(string));
-            inneCeny.Columns.Add("Cena Brutto", typeof(double));
+            inneCeny.Columns.Add("Cena brutto", typeof(double));
             dgvInneCeny.DataSource = inneCeny;
 
             polaWlasneDT.Columns.Add("pww_id", typeof(int));

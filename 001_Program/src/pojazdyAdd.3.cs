@@ -505,8 +505,8 @@ where pws_typ ='" + Properties.Settings.Default.programWybranyPrzeznaczenie.Repl
             dgvPolaWlasne.Columns["pww_id"].Visible = false;
             dgvPolaWlasne.Columns["pws_id"].Visible = false;
             dgvPolaWlasne.Columns["K"].Visible = false;
-            dgvPolaWlasne.Columns["st"].Width = 25;
-            dgvPolaWlasne.Columns["v"].Width = 25;
+            dgvPolaWlasne.Columns["ST"].Width = 25;
+            dgvPolaWlasne.Columns["V"].Width = 25;
             dgvPolaWlasne.Columns["Nazwa"].ReadOnly = true;
             dgvPolaWlasne.Refresh();
             chPolaWlasneAll_CheckedChanged(null, null);

@@ -17,6 +17,8 @@ namespace Program
             sqlda.Fill(dt);
             dgvFoto.DataSource = dt;
             sqlcon.Close();
+            // Mono generates no column for a byte[] field: the picture column is added by hand.
+            if (dgvFoto.Columns["Zdjęcie"] == null) dgvFoto.Columns.Add(new DataGridViewImageColumn { Name = "Zdjęcie", DataPropertyName = "Zdjęcie" });
             ((DataGridViewImageColumn)dgvFoto.Columns["Zdjęcie"]).ImageLayout = DataGridViewImageCellLayout.Zoom;
             dgvFoto.RowTemplate.Height = 50;
             foreach (DataGridViewColumn c in dgvFoto.Columns)

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Program
 {
     /// <summary>
-    /// Powiadomienie (nex_wyp_powiadomienia) o terminie dtSend dla wybranego użytkownika lub
+    /// Powiadomienie (nex_wyp_powiadomienia, termin pow_data jako liczba yyyyMMddHHmm) o terminie dtSend dla wybranego użytkownika lub
     /// wszystkich (-1), powiązane z dokumentem typDokumentu / idDokumentu. tryb "popraw" wczytuje
     /// i poprawia powiadomienie idPow; "Odczytane" oznacza je jako przeczytane.
     /// </summary>
@@ -59,7 +59,7 @@ namespace Program
                         if (dt.Rows.Count > 0)
                         {
                             DataRow r = dt.Rows[0];
-                            try { dtSend.Value = Convert.ToDateTime(r["pow_data"]); } catch { }
+                            try { dtSend.Value = DateTime.ParseExact(r["pow_data"].ToString(), "yyyyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture); } catch { }
                             oddzial = r["pow_oddzial"].ToString();
                             typDokumentu = r["pow_doktyp"].ToString();
                             idDokumentu = r["pow_dokId"].ToString();
@@ -94,9 +94,9 @@ namespace Program
             classZlecenieEdytuj zapis = new classZlecenieEdytuj();
             bool zapisano;
             if (tryb == "popraw")
-                zapisano = zapis.powiadomieniePopraw(idPow, dtSend.Value.ToString("yyyyMMdd HH:mm"), oddzial, uzytkownikId, typDokumentu, idDokumentu, Properties.Settings.Default.programWybranyPrzeznaczenie, textWiadomosc.Text, Properties.Settings.Default.programUzytkownikId, dodalNazwisko, chOdczytane.Checked ? "1" : "0", link, textWiadomoscMoja.Text);
+                zapisano = zapis.powiadomieniePopraw(idPow, dtSend.Value.ToString("yyyyMMddHHmm"), oddzial, uzytkownikId, typDokumentu, idDokumentu, Properties.Settings.Default.programWybranyPrzeznaczenie, textWiadomosc.Text, Properties.Settings.Default.programUzytkownikId, dodalNazwisko, chOdczytane.Checked ? "1" : "0", link, textWiadomoscMoja.Text);
             else
-                zapisano = zapis.powiadomienieDodaj(dtSend.Value.ToString("yyyyMMdd HH:mm"), oddzial, uzytkownikId, typDokumentu, idDokumentu, Properties.Settings.Default.programWybranyPrzeznaczenie, textWiadomosc.Text, dodalId, dodalNazwisko, link, textWiadomoscMoja.Text);
+                zapisano = zapis.powiadomienieDodaj(dtSend.Value.ToString("yyyyMMddHHmm"), oddzial, uzytkownikId, typDokumentu, idDokumentu, Properties.Settings.Default.programWybranyPrzeznaczenie, textWiadomosc.Text, dodalId, dodalNazwisko, link, textWiadomoscMoja.Text);
             if (!zapisano) return;
             DialogResult = DialogResult.OK;
             Close();
