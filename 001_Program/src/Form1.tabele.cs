@@ -288,8 +288,10 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "rezhe_idh int, rezhe_kopiaBcc bit, rezhe_nadawca nvarchar(max), rezhe_naglowek nvarchar(max), " +
                         "rezhe_nazwa nvarchar(max), rezhe_port int, rezhe_serwer nvarchar(max), rezhe_ssl bit, " +
                         "rezhe_stopka nvarchar(max), rezhe_user nvarchar(max))");
-                    tabelaUtworz(con, "create table nex_wyp__sl_kategorie (kat_id int, kat_nazwa nvarchar(max), kat_opis nvarchar(max), " +
-                        "kat_rozliczenia int, kat_sprzed int, kat_zakup int, kat_zlecenia int)");
+                    if (tabelaUtworz(con, "create table nex_wyp__sl_kategorie (kat_id int, kat_nazwa nvarchar(max), kat_opis nvarchar(max), " +
+                        "kat_rozliczenia int, kat_sprzed int, kat_zakup int, kat_zlecenia int)"))
+                        // okno dokumentu wybiera kategorię 1
+                        tabelaWiersz(con, "insert into nex_wyp__sl_kategorie (kat_id,kat_nazwa,kat_opis,kat_rozliczenia,kat_sprzed,kat_zakup,kat_zlecenia) values (1,'Podstawowa','',1,1,1,1)");
                     tabelaUtworz(con, "create table nex_wyp__sl_mechnikMenadzer (czm_akord nvarchar(max), czm_godzina numeric(18,4), " +
                         "czm_godzina100 numeric(18,4), czm_godzina200 numeric(18,4), czm_komornik1 numeric(18,4), " +
                         "czm_komornik2 numeric(18,4), czm_mechid bigint, czm_minimum numeric(18,4), " +
@@ -718,6 +720,11 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
             // dane własnej firmy (kh_id=0) - do uzupełnienia w programie
             tabelaWiersz(con, "insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) " +
                 "values (@p0,@p1,@p2,@p3,'','','','','','','','',0,0,0,'')", 0, "FIRMA", "Moja firma", "Moja firma");
+            // kontrahenci o stałych id: klient paragonów i dokumentów wewnętrznych
+            tabelaWiersz(con, "insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) " +
+                "values (@p0,@p1,@p2,@p2,'','','','','','','','',0,0,0,'')", 5000, "!KLIENT TYMCZASOWY", "Klient tymczasowy");
+            tabelaWiersz(con, "insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) " +
+                "values (@p0,@p1,@p2,@p2,'','','','','','','','',0,0,0,'')", 4900, "!WEWNĘTRZNY", "Dokument wewnętrzny");
         }
 
         void wierszeUstawienia(SqlConnection con)
@@ -817,7 +824,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
 
         void wierszeVat(SqlConnection con)
         {
-            object[] stawki = { 1, "23%", 23, 2, "8%", 8, 3, "5%", 5, 4, "0%", 0, 5, "zw", 0 };
+            object[] stawki = { 1000, "23%", 23, 1001, "8%", 8, 1002, "0%", 0, 1003, "zw", 0, 1004, "ue", 0, 1005, "5%", 5, 1006, "3%", 3, 1009, "npo", 0 };
             for (int i = 0; i < stawki.Length; i += 3)
                 tabelaWiersz(con, "insert into nex_wyp__sl_vat (vat_id,vat_symbol,vat_nazwa,vat_Stawka,vat_CzyWidoczna,vat_PozDomyslna) values (@p0,@p1,@p1,@p2,1,@p0)",
                     stawki[i], stawki[i + 1], stawki[i + 2]);

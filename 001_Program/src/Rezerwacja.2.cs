@@ -168,7 +168,7 @@ namespace Program
 
             // If the saved VAT id cannot be selected, the text is forced to "23". The second
             // fallback, "23%", is tried only if setting "23" throws.
-            try { cbVat.SelectedValue = Settings.Default.vatWypozyczalnia; }
+            try { cbVat.SelectedValue = Convert.ToInt32(Settings.Default.vatWypozyczalnia); }
             catch
             {
                 try { if (!cbVat.Text.Contains("23")) cbVat.Text = "23"; } catch { if (!cbVat.Text.Contains("23")) cbVat.Text = "23%"; }
@@ -414,7 +414,7 @@ namespace Program
                 // Replace works only while the label still holds "(AUTO)", which is its designer
                 // text.
                 lbZlecNrPelny.Text = lbZlecNrPelny.Text.Replace("(AUTO)", dgvNaglowek.Rows[0].Cells["rez_nrpelny"].Value.ToString());
-                try { cbVat.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_vatid"].Value.ToString(); } catch { }
+                try { cbVat.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_vatid"].Value); } catch { }
                 try { if (cbVat.Text == "") { cbVat.Text = "23"; } } catch { }
                 try { if (cbVat.Text == "") { cbVat.Text = "23%"; } } catch { }
                 // Naglowek zamowienia
@@ -424,8 +424,8 @@ namespace Program
                 // Status and type are selected by value from the id stored in the booking. An id
                 // that is no longer listed, for example because it was deleted, leaves no item
                 // selected.
-                cbStatusRez.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_status"].Value.ToString();
-                cbRodzajRez.SelectedValue = dgvNaglowek.Rows[0].Cells["rez_rodzaj"].Value.ToString();
+                cbStatusRez.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_status"].Value);
+                cbRodzajRez.SelectedValue = Convert.ToInt32(dgvNaglowek.Rows[0].Cells["rez_rodzaj"].Value);
                 textSymbolZlec.Text = dgvNaglowek.Rows[0].Cells["rez_nrroz"].Value.ToString();
                 textKhId.Text = dgvNaglowek.Rows[0].Cells["kh_id"].Value.ToString();
                 lbSymbol.Text = dgvNaglowek.Rows[0].Cells["kh_symbol"].Value.ToString();

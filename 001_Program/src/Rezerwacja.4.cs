@@ -545,7 +545,7 @@ namespace Program
                 // Any error before the commit undoes every statement in the batch and leaves the
                 // form open.
                 tr.Rollback();
-                MessageBox.Show(ee.ToString());
+                MessageBox.Show(ee.Message);
                 return;
             }
 
