@@ -222,7 +222,13 @@ namespace Tests
                     {
                         // the save dialog: "Save" with the file name it was given, in the current folder
                         var zapiszJako = kontrolki(okno).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
-                        if (zapiszJako != null) { zapiszJako.PerformClick(); continue; }
+                        if (zapiszJako != null)
+                        {
+                            // Mono's dialog opens in the folder used last: the name is given with the test's folder
+                            var nazwa = kontrolki(okno).OfType<ComboBox>().First(c => c.Text.EndsWith(".xml"));
+                            nazwa.Text = Path.Combine(katalog, Path.GetFileName(nazwa.Text));
+                            zapiszJako.PerformClick(); continue;
+                        }
                         komunikaty.Add(okno.Text + " " + string.Join(" ", okno.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                             .Where(p => p.FieldType == typeof(string)).Select(p => p.GetValue(okno))));
                         okno.DialogResult = DialogResult.OK;
