@@ -423,7 +423,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                     tabelaUtworz(con, "create table nex_wyp_pojazdyCenaInna (pci_cenaB numeric(18,4), pci_ilosc numeric(18,4), pci_lp int, " +
                         "pci_pojId bigint, pci_typ nvarchar(max))");
                     tabelaUtworz(con, "create table nex_wyp_pojazdyFoto (pojf_id bigint, pojf_del int, pojf_dodano datetime, pojf_idpoj bigint, " +
-                        "pojf_image nvarchar(max), pojf_kategoria nvarchar(max), pojf_nazwa nvarchar(max), " +
+                        "pojf_image varbinary(max), pojf_kategoria nvarchar(max), pojf_nazwa nvarchar(max), " +
                         "pojf_opis nvarchar(max), pojf_plik nvarchar(max), pojf_rodzaj nvarchar(max))");
                     tabelaUtworz(con, "create table nex_wyp_polaWlasneWartosc (pww_id bigint, pww_bit bit, pww_idKartoteki bigint, " +
                         "pww_pwsId bigint, pww_st numeric(18,4), pww_text nvarchar(max))");

@@ -1,0 +1,456 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Kartoteki of the main program (clients, goods, vehicles, tyres, dictionaries, files) in
+    /// standalone mode, driven the way their buttons drive them, on a database of their own
+    /// ("kartoteki_testy") prepared by Form1.tabele through the SQL Server stand-in (stubs/db.sh).
+    /// Fill from the business registry goes to the GUS stand-in (stubs/GusServer).
+    /// </summary>
+    public class KartotekiTests
+    {
+        const string BAZA_NAZWA = "kartoteki_testy";
+        const string BAZA = "Data Source=127.0.0.1;Initial Catalog=" + BAZA_NAZWA + ";User ID=sa;Password=sa";
+        const string SAMODZIELNY = "Tryb samodzielny VeldaniaNEX";
+        const int PORT_GUS = 8096;
+        static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
+        static readonly global::Program.Form1 glowne;
+
+        static KartotekiTests()
+        {
+            uruchom("stubs/db.sh");
+            uruchom("stubs/GusServer/gus.sh", PORT_GUS.ToString());
+            foreach (string widok in new[] { "v_stan", "v_ruchtowaru", "v_pzkiDoFv", "v_fvDoPz", "v_dodokid" })
+                try { sql("drop view " + widok); } catch (SqlException) { }
+            foreach (DataRow r in tabela("select name from sys.tables where name like 'nex%'").Rows)
+                sql("drop table [" + r[0] + "]");
+            glowne = new global::Program.Form1();
+            pole<TextBox>(glowne, "textserver").Text = "127.0.0.1";
+            pole<TextBox>(glowne, "textbaza").Text = BAZA_NAZWA;
+            pole<TextBox>(glowne, "textuser").Text = "sa";
+            pole<TextBox>(glowne, "textpass").Text = "sa";
+            pole<CheckBox>(glowne, "chkwindows").Checked = false;
+            ustaw("connectString", wywolaj(glowne, "ZrobTestConnString"));
+            wywolaj(glowne, "tabele");
+        }
+
+        public KartotekiTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            // the settings file is shared by every test run: each test starts from the defaults
+            ustawieniaTyp.GetMethod("Reset").Invoke(ustawienia, null);
+            ustaw("connectString", wywolaj(glowne, "ZrobTestConnString"));
+            ustaw("programWspolpraca", SAMODZIELNY);
+            ustaw("programWybranyPrzeznaczenie", "Samochody");
+            ustaw("GusAdresUslugi", "http://127.0.0.1:" + PORT_GUS + "/wsBIR/UslugaBIRzewnPubl.svc");
+            global::Program.AppSettingManager.InitAppSettingManager();
+            global::Program.AppSettingManager.SetApplicattionSettingActual("sqlProgram", SAMODZIELNY);
+            wywolaj(glowne, "uprawnieniaWczytaj", "1");
+            // the goods window lists goods and services (its two ticks, kept in the settings)
+            ustaw("OknoTowaryTowary", true);
+            ustaw("OknoTowaryUslugi", true);
+            ustaw("OknoTowaryStanyDodatnie", false);
+            ustaw("oknoTowaryOstatniGrupa", " Dowolna");
+        }
+
+        static void uruchom(string skrypt, params string[] argumenty)
+        {
+            var p = Process.Start(new ProcessStartInfo("bash", Path.Combine(korzen, skrypt) + " " + string.Join(" ", argumenty)) { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        static readonly Type ustawieniaTyp = typeof(global::Program.Form1).Assembly.GetType("Program.Properties.Settings");
+        static object ustawienia => ustawieniaTyp.GetProperty("Default").GetValue(null);
+        static void ustaw(string nazwa, object wartosc) => ustawieniaTyp.GetProperty(nazwa).SetValue(ustawienia, wartosc);
+
+        static T pole<T>(object o, string nazwa) =>
+            (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static object wywolaj(object o, string metoda, params object[] argumenty) =>
+            o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, argumenty);
+
+        static void klik(object o, string handler) => wywolaj(o, handler, null, EventArgs.Empty);
+
+        static void sql(string polecenie, params object[] wartosci)
+        {
+            using (var c = new SqlConnection(BAZA))
+            using (var cmd = new SqlCommand(polecenie, c))
+            {
+                for (int i = 0; i < wartosci.Length; i++) cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static DataTable tabela(string zapytanie, params object[] wartosci)
+        {
+            var dt = new DataTable();
+            using (var c = new SqlConnection(BAZA))
+            {
+                var da = new SqlDataAdapter(zapytanie, c);
+                for (int i = 0; i < wartosci.Length; i++) da.SelectCommand.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
+                da.Fill(dt);
+            }
+            return dt;
+        }
+
+        static object wartosc(string zapytanie, params object[] wartosci)
+        {
+            var dt = tabela(zapytanie, wartosci);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs that open while the test waits in one (MessageBox, ShowDialog):
+        /// each one is handed to <paramref name="odpowiedz"/>, which sets its DialogResult, and its
+        /// caption is noted.
+        /// </summary>
+        sealed class Odpowiadacz : IDisposable
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            public readonly List<string> okna = new List<string>();
+            readonly HashSet<Form> odpowiedziane = new HashSet<Form>();
+            /// <summary>What the answers to the dialogs threw (the dialog is then closed).</summary>
+            public readonly List<Exception> bledy = new List<Exception>();
+            public Odpowiadacz(Action<Form> odpowiedz)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                    {
+                        // a dialog answered once and still open (its handler refused) is cancelled
+                        if (!odpowiedziane.Add(okno)) { okno.DialogResult = DialogResult.Cancel; continue; }
+                        okna.Add(okno.GetType().Name + ":" + okno.Text);
+                        // answered after this tick, so that a message the answer raises is answered by the next one
+                        okno.BeginInvoke((Action)(() =>
+                        {
+                            try { odpowiedz(okno); }
+                            catch (Exception ex) { bledy.Add(ex.InnerException ?? ex); okno.DialogResult = DialogResult.Abort; }
+                        }));
+                    }
+                };
+                timer.Start();
+            }
+            public Odpowiadacz(DialogResult wynik) : this(o => o.DialogResult = wynik) { }
+            public void Dispose()
+            {
+                timer.Dispose();
+                if (bledy.Count > 0) throw new AggregateException(bledy);
+            }
+        }
+
+        static string klient(string symbol, string nazwa, string nip)
+        {
+            using (var k = new global::Program.klientAdd())
+            {
+                k.symbol.Text = symbol;
+                k.nazwapelna.Text = nazwa;
+                k.nip.Text = nip;
+                k.miejscowosc.Text = "Poznań";
+                klik(k, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+                return k.khid;
+            }
+        }
+
+        // ---- clients
+
+        [Fact]
+        public void Klienci_DodajPoprawUsun_PowtorzonySymbolOdrzucony()
+        {
+            string id = klient("KLI-1", "Pierwszy Klient Sp. z o.o.", "5250001233");
+            Assert.Equal("Pierwszy Klient Sp. z o.o.", wartosc("select kh_nazwapelna from nex_wyp__kontrahenci where kh_id=@p0", Convert.ToInt64(id)));
+
+            // the same symbol again: refused, nothing written
+            using (var o = new Odpowiadacz(DialogResult.OK))
+            using (var k = new global::Program.klientAdd())
+            {
+                k.symbol.Text = "KLI-1";
+                k.nazwapelna.Text = "Drugi";
+                klik(k, "btZapisz_Click");
+                Assert.NotEqual(DialogResult.OK, k.DialogResult);
+                Assert.NotEmpty(o.okna);
+            }
+            // an empty required field: refused
+            using (var o = new Odpowiadacz(DialogResult.OK))
+            using (var k = new global::Program.klientAdd())
+            {
+                k.symbol.Text = "KLI-2";
+                klik(k, "btZapisz_Click");
+                Assert.NotEqual(DialogResult.OK, k.DialogResult);
+            }
+            Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from nex_wyp__kontrahenci where kh_symbol like 'KLI-%'")));
+
+            // edit: the card reads the client and saves the change
+            using (var k = new global::Program.klientAdd { edycja = true, khid = id })
+            {
+                klik(k, "klientAdd_Load");
+                Assert.Equal("5250001233", k.nip.Text);
+                k.ulica.Text = "Długa";
+                klik(k, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+            }
+            Assert.Equal("Długa", wartosc("select kh_Ulica from nex_wyp__kontrahenci where kh_id=@p0", Convert.ToInt64(id)));
+
+            // delete from the list, confirmed
+            using (var lista = new global::Program.kontrahenci())
+            {
+                lista.symbol.Text = "KLI-1";
+                wywolaj(lista, "tabela", "KLI-1", false);
+                using (new Odpowiadacz(DialogResult.Yes))
+                    klik(lista, "tBtUsun_Click");
+            }
+            Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp__kontrahenci where kh_id=@p0", Convert.ToInt64(id))));
+        }
+        [Fact]
+        public void Klienci_ListaISzukanie()
+        {
+            klient("ALFA-S", "Alfa Serwis", "7770004569");
+            klient("BETA-H", "Beta Handel", "8410007891");
+            using (var lista = new global::Program.kontrahenci())
+            {
+                klik(lista, "kontrahenci_Load");
+                var wiersze = lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()).ToList();
+                Assert.Contains("ALFA-S", wiersze);
+                Assert.Contains("BETA-H", wiersze);
+
+                // by a part of the name, and by the NIP written with dashes
+                lista.symbol.Text = "beta han";
+                klik(lista, "button3_Click");
+                Assert.Equal(new[] { "BETA-H" }, lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+                lista.symbol.Text = "777-000-45-69";
+                klik(lista, "button3_Click");
+                Assert.Equal(new[] { "ALFA-S" }, lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Klient_DaneZRejestruGusPoNip()
+        {
+            ustaw("kontrahentGusNipDoSymbolu", true);
+            using (var o = new Odpowiadacz(okno => { if (okno is global::Program.GUS) klik(okno, "button3_Click"); else okno.DialogResult = DialogResult.OK; }))
+            using (var k = new global::Program.klientAdd())
+            {
+                k.nip.Text = "525-000-12-33";
+                klik(k, "btGus_Click");
+                Assert.Contains(o.okna, n => n.StartsWith("GUS:"));
+                Assert.Equal("PRZEDSIĘBIORSTWO HANDLOWO-USŁUGOWE \"MOTOSERWIS\" SPÓŁKA Z OGRANICZONĄ ODPOWIEDZIALNOŚCIĄ", k.nazwapelna.Text);
+                Assert.Equal("MOTOSERWIS SP. Z O.O.", k.textNazwa1.Text);
+                Assert.Equal("5250001233", k.symbol.Text);
+                Assert.Equal("02-675", k.kod.Text);
+                Assert.Equal("Warszawa", k.miejscowosc.Text);
+                Assert.Equal("12", k.nrdom.Text);
+                Assert.Equal("4", k.nrlok.Text);
+                klik(k, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+            }
+            Assert.Equal("ul. Wołoska", wartosc("select kh_Ulica from nex_wyp__kontrahenci where kh_symbol='5250001233'"));
+
+            // a NIP the registry does not hold fills nothing
+            using (var o = new Odpowiadacz(okno => { if (okno is global::Program.GUS) klik(okno, "button3_Click"); else okno.DialogResult = DialogResult.OK; }))
+            using (var k = new global::Program.klientAdd())
+            {
+                k.nip.Text = "1111111111";
+                klik(k, "btGus_Click");
+                Assert.Equal("", k.nazwapelna.Text);
+                Assert.Contains(o.okna, n => !n.StartsWith("GUS:"));
+            }
+        }
+
+        [Fact]
+        public void Klient_RabatyICenyIndywidualne()
+        {
+            string id = klient("RAB-1", "Rabatowy", "");
+            sql("insert into nex_wyp__towary (tw_id,tw_symbol,tw_nazwa,tw_cenaBrutto,tw_rodzaj,tw_aktywny,tw_del) values ((select isnull(max(tw_id),0)+1 from nex_wyp__towary),'RAB-TW','Olej 5W30',100,1,1,0)");
+            using (var o = new Odpowiadacz(okno =>
+            {
+                var towary = okno as global::Program.Towary;
+                if (towary == null) { okno.DialogResult = DialogResult.OK; return; }
+                towary.symbol.Text = "RAB-TW";
+                klik(towary, "button3_Click");
+                towary.DialogResult = DialogResult.OK;
+            }))
+            using (var r = new global::Program.kontrahenciRabat { khid = id })
+            {
+                klik(r, "kontrahenciRabat_Load");
+                r.nrTowary.Value = 5;
+                r.nrUslugi.Value = 12;
+                klik(r, "btTowarDodaj_Click");
+                Assert.Equal(1, r.dgvCeny.Rows.Count);
+                r.dgvCeny.Rows[0].Cells["Cena brutto"].Value = 89.5m;
+                klik(r, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, r.DialogResult);
+            }
+            // the documents read the discounts in this order: goods, services
+            var rabaty = tabela("select rab_wartosc from nex_wyp_rabaty where rab_khid=@p0 order by rab_ogolny, rab_grupa", Convert.ToInt64(id));
+            Assert.Equal(new[] { 5m, 12m }, rabaty.Rows.Cast<DataRow>().Select(w => Convert.ToDecimal(w[0])));
+            Assert.Equal(89.5m, Convert.ToDecimal(wartosc("select khc_cenaB from nex_wyp__KantrahenciCena where khc_khid=@p0", Convert.ToInt64(id))));
+            using (var r = new global::Program.kontrahenciRabat { khid = id })
+            {
+                klik(r, "kontrahenciRabat_Load");
+                Assert.Equal(12m, r.nrUslugi.Value);
+                Assert.Equal(1, r.dgvCeny.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Klient_WzorceWydrukow_JedenNaRodzaj()
+        {
+            string id = klient("WYD-1", "Z wydrukami", "");
+            using (var o = new Odpowiadacz(DialogResult.OK))
+            using (var w = new global::Program.kontrahenciWydruki { khId = id })
+            {
+                klik(w, "kontrahenciWydruki_Load");
+                pole<CheckBox>(w, "chWszystkie").Checked = true;
+                var lista = pole<ComboBox>(w, "cbWydruki");
+                lista.SelectedIndex = lista.FindStringExact("Rezerwacja / Standard");
+                klik(w, "btDodaj_Click");
+                Assert.Equal(1, w.dgvWydruki.Rows.Count);
+                Assert.Empty(o.okna);
+                // a second template of the same kind is refused
+                lista.SelectedIndex = lista.FindStringExact("Rezerwacja / Standard");
+                klik(w, "btDodaj_Click");
+                Assert.Equal(1, w.dgvWydruki.Rows.Count);
+                Assert.NotEmpty(o.okna);
+                klik(w, "btZapisz_Click");
+            }
+            Assert.Equal("Rezerwacja", wartosc("select khw_wydrukRodzaj from nex_wyp__KantrahenciWydruki where khw_khid=@p0", Convert.ToInt64(id)));
+        }
+        // ---- goods and services
+
+        static void towar(string symbol, string nazwa, decimal brutto)
+        {
+            using (var t = new global::Program.TowarAdd())
+            {
+                klik(t, "TowarAdd_Load");
+                t.symbol.Text = symbol;
+                t.nazwa.Text = nazwa;
+                pole<NumericUpDown>(t, "nrCena").Value = brutto;
+                klik(t, "button1_Click");
+                Assert.Equal(DialogResult.OK, t.DialogResult);
+            }
+        }
+
+        static List<string> symbole(DataGridView dgv) =>
+            dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()).ToList();
+
+        [Fact]
+        public void Towary_DodajPoprawLista_PowtorzonySymbolOdrzucony()
+        {
+            towar("TW-FILTR", "Filtr oleju", 49.2m);
+            towar("TW-KLOCKI", "Klocki hamulcowe", 180m);
+            Assert.Equal(49.2m, Convert.ToDecimal(wartosc("select tw_cenaBrutto from nex_wyp__towary where tw_symbol='TW-FILTR'")));
+
+            using (var o = new Odpowiadacz(DialogResult.OK))
+            using (var t = new global::Program.TowarAdd())
+            {
+                klik(t, "TowarAdd_Load");
+                t.symbol.Text = "TW-FILTR";
+                t.nazwa.Text = "Inny filtr";
+                klik(t, "button1_Click");
+                Assert.NotEqual(DialogResult.OK, t.DialogResult);
+                Assert.NotEmpty(o.okna);
+            }
+            Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from nex_wyp__towary where tw_symbol='TW-FILTR'")));
+
+            using (var lista = new global::Program.Towary())
+            {
+                klik(lista, "Towary_Load");
+                lista.symbol.Text = "klocki";
+                klik(lista, "button3_Click");
+                Assert.Equal(new[] { "TW-KLOCKI" }, symbole(lista.dgvKH));
+                // Popraw opens the card of the current row; the change is saved and listed
+                using (new Odpowiadacz(okno =>
+                {
+                    var karta = okno as global::Program.TowarAdd;
+                    if (karta == null) { okno.DialogResult = DialogResult.OK; return; }
+                    karta.nazwa.Text = "Klocki hamulcowe przód";
+                    klik(karta, "button3_Click");
+                }))
+                    klik(lista, "tBtPopraw_Click");
+                Assert.Equal("Klocki hamulcowe przód", lista.dgvKH.CurrentRow.Cells["Nazwa"].Value.ToString());
+            }
+            Assert.Equal(180m, Convert.ToDecimal(wartosc("select tw_cenaBrutto from nex_wyp__towary where tw_symbol='TW-KLOCKI'")));
+        }
+        // ---- vehicles and devices
+
+        [Fact]
+        public void Pojazdy_ListaISzukanie()
+        {
+            string khid = klient("POJ-KH", "Właściciel Pojazdów", "");
+            foreach (var p in new[] { new[] { "POJ-1", "PO 12345", "Skoda", "Octavia" }, new[] { "POJ-2", "WA 777", "Fiat", "Ducato" } })
+                sql("insert into nex_wyp_pojazdy (poj_id,poj_symbol,poj_nrrej,poj_marka,poj_model,poj_przeznaczenie,poj_Aktywny,poj_khid) " +
+                    "values ((select isnull(max(poj_id),0)+1 from nex_wyp_pojazdy),@p0,@p1,@p2,@p3,'Samochody',1,@p4)", p[0], p[1], p[2], p[3], Convert.ToInt64(khid));
+            sql("insert into nex_wyp_pojazdy (poj_id,poj_symbol,poj_nrrej,poj_marka,poj_model,poj_przeznaczenie,poj_Aktywny) " +
+                "values ((select isnull(max(poj_id),0)+1 from nex_wyp_pojazdy),'URZ-1','','Bosch','Octavia','Urządzenia',1)");
+
+            using (var lista = new global::Program.pojazdy { tryb = "pojazdy" })
+            {
+                lista.Show();
+                Assert.Equal(new[] { "POJ-1", "POJ-2" }, symbole(lista.dgvPojazdy));
+                // by the plate written without its space, by the model (devices are another list)
+                lista.symbol.Text = "PO 123";
+                klik(lista, "btSzukaj_Click");
+                Assert.Equal(new[] { "POJ-1" }, symbole(lista.dgvPojazdy));
+                lista.symbol.Text = "octavia";
+                klik(lista, "btSzukaj_Click");
+                Assert.Equal(new[] { "POJ-1" }, symbole(lista.dgvPojazdy));
+                lista.Close();
+            }
+            // the client's vehicles (Pojazdy button of the clients list)
+            using (var lista = new global::Program.pojazdy { tryb = "pojazdy", kh_id = khid })
+            {
+                lista.Show();
+                Assert.Equal(new[] { "POJ-1", "POJ-2" }, symbole(lista.dgvPojazdy));
+                lista.Close();
+            }
+        }
+        // ---- dictionaries
+
+        [Fact]
+        public void Slownik_ListaZadan_DodajPoprawUsun_PustaNazwaOdrzucona()
+        {
+            ustaw("programWybrany", "SerwisGT");
+            sql("delete from nex_wyp__sl_czynnosci");
+            Func<string, int, Action<Form>> wpisz = (nazwa, kolejnosc) => okno =>
+            {
+                var karta = okno as global::Program.slownik1add;
+                if (karta == null) { okno.DialogResult = DialogResult.OK; return; }
+                klik(karta, "slownik1add_Load");
+                karta.textPole1.Text = nazwa;
+                karta.nr1.Value = kolejnosc;
+                klik(karta, "btZapisz_Click");
+            };
+            using (var sl = new global::Program.slownik1 { typSlownik = "Lista zadań" })
+            {
+                klik(sl, "slownik1_Load");
+                using (new Odpowiadacz(wpisz("Wymiana oleju", 2))) klik(sl, "btDodaj_Click");
+                using (new Odpowiadacz(wpisz("Kontrola hamulców", 1))) klik(sl, "btDodaj_Click");
+                // an empty name is refused (the card stays open and is cancelled)
+                using (var o = new Odpowiadacz(wpisz("", 3))) klik(sl, "btDodaj_Click");
+                Assert.Equal(new[] { "Kontrola hamulców", "Wymiana oleju" },
+                    sl.dgvSlownik.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value.ToString()));
+
+                sl.dgvSlownik.CurrentCell = sl.dgvSlownik.Rows[1].Cells["Nazwa"];
+                using (new Odpowiadacz(wpisz("Wymiana oleju i filtra", 2))) klik(sl, "btPopraw_Click");
+                sl.dgvSlownik.CurrentCell = sl.dgvSlownik.Rows[0].Cells["Nazwa"];
+                using (new Odpowiadacz(DialogResult.Yes)) klik(sl, "btUsun_Click");
+            }
+            Assert.Equal(new[] { "Wymiana oleju i filtra" },
+                tabela("select czys_nazwa from nex_wyp__sl_czynnosci where czys_przeznaczenie='Samochody'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+    }
+}
