@@ -21,7 +21,8 @@ if [ ! -s "$data/PG_VERSION" ]; then
   chmod 700 "$data"
   loc=C.UTF-8
   locale -a 2>/dev/null | grep -qi '^pl_PL.utf8$' && loc=pl_PL.UTF-8
-  as_pg "$pgbin/initdb" -D "$data" -U postgres --auth=trust -E UTF8 --locale="$loc" >/tmp/tds-initdb.log
+  # text sorts by ICU's Polish rules: letters as in Polish, spaces and punctuation not ignored (as SQL Server sorts)
+  as_pg "$pgbin/initdb" -D "$data" -U postgres --auth=trust -E UTF8 --locale="$loc" --locale-provider=icu --icu-locale=pl-PL >/tmp/tds-initdb.log
 fi
 if ! as_pg "$pgbin/pg_ctl" -D "$data" status >/dev/null 2>&1; then
   as_pg "$pgbin/pg_ctl" -D "$data" -l "$data/server.log" -w \

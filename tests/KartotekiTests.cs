@@ -129,7 +129,7 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.IsHandleCreated).ToList())
                     {
                         // a dialog answered once and still open (its handler refused) is cancelled
                         if (!odpowiedziane.Add(okno)) { okno.DialogResult = DialogResult.Cancel; continue; }

@@ -1070,9 +1070,9 @@ namespace Program {
             {
                 new Drukuj() { rodzajWydruku = rodzaj, id = dgvMenadzer.CurrentRow.Cells["Id"].Value.ToString() + menWczytanyMiesac, email = dgvMenadzer.CurrentRow.Cells["email"].Value.ToString() }.ShowDialog();
             }
-            catch
+            catch (Exception exDbg)
             {
-                MessageBox.Show("Wybierz pracownika");
+                MessageBox.Show("Wybierz pracownika" + exDbg);
             }
         }
 

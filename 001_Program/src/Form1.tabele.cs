@@ -427,7 +427,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "pojf_opis nvarchar(max), pojf_plik nvarchar(max), pojf_rodzaj nvarchar(max))");
                     tabelaUtworz(con, "create table nex_wyp_polaWlasneWartosc (pww_id bigint, pww_bit bit, pww_idKartoteki bigint, " +
                         "pww_pwsId bigint, pww_st numeric(18,4), pww_text nvarchar(max))");
-                    tabelaUtworz(con, "create table nex_wyp_powiadomienia (pow_id bigint, pow_data datetime, pow_dodalId bigint, " +
+                    tabelaUtworz(con, "create table nex_wyp_powiadomienia (pow_id bigint, pow_data bigint, pow_dodalId bigint, " +
                         "pow_dodalNazwisko nvarchar(max), pow_dokId bigint, pow_doktyp nvarchar(max), pow_link nvarchar(max), " +
                         "pow_oddzial nvarchar(max), pow_przeznaczenie nvarchar(max), pow_uzytkownikId bigint, " +
                         "pow_wiadomosc nvarchar(max), pow_wiadomoscMoja nvarchar(max))");
