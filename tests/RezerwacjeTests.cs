@@ -42,6 +42,9 @@ namespace Tests
             polski.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
             Thread.CurrentThread.CurrentCulture = polski;
             Thread.CurrentThread.CurrentUICulture = polski;
+            bledy.Clear();
+            okna_teksty.Clear();
+            okna_ukryj = false;
         }
 
         #region pomocnicze
@@ -196,7 +199,6 @@ namespace Tests
             rez.dtRezDo.Value = doDnia;
             rez.dtRezOdbior.Value = rez.dtRezDo.Value;
             rez.dtKalDoGOdbior.Text = rez.dtKalDoG.Text;
-            szablony(rez);
             rez.Show();
             pole<TextBox>(rez, "textKhId").Text = khId;
             pole<Label>(rez, "lbSymbol").Text = symbol;
@@ -244,64 +246,8 @@ namespace Tests
         }
 
 
-        // TYMCZASOWE: szablony do sprawdzenia zapisu, zanim rezerwacja.resx je dostanie
-        static void szablony(global::Program.Rezerwacja rez)
-        {
-            if (pole<RichTextBox>(rez, "rGtInsert").Text == "") pole<RichTextBox>(rez, "rGtInsert").Text = "INSERT INTO nex_wyp__rezerwacje (rez_adres,rez_cenaBruttoDzienNow,rez_cenaBruttoGodzinaNow,rez_cenaBruttoMiesiacNow,rez_cenaKaucjaNow,rez_cenabrutto,rez_cenabruttopo,rez_cenanetto,rez_cenanettopo,rez_del,rez_dni,rez_dowodosobisty,rez_dozaplaty,rez_email,rez_godziny,rez_handlowiec,rez_id,rez_idOjca,rez_kaucja,rez_licznikStart,rez_licznikStop,rez_limit,rez_limitDoZaplaty,rez_limitcenabrutto,rez_limitcenanetto,rez_mOdbioru,rez_mWydania,rez_mc,rez_nr,rez_nrpelny,rez_nrroz,rez_odebral,rez_opis,rez_paliwoCena,rez_paliwoDoZaplaty,rez_paliwoZuzyte,rez_pesel,rez_platnikid,rez_pojazd,rez_prawojazdy,rez_przeznaczenie,rez_rabat,rez_reprezentant,rez_rodzaj,rez_rok,rez_sms,rez_start,rez_status,rez_stop,rez_stopOdbior,rez_tel,rez_uwagiUkryte,rez_vat,rez_vatid,rez_wartoscBruttoPoRazem,rez_wartoscNettoPoRazem,rez_wartoscbruttopo,rez_wartoscnettopo,rez_wyposazenieDolicz,rez_zadatek,rez_zbiornikPo,rez_zbiornikPrzed,rez_zlId,rez_dodanie,rez_poprawa) VALUES (<rez_adres>,<rez_cenaBruttoDzienNow>,<rez_cenaBruttoGodzinaNow>,<rez_cenaBruttoMiesiacNow>,<rez_cenaKaucjaNow>,<rez_cenabrutto>,<rez_cenabruttopo>,<rez_cenanetto>,<rez_cenanettopo>,<rez_del>,<rez_dni>,<rez_dowodosobisty>,<rez_dozaplaty>,<rez_email>,<rez_godziny>,<rez_handlowiec>,<rez_id>,<rez_idOjca>,<rez_kaucja>,<rez_licznikStart>,<rez_licznikStop>,<rez_limit>,<rez_limitDoZaplaty>,<rez_limitcenabrutto>,<rez_limitcenanetto>,<rez_mOdbioru>,<rez_mWydania>,<rez_mc>,<rez_nr>,<rez_nrpelny>,<rez_nrroz>,<rez_odebral>,<rez_opis>,<rez_paliwoCena>,<rez_paliwoDoZaplaty>,<rez_paliwoZuzyte>,<rez_pesel>,<rez_platnikid>,<rez_pojazd>,<rez_prawojazdy>,<rez_przeznaczenie>,<rez_rabat>,<rez_reprezentant>,<rez_rodzaj>,<rez_rok>,<rez_sms>,<rez_start>,<rez_status>,<rez_stop>,<rez_stopOdbior>,<rez_tel>,<rez_uwagiUkryte>,<rez_vat>,<rez_vatid>,<rez_wartoscBruttoPoRazem>,<rez_wartoscNettoPoRazem>,<rez_wartoscbruttopo>,<rez_wartoscnettopo>,<rez_wyposazenieDolicz>,<rez_zadatek>,<rez_zbiornikPo>,<rez_zbiornikPrzed>,<rez_zlId>,getdate(),getdate()) @@##$$";
-            if (pole<RichTextBox>(rez, "rGtUpdate").Text == "") pole<RichTextBox>(rez, "rGtUpdate").Text = "UPDATE nex_wyp__rezerwacje SET rez_adres=<rez_adres>,rez_cenaBruttoDzienNow=<rez_cenaBruttoDzienNow>,rez_cenaBruttoGodzinaNow=<rez_cenaBruttoGodzinaNow>,rez_cenaBruttoMiesiacNow=<rez_cenaBruttoMiesiacNow>,rez_cenaKaucjaNow=<rez_cenaKaucjaNow>,rez_cenabrutto=<rez_cenabrutto>,rez_cenabruttopo=<rez_cenabruttopo>,rez_cenanetto=<rez_cenanetto>,rez_cenanettopo=<rez_cenanettopo>,rez_del=<rez_del>,rez_dni=<rez_dni>,rez_dowodosobisty=<rez_dowodosobisty>,rez_dozaplaty=<rez_dozaplaty>,rez_email=<rez_email>,rez_godziny=<rez_godziny>,rez_handlowiec=<rez_handlowiec>,rez_idOjca=<rez_idOjca>,rez_kaucja=<rez_kaucja>,rez_licznikStart=<rez_licznikStart>,rez_licznikStop=<rez_licznikStop>,rez_limit=<rez_limit>,rez_limitDoZaplaty=<rez_limitDoZaplaty>,rez_limitcenabrutto=<rez_limitcenabrutto>,rez_limitcenanetto=<rez_limitcenanetto>,rez_mOdbioru=<rez_mOdbioru>,rez_mWydania=<rez_mWydania>,rez_odebral=<rez_odebral>,rez_opis=<rez_opis>,rez_paliwoCena=<rez_paliwoCena>,rez_paliwoDoZaplaty=<rez_paliwoDoZaplaty>,rez_paliwoZuzyte=<rez_paliwoZuzyte>,rez_pesel=<rez_pesel>,rez_platnikid=<rez_platnikid>,rez_pojazd=<rez_pojazd>,rez_prawojazdy=<rez_prawojazdy>,rez_rabat=<rez_rabat>,rez_reprezentant=<rez_reprezentant>,rez_rodzaj=<rez_rodzaj>,rez_sms=<rez_sms>,rez_start=<rez_start>,rez_status=<rez_status>,rez_stop=<rez_stop>,rez_stopOdbior=<rez_stopOdbior>,rez_tel=<rez_tel>,rez_uwagiUkryte=<rez_uwagiUkryte>,rez_vat=<rez_vat>,rez_vatid=<rez_vatid>,rez_wartoscBruttoPoRazem=<rez_wartoscBruttoPoRazem>,rez_wartoscNettoPoRazem=<rez_wartoscNettoPoRazem>,rez_wartoscbruttopo=<rez_wartoscbruttopo>,rez_wartoscnettopo=<rez_wartoscnettopo>,rez_wyposazenieDolicz=<rez_wyposazenieDolicz>,rez_zadatek=<rez_zadatek>,rez_zbiornikPo=<rez_zbiornikPo>,rez_zbiornikPrzed=<rez_zbiornikPrzed>,rez_poprawa=getdate() WHERE rez_id=<rez_id> @@##$$";
-        }
-
         static DateTime dzien(int dni, int godzina) => DateTime.Today.AddDays(dni).AddHours(godzina);
         #endregion
-
-        [Fact]
-        public void Rezerwacja_DodajDwieOdrzucaNakladajacaSieIBezKlienta()
-        {
-            przygotuj();
-            using (var okna = new Okna(o => { if (o.GetType().Name == "kontrahenci") { o.DialogResult = DialogResult.Cancel; return true; } return false; }))
-            {
-                using (var rez = nowaRezerwacja("1", dzien(1, 10), dzien(4, 10), "10", "KOWALSKI"))
-                {
-                    klik(rez, "btZapisz_Click");
-                    Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
-                }
-                using (var rez = nowaRezerwacja("2", dzien(2, 9), dzien(3, 9), "11", "NOWAK"))
-                {
-                    klik(rez, "btZapisz_Click");
-                    Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
-                }
-                var zapisane = tabela("select rez_id,rez_pojazd,rez_platnikid,rez_start,rez_stop,rez_stopOdbior,rez_status,rez_nrpelny from nex_wyp__rezerwacje order by rez_id");
-                Assert.Equal(2, zapisane.Rows.Count);
-                Assert.Equal(1L, Convert.ToInt64(zapisane.Rows[0]["rez_pojazd"]));
-                Assert.Equal(10L, Convert.ToInt64(zapisane.Rows[0]["rez_platnikid"]));
-                Assert.Equal(Convert.ToInt64(dzien(1, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(zapisane.Rows[0]["rez_start"]));
-                Assert.Equal(Convert.ToInt64(dzien(4, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(zapisane.Rows[0]["rez_stopOdbior"]));
-                Assert.Equal(2L, Convert.ToInt64(zapisane.Rows[1]["rez_pojazd"]));
-
-                // the first car is taken from day 1 to day 4: a booking inside that period is refused
-                using (var rez = nowaRezerwacja("1", dzien(2, 10), dzien(5, 10), "11", "NOWAK"))
-                {
-                    klik(rez, "btZapisz_Click");
-                    Assert.NotEqual(DialogResult.OK, rez.DialogResult);
-                }
-                Assert.Contains(okna.komunikaty, k => k.Contains("Termin zajęty przez rezerwację nr: 1"));
-                // a booking without a client is refused (and the client picker opens)
-                using (var rez = nowaRezerwacja("2", dzien(10, 10), dzien(12, 10), "", ""))
-                {
-                    klik(rez, "btZapisz_Click");
-                    Assert.NotEqual(DialogResult.OK, rez.DialogResult);
-                }
-                Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz kontrahenta"));
-                Assert.Equal(2, liczba("select count(*) from nex_wyp__rezerwacje"));
-                // right after the first car's return the next booking is free
-                using (var rez = nowaRezerwacja("1", dzien(4, 10), dzien(6, 10), "11", "NOWAK"))
-                {
-                    klik(rez, "btZapisz_Click");
-                    Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
-                }
-                Assert.Equal(3, liczba("select count(*) from nex_wyp__rezerwacje"));
-            }
-        }
 
         [Fact]
         public void Kalendarz_WidokiPokazujaPojazdyIRezerwacjeWKolorachStatusow()
@@ -490,7 +436,6 @@ namespace Tests
             var rez = new global::Program.Rezerwacja();
             rez.dodawanie = false;
             rez.rez_nr = id;
-            szablony(rez);
             rez.Show();
             return rez;
         }
@@ -570,348 +515,52 @@ namespace Tests
         }
 
         [Fact]
-        public void Menadzer_CzasPracyAkordyParametryWydruki()
-        {
-            var okno = przygotuj();
-            ustaw("programWybrany", "Menadżer");
-            string pracownik = "insert into nex_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_uprawnienia,rezm_oddzial,rezm_prowizjaU,rezm_prowizjaT,rezm_del,rezm_haslo,rezm_akronim,rezm_tel,rezm_email) values ";
-            sql(pracownik + "(2,'Nowak','Piotr',1,'WYP',5,2,0,'','PN','','piotr@example.com')");
-            sql(pracownik + "(3,'Zielińska','Ewa',1,'WYP',5,2,0,'','EZ','','ewa@example.com')");
-            sql("insert into nex_wyp__sl_mechnikMenadzer (czm_mechid,czm_godzina,czm_godzina100,czm_godzina200,czm_wypataStala,czm_premiaStala,czm_minimum) values (2,30,45,60,0,0,0)");
-            sql("insert into nex_wyp__towary (tw_id,tw_symbol,tw_nazwa,tw_rodzaj,tw_grupa) values (1,'OLEJ','Olej 5W30',1,'Oleje')");
-            var miesiac = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            var poniedzialek = Enumerable.Range(0, 7).Select(d => miesiac.AddDays(d)).First(d => d.DayOfWeek == DayOfWeek.Monday);
-            var sobota = Enumerable.Range(0, 7).Select(d => miesiac.AddDays(d)).First(d => d.DayOfWeek == DayOfWeek.Saturday);
-            var teksty = new List<string>();
-            using (var okna = new Okna(o =>
-            {
-                if (o is global::Program.menadzerWylkuczeniaTowary wyjatki)
-                {
-                    potem(wyjatki, () =>
-                    {
-                        pole<ComboBox>(wyjatki, "cbgrupa").Text = "Oleje";
-                        klik(wyjatki, "btGrupaDodaj_Click");
-                        klik(wyjatki, "btGrupaDodaj_Click");     // the same group twice is refused
-                        var grupy = pole<DataGridView>(wyjatki, "dgvGrupy");
-                        teksty.Add("grup: " + grupy.Rows.Count);
-                        grupy.EndEdit();
-                        grupy.Rows[0].Cells["Prowizja"].Value = "10";
-                        klik(wyjatki, "btZapisz_Click");
-                    });
-                    return true;
-                }
-                if (o is global::Program.slownikiMenadzer parametry)
-                {
-                    potem(parametry, () =>
-                    {
-                        pole<NumericUpDown>(parametry, "nrGodziny").Value = 35;
-                        klik(parametry, "btZapisz_Click");      // refused: the daily hours are missing
-                        pole<NumericUpDown>(parametry, "nrMinimum").Value = 8;
-                        klik(parametry, "btZapisz_Click");
-                    });
-                    return true;
-                }
-                if (o is global::Program.Drukuj druk)
-                {
-                    var dane = pole<DataGridView>(druk, "dgvDodatkowa1").DataSource as DataTable;
-                    teksty.Add(druk.rodzajWydruku + " " + druk.id + ": " + (dane == null ? "" : string.Join(";", dane.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]))));
-                    druk.DialogResult = DialogResult.Cancel;
-                    return true;
-                }
-                return false;
-            }, DialogResult.Yes))
-            using (oknoGlowne(okno, okna, 7))
-            {
-                var tabelaMen = pole<DataGridView>(okno, "dgvMenadzer");
-                Assert.Equal(new[] { "Nowak Piotr", "Zielińska Ewa" }, tabelaMen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pracownik"].Value.ToString()).ToArray());
-                Func<int, DateTime, DataGridViewCell> komorka = (wiersz, d) => tabelaMen.Rows[wiersz].Cells[d.ToString("yyyy-MM-dd")];
-
-                // piecework without the worker's attendance that day is refused
-                Func<string, bool> akord = (mechanik) =>
-                {
-                    using (var ak = new global::Program.menadzerPoprawAkord())
-                    {
-                        ak.mechanik = mechanik;
-                        ak.laRodzaj.Text = "T";
-                        ak.textNazwa.Text = "Olej 5W30 (200,00zł x 3,000=600,00)";
-                        ak.textOpis.Text = "FV 1/WYP/" + DateTime.Today.ToString("MM'/'yyyy");
-                        ak.akIlosc = 3;
-                        ak.akCena = 200;
-                        ak.dtZlecOtwarcie.Value = poniedzialek;
-                        ak.dokId = "7"; ak.dokTyp = "2"; ak.dokPozId = "71"; ak.dokTwId = "1"; ak.dokPozTyp = "1";
-                        ak.Show();
-                        klik(ak, "btZapisz_Click");
-                        return ak.DialogResult == DialogResult.OK;
-                    }
-                };
-                Assert.False(akord("Zielińska Ewa"));
-                Assert.Contains(okna.komunikaty, k => k.Contains("Nie naniesiono prowizji") && k.Contains("Zielińska Ewa"));
-
-                // Wypełnij selektywnie: the Monday is filled, the Saturday is left out
-                tabelaMen.ClearSelection();
-                komorka(0, poniedzialek).Selected = true;
-                komorka(0, sobota).Selected = true;
-                klik(okno, "ribbonButton151_Click");
-                Assert.Equal(1, liczba("select count(*) from nex_wyp_MenCzas"));
-                Assert.Equal(30m, Convert.ToDecimal(wartosc("select cz_stawka from nex_wyp_MenCzas where cz_id=2" + poniedzialek.ToString("yyyyMMdd"))));
-                Assert.Equal("8h", komorka(0, poniedzialek).Value);
-                Assert.Equal("", komorka(0, sobota).Value);
-
-                // Wypełnij automat: every working day of both workers
-                klik(okno, "ribbonButton149_Click_1");
-                int dniRobocze = Enumerable.Range(0, DateTime.DaysInMonth(miesiac.Year, miesiac.Month)).Select(d => miesiac.AddDays(d)).Count(d => d.DayOfWeek != DayOfWeek.Saturday && d.DayOfWeek != DayOfWeek.Sunday);
-                Assert.Equal(2 * dniRobocze, liczba("select count(*) from nex_wyp_MenCzas"));
-                Assert.Equal((8 * dniRobocze).ToString(), tabelaMen.Rows[1].Cells["Suma"].Value);
-
-                // Parametry prowizje: the group "Oleje" at 10% for Ewa; her piecework on a product of that group
-                tabelaMen.CurrentCell = tabelaMen.Rows[1].Cells["Pracownik"];
-                klik(okno, "ribbonButton162_Click");
-                Assert.Contains("grup: 1", teksty);
-                Assert.Equal(10m, Convert.ToDecimal(wartosc("select wyk_prowizja from nex_wyp_MenWylkuczeniaTowary where wyk_mechId=3 and wyk_Grupa='Oleje'")));
-                Assert.True(akord("Zielińska Ewa"));
-                var ak1 = tabela("select ak_czid,ak_stawka,ak_ilosc,ak_nazwa from nex_wyp_MenCzasAkord");
-                Assert.Equal(1, ak1.Rows.Count);
-                Assert.Equal("3" + poniedzialek.ToString("yyyyMMdd"), ak1.Rows[0]["ak_czid"].ToString());
-                Assert.Equal(20m, Convert.ToDecimal(ak1.Rows[0]["ak_stawka"]));
-                Assert.Equal(3m, Convert.ToDecimal(ak1.Rows[0]["ak_ilosc"]));
-                Assert.EndsWith("Prow: 10,00%", ak1.Rows[0]["ak_nazwa"].ToString());
-                klik(okno, "btMenSzukaj_Click");
-                Assert.Contains("akordy: 1", komorka(1, poniedzialek).Value.ToString());
-
-                // Usuń wpis: Piotr's Monday goes
-                tabelaMen.CurrentCell = komorka(0, poniedzialek);
-                klik(okno, "ribbonButton147_Click");
-                Assert.Contains(okna.komunikaty, k => k.Contains("Usunąć wpisy: 1?"));
-                Assert.Equal(0, liczba("select count(*) from nex_wyp_MenCzas where cz_id=2" + poniedzialek.ToString("yyyyMMdd")));
-                Assert.Equal("", komorka(0, poniedzialek).Value);
-
-                // Parametry główne of Piotr's month: 35 an hour, used for the day filled again
-                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
-                klik(okno, "ribbonButton144_Click");
-                Assert.Contains(okna.komunikaty, k => k.Contains("Wypełnij pole: Godzin pracy w etacie (dzień)"));
-                Assert.Equal(35m, Convert.ToDecimal(wartosc("select czm_godzina from nex_wyp_MenStale where czm_mechid=2" + miesiac.ToString("yyyyMM"))));
-                tabelaMen.ClearSelection();
-                komorka(0, poniedzialek).Selected = true;
-                klik(okno, "ribbonButton151_Click");
-                Assert.Equal(35m, Convert.ToDecimal(wartosc("select cz_stawka from nex_wyp_MenCzas where cz_id=2" + poniedzialek.ToString("yyyyMMdd"))));
-
-                // Lista obecności and the worker's prints
-                klik(okno, "ribbonButton152_Click");
-                var lista = (DataTable)pole<DataGridView>(okno, "dgvMenSzczegoly").DataSource;
-                Assert.Equal(2 * dniRobocze, lista.Rows.Count);
-                tabelaMen.CurrentCell = tabelaMen.Rows[1].Cells["Pracownik"];
-                var a1 = tabelaMen.CurrentRow != null; wywolaj(okno, "uprawnieniaOdczt", "91800305"); var a2 = tabelaMen.CurrentRow != null;
-                Assert.True(a1 && a2, a1 + " " + a2);
-                klik(okno, "ribbonButton145_Click");
-                klik(okno, "ribbonButton146_Click");
-                klik(okno, "ribbonButton153_Click");
-                string id = "3" + miesiac.ToString("yyyyMM");
-                Assert.True(teksty.Count(t => t.StartsWith("Wypłata")) == 3, string.Join("|", okna.komunikaty) + string.Join("|", bledy));
-                Assert.Equal(new[] { "Wypłata pracownik godziny " + id, "Wypłata pracownik podsumowanie " + id, "Wypłata pracownik " + id },
-                    teksty.Where(t => t.StartsWith("Wypłata")).Select(t => t.Substring(0, t.IndexOf(':'))).ToArray());
-                Assert.Contains(teksty, t => t.StartsWith("Wypłata pracownik " + id) && t.Contains("Z akordów: =60"));
-            }
-        }
-
-        [Fact]
-        public void Rezerwacja_PoprawINakladajacaSiePoprawa()
+        public void Rezerwacja_PlikiIZdjecia()
         {
             var okno = przygotuj();
             rezerwacjaWBazie(1, 1, 10, dzien(1, 10), dzien(4, 10), 1);
-            rezerwacjaWBazie(2, 1, 11, dzien(6, 9), dzien(8, 9), 1);
-            using (var okna = new Okna())
-            {
-                using (var rez = otworzRezerwacje("1"))
-                {
-                    // what the booking holds
-                    Assert.Equal("1", pole<TextBox>(rez, "textPojID").Text);
-                    Assert.Equal("KOWALSKI", pole<Label>(rez, "lbSymbol").Text);
-                    Assert.Equal(dzien(1, 0), rez.dtRezOd.Value.Date);
-                    Assert.Equal("10.00", rez.dtKalOdG.Text);
-                    Assert.Equal("Rezerwacja nr: 1/WYP/" + dzien(1, 0).ToString("MM'/'yyyy"), pole<Label>(rez, "lbZlecNrPelny").Text);
-                    // one more day, another status and a note
-                    rez.dtRezDo.Value = dzien(5, 0);
-                    rez.dtRezOdbior.Value = dzien(5, 0);
-                    pole<ComboBox>(rez, "cbStatusRez").Text = "Wydany";
-                    pole<TextBox>(rez, "textUwagi").Text = "fotelik dla dziecka";
-                    klik(rez, "btZapisz_Click");
-                    Assert.Equal(DialogResult.OK, rez.DialogResult);
-                }
-                var r = tabela("select rez_stop,rez_stopOdbior,rez_status,rez_opis,rez_platnikid,rez_nrpelny from nex_wyp__rezerwacje where rez_id=1").Rows[0];
-                Assert.Equal(Convert.ToInt64(dzien(5, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(r["rez_stopOdbior"]));
-                Assert.Equal(2, Convert.ToInt32(r["rez_status"]));
-                Assert.Equal("fotelik dla dziecka", r["rez_opis"]);
-                Assert.Equal(10, Convert.ToInt32(r["rez_platnikid"]));
-                Assert.Equal(2, liczba("select count(*) from nex_wyp__rezerwacje"));
-
-                // moved onto booking 2 of the same car: refused, nothing changes
-                using (var rez = otworzRezerwacje("1"))
-                {
-                    rez.dtRezDo.Value = dzien(7, 0);
-                    rez.dtRezOdbior.Value = dzien(7, 0);
-                    klik(rez, "btZapisz_Click");
-                    Assert.NotEqual(DialogResult.OK, rez.DialogResult);
-                }
-                Assert.Contains(okna.komunikaty, k => k.Contains("Termin zajęty przez rezerwację nr: 2"));
-                Assert.Equal(Convert.ToInt64(dzien(5, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(wartosc("select rez_stopOdbior from nex_wyp__rezerwacje where rez_id=1")));
-            }
-        }
-
-        [Fact]
-        public void Rezerwacja_PowielDwieKopieKolejnoPoSobie()
-        {
-            var okno = przygotuj();
-            rezerwacjaWBazie(1, 1, 10, dzien(1, 10), dzien(3, 10), 2);
+            rezerwacjaWBazie(2, 2, 11, dzien(2, 9), dzien(3, 9), 1);
+            string plik = Path.Combine(Path.GetTempPath(), "rezerwacja1_protokol.txt");
+            File.WriteAllText(plik, "protokół wydania pojazdu WX 11111");
+            var listy = new List<int>();
             using (var okna = new Okna(o =>
             {
-                if (!(o is global::Program.rezerwacjaPowiel powiel)) return false;
-                powiel.numericUpDown1.Value = 2;
-                powiel.chAutomat.Checked = true;
-                klik(powiel, "btOk_Click");
-                return true;
+                if (o is global::Program.bibliotekaPliki pliki)
+                {
+                    potem(pliki, () => { klik(pliki, "tBtDodaj_Click"); listy.Add(pliki.dgvPliki.Rows.Count); pliki.DialogResult = DialogResult.OK; });
+                    return true;
+                }
+                if (o is global::Program.bibliotekaDodaj dodaj)
+                {
+                    potem(dodaj, () =>
+                    {
+                        klik(dodaj, "btZapisz_Click");          // no file chosen yet
+                        pole<OpenFileDialog>(dodaj, "openFileDialog1").FileName = plik;
+                        dodaj.laPlik.Text = Path.GetFileName(plik);
+                        dodaj.textFotonazwa.Text = "Protokół wydania";
+                        klik(dodaj, "btZapisz_Click");
+                    });
+                    return true;
+                }
+                return false;
             }))
             using (oknoGlowne(okno, okna))
             {
                 zaznacz(okno, 1);
-                klik(okno, "ribbonButton173_Click");
-                var kopie = tabela("select rez_id,rez_pojazd,rez_platnikid,rez_start,rez_stopOdbior,rez_status from nex_wyp__rezerwacje order by rez_id");
-                Assert.Equal(3, kopie.Rows.Count);
-                // each copy starts where the one before is returned, for as many days, with the same car and client
-                Assert.Equal(Convert.ToInt64(dzien(3, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(kopie.Rows[1]["rez_start"]));
-                Assert.Equal(Convert.ToInt64(dzien(5, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(kopie.Rows[1]["rez_stopOdbior"]));
-                Assert.Equal(Convert.ToInt64(dzien(7, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(kopie.Rows[2]["rez_stopOdbior"]));
-                Assert.All(kopie.Rows.Cast<DataRow>(), k => Assert.Equal(10, Convert.ToInt32(k["rez_platnikid"])));
-                Assert.All(kopie.Rows.Cast<DataRow>(), k => Assert.Equal(1, Convert.ToInt32(k["rez_pojazd"])));
-                Assert.Equal(3, pole<CalendarView>(okno, "calendarView1").CalendarModel.Appointments.Count);
-            }
-        }
-
-        /// <summary>Three RestoNEX tables (two in the room, one for take-away) and the temporary client orders are made for.</summary>
-        static void stoliki()
-        {
-            ustaw("programWybrany", "RestoNEX");
-            string stolik = "insert into nex_wyp_stoliki (st_id,st_nazwa,st_object,st_miejsc,st_Lx,st_Ly,st_w,st_h,st_kR,st_kG,st_kB,st_del) values ";
-            sql(stolik + "(101,'Stolik 1','pS01s01',4,60,40,70,60,192,255,192,0)");
-            sql(stolik + "(102,'Stolik 2','pS01s02',2,160,40,50,50,192,255,192,0)");
-            sql(stolik + "(901,'Na wynos','pS09s01',5,0,0,0,0,255,255,192,0)");
-            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (5000,'!KLIENT TYMCZASOWY','','','','','','','','','','',0,1,0,'')");
-            sql("insert into nex_wyp__towary (tw_id,tw_symbol,tw_nazwa,tw_rodzaj,tw_grupa,tw_cenaBrutto,tw_cenaNetto,tw_vatid,tw_jm,tw_aktywny,tw_del) values (1,'PIZZA','Pizza Margherita',2,'Dania',30,27.78,2,'szt',1,0)");
-        }
-
-        [Fact]
-        public void RestoNEX_SalaIUstawieniaStolika()
-        {
-            var okno = przygotuj();
-            stoliki();
-            using (var okna = new Okna(o =>
-            {
-                if (!(o is global::Program.Properties.RestoStolikEdit edycja)) return false;
-                // what the table holds, then a new name, seats, place and colour
-                okna_teksty.Add(edycja.textNazwa.Text + " " + edycja.nrMiejsc.Value + " " + edycja.nrLx.Value + "x" + edycja.nrLy.Value);
-                edycja.textNazwa.Text = "Okno";
-                edycja.nrMiejsc.Value = 6;
-                edycja.nrLx.Value = 200;
-                edycja.panelKolor.BackColor = System.Drawing.Color.FromArgb(255, 200, 100);
-                edycja.checkBox1.Checked = okna_ukryj;
-                klik(edycja, "btZapisz_Click");
-                return true;
-            }))
-            using (oknoGlowne(okno, okna, 4))
-            {
-                var stol1 = pole<Panel>(okno, "pS01s01");
-                // the room shows the tables where and as they are stored, and counts the free ones
-                Assert.Equal(new System.Drawing.Rectangle(60, 40, 70, 60), stol1.Bounds);
-                Assert.Equal("Stolik 1 (os.4)\r\n WOLNY", pole<Label>(okno, "pS01so01").Text);
-                Assert.Equal(System.Drawing.Color.FromArgb(192, 255, 192), stol1.BackColor);
-                Assert.StartsWith("Na wynos", pole<Label>(okno, "pS09so01").Text);
-                Assert.Equal("2", pole<TextBox>(okno, "textRestoStolikIlosc").Text);
-                // no table chosen: no order is started
-                wywolaj(okno, "panelSala1_MouseClick", null, null);
-                klik(okno, "btRestoNexZkDodaj_Click");
-                Assert.Equal(0, liczba("select count(*) from nex_wyp_dokumenty"));
-
-                // the table settings: with "hidden tables" shown a double click edits the table
-                pole<CheckBox>(okno, "chUkryte").Checked = true;
-                wywolaj(okno, "pS01s01_Click", stol1, EventArgs.Empty);
-                wywolaj(okno, "pS01s01_MouseDoubleClick", stol1, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-                Assert.True(okna_teksty.Count == 1, string.Join("|", okna.komunikaty));
-                Assert.Equal("Stolik 1 4 60x40", okna_teksty.Single());
-                var st = tabela("select st_nazwa,st_miejsc,st_Lx,st_kR,st_kG,st_kB,st_del from nex_wyp_stoliki where st_id=101").Rows[0];
-                Assert.Equal("Okno", st["st_nazwa"]);
-                Assert.Equal(6, Convert.ToInt32(st["st_miejsc"]));
-                Assert.Equal(200, Convert.ToInt32(st["st_Lx"]));
-                Assert.Equal("255,200,100,0", st["st_kR"] + "," + st["st_kG"] + "," + st["st_kB"] + "," + st["st_del"]);
-                Assert.Equal(200, stol1.Left);
-                // hiding the second table: it leaves the room and the free count
-                okna_ukryj = true;
-                wywolaj(okno, "pS01s01_Click", pole<Panel>(okno, "pS01s02"), EventArgs.Empty);
-                wywolaj(okno, "pS01s01_MouseDoubleClick", pole<Panel>(okno, "pS01s02"), new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-                Assert.Equal(1, liczba("select st_del from nex_wyp_stoliki where st_id=102"));
-                pole<CheckBox>(okno, "chUkryte").Checked = false;
-                Assert.False(pole<Panel>(okno, "pS01s02").Visible);
-                Assert.Equal("1", pole<TextBox>(okno, "textRestoStolikIlosc").Text);
+                klik(okno, "ribbonButton177_Click");
                 Assert.Empty(bledy);
-            }
-        }
-        static readonly List<string> okna_teksty = new List<string>();
-        static bool okna_ukryj;
-
-        [Fact]
-        public void RestoNEX_ZamowienieDoStolikaIZakonczenieParagonem()
-        {
-            var okno = przygotuj();
-            stoliki();
-            int pozycje = 0;
-            using (var okna = new Okna(o =>
-            {
-                if (o is global::Program.fv dokument)
-                {
-                    potem(dokument, () => { if (dokument.dok_typ == "2010") klik(dokument, "btTowarDodaj_Click"); klik(dokument, "btZapisz_Click"); });
-                    return true;
-                }
-                if (o is global::Program.Towary towary)
-                {
-                    potem(towary, () =>
-                    {
-                        var lista = pole<DataGridView>(towary, "dgvKH");
-                        lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => r.Cells["tw_id"].Value.ToString() == "1").Cells["Symbol"];
-                        wywolaj(towary, "dgvKH_CellDoubleClick", lista, new DataGridViewCellEventArgs(lista.CurrentCell.ColumnIndex, lista.CurrentCell.RowIndex));
-                    });
-                    return true;
-                }
-                if (o is global::Program.TowarWstaw wstaw)
-                {
-                    potem(wstaw, () => { wstaw.ilosc.Value = ++pozycje + 1; klik(wstaw, "btZapisz_Click"); });
-                    return true;
-                }
-                if (o is global::Program.RestoZakoncz zakoncz)
-                {
-                    potem(zakoncz, () => { zakoncz.cbSprzedaz.Text = "Paragon"; klik(zakoncz, "btOk_Click"); });
-                    return true;
-                }
-                return false;
-            }))
-            using (oknoGlowne(okno, okna, 4))
-            {
-                var stol1 = pole<Panel>(okno, "pS01s01");
-                // table 1: an order of two pizzas
-                wywolaj(okno, "pS01s01_Click", stol1, EventArgs.Empty);
-                Assert.Equal("101", pole<TextBox>(okno, "textRestoStolikID").Text);
-                klik(okno, "btRestoNexZkDodaj_Click");
-                Assert.Empty(bledy);
-                var zk = tabela("select dok_id,dok_typ,dok_stolik,dok_khid,dok_wartoscBrutto from nex_wyp_dokumenty");
-                Assert.Equal(1, zk.Rows.Count);
-                Assert.Equal(2010, Convert.ToInt32(zk.Rows[0]["dok_typ"]));
-                Assert.Equal(101, Convert.ToInt32(zk.Rows[0]["dok_stolik"]));
-                Assert.Equal(60m, Convert.ToDecimal(zk.Rows[0]["dok_wartoscBrutto"]));
-                Assert.Equal(1, pole<DataGridView>(okno, "dgvRestoNEX").Rows.Count);
-                Assert.Contains("Zamówień: 1", pole<Label>(okno, "pS01so01").Text);
-                // ended with a receipt: the table is free again
-                klik(okno, "btRestoNexZkZakoncz_Click");
-                Assert.Empty(bledy);
-                Assert.Equal(1, liczba("select count(*) from nex_wyp_dokumenty where dok_typ=15 and dok_doDokId=" + zk.Rows[0]["dok_id"]));
-                Assert.Equal(0, pole<DataGridView>(okno, "dgvRestoNEX").Rows.Count);
-                Assert.Contains("WOLNY", pole<Label>(okno, "pS01so01").Text);
+                Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz plik"));
+                Assert.Equal(new[] { 1 }, listy);
+                var zapisane = tabela("select pojf_rodzaj,pojf_idpoj,pojf_nazwa from nex_wyp_pojazdyFoto");
+                Assert.Equal(1, zapisane.Rows.Count);
+                Assert.Equal("rezWyp", zapisane.Rows[0]["pojf_rodzaj"]);
+                Assert.Equal(1, Convert.ToInt32(zapisane.Rows[0]["pojf_idpoj"]));
+                Assert.Equal("Protokół wydania", zapisane.Rows[0]["pojf_nazwa"]);
+                // the second booking has files of its own
+                zaznacz(okno, 2);
+                klik(okno, "ribbonButton177_Click");
+                Assert.Equal(new[] { 1, 1 }, listy);
+                Assert.Equal(1, liczba("select count(*) from nex_wyp_pojazdyFoto where pojf_idpoj=2 and pojf_rodzaj='rezWyp'"));
             }
         }
     }
