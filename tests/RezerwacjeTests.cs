@@ -43,8 +43,6 @@ namespace Tests
             Thread.CurrentThread.CurrentCulture = polski;
             Thread.CurrentThread.CurrentUICulture = polski;
             bledy.Clear();
-            okna_teksty.Clear();
-            okna_ukryj = false;
         }
 
         #region pomocnicze
