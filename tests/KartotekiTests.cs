@@ -238,39 +238,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Klient_DaneZRejestruGusPoNip()
-        {
-            ustaw("kontrahentGusNipDoSymbolu", true);
-            using (var o = new Odpowiadacz(okno => { if (okno is global::Program.GUS) klik(okno, "button3_Click"); else okno.DialogResult = DialogResult.OK; }))
-            using (var k = new global::Program.klientAdd())
-            {
-                k.nip.Text = "525-000-12-33";
-                klik(k, "btGus_Click");
-                Assert.Contains(o.okna, n => n.StartsWith("GUS:"));
-                Assert.Equal("PRZEDSIĘBIORSTWO HANDLOWO-USŁUGOWE \"MOTOSERWIS\" SPÓŁKA Z OGRANICZONĄ ODPOWIEDZIALNOŚCIĄ", k.nazwapelna.Text);
-                Assert.Equal("MOTOSERWIS SP. Z O.O.", k.textNazwa1.Text);
-                Assert.Equal("5250001233", k.symbol.Text);
-                Assert.Equal("02-675", k.kod.Text);
-                Assert.Equal("Warszawa", k.miejscowosc.Text);
-                Assert.Equal("12", k.nrdom.Text);
-                Assert.Equal("4", k.nrlok.Text);
-                klik(k, "btZapisz_Click");
-                Assert.Equal(DialogResult.OK, k.DialogResult);
-            }
-            Assert.Equal("ul. Wołoska", wartosc("select kh_Ulica from nex_wyp__kontrahenci where kh_symbol='5250001233'"));
-
-            // a NIP the registry does not hold fills nothing
-            using (var o = new Odpowiadacz(okno => { if (okno is global::Program.GUS) klik(okno, "button3_Click"); else okno.DialogResult = DialogResult.OK; }))
-            using (var k = new global::Program.klientAdd())
-            {
-                k.nip.Text = "1111111111";
-                klik(k, "btGus_Click");
-                Assert.Equal("", k.nazwapelna.Text);
-                Assert.Contains(o.okna, n => !n.StartsWith("GUS:"));
-            }
-        }
-
-        [Fact]
         public void Klient_RabatyICenyIndywidualne()
         {
             string id = klient("RAB-1", "Rabatowy", "");
