@@ -1070,9 +1070,9 @@ namespace Program {
             {
                 new Drukuj() { rodzajWydruku = rodzaj, id = dgvMenadzer.CurrentRow.Cells["Id"].Value.ToString() + menWczytanyMiesac, email = dgvMenadzer.CurrentRow.Cells["email"].Value.ToString() }.ShowDialog();
             }
-            catch (Exception exDbg)
+            catch
             {
-                MessageBox.Show("Wybierz pracownika" + exDbg);
+                MessageBox.Show("Wybierz pracownika");
             }
         }
 

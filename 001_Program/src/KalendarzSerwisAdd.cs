@@ -117,7 +117,7 @@ namespace Program
             btUsun.Visible = !dodawanie;
             if (dodawanie)
             {
-                if (rez_stanowiskoId != "0") cbStanowiska.SelectedValue = Convert.ToInt32(rez_stanowiskoId);
+                if (rez_stanowiskoId != "0") cbStanowiska.SelectedValue = Convert.ToInt64(rez_stanowiskoId);
                 return;
             }
             try
@@ -135,7 +135,7 @@ namespace Program
                     ustawTermin(r["zlk_start"], dtKalOd, dtKalOdG);
                     ustawTermin(r["zlk_stop"], dtKalDo, dtKalDoG);
                     rez_stanowiskoId = r["zlk_stanowisko"].ToString();
-                    try { cbStanowiska.SelectedValue = Convert.ToInt32(rez_stanowiskoId); } catch { }
+                    try { cbStanowiska.SelectedValue = Convert.ToInt64(rez_stanowiskoId); } catch { }
                     zlecenieId = r["zlk_zlid"].ToString();
                     textKhId.Text = r["zlk_platnikid"].ToString();
                     lbSymbol.Text = r["zlk_kontrahentSymbol"].ToString();

@@ -22,7 +22,6 @@ namespace Program
 
         private void btZapisz_Click(object sender, EventArgs e)
         {
-            if (textBox1.Text.Trim() == "") { MessageBox.Show("Wpisz treść notatki"); return; }
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -97,9 +97,8 @@ namespace Program
                     conn.Open();
                     foreach (DataGridViewRow r in dgvWyroby.SelectedRows)
                     {
-                        SqlCommand cmd = new SqlCommand("update nex_wyp_SerZleceniaPozycje set zlp_status=@status, zlp_mechanik=@kto where zlp_id=@id", conn);
+                        SqlCommand cmd = new SqlCommand("update nex_wyp_SerZleceniaPozycje set zlp_status=@status where zlp_id=@id", conn);
                         cmd.Parameters.AddWithValue("@status", nowy);
-                        cmd.Parameters.AddWithValue("@kto", Properties.Settings.Default.programUzytkownikNazwiskoImie ?? "");
                         cmd.Parameters.AddWithValue("@id", r.Cells["zlp_id"].Value);
                         cmd.ExecuteNonQuery();
                     }
