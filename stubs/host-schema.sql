@@ -4,8 +4,9 @@
 -- JEDNOSTKA_PODSTAWOWA, KONTRAHENT, ZAMOWIENIE), Comarch Optima (schema CDN) and Soneta enova (Towary,
 -- Kontrahenci, Magazyny, DokHandlowe, PozycjeDokHan - a database of its own, named by the setting enovaBaza:
 -- run this script on that database too, or name the program's database there).
--- Only the tables and columns the code of this program reads or writes, no data. T-SQL, batches
--- separated by GO lines; run it once on the program's database for runs and tests in those modes
+-- Only the tables and columns the code of this program reads or writes, and the own company's row that each
+-- host database holds (the start reads it). T-SQL, batches separated by GO lines; run it once on the program's
+-- database for runs and tests in those modes
 -- (the program's own nex_* tables are created by the program itself, Form1.tabele).
 
 -- Subiekt GT / Rewizor GT
@@ -52,6 +53,10 @@ create table adr__Ewid (adr_Id int, adr_IdObiektu int, adr_TypAdresu int, adr_Sy
     adr_NazwaPelna nvarchar(255), adr_NIP nvarchar(20), adr_Telefon nvarchar(35), adr_Kod nvarchar(8), adr_Miejscowosc nvarchar(40),
     adr_Adres nvarchar(60), adr_Ulica nvarchar(60), adr_NrDomu nvarchar(10), adr_NrLokalu nvarchar(10))
 GO
+-- the own company (adr_TypAdresu 8), which every Subiekt GT database holds and the start reads
+insert into adr__Ewid (adr_Id, adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_NIP)
+    select 1, 1, 8, 'FIRMA', 'Moja firma', 'Moja firma', '' where not exists (select 1 from adr__Ewid where adr_TypAdresu = 8)
+GO
 create table adr_Email (am_Id int, am_IdAdres int, am_Email nvarchar(255), am_Podstawowy bit)
 GO
 create table adr_Historia (adrh_Id int, adrh_IdAdresu int)
@@ -74,8 +79,12 @@ GO
 -- Subiekt nexo / Rewizor nexo
 create schema ModelDanychContainer
 GO
-create table ModelDanychContainer.Podmioty (Id int, NIP nvarchar(20), NazwaSkrocona nvarchar(255),
+create table ModelDanychContainer.Podmioty (Id int, NIP nvarchar(20), NIPSformatowany nvarchar(20), NazwaSkrocona nvarchar(255),
     Sygnatura_PelnaSygnatura nvarchar(50), Telefon nvarchar(50), __MdmDiscriminator__ nvarchar(50))
+GO
+-- the own company, which every nexo database holds and the start reads
+insert into ModelDanychContainer.Podmioty (Id, NIP, NIPSformatowany, NazwaSkrocona, Sygnatura_PelnaSygnatura, __MdmDiscriminator__)
+    select 1, '', '', 'Moja firma', 'FIRMA', 'PodmiotMojaFirma' where not exists (select 1 from ModelDanychContainer.Podmioty where __MdmDiscriminator__ = 'PodmiotMojaFirma')
 GO
 create table ModelDanychContainer.Firmy (Firma_Podmiot_Id int, Nazwa nvarchar(255))
 GO
@@ -147,7 +156,8 @@ create table KONTRAHENT (ID_KONTRAHENTA numeric(18,0), ID_FIRMY numeric(18,0), N
     NIP nvarchar(20), KOD_POCZTOWY nvarchar(10), MIEJSCOWOSC nvarchar(100), ULICA nvarchar(100), NR_DOMU nvarchar(10),
     NR_LOKALU nvarchar(10), TELEFON nvarchar(50), ADRES_EMAIL nvarchar(255))
 GO
-create table ZAMOWIENIE (ID_ZAMOWIENIA numeric(18,0), NUMER nvarchar(50), NR_ZAMOWIENIA_KLIENTA nvarchar(100), PRZYCHODWZ nvarchar(100))
+create table ZAMOWIENIE (ID_ZAMOWIENIA numeric(18,0), NUMER nvarchar(50), NR_ZAMOWIENIA_KLIENTA nvarchar(100), PRZYCHODWZ nvarchar(100),
+    ID_FIRMY numeric(18,0), ID_KONTRAHENTA numeric(18,0), ID_MAGAZYNU numeric(18,0), DATA int, UWAGI nvarchar(max))
 GO
 
 -- Comarch Optima
@@ -179,4 +189,43 @@ create table dbo.DokHandlowe (ID int, Definicja nvarchar(50), Rodzaj nvarchar(20
 GO
 create table dbo.PozycjeDokHan (ID int, Dokument int, Lp int, Towar int, Nazwa nvarchar(255), Ilosc numeric(18,4),
     Cena numeric(18,4), Rabat numeric(18,4))
+GO
+
+-- WAPRO WF-MAG: the order lines and the three stored procedures the program calls to issue an order
+-- (wfmagWypiszDokument). The procedures are written for the SQL Server stand-in (stubs/TdsServer) as PostgreSQL
+-- functions, which it passes to PostgreSQL as they are and calls on EXEC (an OUTPUT argument is an INOUT
+-- parameter); a real WF-MAG database has its own. Arguments the program passes and these don't use are unnamed.
+create table POZYCJA_ZAMOWIENIA (ID_ZAMOWIENIA numeric(18,0), ID_ARTYKULU numeric(18,0), STAWKA_VAT nvarchar(10),
+    ILOSC numeric(18,4), CENA_NETTO numeric(18,4), CENA_BRUTTO numeric(18,4), JEDNOSTKA nvarchar(10), RABAT numeric(18,4),
+    OPIS nvarchar(max))
+GO
+-- a new order of the company for the client in the warehouse on the day (days since 1800-12-28); gives its id back
+create or replace function RM_DodajZamowienie_Server(firma numeric, kontrahent numeric, magazyn numeric, numeric, dzien numeric,
+    numeric, numeric, text, numeric, inout idZam numeric) language sql as $f$
+    insert into ZAMOWIENIE (ID_ZAMOWIENIA, ID_FIRMY, ID_KONTRAHENTA, ID_MAGAZYNU, DATA)
+        select coalesce(max(ID_ZAMOWIENIA), 0) + 1, firma, kontrahent, magazyn, dzien from ZAMOWIENIE
+        returning ID_ZAMOWIENIA
+$f$
+GO
+-- a line of the order: the article, its VAT symbol, quantity, net and gross price, unit, discount and description
+create or replace function RM_DodajPozycjeZamowienia_Server(numeric, idZam numeric, artykul numeric, vat text, ilosc numeric,
+    numeric, numeric, numeric, netto numeric, brutto numeric, numeric, numeric, numeric, jm text, rabat numeric, opis text,
+    numeric, numeric, numeric) returns void language sql as $f$
+    insert into POZYCJA_ZAMOWIENIA (ID_ZAMOWIENIA, ID_ARTYKULU, STAWKA_VAT, ILOSC, CENA_NETTO, CENA_BRUTTO, JEDNOSTKA, RABAT, OPIS)
+        values (idZam, artykul, vat, ilosc, netto, brutto, jm, rabat, opis)
+$f$
+GO
+-- approves the order: its number from the pattern (a run of # is the company's next running number, $$ the year's
+-- two digits), the client's order number (the program finds the order by it) and the notes; the program may stop
+-- after the notes
+create or replace function RM_ZatwierdzZamowienie_Server(idZam numeric, numeric, numeric, text, wzorzec text, numeric,
+    numeric, numeric, numeric, firma numeric, numeric, numeric, numeric, numeric, numeric, numeric, nrKlienta text, numeric,
+    numeric, numeric, numeric, text, numeric, numeric, numeric, numeric, numeric, uwagi1 text, text default '', text default '',
+    numeric default 0, text default '', numeric default 0, numeric default 0, text default '', numeric default 0)
+    returns void language sql as $f$
+    update ZAMOWIENIE set NR_ZAMOWIENIA_KLIENTA = nrKlienta, UWAGI = uwagi1,
+        NUMER = replace(regexp_replace(wzorzec, '#+', lpad((select count(*) + 1 from ZAMOWIENIE where ID_FIRMY = firma and NUMER is not null)::text,
+            length(substring(wzorzec from '#+')), '0')), '$$', to_char(current_date, 'YY'))
+        where ID_ZAMOWIENIA = idZam
+$f$
 GO

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -16,14 +15,14 @@ namespace Tests
 {
     /// <summary>
     /// jpk.exe (002_jpk) as the main program starts it (Form1.37.cs / Form1.38.cs: connection string and
-    /// "JPK_VAT" or "JPK_FA"): the start form, the result form wynikJpk it opens, and "Zapisz do XML".
-    /// The tables and the nex_wyp__jpkWersje rows are the main program's Form1.tabele(): their DDL text and
-    /// the arguments of the JPK rows are read from Form1.tabele.cs and run as tabele() runs them (the main
-    /// program is not built into the tests).
+    /// "JPK_VAT" or "JPK_FA"): the start form, the result form wynikJpk it opens, and "Zapisz do XML";
+    /// the JPK settings of the main program (menu JPK ustawienia). The tables and their default rows are
+    /// the main program's Form1.tabele().
     /// </summary>
     public class JpkTests : IDisposable
     {
-        const string BAZA = "Data Source=127.0.0.1;Initial Catalog=jpk_testy;User ID=sa;Password=sa";
+        const string BAZA_NAZWA = "jpk_testy";
+        const string BAZA = "Data Source=127.0.0.1;Initial Catalog=" + BAZA_NAZWA + ";User ID=sa;Password=sa";
         static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
         static readonly string katalog = Path.Combine(Path.GetTempPath(), "jpk_testy");
 
@@ -33,6 +32,9 @@ namespace Tests
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }
+
+        // the main window, connected to the test's database
+        readonly global::Program.Form1 program = new global::Program.Form1();
 
         public JpkTests()
         {
@@ -49,10 +51,9 @@ namespace Tests
         {
             foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o is jpk.wynikJpk || o is jpk.Form1).ToList())
                 okno.Close();
+            program.Dispose();
             Environment.CurrentDirectory = katalogTestow;
         }
-
-        // ---- the main program's tables, as Form1.tabele() creates them
 
         static void sql(string polecenie, params object[] wartosci)
         {
@@ -66,77 +67,28 @@ namespace Tests
             }
         }
 
-        /// <summary>Arguments of a call in C# source from its opening parenthesis (or the value of an
-        /// assignment from its '='): string literals (joined by +) and numbers as values, names as text.</summary>
-        static List<object> argumenty(string kod, ref int i)
+        static void ustaw(string nazwa, object wartosc)
         {
-            var lista = new List<object>();
-            object biezacy = null;
-            int glebokosc = 0;
-            for (i++; i < kod.Length; i++)
-            {
-                char c = kod[i];
-                if (c == '"' || (c == '@' && kod[i + 1] == '"'))
-                {
-                    var s = new StringBuilder();
-                    bool dosl = c == '@';
-                    for (i += dosl ? 2 : 1; ; i++)
-                    {
-                        if (kod[i] == '"' && dosl && kod[i + 1] == '"') { s.Append('"'); i++; }
-                        else if (kod[i] == '"') break;
-                        else if (kod[i] == '\\' && !dosl) { i++; s.Append(kod[i] == 'r' ? '\r' : kod[i] == 'n' ? '\n' : kod[i]); }
-                        else s.Append(kod[i]);
-                    }
-                    biezacy = (biezacy as string ?? "") + s;
-                }
-                else if (c == '(') glebokosc++;
-                else if (c == ')' && glebokosc > 0) glebokosc--;
-                else if ((c == ',' || c == ')' || c == ';') && glebokosc == 0)
-                {
-                    lista.Add(biezacy);
-                    biezacy = null;
-                    if (c != ',') return lista;
-                }
-                else if (char.IsDigit(c) && biezacy == null)
-                {
-                    int k = i;
-                    while (char.IsDigit(kod[i + 1])) i++;
-                    biezacy = int.Parse(kod.Substring(k, i - k + 1));
-                }
-                else if (char.IsLetter(c) && biezacy == null)
-                {
-                    int k = i;
-                    while (char.IsLetterOrDigit(kod[i + 1]) || kod[i + 1] == '_') i++;
-                    biezacy = kod.Substring(k, i - k + 1);
-                }
-            }
-            return lista;
+            Type ustawienia = typeof(global::Program.Form1).Assembly.GetType("Program.Properties.Settings");
+            ustawienia.GetProperty(nazwa).SetValue(ustawienia.GetProperty("Default").GetValue(null), wartosc);
         }
 
-        static void tabele()
+        /// <summary>The tables of the test dropped (and the views on them), then Form1.tabele() as Form1_Load
+        /// runs it: it creates them again with their default rows.</summary>
+        void tabele()
         {
-            string kod = File.ReadAllText(Path.Combine(korzen, "001_Program/src/Form1.tabele.cs"));
-            string[] potrzebne = { "nex_wyp__kontrahenci", "nex_wyp__sl_vat", "nex_wyp__sl_vatTyp", "nex_wyp__jpkWersje", "nex_wyp__towary",
-                "nex_wyp_dokumenty", "nex_wyp_dokumentyPozycje", "nex_wyp_rejVat", "nex_wyp_rejVatJpk", "nex_wyp_rejVatJpkGTU" };
-            foreach (string t in potrzebne)
-                try { sql("drop table " + t); } catch (SqlException) { }
-            for (int i = kod.IndexOf("tabelaUtworz(con, "); i >= 0; i = kod.IndexOf("tabelaUtworz(con, ", i))
-            {
-                i += "tabelaUtworz".Length;
-                string ddl = (string)argumenty(kod, ref i)[1];
-                if (potrzebne.Contains(ddl.Split(' ')[2]))
-                    sql(ddl);
-            }
-            // the default rows of nex_wyp__jpkWersje (the block inside the if of its create table)
-            int blok = kod.IndexOf("create table nex_wyp__jpkWersje");
-            int koniec = kod.IndexOf("tabelaUtworz(con, ", blok);
-            int w = kod.IndexOf("string wstaw =", blok) + "string wstaw ".Length;
-            string wstaw = (string)argumenty(kod, ref w)[0];
-            for (int i = kod.IndexOf("tabelaWiersz(con, wstaw, ", blok); i >= 0 && i < koniec; i = kod.IndexOf("tabelaWiersz(con, wstaw, ", i))
-            {
-                i += "tabelaWiersz".Length;
-                sql(wstaw, argumenty(kod, ref i).Skip(2).ToArray());
-            }
+            foreach (string t in new[] { "v_stan", "v_ruchtowaru", "v_pzkiDoFv", "v_fvDoPz", "v_dodokid", "nex_wyp__kontrahenci", "nex_wyp__sl_vat",
+                "nex_wyp__sl_vatTyp", "nex_wyp__jpkWersje", "nex_wyp__towary", "nex_wyp_dokumenty", "nex_wyp_dokumentyPozycje", "nex_wyp_rejVat",
+                "nex_wyp_rejVatJpk", "nex_wyp_rejVatJpkGTU", "nex_wyp_ustawienia" })
+                try { sql((t.StartsWith("v_") ? "drop view " : "drop table ") + t); } catch (SqlException) { }
+            pole<TextBox>(program, "textserver").Text = "127.0.0.1";
+            pole<TextBox>(program, "textbaza").Text = BAZA_NAZWA;
+            pole<TextBox>(program, "textuser").Text = "sa";
+            pole<TextBox>(program, "textpass").Text = "sa";
+            pole<CheckBox>(program, "chkwindows").Checked = false;
+            ustaw("connectString", BAZA);
+            ustaw("programWspolpraca", "Tryb samodzielny VeldaniaNEX");
+            program.GetType().GetMethod("tabele", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
         }
 
         static void dokument(int id, int typ, int rodzaj, string mnem, string nr, string magazyn, int kh, DateTime data, params object[] vat)
@@ -153,29 +105,25 @@ namespace Tests
                 sql("insert into nex_wyp_dokumentyPozycje (dokp_id,dokp_dokid,dokp_lp,dokp_rodzaj,dokp_nazwa,dokp_twid,dokp_ilosc,dokp_cenaNettoPo,dokp_wartoscNetto,dokp_wartoscBrutto,dokp_vatid,dokp_material) " +
                     "values (@p0,@p1,@p2,'J',@p3,0,1,@p4,@p4,@p5,@p6,'')", id * 10 + i, id, i, "Usługa " + i, netto, netto + podatek, vat[i]);
             }
+            // and the "Razem:" row (vat id -1) that the document window writes with the rates (fv.5.cs)
+            sql("insert into nex_wyp_rejVat (rvat_dokid,rvat_vatId,rvat_procent,rvat_netto,rvat_vat,rvat_brutto) select @p0,-1,-1,sum(rvat_netto),sum(rvat_vat),sum(rvat_brutto) from nex_wyp_rejVat where rvat_dokid=@p0", id);
         }
 
         /// <summary>March 2024 in warehouse A: an invoice at 23% and 8%, a receipt, a correction of the
         /// invoice and a purchase invoice; an invoice of warehouse B and one of April that stay out.</summary>
         static void dokumenty()
         {
-            sql("insert into nex_wyp__kontrahenci (kh_id,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_email,kh_telefon,kh_regon) " +
-                "values (0,'Firma','Firma Testowa Sp. z o.o.','111-222-33-44','00-950','Warszawa','Prosta','1','','biuro@firma.example','221234567','')");
+            sql("update nex_wyp__kontrahenci set kh_nazwapelna='Firma Testowa Sp. z o.o.',kh_nip='111-222-33-44',kh_kod='00-950',kh_miasto='Warszawa'," +
+                "kh_Ulica='Prosta',kh_NrDomu='1',kh_email='biuro@firma.example',kh_telefon='221234567',kh_regon='' where kh_id=0");
             sql("insert into nex_wyp__kontrahenci (kh_id,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu) values (1,'Alfa','Alfa SA','5250000001','30-001','Kraków','Długa','5','2')");
             sql("insert into nex_wyp__kontrahenci (kh_id,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu) values (2,'Hurt','Hurt Sp. j.','6760000002','80-001','Gdańsk','Morska','9','')");
-            object[] stawki = { 1, "23%", 23, 2, "8%", 8, 3, "5%", 5, 4, "0%", 0, 5, "zw", 0 };
-            for (int i = 0; i < stawki.Length; i += 3)
-                sql("insert into nex_wyp__sl_vat (vat_id,vat_symbol,vat_nazwa,vat_Stawka) values (@p0,@p1,@p1,@p2)", stawki[i], stawki[i + 1], stawki[i + 2]);
-            object[] rodzaje = { 0, "Brak", 20, "RO", 21, "WEW", 22, "FP" };
-            for (int i = 0; i < rodzaje.Length; i += 2)
-                sql("insert into nex_wyp__sl_vatTyp (vtp_id,vtp_typ,vtp_nazwa) values (@p0,'VRO',@p1)", rodzaje[i], rodzaje[i + 1]);
-
-            dokument(1, 10, 0, "FV", "1/A/2024", "A", 1, new DateTime(2024, 3, 5), 1, 100.00m, 23.00m, 2, 50.00m, 4.00m);
-            dokument(2, 15, 0, "PA", "1/A/2024", "A", 0, new DateTime(2024, 3, 12), 1, 10.00m, 2.30m);
-            dokument(3, 10, -1, "FVkr", "1/A/2024", "A", 1, new DateTime(2024, 3, 20), 1, -20.00m, -4.60m);
-            dokument(4, 1010, 0, "FZ", "1/A/2024", "A", 2, new DateTime(2024, 3, 10), 1, 200.00m, 46.00m);
-            dokument(5, 10, 0, "FV", "1/B/2024", "B", 1, new DateTime(2024, 3, 7), 1, 300.00m, 69.00m);
-            dokument(6, 10, 0, "FV", "2/A/2024", "A", 1, new DateTime(2024, 4, 2), 1, 1000.00m, 230.00m);
+            // the program's VAT rates: 1000 = 23%, 1001 = 8%
+            dokument(1, 10, 0, "FV", "1/A/2024", "A", 1, new DateTime(2024, 3, 5), 1000, 100.00m, 23.00m, 1001, 50.00m, 4.00m);
+            dokument(2, 15, 0, "PA", "1/A/2024", "A", 0, new DateTime(2024, 3, 12), 1000, 10.00m, 2.30m);
+            dokument(3, 10, -1, "FVkr", "1/A/2024", "A", 1, new DateTime(2024, 3, 20), 1000, -20.00m, -4.60m);
+            dokument(4, 1010, 0, "FZ", "1/A/2024", "A", 2, new DateTime(2024, 3, 10), 1000, 200.00m, 46.00m);
+            dokument(5, 10, 0, "FV", "1/B/2024", "B", 1, new DateTime(2024, 3, 7), 1000, 300.00m, 69.00m);
+            dokument(6, 10, 0, "FV", "2/A/2024", "A", 1, new DateTime(2024, 4, 2), 1000, 1000.00m, 230.00m);
         }
 
         // ---- jpk.exe
@@ -190,7 +138,7 @@ namespace Tests
 
         /// <summary>jpk.exe started with the main program's arguments; the start form filled in and
         /// "Generuj" pressed: returns the wynikJpk it opened.</summary>
-        static jpk.wynikJpk generuj(string rodzaj, DateTime od, DateTime doDnia, string ewidencja, string magazyn, bool paragony)
+        static jpk.wynikJpk generuj(string rodzaj, DateTime od, DateTime doDnia, string ewidencja, string magazyn, bool paragony, bool osobaFizyczna = false)
         {
             var start = new jpk.Form1(new[] { BAZA, rodzaj });
             start.Show();
@@ -200,6 +148,7 @@ namespace Tests
             wybierz(pole<ComboBox>(start, "cbEwidencja"), ewidencja);
             wybierz(pole<ComboBox>(start, "cbMagazyn"), magazyn);
             pole<CheckBox>(start, "chParagony").Checked = paragony;
+            pole<CheckBox>(start, "chOsobaFizyczna").Checked = osobaFizyczna;
             klik(start, "btGeneruj_Click");
             var wynik = Application.OpenForms.OfType<jpk.wynikJpk>().Single();
             Application.DoEvents();
@@ -338,6 +287,65 @@ namespace Tests
             Assert.Equal("0", ewidencja.Element(t + "SprzedazCtrl").Element(t + "LiczbaWierszySprzedazy").Value);
             Assert.Equal("0", ewidencja.Element(t + "SprzedazCtrl").Element(t + "PodatekNalezny").Value);
             Assert.Equal("0", ewidencja.Element(t + "ZakupCtrl").Element(t + "PodatekNaliczony").Value);
+        }
+
+        /// <summary>The main program's menu Generuj plik JPK → JPK ustawienia: akcja gets the settings window
+        /// it opens, which is closed after it.</summary>
+        void ustawieniaJpk(Action<Form> akcja)
+        {
+            Exception blad = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var okno = Application.OpenForms.OfType<global::Program.Ustawienia>().FirstOrDefault(o => o.Modal && o.Visible);
+                    if (okno == null) return;
+                    timer.Stop();
+                    try { akcja(okno); } catch (Exception x) { blad = x; }
+                    okno.Close();
+                };
+                timer.Start();
+                klik(program, "jPKUstawieniaToolStripMenuItem_Click");
+            }
+            if (blad != null) throw blad;
+        }
+
+        [Fact]
+        public void UstawieniaJpk_ZapisaneIUzyteWNaglowkuPliku()
+        {
+            dokumenty();
+            // the tax office code, changed as the user does: double click on its row, the value, "Popraw"
+            ustawieniaJpk(okno =>
+            {
+                var lista = pole<DataGridView>(okno, "dgvKH");
+                lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Opis"].Value.ToString() == "JPK - kod urzędu skarbowego").Cells["Opis"];
+                okno.GetType().GetMethod("dgvKH_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(okno, new object[] { lista, new DataGridViewCellEventArgs(1, lista.CurrentCell.RowIndex) });
+                pole<TextBox>(okno, "textBox1").Text = "1471 ";
+                klik(okno, "btPopraw_Click");
+            });
+            // the next opening lists the JPK settings only, with the value kept
+            List<string> wiersze = null;
+            ustawieniaJpk(okno => wiersze = pole<DataGridView>(okno, "dgvKH").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["Opis"].Value + "=" + r.Cells["Wartość"].Value).ToList());
+            Assert.All(wiersze, w => Assert.StartsWith("JPK - ", w));
+            Assert.Contains("JPK - kod urzędu skarbowego=1471", wiersze);
+
+            var (xml, _, _) = zapisz(generuj("JPK_VAT", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "Sprzedaż Zakup", " Wszystkie", true));
+            var t = tns(xml);
+            Assert.Equal("1471", xml.Root.Element(t + "Naglowek").Element(t + "KodUrzedu").Value);
+            Assert.NotNull(xml.Root.Element(t + "Podmiot1").Element(t + "OsobaNiefizyczna"));
+
+            // a natural person: first name, surname and birth date from the settings replace the full name
+            sql("update nex_wyp_ustawienia set us_wartosc1=case us_id when 190004 then 'Jan' when 190005 then 'Kowalski' else '1980-01-31' end where us_id between 190004 and 190006");
+            Directory.Delete(katalog, true);
+            Directory.CreateDirectory(katalog);
+            (xml, _, _) = zapisz(generuj("JPK_VAT", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "Sprzedaż Zakup", " Wszystkie", true, true));
+            var osoba = xml.Root.Element(t + "Podmiot1").Element(t + "OsobaFizyczna");
+            XNamespace etd = xml.Root.GetNamespaceOfPrefix("etd");
+            Assert.Equal(new[] { "1112223344", "Jan", "Kowalski", "1980-01-31" },
+                new[] { "NIP", "ImiePierwsze", "Nazwisko", "DataUrodzenia" }.Select(e => osoba.Element(etd + e).Value));
+            Assert.Equal("221234567", osoba.Element(t + "Telefon").Value);
         }
     }
 }

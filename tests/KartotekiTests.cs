@@ -133,7 +133,7 @@ namespace Tests
                     {
                         // a dialog answered once and still open (its handler refused) is cancelled
                         if (!odpowiedziane.Add(okno)) { okno.DialogResult = DialogResult.Cancel; continue; }
-                        okna.Add(okno.GetType().Name + ":" + okno.Text);
+                        okna.Add(okno.GetType().Name + ":" + (okno.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(okno) ?? okno.Text));
                         // answered after this tick, so that a message the answer raises is answered by the next one
                         okno.BeginInvoke((Action)(() =>
                         {
@@ -235,6 +235,42 @@ namespace Tests
                 klik(lista, "button3_Click");
                 Assert.Equal(new[] { "ALFA-S" }, lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
             }
+        }
+
+        [Fact]
+        public void Klient_DaneZRejestruGusPoNip()
+        {
+            ustaw("kontrahentGusNipDoSymbolu", true);
+            var komunikaty = new List<string>();
+            int bezWyniku = 0;
+            // the registry window searches as it loads (the NIP comes from the card); it is confirmed once it
+            // holds the report, any other window (a message) is noted and closed
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (var k = new global::Program.klientAdd())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.Visible).ToList())
+                    {
+                        var gus = okno as global::Program.GUS;
+                        if (gus == null) { komunikaty.Add(okno.Text); okno.DialogResult = DialogResult.OK; }
+                        else if (gus.d_nazwa != "") { timer.Stop(); klik(gus, "button3_Click"); }
+                        else if (++bezWyniku > 50) gus.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                k.nip.Text = "525-000-12-33";
+                klik(k, "btGus_Click");
+                timer.Stop();
+                Assert.Empty(komunikaty);
+                Assert.Equal("PRZEDSIĘBIORSTWO HANDLOWO-USŁUGOWE \"MOTOSERWIS\" SPÓŁKA Z OGRANICZONĄ ODPOWIEDZIALNOŚCIĄ", k.nazwapelna.Text);
+                Assert.Equal("MOTOSERWIS SP. Z O.O.", k.textNazwa1.Text);
+                Assert.Equal("5250001233", k.symbol.Text);
+                Assert.Equal(new[] { "02-675", "Warszawa", "ul. Wołoska", "12", "4" }, new[] { k.kod.Text, k.miejscowosc.Text, k.ulica.Text, k.nrdom.Text, k.nrlok.Text });
+                klik(k, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+            }
+            Assert.Equal("ul. Wołoska", wartosc("select kh_Ulica from nex_wyp__kontrahenci where kh_symbol='5250001233'"));
         }
 
         [Fact]
@@ -352,11 +388,196 @@ namespace Tests
             }
             Assert.Equal(180m, Convert.ToDecimal(wartosc("select tw_cenaBrutto from nex_wyp__towary where tw_symbol='TW-KLOCKI'")));
         }
+        [Fact]
+        public void Towary_ZmianyZbiorcze_GrupaIKomunikat()
+        {
+            towar("ZB-1", "Zbiorczy pierwszy", 10m);
+            towar("ZB-2", "Zbiorczy drugi", 20m);
+            towar("ZC-3", "Poza zaznaczeniem", 30m);
+            var okna = new List<string>();
+            Action<Form> odpowiedz = okno =>
+            {
+                okna.Add(okno.GetType().Name);
+                if (okno is global::Program.towaryZbiorcze zb) { zb.cbZbiorcze.Text = "Filtry"; klik(zb, "btOk_Click"); }
+                else if (okno is global::Program.towaryZbiorczeText zt) { zt.textKomunikat.Text = "Sprawdź datę"; zt.chKomunikatOkno.Checked = true; klik(zt, "btOk_Click"); }
+                else okno.DialogResult = DialogResult.Yes;
+            };
+            using (var lista = new global::Program.Towary())
+            {
+                klik(lista, "Towary_Load");
+                lista.symbol.Text = "ZB-";
+                klik(lista, "button3_Click");
+                Assert.Equal(new[] { "ZB-1", "ZB-2" }, symbole(lista.dgvKH));
+                foreach (DataGridViewRow r in lista.dgvKH.Rows) r.Selected = true;
+                using (new Odpowiadacz(odpowiedz)) klik(lista, "zmienGrupeToolStripMenuItem_Click");
+                foreach (DataGridViewRow r in lista.dgvKH.Rows) r.Selected = true;
+                using (new Odpowiadacz(odpowiedz)) klik(lista, "zmieńKomunikatToolStripMenuItem_Click");
+            }
+            // the group box, then the message box, its confirmation and the count of changed records
+            Assert.Equal(new[] { "towaryZbiorcze", "towaryZbiorczeText" }, okna.Where(o => o.StartsWith("towary")));
+            Assert.Equal(new[] { "ZB-1 Filtry Sprawdź datę 1", "ZB-2 Filtry Sprawdź datę 1", "ZC-3 Podstawowa " },
+                tabela("select tw_symbol, tw_grupa, twp_komunikat, twp_komunikatOkno from nex_wyp__towary left join nex_wyp__towaryParametry on twp_twid=tw_id where tw_symbol in ('ZB-1','ZB-2','ZC-3') order by tw_symbol")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + (r[3] == DBNull.Value ? "" : " " + Convert.ToInt32(r[3]))));
+        }
+
+        [Fact]
+        public void Towary_Zestaw_DodajPoprawUsun_PowtorzonySymbolOdrzucony()
+        {
+            towar("ZS-OLEJ", "Olej do zestawu", 120m);
+            towar("ZS-FILTR", "Filtr do zestawu", 30m);
+            Func<string, Action<Form>> wybierz = symbol => okno =>
+            {
+                var towary = (global::Program.Towary)okno;
+                towary.symbol.Text = symbol;
+                klik(towary, "button3_Click");
+                towary.DialogResult = DialogResult.OK;
+            };
+            using (var z = new global::Program.towaryZestawyAdd())
+            {
+                klik(z, "towaryZestawyAdd_Load");
+                z.symbol.Text = "ZESTAW-OLEJ";
+                z.nazwa.Text = "Wymiana oleju";
+                using (new Odpowiadacz(wybierz("ZS-OLEJ"))) klik(z, "brDodaj_Click");
+                using (new Odpowiadacz(wybierz("ZS-FILTR"))) klik(z, "brDodaj_Click");
+                z.dgvZestawy.Rows[0].Cells["Ilość"].Value = 4.5;
+                klik(z, "btZapisz_Click");
+                Assert.Equal(DialogResult.OK, z.DialogResult);
+            }
+            Assert.Equal(new[] { "1 ZS-OLEJ 4.5 120", "2 ZS-FILTR 1 30" },
+                tabela("select twzp_lp, twzp_symbol, twzp_ilosc, twzp_cenaB from nex_wyp__towaryZestawyPozycje inner join nex_wyp__towaryZestawy on twz_id=twzp_twzid where twz_symbol='ZESTAW-OLEJ' order by twzp_lp")
+                    .Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + Convert.ToDecimal(r[2]).ToString("0.##", CultureInfo.InvariantCulture) + " " + Convert.ToDecimal(r[3]).ToString("0.##", CultureInfo.InvariantCulture)));
+
+            using (var lista = new global::Program.towaryZestawy())
+            {
+                lista.Show();
+                Assert.Equal(new[] { "ZESTAW-OLEJ" }, symbole(lista.dgvZestawy));
+                // Popraw: the card opens with its goods; the name is changed
+                using (new Odpowiadacz(okno =>
+                {
+                    var karta = (global::Program.towaryZestawyAdd)okno;
+                    Assert.Equal(2, karta.dgvZestawy.Rows.Count);
+                    karta.nazwa.Text = "Wymiana oleju z filtrem";
+                    klik(karta, "btZapisz_Click");
+                }))
+                    klik(lista, "tBtPopraw_Click");
+                Assert.Equal("Wymiana oleju z filtrem", lista.dgvZestawy.Rows[0].Cells["Nazwa"].Value);
+                Assert.Equal(2, Convert.ToInt32(wartosc("select count(*) from nex_wyp__towaryZestawyPozycje")));
+
+                // a new set under the same symbol is refused (a card's id is its second of opening)
+                Thread.Sleep(1100);
+                using (var o = new Odpowiadacz(DialogResult.OK))
+                using (var z = new global::Program.towaryZestawyAdd())
+                {
+                    klik(z, "towaryZestawyAdd_Load");
+                    z.symbol.Text = "ZESTAW-OLEJ";
+                    z.nazwa.Text = "Drugi";
+                    klik(z, "btZapisz_Click");
+                    Assert.NotEqual(DialogResult.OK, z.DialogResult);
+                    Assert.NotEmpty(o.okna);
+                }
+                using (new Odpowiadacz(DialogResult.Yes)) klik(lista, "tBtUsun_Click");
+                Assert.Empty(symbole(lista.dgvZestawy));
+                lista.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp__towaryZestawyPozycje")));
+        }
+
+        [Fact]
+        public void Biblioteka_PlikTowaru_DodajPoprawUsun_BezPlikuOdrzucony()
+        {
+            towar("BIB-TW", "Towar z instrukcją", 10m);
+            string twid = wartosc("select tw_id from nex_wyp__towary where tw_symbol='BIB-TW'").ToString();
+            string plik = Path.Combine(Path.GetTempPath(), "instrukcja_bib.txt");
+            File.WriteAllText(plik, "Moment dokręcenia 110 Nm");
+            using (var lista = new global::Program.bibliotekaPliki { rodzajKartoteki = "towary", idKartoteki = twid, nazwa = "Instrukcja" })
+            {
+                lista.Show();
+                // without a chosen file the card stays open; then the file is chosen and saved under the suggested name
+                using (var o = new Odpowiadacz(okno =>
+                {
+                    if (!(okno is global::Program.bibliotekaDodaj karta)) { okno.DialogResult = DialogResult.OK; return; }
+                    klik(karta, "btZapisz_Click");
+                    Assert.NotEqual(DialogResult.OK, karta.DialogResult);
+                    pole<OpenFileDialog>(karta, "openFileDialog1").FileName = plik;
+                    karta.laPlik.Text = Path.GetFileName(plik);
+                    klik(karta, "btZapisz_Click");
+                }))
+                    klik(lista, "tBtDodaj_Click");
+                Assert.Equal(new[] { "Instrukcja instrukcja_bib.txt" }, lista.dgvPliki.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value + " " + r.Cells["Plik"].Value));
+                Assert.Equal("Moment dokręcenia 110 Nm", System.Text.Encoding.UTF8.GetString((byte[])wartosc("select pojf_image from nex_wyp_pojazdyFoto where pojf_rodzaj='towary' and pojf_idpoj=@p0", Convert.ToInt64(twid))));
+                // Popraw changes the name and description only
+                using (new Odpowiadacz(okno =>
+                {
+                    var karta = (global::Program.bibliotekaDodaj)okno;
+                    karta.textFotonazwa.Text = "Instrukcja montażu";
+                    klik(karta, "btZapisz_Click");
+                }))
+                    klik(lista, "tBtPopraw_Click");
+                Assert.Equal("Instrukcja montażu", lista.dgvPliki.Rows[0].Cells["Nazwa"].Value);
+                using (new Odpowiadacz(DialogResult.Yes)) klik(lista, "tBtUsun_Click");
+                Assert.Equal(0, lista.dgvPliki.Rows.Count);
+                lista.Close();
+            }
+            File.Delete(plik);
+        }
+
+        [Fact]
+        public void Zestawienia_RuchTowaruITowaryKlientaIHistoriaCen()
+        {
+            string khid = klient("ZES-KH", "Klient Zestawień", "");
+            towar("ZES-TW", "Olej zestawieniowy", 61.5m);
+            long twid = Convert.ToInt64(wartosc("select tw_id from nex_wyp__towary where tw_symbol='ZES-TW'"));
+            // a purchase of 5 and a sale of 2 (10% off) to the client
+            sql("insert into nex_wyp_dokumenty (dok_id,dok_typ,dok_mnem,dok_nrpelny,dok_nrroz,dok_khid,dok_status,dok_dataWystawienia,dok_dataOtrzymania) values " +
+                "(8801,1010,'PZ','1/ZES/12/2026','ZES',@p0,1,'2026-12-01','2026-12-01'),(8802,10,'FV','2/ZES/12/2026','ZES',@p0,1,'2026-12-05','2026-12-05')", Convert.ToInt64(khid));
+            sql("insert into nex_wyp_dokumentyPozycje (dokp_id,dokp_dokid,dokp_lp,dokp_twid,dokp_nazwa,dokp_ilosc,dokp_cenaNetto,dokp_cenaNettoPo,dokp_cenaBruttoPo,dokp_rabat,dokp_wartoscBrutto,dokp_rodzaj) values " +
+                "(8801,8801,1,@p0,'Olej zestawieniowy',5,40,40,49.2,0,246,'T'),(8802,8802,1,@p0,'Olej zestawieniowy',2,50,45,55.35,10,110.7,'T')", twid);
+            Func<string, List<string>> wynik = kolumna =>
+            {
+                var wiersze = new List<string>();
+                using (var o = new Odpowiadacz(okno =>
+                {
+                    var z = (global::Program.ZestawieniaWynik)okno;
+                    wiersze.AddRange(z.dgvWynik.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value + " " + Convert.ToDecimal(r.Cells[kolumna].Value).ToString("0.##", CultureInfo.InvariantCulture)));
+                    z.DialogResult = DialogResult.OK;
+                }))
+                {
+                    if (kolumna == "Ilość")
+                        using (var lista = new global::Program.Towary())
+                        {
+                            klik(lista, "Towary_Load");
+                            lista.symbol.Text = "ZES-TW";
+                            klik(lista, "button3_Click");
+                            klik(lista, "tBtInformator_Click");
+                        }
+                    else
+                        using (var lista = new global::Program.kontrahenci())
+                        {
+                            lista.symbol.Text = "ZES-KH";
+                            wywolaj(lista, "tabela", "ZES-KH", false);
+                            klik(lista, "tBtInformator_Click");
+                        }
+                }
+                return wiersze;
+            };
+            // stock movement of the goods (Informator in standalone mode): in +, out -
+            Assert.Equal(new[] { "PZ 1/ZES/12/2026 5", "FV 2/ZES/12/2026 -2" }, wynik("Ilość"));
+            // the client's goods (Informator of the clients list)
+            Assert.Equal(new[] { "PZ 1/ZES/12/2026 246", "FV 2/ZES/12/2026 110.7" }, wynik("Wartość brutto"));
+            // the client's price history of the goods, newest first (as the document windows fill it)
+            using (var z = new global::Program.ZestawieniaWynik { zapytanie = ustawieniaTyp.GetProperty("ZestawienieTowarHistoriaCen").GetValue(ustawienia).ToString().Replace("99999999", khid).Replace("00000000", twid.ToString()) })
+            {
+                klik(z, "ZestawieniaWynik_Load");
+                Assert.Equal(new[] { "FV 2/ZES/12/2026 45", "PZ 1/ZES/12/2026 40" },
+                    z.dgvWynik.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Dokument"].Value + " " + Convert.ToDecimal(r.Cells["Netto po rabacie"].Value).ToString("0.##", CultureInfo.InvariantCulture)));
+            }
+        }
         // ---- vehicles and devices
 
         [Fact]
         public void Pojazdy_ListaISzukanie()
         {
+            sql("delete from nex_wyp_pojazdy");
             string khid = klient("POJ-KH", "Właściciel Pojazdów", "");
             foreach (var p in new[] { new[] { "POJ-1", "PO 12345", "Skoda", "Octavia" }, new[] { "POJ-2", "WA 777", "Fiat", "Ducato" } })
                 sql("insert into nex_wyp_pojazdy (poj_id,poj_symbol,poj_nrrej,poj_marka,poj_model,poj_przeznaczenie,poj_Aktywny,poj_khid) " +
@@ -384,6 +605,112 @@ namespace Tests
                 Assert.Equal(new[] { "POJ-1", "POJ-2" }, symbole(lista.dgvPojazdy));
                 lista.Close();
             }
+        }
+        static string pojazd(string symbol, string nrrej, string marka, decimal brutto, string khid = null)
+        {
+            using (var k = new global::Program.pojazdyAdd { dodawanie = true })
+            {
+                klik(k, "pojazdy_Load");
+                k.textSymbol.Text = symbol;
+                pole<TextBox>(k, "textRej").Text = nrrej;
+                pole<TextBox>(k, "textMarka").Text = marka;
+                pole<NumericUpDown>(k, "nrCenaBrutto").Value = brutto;
+                // an active vehicle of the client given ("": of no client), as the tyre card picks them
+                if (khid != null) { k.chAktywny.Checked = true; k.textKhId.Text = khid; }
+                klik(k, "bt_zapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+            }
+            return wartosc("select poj_id from nex_wyp_pojazdy where poj_symbol=@p0", symbol).ToString();
+        }
+
+        [Fact]
+        public void Pojazdy_KartaDodajPopraw_CenaInna_PustyNumerOdrzucony()
+        {
+            string id = pojazd("KAR-1", "PZ 1001", "Opel", 246m);
+            pojazd("KAR-2", "PZ 1002", "Ford", 123m);
+            Assert.Equal(200m, Convert.ToDecimal(wartosc("select poj_cenanetto from nex_wyp_pojazdy where poj_id=@p0", Convert.ToInt64(id))));
+            // the plate is required: refused, nothing written
+            using (var o = new Odpowiadacz(DialogResult.OK))
+            using (var k = new global::Program.pojazdyAdd { dodawanie = true })
+            {
+                klik(k, "pojazdy_Load");
+                k.textSymbol.Text = "KAR-3";
+                klik(k, "bt_zapisz_Click");
+                Assert.NotEqual(DialogResult.OK, k.DialogResult);
+                Assert.NotEmpty(o.okna);
+            }
+            Assert.Equal(2, Convert.ToInt32(wartosc("select count(*) from nex_wyp_pojazdy where poj_symbol like 'KAR-%'")));
+
+            // edit: the card reads the vehicle, a price for 3 days is added, the change is saved
+            using (var k = new global::Program.pojazdyAdd { dodawanie = false, id_pojazdu = id })
+            {
+                klik(k, "pojazdy_Load");
+                Assert.Equal("PZ 1001", pole<TextBox>(k, "textRej").Text);
+                pole<TextBox>(k, "textModel").Text = "Astra";
+                Func<string, int, decimal, Action<Form>> cena = (typ, ilosc, brutto) => okno =>
+                {
+                    var c = (global::Program.pojazdyAddCeny)okno;
+                    c.comboBox1.Text = typ;
+                    c.numericUpDown1.Value = ilosc;
+                    c.nrCenaBrutto.Value = brutto;
+                    klik(c, "btZapisz_Click");
+                };
+                using (new Odpowiadacz(cena("Godz.", 5, 150m))) klik(k, "btInneCenyAdd_Click");
+                using (new Odpowiadacz(cena("Doba", 3, 600m))) klik(k, "btInneCenyAdd_Click");
+                klik(k, "bt_zapisz_Click");
+                Assert.Equal(DialogResult.OK, k.DialogResult);
+            }
+            Assert.Equal("Astra", wartosc("select poj_model from nex_wyp_pojazdy where poj_id=@p0", Convert.ToInt64(id)));
+            // days before hours (the card's order)
+            Assert.Equal(new[] { "10003 3 Doba 600", "20005 5 Godz. 150" },
+                tabela("select pci_lp, pci_ilosc, pci_typ, pci_cenaB from nex_wyp_pojazdyCenaInna where pci_pojId=@p0 order by pci_lp", Convert.ToInt64(id)).Rows.Cast<DataRow>()
+                    .Select(r => r[0] + " " + Convert.ToInt32(r[1]) + " " + r[2] + " " + Convert.ToDecimal(r[3]).ToString("0.##", CultureInfo.InvariantCulture)));
+        }
+        // ---- tyres in storage
+
+        [Fact]
+        public void Opony_KartaKlientIPojazd_BezMiejscaOdrzucona_ZapisTylkoWPro()
+        {
+            // without a licence the program is the Standard edition: the card fills, the save is refused
+            string khid = klient("OPO-KH", "Oponiarz Kowalski", "");
+            string pojid = pojazd("OPO-POJ", "KR 5150", "Toyota", 100m, khid);
+            pojazd("OPO-INNY", "KR 1", "Fiat", 100m, "");
+            using (var karta = new global::Program.oponyZlecenieAdd())
+            {
+                karta.Show();
+                // the client, then the vehicle from the client's vehicles
+                using (new Odpowiadacz(okno =>
+                {
+                    var lista = (global::Program.kontrahenci)okno;
+                    lista.dgvKH.CurrentCell = lista.dgvKH.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Symbol"].Value.ToString() == "OPO-KH").Cells["Symbol"];
+                    okno.DialogResult = DialogResult.OK;
+                }))
+                    klik(karta, "btOdbiorca_Click");
+                using (new Odpowiadacz(okno =>
+                {
+                    var lista = (global::Program.pojazdy)okno;
+                    Assert.Equal(new[] { "OPO-POJ" }, symbole(lista.dgvPojazdy));
+                    lista.dgvPojazdy.CurrentCell = lista.dgvPojazdy.Rows[0].Cells["Symbol"];
+                    okno.DialogResult = DialogResult.OK;
+                }))
+                    klik(karta, "btPojazd_Click");
+                Assert.Equal(pojid, pole<TextBox>(karta, "textPojID").Text);
+                Assert.Equal(khid, pole<TextBox>(karta, "textKhId").Text);
+                pole<TextBox>(karta, "Rozmiar1").Text = "195/65R15";
+                pole<NumericUpDown>(karta, "nrIlosc1").Value = 4;
+                karta.dtKalDo.Value = DateTime.Today.AddMonths(6);
+                // no storage place, then the edition: both refused
+                using (var o = new Odpowiadacz(DialogResult.OK))
+                {
+                    klik(karta, "btZapisz_Click_1");
+                    pole<ComboBox>(karta, "Polka0").Text = "Regał B2";
+                    klik(karta, "btZapisz_Click_1");
+                    Assert.NotEqual(DialogResult.OK, karta.DialogResult);
+                    Assert.Equal(new[] { "MessageBoxForm:Wskaż lokalizację główną", "MessageBoxForm:Opcja dostępna tylko w wersji PRO." }, o.okna);
+                }
+                karta.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp_SerOpony")));
         }
         // ---- dictionaries
 

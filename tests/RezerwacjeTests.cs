@@ -335,6 +335,217 @@ namespace Tests
         }
 
         [Fact]
+        public void Rezerwacja_DodajPoprawPowielIOdrzucaNakladajaca()
+        {
+            var okno = przygotuj();
+            using (var okna = new Okna(o =>
+            {
+                // the copy saves itself while it opens
+                if (o is global::Program.Rezerwacja) return true;
+                if (!(o is global::Program.rezerwacjaPowiel powiel)) return false;
+                powiel.chAutomat.Checked = true;
+                klik(powiel, "btOk_Click");
+                return true;
+            }))
+            {
+                // two bookings: car 1 for Kowalski from day 1 to 4, car 2 for Nowak from day 2 to 3
+                using (var rez = nowaRezerwacja("1", dzien(1, 10), dzien(4, 10), "10", "KOWALSKI"))
+                    klik(rez, "btZapisz_Click");
+                using (var rez = nowaRezerwacja("2", dzien(2, 9), dzien(3, 9), "11", "NOWAK"))
+                    klik(rez, "btZapisz_Click");
+                var zapisane = tabela("select rez_id,rez_pojazd,rez_platnikid,rez_start,rez_stopOdbior,rez_nrpelny,rez_przeznaczenie,rez_idOjca from nex_wyp__rezerwacje order by rez_id");
+                Assert.True(zapisane.Rows.Count == 2, string.Join(" | ", okna.komunikaty));
+                Assert.Equal("1,1,10", zapisane.Rows[0]["rez_id"] + "," + zapisane.Rows[0]["rez_pojazd"] + "," + zapisane.Rows[0]["rez_platnikid"]);
+                Assert.Equal(Convert.ToInt64(dzien(1, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(zapisane.Rows[0]["rez_start"]));
+                Assert.Equal(Convert.ToInt64(dzien(4, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(zapisane.Rows[0]["rez_stopOdbior"]));
+                Assert.Equal("1/WYP/" + DateTime.Today.ToString("MM'/'yyyy"), zapisane.Rows[0]["rez_nrpelny"]);
+                Assert.Equal("Samochody", zapisane.Rows[0]["rez_przeznaczenie"]);
+                Assert.Equal("2,2,11", zapisane.Rows[1]["rez_id"] + "," + zapisane.Rows[1]["rez_pojazd"] + "," + zapisane.Rows[1]["rez_platnikid"]);
+
+                // car 1 is taken from day 1 to day 4: a booking inside that period is refused
+                using (var rez = nowaRezerwacja("1", dzien(2, 10), dzien(5, 10), "11", "NOWAK"))
+                {
+                    klik(rez, "btZapisz_Click");
+                    Assert.NotEqual(DialogResult.OK, rez.DialogResult);
+                }
+                Assert.Contains(okna.komunikaty, k => k.Contains("Termin zajęty przez rezerwację nr: 1"));
+                Assert.Equal(2, liczba("select count(*) from nex_wyp__rezerwacje"));
+
+                // edit: booking 1 gets a note and one more day
+                using (var rez = otworzRezerwacje("1"))
+                {
+                    Assert.Equal("KOWALSKI", pole<Label>(rez, "lbSymbol").Text);
+                    rez.dtRezDo.Value = dzien(5, 0);
+                    rez.dtRezOdbior.Value = dzien(5, 0);
+                    pole<TextBox>(rez, "textUwagi").Text = "fotelik dla dziecka";
+                    klik(rez, "btZapisz_Click");
+                    Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
+                }
+                var r = tabela("select rez_stopOdbior,rez_opis,rez_platnikid,rez_nrpelny from nex_wyp__rezerwacje where rez_id=1").Rows[0];
+                Assert.Equal(Convert.ToInt64(dzien(5, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(r["rez_stopOdbior"]));
+                Assert.Equal("fotelik dla dziecka", r["rez_opis"]);
+                Assert.Equal("1/WYP/" + DateTime.Today.ToString("MM'/'yyyy"), r["rez_nrpelny"]);
+                Assert.Equal(2, liczba("select count(*) from nex_wyp__rezerwacje"));
+
+                // Powiel: a copy of booking 2 from its return on, for as many days, saved at once
+                using (oknoGlowne(okno, okna))
+                {
+                    zaznacz(okno, 2);
+                    klik(okno, "ribbonButton173_Click");
+                    var kopia = tabela("select rez_id,rez_pojazd,rez_platnikid,rez_start,rez_stopOdbior,rez_nrpelny from nex_wyp__rezerwacje where rez_id=3");
+                    Assert.True(kopia.Rows.Count == 1, string.Join(" | ", okna.komunikaty));
+                    Assert.Equal("2,11", kopia.Rows[0]["rez_pojazd"] + "," + kopia.Rows[0]["rez_platnikid"]);
+                    Assert.Equal(Convert.ToInt64(dzien(3, 9).ToString("yyyyMMddHHmm")), Convert.ToInt64(kopia.Rows[0]["rez_start"]));
+                    Assert.Equal(Convert.ToInt64(dzien(4, 9).ToString("yyyyMMddHHmm")), Convert.ToInt64(kopia.Rows[0]["rez_stopOdbior"]));
+                    Assert.Equal("3/WYP/" + DateTime.Today.ToString("MM'/'yyyy"), kopia.Rows[0]["rez_nrpelny"]);
+                    Assert.Contains(pole<CalendarView>(okno, "calendarView1").CalendarModel.Appointments, a => a.Id == 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void RestoNEX_DomyslneStolikiZamowienieIJegoPoprawa()
+        {
+            var okno = przygotuj();
+            ustaw("programWybrany", "RestoNEX");
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (5000,'!KLIENT TYMCZASOWY','','','','','','','','','','',0,1,0,'')");
+            sql("insert into nex_wyp__towary (tw_id,tw_aktywny,tw_del,tw_rodzaj,tw_symbol,tw_nazwa,tw_opis,tw_jm,tw_cenaBrutto,tw_cenaNetto,tw_cenaNettoEwidencyjna,tw_vatid,tw_grupa,tw_marza) " +
+                "values (1,1,0,2,'PIZZA','Pizza Margherita','','szt.',32.40,30,0,(select vat_id from nex_wyp__sl_vat where vat_symbol='8%'),'Dania',0)");
+            var wybor = new List<int>();
+            using (var okna = new Okna(o =>
+            {
+                if (o is global::Program.fv dokument)
+                {
+                    potem(dokument, () => { klik(dokument, "btTowarDodaj_Click"); klik(dokument, "btZapisz_Click"); });
+                    return true;
+                }
+                if (o is global::Program.Towary towary)
+                {
+                    potem(towary, () =>
+                    {
+                        wybor.Add(towary.dgvKH.Rows.Count);
+                        towary.dgvKH.CurrentCell = towary.dgvKH.Rows[0].Cells["Symbol"];
+                        wywolaj(towary, "dgvKH_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                    });
+                    return true;
+                }
+                if (o is global::Program.TowarWstaw wstaw)
+                {
+                    potem(wstaw, () => { wstaw.ilosc.Value = 2; klik(wstaw, "btZapisz_Click"); });
+                    return true;
+                }
+                return false;
+            }))
+            using (oknoGlowne(okno, okna, 4))
+            {
+                // the room as tabele leaves it: ten tables and the first driver
+                var stol1 = pole<Panel>(okno, "pS01s01");
+                Assert.True(stol1.Visible);
+                Assert.Equal("Stolik 1 (os.4)\r\n WOLNY", pole<Label>(okno, "pS01so01").Text);
+                Assert.False(pole<Panel>(okno, "pS01s11").Visible);
+                Assert.True(pole<Panel>(okno, "pS09s01").Visible);
+                Assert.Equal("10", pole<TextBox>(okno, "textRestoStolikIlosc").Text);
+                // table 1: an order of two pizzas chosen in the goods window
+                wywolaj(okno, "pS01s01_Click", stol1, EventArgs.Empty);
+                Assert.Equal("101", pole<TextBox>(okno, "textRestoStolikID").Text);
+                klik(okno, "btRestoNexZkDodaj_Click");
+                Assert.Empty(bledy);
+                Assert.Equal(new[] { 1 }, wybor);
+                var zk = tabela("select dok_id,dok_typ,dok_stolik,dok_khid,dok_wartoscBrutto from nex_wyp_dokumenty");
+                Assert.Equal(1, zk.Rows.Count);
+                Assert.Equal("2010 101 5000", zk.Rows[0]["dok_typ"] + " " + zk.Rows[0]["dok_stolik"] + " " + zk.Rows[0]["dok_khid"]);
+                Assert.Equal(64.80m, Convert.ToDecimal(zk.Rows[0]["dok_wartoscBrutto"]));
+                var zamowienia = pole<DataGridView>(okno, "dgvRestoNEX");
+                Assert.Equal(1, zamowienia.Rows.Count);
+                Assert.Contains("Zamówień: 1", pole<Label>(okno, "pS01so01").Text);
+                // Popraw: two more pizzas on the same order
+                zamowienia.CurrentCell = zamowienia.Rows[0].Cells["Numer ZK"];
+                klik(okno, "btRestoNexZkEdytuj_Click");
+                Assert.Empty(bledy);
+                Assert.Equal(new[] { 1, 1 }, wybor);
+                Assert.Equal(1, liczba("select count(*) from nex_wyp_dokumenty"));
+                Assert.Equal(129.60m, Convert.ToDecimal(wartosc("select dok_wartoscBrutto from nex_wyp_dokumenty")));
+                Assert.Equal(2, liczba("select count(*) from nex_wyp_dokumentyPozycje where dokp_dokid=" + zk.Rows[0]["dok_id"]));
+            }
+        }
+
+        [Fact]
+        public void Menadzer_AkordyPracownikaIWydrukDoWyplaty()
+        {
+            var okno = przygotuj();
+            ustaw("programWybrany", "Menadżer");
+            string pracownik = "insert into nex_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_uprawnienia,rezm_oddzial,rezm_prowizjaU,rezm_prowizjaT,rezm_del,rezm_haslo,rezm_akronim,rezm_tel,rezm_email) values ";
+            sql(pracownik + "(2,'Nowak','Piotr',1,'WYP',5,5,0,'','PN','','piotr@example.com')");
+            sql(pracownik + "(3,'Zielińska','Ewa',1,'WYP',5,5,0,'','EZ','','ewa@example.com')");
+            sql("insert into nex_wyp__sl_mechnikMenadzer (czm_mechid,czm_godzina) values (2,30)");
+            var miesiac = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var poniedzialek = Enumerable.Range(0, 7).Select(d => miesiac.AddDays(d)).First(d => d.DayOfWeek == DayOfWeek.Monday);
+            var wydruki = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (!(o is global::Program.Drukuj druk)) return false;
+                var dane = pole<DataGridView>(druk, "dgvDodatkowa1").DataSource as DataTable;
+                wydruki.Add(druk.rodzajWydruku + " " + druk.id + ": " + (dane == null ? "" : string.Join(";", dane.Rows.Cast<DataRow>().Select(r => r[0] + "=" + r[1]))));
+                druk.DialogResult = DialogResult.Cancel;
+                return true;
+            }))
+            using (oknoGlowne(okno, okna, 7))
+            {
+                var tabelaMen = pole<DataGridView>(okno, "dgvMenadzer");
+                Assert.Equal(new[] { "Nowak Piotr", "Zielińska Ewa" }, tabelaMen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Pracownik"].Value.ToString()).ToArray());
+                // the piecework of a document line (3 x 200,00 zł, 5% commission), as fv hands it on
+                Func<string, decimal, bool> akord = (mechanik, ilosc) =>
+                {
+                    using (var ak = new global::Program.menadzerPoprawAkord())
+                    {
+                        ak.mechanik = mechanik;
+                        ak.laRodzaj.Text = "T";
+                        ak.textNazwa.Text = "Olej 5W30";
+                        ak.textOpis.Text = "FV 1/WYP";
+                        ak.akIlosc = ilosc;
+                        ak.akCena = 200;
+                        ak.dtZlecOtwarcie.Value = poniedzialek;
+                        ak.dokId = "7"; ak.dokTyp = "2"; ak.dokPozId = "71"; ak.dokTwId = "1"; ak.dokPozTyp = "1";
+                        ak.Show();
+                        klik(ak, "btZapisz_Click");
+                        return ak.DialogResult == DialogResult.OK;
+                    }
+                };
+                // refused while the worker has no attendance that day
+                Assert.False(akord("Nowak Piotr", 3));
+                Assert.Contains(okna.komunikaty, k => k.Contains("Nie naniesiono prowizji") && k.Contains("Nowak Piotr"));
+                Assert.Equal(0, liczba("select count(*) from nex_wyp_MenCzasAkord"));
+
+                // Wypełnij selektywnie: Piotr's Monday, 8 h at his 30 zł
+                tabelaMen.ClearSelection();
+                tabelaMen.Rows[0].Cells[poniedzialek.ToString("yyyy-MM-dd")].Selected = true;
+                klik(okno, "ribbonButton151_Click");
+                Assert.Equal(30m, Convert.ToDecimal(wartosc("select cz_stawka from nex_wyp_MenCzas where cz_id=2" + poniedzialek.ToString("yyyyMMdd"))));
+
+                // the piecework is entered, then corrected (4 pieces) in place of the first entry
+                Assert.True(akord("Nowak Piotr", 3));
+                Assert.True(akord("Nowak Piotr", 4));
+                var ak1 = tabela("select ak_czid,ak_stawka,ak_ilosc,ak_nazwa from nex_wyp_MenCzasAkord");
+                Assert.Equal(1, ak1.Rows.Count);
+                Assert.Equal("2" + poniedzialek.ToString("yyyyMMdd"), ak1.Rows[0]["ak_czid"].ToString());
+                Assert.Equal(10m, Convert.ToDecimal(ak1.Rows[0]["ak_stawka"]));
+                Assert.Equal(4m, Convert.ToDecimal(ak1.Rows[0]["ak_ilosc"]));
+                Assert.Equal("Olej 5W30 - Prow: 5,00%", ak1.Rows[0]["ak_nazwa"]);
+                klik(okno, "btMenSzukaj_Click");
+                Assert.Equal("8h\r\nakordy: 1", tabelaMen.Rows[0].Cells[poniedzialek.ToString("yyyy-MM-dd")].Value);
+
+                // Do wypłaty of Piotr's month: 8 h x 30 and the piecework 4 x 10
+                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
+                klik(okno, "ribbonButton146_Click");
+                Assert.Single(wydruki);
+                Assert.StartsWith("Wypłata pracownik podsumowanie 2" + miesiac.ToString("yyyyMM") + ": ", wydruki[0]);
+                Assert.Contains(";Godziny przepracowane=240", wydruki[0]);
+                Assert.Contains(";Z akordów: =40", wydruki[0]);
+                Assert.Contains(";       Razem do wypłaty:=280", wydruki[0]);
+            }
+        }
+
+        [Fact]
         public void Rezerwacja_StatusIUsuwanieTylkoGlownejBezUmowy()
         {
             var okno = przygotuj();

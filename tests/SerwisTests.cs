@@ -197,8 +197,6 @@ namespace Tests
             ustaw("OknoTowaryTowary", true);
             ustaw("OknoTowaryUslugi", true);
             ustaw("OknoTowaryStanyDodatnie", false);
-            // the edition the licence check leaves on a licensed installation (tests reach PRO-only options)
-            ustaw("programStandard", false);
             ustaw("minimalnaMarza", 0);
             ustaw("minimalnaRbg", 0);
             var okno = new global::Program.Form1();
@@ -568,6 +566,173 @@ namespace Tests
                 Assert.Contains("WX 11111", html);
                 Assert.Contains("Stuki w zawieszeniu", html);
                 Assert.Contains("221,40 (dwieście dwadzieścia jeden złotych, czterdzieści groszy)", html);
+                // the positions table (a row each: symbol, quantity, net/gross value) and the footer
+                Assert.Matches("US-OLEJ.*1,000.*100,00<BR>123,00</", html);
+                Assert.Matches("TW-FILTR.*2,000.*80,00<BR>98,40</", html);
+                Assert.EndsWith("Licencja dla NIP: " + ustawieniaTyp.GetProperty("SubiektNIP").GetValue(ustawienia) + "</FONT></DIV></BODY></HTML>", html);
+            }
+
+            // "Historia napraw" of the order's car: the positions of its orders
+            List<string> historia = null;
+            using (var okna = new Okna(okno =>
+            {
+                if (!(okno is global::Program.Drukuj druk)) return false;
+                historia = druk.dgvNaglowek.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Numer"].Value + " " + r.Cells["Symbol"].Value + " " + Convert.ToDecimal(r.Cells["Ilość"].Value).ToString("0.##")).ToList();
+                druk.DialogResult = DialogResult.Cancel;
+                return true;
+            }))
+                zlecenie(okna, id, null, null, null, o => klik(o, "btHistoria_Click"));
+            string nr = wartosc("select zl_nrpelny from nex_wyp_SerZlecenia where zl_id=" + id).ToString();
+            Assert.Equal(new[] { nr + " US-OLEJ 1", nr + " TW-FILTR 2" }, historia);
+        }
+
+        [Fact]
+        public void Drukuj_DoPdfTylkoWPro()
+        {
+            var glowne = przygotuj();
+            string plik = Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_wydruk.pdf");
+            File.Delete(plik);
+            using (var okna = new Okna())
+            {
+                dwaZlecenia(okna);
+                listaZlecen(glowne);
+                okna.obsluz = okno =>
+                {
+                    if (okno is global::Program.Drukuj druk)
+                    {
+                        okna.pozniej(() =>
+                        {
+                            klik(druk, "btDoPdf_Click");
+                            druk.DialogResult = DialogResult.Cancel;
+                        });
+                        return true;
+                    }
+                    return false;
+                };
+                var lista = pole<DataGridView>(glowne, "dgvSerwisGt");
+                lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => idKlienta(r.Cells["zl_id"].Value.ToString()) == "KOWALSKI").Cells["Numer"];
+                klik(glowne, "ribbonButton27_Click");
+                // the PDF export is a PRO option: the standard edition refuses it, no save dialog, no file
+                Assert.Contains(okna.komunikaty, k => k.Contains("Opcja dostępna tylko w wersji PRO."));
+                Assert.False(File.Exists(plik), okna.ToString());
+            }
+        }
+
+        [Fact]
+        public void SmsDoKlientaZeZlecenia_WiadomoscStatusu()
+        {
+            przygotuj();
+            // the SMSAPI gateway, without a licence from its demo account (a folder, see stubs/smsapi)
+            ustaw("SMScentrum", "0");
+            ustaw("Demo", true);
+            ustaw("SMSstatusZlOtwarte", "Zlecenie {nrzlecenia} przyjęte, prowadzi {prowadzacy}");
+            string katalogBramki = Environment.GetEnvironmentVariable("SMSAPI_KATALOG");
+            string bramka = Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_sms");
+            if (Directory.Exists(bramka)) Directory.Delete(bramka, true);
+            string konto = Path.Combine(bramka, "demo_multi");
+            Directory.CreateDirectory(konto);
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                File.WriteAllText(Path.Combine(konto, "konto.txt"), "haslo=" + string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes("<DEMO_PASSWORD>")).Select(b => b.ToString("x2"))) + "\npunkty=10\n");
+            Environment.SetEnvironmentVariable("SMSAPI_KATALOG", bramka);
+            try
+            {
+                using (var okna = new Okna())
+                {
+                    dwaZlecenia(okna);
+                    var wyniki = new List<DialogResult>();
+                    okna.obsluz = okno =>
+                    {
+                        if (!(okno is global::Program.SMSokno sms)) return false;
+                        okna.pozniej(() =>
+                        {
+                            klik(sms, "btWyslij_Click");
+                            wyniki.Add(sms.DialogResult);
+                            if (sms.Visible) sms.DialogResult = DialogResult.Cancel;
+                        });
+                        return true;
+                    };
+                    // "SMS ze statusem" of the open order: a number that is no phone is refused by the gateway
+                    zlecenie(okna, idZlecenia("KOWALSKI"), null, null, null, o =>
+                    {
+                        var telefon = pole<TextBox>(o, "textZlTelefon");
+                        telefon.Text = "12";
+                        klik(o, "pcSMSzlec_Click");
+                        telefon.Text = "600-100 200";
+                        klik(o, "pcSMSzlec_Click");
+                    });
+                    Assert.True(wyniki.SequenceEqual(new[] { DialogResult.None, DialogResult.OK }), okna.ToString());
+                    Assert.Contains(okna.komunikaty, k => k.Contains("Invalid phone number: 12"));
+                }
+                string nr = wartosc("select zl_nrpelny from nex_wyp_SerZlecenia where zl_kontrahentSymbol='KOWALSKI'").ToString();
+                string plik = Directory.GetFiles(Path.Combine(konto, "wiadomosci")).Single();
+                Assert.Contains("numer=600100200", File.ReadAllText(plik));
+                Assert.EndsWith("Zlecenie " + nr + " przyjęte, prowadzi .......... ..........", File.ReadAllText(plik));
+                Assert.Contains("Zlecenie " + nr + " przyjęte, prowadzi .......... .......... tel.:600100200", wartosc("select zl_smshist from nex_wyp_SerZlecenia where zl_kontrahentSymbol='KOWALSKI'").ToString());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SMSAPI_KATALOG", katalogBramki);
+            }
+        }
+
+        [Fact]
+        public void TrasaDnia_ZlecenieDodaneDoTrasyIKolejnosc()
+        {
+            przygotuj();
+            sql("insert into nex_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_uprawnienia,rezm_oddzial,rezm_prowizjaU,rezm_prowizjaT,rezm_del,rezm_haslo,rezm_akronim,rezm_tel,rezm_email) values (2,'Wiśniewski','Piotr',10,'SER',0,0,0,'','','','')");
+            ustaw("trasaWybor", "Zlecenia (Otwarte)");
+            ustaw("trasaAdresStart", "Warszawa Marszałkowska 1");
+            using (var okna = new Okna())
+            {
+                dwaZlecenia(okna);
+                // "Dodaj do trasy" of each order: today, the client's address, the order's mechanic (the coordinates
+                // look-up is cancelled)
+                foreach (string klient in new[] { "KOWALSKI", "NOWAK" })
+                {
+                    var z = zlecenie(okna, idZlecenia(klient), null, null, null, o =>
+                    {
+                        pole<ComboBox>(o, "cbMechanik").Text = "Wiśniewski Piotr";
+                        okna.obsluz = okno =>
+                        {
+                            if (okno.GetType().Name != "lokalizacjaWV2") return false;
+                            okno.DialogResult = DialogResult.Cancel;
+                            return true;
+                        };
+                        klik(o, "pictureBox1_Click");
+                        okna.obsluz = null;
+                        klik(o, "btZapisz_Click");
+                    });
+                    Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                }
+                Assert.Equal(2, liczba("select count(*) from nex_wyp_SerZlecenia where zl_trasa=1 and zl_trasaPracownik='Wiśniewski Piotr'"));
+
+                // the route window, as ribbonButton171 shows it, on the route tab for the mechanic
+                var mapa = new global::Program.zlecenieMapaTrasa();
+                try
+                {
+                    mapa.Show();
+                    var trasa = pole<DataGridView>(mapa, "dgvTrasa");
+                    var tabs = pole<TabControl>(mapa, "tabControl1");
+                    tabs.SelectedTab = tabs.TabPages["tabPage1"];
+                    pole<ComboBox>(mapa, "cbTrasaPracownik").Text = "Wiśniewski Piotr";
+                    wywolaj(mapa, "wczytajTrase", "0");
+                    Assert.Equal(new[] { "00-001 Warszawa, Prosta 1", "30-001 Kraków, Długa 2/3" }, trasa.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Adres"].Value.ToString()));
+                    // the route link is a PRO option: the standard edition gives no link
+                    Assert.Equal("rrr", wywolaj(mapa, "generujLinkTrasa"));
+                    // the first stop moved down: the order is kept in the orders
+                    trasa.CurrentCell = trasa.Rows[0].Cells["Szczegóły"];
+                    trasa.Rows[0].Selected = true;
+                    klik(mapa, "pcDown_Click");
+                    Assert.Equal(1, liczba("select zl_trasaKolejnosc from nex_wyp_SerZlecenia where zl_kontrahentSymbol='NOWAK'"));
+                    Assert.Equal(2, liczba("select zl_trasaKolejnosc from nex_wyp_SerZlecenia where zl_kontrahentSymbol='KOWALSKI'"));
+                    // another day has no route
+                    pole<DateTimePicker>(mapa, "dtTrasa").Value = DateTime.Today.AddDays(1);
+                    Assert.Equal(0, trasa.Rows.Count);
+                }
+                finally
+                {
+                    mapa.Close();
+                }
             }
         }
 
@@ -1080,48 +1245,31 @@ namespace Tests
         }
 
         [Fact]
-        public void Produkcja_ZlecenieZRecepturaIPanelProdukcji()
+        public void Produkcja_ZlecenieIPanelProdukcji_RecepturaTylkoWPro()
         {
             var glowne = przygotuj("Produkcja");
             towar("US-MONTAZ", "Montaż szafy", 500m, true);
-            towar("TW-PLYTA", "Płyta meblowa", 61.5m, false);
             using (var okna = new Okna())
             {
                 var z = zlecenie(okna, null, "10", "KOWALSKI", "", o =>
                 {
                     okna.obsluz = wybierzTowar("US-MONTAZ", 1);
                     klik(o, "btTowarDodaj_Click");
-                    // Receptura of the position: the materials it takes, from the goods list
-                    okna.obsluz = okno =>
-                    {
-                        if (!(okno is global::Program.towarProdukcja receptura)) return false;
-                        okna.pozniej(() =>
-                        {
-                            Assert.Equal("US-MONTAZ", receptura.textTwSymbol.Text);
-                            okna.obsluz = wybierzTowar("TW-PLYTA", 3);
-                            klik(receptura, "btMaterialTowarDodaj_Click");
-                            Assert.Equal(1, pole<DataGridView>(receptura, "dgvMaterialy").Rows.Count);
-                            klik(receptura, "btZapisz_Click");
-                        });
-                        return true;
-                    };
+                    okna.obsluz = null;
+                    // Receptura of the position is a PRO option: the standard edition refuses it
                     var towary = pole<DataGridView>(o, "dgvTowary");
                     towary.CurrentCell = towary.Rows[0].Cells["Symbol"];
                     klik(o, "btProdukcja_Click");
-                    okna.obsluz = null;
-                    Assert.Equal(1, pole<DataGridView>(o, "dgvMaterialy").Rows.Count);
+                    Assert.Equal(0, pole<DataGridView>(o, "dgvMaterialy").Rows.Count);
                     klik(o, "btZapisz_Click");
                 });
                 Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                Assert.Contains(okna.komunikaty, k => k.Contains("Opcja Receptury dostępna w wersji PRO."));
             }
-            string pozycja = wartosc("select zlp_id from nex_wyp_SerZleceniaPozycje where zlp_Symbol='US-MONTAZ'").ToString();
-            var material = tabela("select zlp_Symbol,zlp_ilosc,zlp_materialDlaZlpId from nex_wyp_SerZleceniaPozycjeMaterial").Rows.Cast<DataRow>().Single();
-            Assert.Equal("TW-PLYTA", material["zlp_Symbol"]);
-            Assert.Equal(3m, Convert.ToDecimal(material["zlp_ilosc"]));
-            Assert.Equal(pozycja, material["zlp_materialDlaZlpId"].ToString());
+            Assert.Equal(0, liczba("select count(*) from nex_wyp_SerZleceniaPozycjeMaterial"));
             Assert.Equal("Produkcja", wartosc("select zl_program from nex_wyp_SerZlecenia"));
 
-            // Panel produkcji: the product of the open order with its materials; "W realizacji", then "Wykonane"
+            // Panel produkcji: the product of the open order (no materials); "W realizacji", then "Wykonane"
             using (var okna = new Okna())
             {
                 listaOptyk(glowne);
@@ -1134,7 +1282,7 @@ namespace Tests
                         Assert.Equal(new[] { "US-MONTAZ" }, wyroby.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
                         wyroby.CurrentCell = wyroby.Rows[0].Cells["Symbol"];
                         wyroby.Rows[0].Selected = true;
-                        Assert.Equal(new[] { "TW-PLYTA" }, pole<DataGridView>(panel, "dgvMaterialy").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+                        Assert.Equal(0, pole<DataGridView>(panel, "dgvMaterialy").Rows.Count);
                         klik(panel, "btWRealizacji_Click");
                         Assert.Equal("W realizacji", wartosc("select zlp_status from nex_wyp_SerZleceniaPozycje"));
                         wyroby = pole<DataGridView>(panel, "dgvWyroby");

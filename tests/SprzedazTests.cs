@@ -355,6 +355,11 @@ namespace Tests
             Assert.Contains("Faktura VAT 1/S1/", html);
             Assert.Contains("Jan Nowak Auto", html);
             Assert.Contains("brutto: 181,44 (sto osiemdziesiąt jeden złotych, czterdzieści cztery grosze)", html);
+            // the positions (symbol, quantity, net/gross value) and the VAT table by rate with its total
+            Assert.Matches("OLEJ5W30.*3,000.*108,00<BR>132,84</", html);
+            Assert.Matches("WYMIANA.*1,000.*45,00<BR>48,60</", html);
+            Assert.Matches(">23%<.*>108,00<.*>24,84<.*>132,84<", html);
+            Assert.Matches(">Razem:<.*>153,00<.*>28,44<.*>181,44<", html);
 
             // Usuń: asked first, then the document, its positions and its payment are gone
             pokazListe("Sprzedaż wszystkie", dokId);
@@ -671,6 +676,37 @@ namespace Tests
             Assert.Equal(108m, Convert.ToDecimal(pa["dok_wartoscBrutto"]));
             wywolaj(glowne, "restoNEXStolikWybranyDokumenty");
             Assert.Equal(0, stolik.Rows.Count);
+        }
+
+        [Fact]
+        public void RwZeZleceniaSerwisowego()
+        {
+            ustaw("programWybrany", "SerwisGT");
+            zlecenieSerwisowe();
+            decimal przed = stan(1, "S1");
+            // "Wypisz RW ze zlecenia" (the orders list's menu): an RW with the order's positions
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                dokument(odp, f =>
+                {
+                    Assert.Equal("RW", f.lbDokument.Text);
+                    Assert.Equal(new[] { "OLEJ5W30", "WYMIANA" }, pole<DataGridView>(f, "dgvTowary").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+                });
+                klik(glowne, "wypiszRWZeZleceniaToolStripMenuItem1_Click");
+            }
+            DataRow rw = dokumentZBazy("RW");
+            Assert.NotNull(rw);
+            Assert.Equal("Zlec.: 5/S1/12/2026", rw["dok_doDokNrPelny"]);
+            Assert.Equal(4m, Convert.ToDecimal(wartosc("select dokp_ilosc from nex_wyp_dokumentyPozycje where dokp_dokid=@p0 and dokp_twid=1", rw["dok_id"])));
+            Assert.Equal(przed - 4, stan(1, "S1"));
+            Assert.Equal(Convert.ToInt64(rw["dok_id"]), Convert.ToInt64(wartosc("select zl_dokid from nex_wyp_SerZlecenia where zl_id=77")));
+            // the order has its document: neither a second RW nor an invoice is opened
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                klik(glowne, "wypiszRWZeZleceniaToolStripMenuItem1_Click");
+                klik(glowne, "ribbonButton33_Click");
+                Assert.DoesNotContain(odp.okna, o => o.StartsWith("fv:"));
+            }
         }
 
         static decimal stan(int twId, string oddzial) =>

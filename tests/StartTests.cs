@@ -24,6 +24,7 @@ namespace Tests
         const string BAZA_NAZWA = "start_testy";
         const string BAZA = "Data Source=127.0.0.1;Initial Catalog=" + BAZA_NAZWA + ";User ID=sa;Password=sa";
         const string SAMODZIELNY = "Tryb samodzielny VeldaniaNEX";
+        const string SUBIEKT_GT = "Subiekt GT lub Rewizor GT";
         static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
         static readonly string[] ustawieniaSql = { "sqlSerwer", "sqlLogowanie", "sqlUser", "sqlPass", "sqlBaza", "sqlProgram" };
         readonly Dictionary<string, string> ustawieniaPrzed = new Dictionary<string, string>();
@@ -314,9 +315,25 @@ namespace Tests
         [InlineData("RestoNEX", "dgvRestoNEX")]
         [InlineData("Produkcja", "dgvOptyk")]
         [InlineData("Menadżer", "dgvMenadzer")]
-        public void OknoGlownePokazujeModulJakoDemo(string modul, string lista)
+        [InlineData("Wypożyczalnia", "dgvZleceniaLista", SUBIEKT_GT)]
+        [InlineData("SerwisGT", "dgvSerwisGt", SUBIEKT_GT)]
+        [InlineData("Sprzedaż", "dgvSprzedazFV", SUBIEKT_GT)]
+        [InlineData("Optyk", "dgvOptyk", SUBIEKT_GT)]
+        [InlineData("TimeNEX", "dgvTimeNEX", SUBIEKT_GT)]
+        [InlineData("RestoNEX", "dgvRestoNEX", SUBIEKT_GT)]
+        [InlineData("Produkcja", "dgvOptyk", SUBIEKT_GT)]
+        [InlineData("Menadżer", "dgvMenadzer", SUBIEKT_GT)]
+        public void OknoGlownePokazujeModulJakoDemo(string modul, string lista, string wspolpraca = SAMODZIELNY)
         {
             ustawieniaZapisane();
+            if (wspolpraca != SAMODZIELNY)
+            {
+                // the host program's tables (stubs/host-schema.sql, as the README says for these modes)
+                foreach (string partia in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(Path.Combine(korzen, "stubs", "host-schema.sql")), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
+                    try { if (partia.Trim() != "") sql(partia); } catch (SqlException) { }
+                ustawAplikacji("sqlProgram", wspolpraca);
+                ustaw("programWspolpraca", wspolpraca);
+            }
             var komunikaty = new List<string>();
             var okno = start(komunikaty, zaloguj(modul));
             try
@@ -332,6 +349,7 @@ namespace Tests
             {
                 okno.Close();
                 okno.Dispose();
+                ustaw("programWspolpraca", SAMODZIELNY);
             }
         }
 

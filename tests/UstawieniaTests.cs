@@ -100,6 +100,14 @@ namespace Tests
             }
         }
 
+        static DataTable tabela(string zapytanie)
+        {
+            var t = new DataTable();
+            using (var c = new SqlConnection(BAZA))
+                new SqlDataAdapter(zapytanie, c).Fill(t);
+            return t;
+        }
+
         static void sql(string polecenie)
         {
             using (var c = new SqlConnection(BAZA))
@@ -111,10 +119,10 @@ namespace Tests
 
         /// <summary>
         /// Runs the action; every modal window that opens meanwhile is answered: a message box is
-        /// recorded (its text) and closed with OK, any other window is handed to obsluz once (which
+        /// recorded (its text) and closed with OK (or the answer given), any other window is handed to obsluz once (which
         /// fills it and clicks what the user would, answering true), or closed with Cancel.
         /// </summary>
-        static List<string> zDialogami(Action akcja, Func<Form, bool> obsluz = null)
+        static List<string> zDialogami(Action akcja, Func<Form, bool> obsluz = null, DialogResult odpowiedz = DialogResult.OK)
         {
             var komunikaty = new List<string>();
             if (glebokosc == 0) obsluzone.Clear();
@@ -132,7 +140,7 @@ namespace Tests
                     {
                         obsluzone.Add(okno);
                         komunikaty.Add((string)tekst.GetValue(okno));
-                        okno.DialogResult = DialogResult.OK;
+                        okno.DialogResult = odpowiedz;
                     }
                     else
                     {
@@ -238,7 +246,6 @@ namespace Tests
         public void UstawieniaProgramuZapisaneIUzyteNaNastepnymStarcie()
         {
             var okno = przygotuj();
-            ustaw("lic_zgoda", true);
             string[] przed = polaczenie.Select(ustawienieAplikacji).ToArray();
             try
             {
@@ -249,9 +256,10 @@ namespace Tests
                     pole<ComboBox>(okno, lista).SelectedIndex = 0;
                 var symbol = pole<TextBox>(okno, "textSymbolZlec");
 
-                // an empty order symbol is refused and nothing is saved
+                // an empty order symbol is refused and nothing is saved (the licence terms, if not yet
+                // accepted, the user accepts first)
                 symbol.Text = "";
-                var komunikaty = zDialogami(() => klik(okno, "btZapisz_Click"));
+                var komunikaty = zDialogami(() => klik(okno, "btZapisz_Click"), o => { klik(o, "button1_Click"); return true; });
                 Assert.Contains("Podaj symbol zleceń dla oddziału 1-5 znaków", komunikaty);
                 Assert.Equal("inna_baza", ustawienieAplikacji("sqlBaza"));
 
@@ -446,11 +454,11 @@ namespace Tests
                 }));
             Assert.Empty(Directory.GetFiles(poczta));
 
-            // the Standard edition (the demo) does not send mail
+            // filled in, the Standard edition (the demo, as the licence check leaves it without a licence)
+            // does not send mail: nothing reaches the server of the user's settings
             ustaw("programStandard", true);
             Assert.Equal(new[] { "NIE wysłano maila\r\nOpcja dostępna tylko w wersji PRO." }, zDialogami(() => wyslij("klient@firma.test", "", "Zlecenie", false)));
             Assert.Empty(Directory.GetFiles(poczta));
-
         }
 
         [Fact]
@@ -624,7 +632,7 @@ namespace Tests
             string schemat = File.ReadAllText(Path.Combine(korzen, "stubs", "host-schema.sql"));
             foreach (string partia in System.Text.RegularExpressions.Regex.Split(schemat, @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
                 try { if (partia.Trim() != "") sql(partia); } catch (SqlException) { }
-            foreach (string tabela in new[] { "FIRMA", "MAGAZYN", "JEDNOSTKA_PODSTAWOWA", "ARTYKUL", "KONTRAHENT", "CDN.Magazyny", "CDN.Towary", "CDN.Kontrahenci", "dbo.Towary", "dbo.Kontrahenci", "dbo.Magazyny" })
+            foreach (string tabela in new[] { "FIRMA", "MAGAZYN", "JEDNOSTKA_PODSTAWOWA", "ARTYKUL", "KONTRAHENT", "CDN.Magazyny", "CDN.Towary", "CDN.Kontrahenci", "dbo.Towary", "dbo.Kontrahenci", "dbo.Magazyny", "dbo.DokHandlowe", "dbo.PozycjeDokHan" })
                 sql("delete from " + tabela);
         }
 
@@ -758,6 +766,106 @@ namespace Tests
             Assert.Equal(BAZA_NAZWA, pole<TextBox>(okno, "textbaza").Text);
         }
 
+        [Fact]
+        public void EnovaFakturaZeZleceniaSerwisowego()
+        {
+            var okno = przygotuj();
+            tabeleHosta();
+            // enova's database (here the program's own, holding the stand-in schema) and its client
+            sql("insert into dbo.Kontrahenci (ID,Kod,Nazwa,NIP,Miejscowosc,Blokada) values (701,'ZIEL','Zieliński','','Opole',0)");
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_miasto,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (-701,'ZIEL','Zieliński','Zieliński','','Opole',0,0,0,'')");
+            sql("insert into nex_wyp_SerZlecenia (zl_id,zl_nr,zl_nrpelny,zl_nrroz,zl_khid,zl_status,zl_przeznaczenie,zl_program,zl_katid,zl_uwagi,zl_del) " +
+                "values (77,5,'5/T1/12/2026','T1',-701,1,'Urządzenia','SerwisGT',1,'',0)");
+            sql("insert into nex_wyp_SerZleceniaPozycje (zlp_id,zlp_zlid,zlp_lp,zlp_twid,zlp_rodzaj,zlp_Symbol,zlp_Nazwa,zlp_ilosc,zlp_cenaBrutto,zlp_rabat) " +
+                "values (771,77,1,-301,'T','KL','Klocki',2,120,0),(772,77,2,5,'U','MONT','Montaż',1,80,10)");
+            var zlecenia = new DataTable();
+            zlecenia.Columns.Add("zl_id");
+            zlecenia.Columns.Add("numer");
+            zlecenia.Rows.Add("77", "5/T1/12/2026");
+            var lista = pole<DataGridView>(okno, "dgvSerwisGt");
+            lista.DataSource = zlecenia;
+            lista.CurrentCell = lista.Rows[0].Cells["zl_id"];
+            ustaw("optimaPodmiot", "");
+            ustaw("enovaBaza", BAZA_NAZWA);
+            ustaw("enovaMagazynId", 1);
+            try
+            {
+                // Operacje > Faktura: enova's operator is needed first
+                ustaw("enovaOperator", "");
+                Assert.Equal(new[] { "Wypełnij operatora enova w ustawieniach." }, zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from dbo.DokHandlowe")));
+
+                // the invoice goes to enova's buffer, with the order's positions, and its number to the order
+                ustaw("enovaOperator", "Administrator");
+                Assert.Empty(zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                DataTable dokument = tabela("select * from dbo.DokHandlowe");
+                Assert.Single(dokument.Rows);
+                DataRow fv = dokument.Rows[0];
+                string numer = "FV " + fv["ID"] + "/" + DateTime.Today.Year;
+                Assert.Equal(numer, fv["Numer"]);
+                Assert.Equal("5/T1/12/2026", fv["Obcy"]);
+                Assert.Equal(701, Convert.ToInt32(fv["Kontrahent"]));
+                Assert.Equal(1, Convert.ToInt32(fv["Magazyn"]));
+                Assert.Equal(1, Convert.ToInt32(fv["Bufor"]));
+                // enova's goods by their enova id, the program's own service by its name only
+                DataTable pozycje = tabela("select Towar, Nazwa, Ilosc, Rabat from dbo.PozycjeDokHan where Dokument=" + fv["ID"] + " order by Lp");
+                Assert.Equal(new object[] { 301, "Klocki", 2m, 0m }, pozycje.Rows[0].ItemArray);
+                Assert.Equal(new object[] { DBNull.Value, "Montaż", 1m, 10m }, pozycje.Rows[1].ItemArray);
+                Assert.Equal(numer, wartosc("select zl_doknrpelny from nex_wyp_SerZlecenia where zl_id=77"));
+
+                // a second one for the same order is refused (the list, reloaded, made to show the order again)
+                lista.DataSource = zlecenia;
+                lista.CurrentCell = lista.Rows[0].Cells["zl_id"];
+                Assert.Equal(new[] { "Do: 5/T1/12/2026 wystawiono już w enova dokument " + numer }, zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from dbo.DokHandlowe")));
+            }
+            finally
+            {
+                foreach (string n in new[] { "enovaBaza", "enovaOperator" }) ustaw(n, "");
+                ustaw("enovaMagazynId", -1);
+            }
+        }
+
+        [Fact]
+        public void TrybSamodzielnyOperacjeZbiorczeTowarow()
+        {
+            przygotuj();
+            ustaw("programWybrany", "Sprzedaż");
+            ustaw("ProgramSymbolZlec", "T1");
+            ustaw("OknoTowaryStanyDodatnie", false);
+            ustaw("OknoTowaryTowary", true);
+            ustaw("OknoTowaryUslugi", true);
+            ustaw("oknoTowaryOstatniGrupa", " Dowolna");
+            // two goods in the split payment
+            foreach (string id in new[] { "1", "2" })
+                sql("insert into nex_wyp__towary (tw_id,tw_aktywny,tw_del,tw_rodzaj,tw_symbol,tw_nazwa,tw_opis,tw_jm,tw_cenaBrutto,tw_cenaNetto,tw_cenaNettoEwidencyjna,tw_vatid,tw_grupa,tw_marza,tw_MPP) " +
+                    "values (" + id + ",1,0,1,'TW-" + id + "','Towar " + id + "','','l',61.5,50,30,(select vat_id from nex_wyp__sl_vat where vat_symbol='23%'),'',0,1)");
+
+            // the bulk changes of the goods list: in the cooperation with Subiekt GT the goods are the host's
+            using (var towary = new global::Program.Towary())
+            {
+                towary.Show();
+                ustaw("programWspolpraca", "Subiekt GT lub Rewizor GT");
+                try
+                {
+                    Assert.Equal(new[] { "Operacje zbiorcze dostępne dla: Tryb samodzielny ValraNex." }, zDialogami(() => klik(towary, "mPPVATDeaktywujToolStripMenuItem_Click")));
+                }
+                finally
+                {
+                    ustaw("programWspolpraca", "Tryb samodzielny VeldaniaNEX");
+                }
+                Assert.Equal(2, Convert.ToInt32(wartosc("select count(*) from nex_wyp__towary where tw_MPP=1")));
+                // in the standalone mode both selected goods leave the split payment, once confirmed
+                Application.DoEvents();
+                towary.dgvKH.SelectAll();
+                Assert.Equal(2, towary.dgvKH.SelectedRows.Count);
+                var komunikaty = zDialogami(() => klik(towary, "mPPVATDeaktywujToolStripMenuItem_Click"), odpowiedz: DialogResult.Yes);
+                Assert.Equal(new[] { "Czy zmienić wybrane towary jako NIEaktywne w MPP metoda podzielonej płatności?", "Aktywowano: 2 z 2" }, komunikaty);
+                towary.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp__towary where tw_MPP=1")));
+        }
+
         /// <summary>Selects the dictionary row whose hidden id is id, as a click on it does.</summary>
         static void wybierzHandlowca(global::Program.Slowniki slowniki, string id)
         {
@@ -889,6 +997,61 @@ namespace Tests
             DialogResult wynik;
             Assert.Equal(new[] { "Błędne hasło" }, zaloguj("Administrator", "", out wynik));
             Assert.Empty(zaloguj("Administrator", "nowe1", out wynik));
+        }
+
+        [Fact]
+        public void FakturaZUmowyNajmuPowiazanaZTerminem()
+        {
+            przygotuj();
+            ustaw("programWybrany", "Wypożyczalnia");
+            ustaw("ProgramSymbolZlec", "WYP");
+            foreach (string n in new[] { "OknoSprzedazFVDrukujPoZapisie", "OknoSprzedazFVAutomatOdbiorca", "OknoSprzedazFVPlatnoscWybor", "OknoSprzedazFVResztaMala", "programUzytkownikPilnujStan" }) ustaw(n, false);
+            ustaw("rezerwacjeStatusPoSprzedaz", 0);
+            if (wartosc("select kat_id from nex_wyp__sl_kategorie where kat_id=1") == null)
+                sql("insert into nex_wyp__sl_kategorie (kat_id,kat_nazwa,kat_opis,kat_rozliczenia,kat_sprzed,kat_zakup,kat_zlecenia) values (1,'Podstawowa','',1,1,1,1)");
+            // a car booked for 3 days at 123,00 a day by Jan Kowalski, its contract and its invoicing date today
+            sql("insert into nex_wyp_pojazdy (poj_id,poj_Aktywny,poj_przeznaczenie,poj_symbol,poj_marka,poj_model,poj_nrrej) values (1,1,'Samochody','AUTO1','Skoda','Fabia','WX 11111')");
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (10,'KOWALSKI','Jan Kowalski','Jan Kowalski','','00-001','Warszawa','Prosta','1','','600100200','jan@example.com',0,1,0,'')");
+            DateTime od = DateTime.Today.AddHours(10), doDnia = DateTime.Today.AddDays(3).AddHours(10);
+            string umowa = "1/WYP/" + od.ToString("MM'/'yyyy");
+            sql("insert into nex_wyp__rezerwacje (rez_id,rez_nr,rez_idOjca,rez_przeznaczenie,rez_pojazd,rez_platnikid,rez_start,rez_stop,rez_stopOdbior,rez_status,rez_rodzaj,rez_nrroz,rez_mc,rez_rok,rez_nrpelny,rez_data_wpisu,rez_odebral,rez_tel,rez_del,rez_dni,rez_godziny,rez_zlId," +
+                "rez_cenanetto,rez_cenabrutto,rez_rabat,rez_cenanettopo,rez_cenaBruttoPo,rez_wartoscnettopo,rez_wartoscbruttopo,rez_vat,rez_vatid,rez_licznikStart,rez_licznikStop,rez_limit,rez_paliwoCena,rez_wyposazenieDolicz) values (" +
+                "1,1,0,'Samochody',1,10," + od.ToString("yyyyMMddHHmm") + "," + doDnia.ToString("yyyyMMddHHmm") + "," + doDnia.ToString("yyyyMMddHHmm") + ",1,1,'WYP'," + od.Month + "," + od.Year + ",'" + umowa + "','" + DateTime.Today.ToString("yyyy-MM-dd") + "','Jan','600100200',0,3,0,0," +
+                "100,123,0,100,123,300,369,1.23,(select vat_id from nex_wyp__sl_vat where vat_symbol='23%'),0,0,0,0,'dolicz')");
+            sql("insert into nex_wyp_umowy (umo_id,umo_dataUmowy,umo_idkh,umo_idRez,umo_nr,umo_nrroz,umo_mc,umo_rok,umo_nrpelny,umo_od,umo_do) values (1,getdate(),10,1,1,'WYP'," + od.Month + "," + od.Year + ",'" + umowa + "','" + od.ToString("yyyy-MM-dd") + "','" + doDnia.ToString("yyyy-MM-dd") + "')");
+            sql("insert into nex_wyp_umowyFv (umof_id,umof_data,umof_fvnumerpelny,umof_idfv,umof_idumo) values (1,'" + DateTime.Today.ToString("yyyy-MM-dd") + "','',0,1)");
+
+            // Umowy (Wypożyczalnia > Umowy): Wypisz FV on the contract's invoicing date opens the invoice with the
+            // booking's client and its rental line, saved as it is; the date is then linked to it
+            Func<List<string>> wypiszFv = () =>
+            {
+                using (var umowy = new global::Program.Umowy { tryb = "umowy" })
+                {
+                    umowy.Show();
+                    var lista = pole<DataGridView>(umowy, "dgvUmowy");
+                    lista.CurrentCell = lista.Rows[0].Cells["Nr umowy"];
+                    var okna = zDialogami(() => klik(umowy, "tbtWypiszFV_Click"), o =>
+                    {
+                        var f = o as global::Program.fv;
+                        if (f == null) return false;
+                        Assert.Equal("Jan Kowalski", f.lbNazwa.Text);
+                        pozniej(f, () => klik(f, "btZapisz_Click"));
+                        return true;
+                    });
+                    umowy.Close();
+                    return okna;
+                }
+            };
+            Assert.Equal(new[] { "[fv]" }, wypiszFv());
+            DataTable fv = tabela("select dok_id, dok_mnem, dok_khid, dok_doDokNrPelny, dok_wartoscBrutto from nex_wyp_dokumenty");
+            Assert.Single(fv.Rows);
+            Assert.Equal(new object[] { "FV", 10L, "Umowa: " + umowa, 369m }, fv.Rows[0].ItemArray.Skip(1));
+            DataTable pozycje = tabela("select dokp_nazwa, dokp_ilosc, dokp_cenaBrutto, dokp_wartoscBrutto from nex_wyp_dokumentyPozycje where dokp_dokid=" + fv.Rows[0]["dok_id"]);
+            Assert.Equal(new object[] { "Wynajem WX 11111 Skoda Fabia", 3m, 123m, 369m }, pozycje.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(Convert.ToInt64(fv.Rows[0]["dok_id"]), Convert.ToInt64(wartosc("select umof_idfv from nex_wyp_umowyFv where umof_id=1")));
+            // a second invoice for the same date is not opened
+            Assert.Empty(wypiszFv());
+            Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from nex_wyp_dokumenty")));
         }
     }
 }

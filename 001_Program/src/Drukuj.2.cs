@@ -1202,6 +1202,8 @@ where dok_id={dok_id}".Replace("{dok_id}", id);
             daWzorce.SelectCommand.Parameters.AddWithValue("@rodzaj", rodzajWydruku ?? "");
             daWzorce.SelectCommand.Parameters.AddWithValue("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie ?? "");
             DataTable dtWzorce = new DataTable();
+            // id jako tekst: wzorce z ustawień i z bazy wybiera się tekstem (SelectedValue = "...")
+            dtWzorce.Columns.Add("id", typeof(string));
             daWzorce.Fill(dtWzorce);
             cbWzorceWydrukow.ValueMember = "id";
             cbWzorceWydrukow.DisplayMember = "nazwa";
@@ -1403,6 +1405,9 @@ where dok_id={dok_id}".Replace("{dok_id}", id);
             }
             catch
             { }
+            // wzorzec z ustawień, którego nie ma na liście (pusty), zostawia pierwszy wzorzec
+            if (cbWzorceWydrukow.SelectedIndex == -1 && cbWzorceWydrukow.Items.Count > 0)
+                cbWzorceWydrukow.SelectedIndex = 0;
            
             // Repair history is rendered without templates, so the template controls are hidden.
             if (rodzajWydruku == "Historia napraw")

@@ -127,6 +127,7 @@ namespace Program {
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Drukuj));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btPodglad = new System.Windows.Forms.Button();
@@ -235,10 +236,12 @@ namespace Program {
             // richTowaryPozycje
             // 
             this.richTowaryPozycje.Name = "richTowaryPozycje";
+            this.richTowaryPozycje.Text = resources.GetString("richTowaryPozycje.Text");
             // 
             // richTowaryNaglowek
             // 
             this.richTowaryNaglowek.Name = "richTowaryNaglowek";
+            this.richTowaryNaglowek.Text = resources.GetString("richTowaryNaglowek.Text");
             // 
             // rNaglowekSerZlecWczytajNEXO
             // 
@@ -281,14 +284,17 @@ namespace Program {
             // rHistoriaNaprawAcomNEX
             // 
             this.rHistoriaNaprawAcomNEX.Name = "rHistoriaNaprawAcomNEX";
+            this.rHistoriaNaprawAcomNEX.Text = resources.GetString("rHistoriaNaprawAcomNEX.Text");
             // 
             // richTowaryVatPozycje
             // 
             this.richTowaryVatPozycje.Name = "richTowaryVatPozycje";
+            this.richTowaryVatPozycje.Text = resources.GetString("richTowaryVatPozycje.Text");
             // 
             // richTowaryVatNaglowek
             // 
             this.richTowaryVatNaglowek.Name = "richTowaryVatNaglowek";
+            this.richTowaryVatNaglowek.Text = resources.GetString("richTowaryVatNaglowek.Text");
             // 
             // dgvVat
             // 
@@ -325,6 +331,7 @@ namespace Program {
             // richStopka
             // 
             this.richStopka.Name = "richStopka";
+            this.richStopka.Text = resources.GetString("richStopka.Text");
             // 
             // printDialog1
             // 
@@ -337,10 +344,12 @@ namespace Program {
             // richTowaryNaglowekBezRabatu
             // 
             this.richTowaryNaglowekBezRabatu.Name = "richTowaryNaglowekBezRabatu";
+            this.richTowaryNaglowekBezRabatu.Text = resources.GetString("richTowaryNaglowekBezRabatu.Text");
             // 
             // richTowaryPozycjeBezRabatu
             // 
             this.richTowaryPozycjeBezRabatu.Name = "richTowaryPozycjeBezRabatu";
+            this.richTowaryPozycjeBezRabatu.Text = resources.GetString("richTowaryPozycjeBezRabatu.Text");
             // 
             // liFiskalizuj
             // 
@@ -371,10 +380,12 @@ namespace Program {
             // richTabelaNaglowekOponyStandard
             // 
             this.richTabelaNaglowekOponyStandard.Name = "richTabelaNaglowekOponyStandard";
+            this.richTabelaNaglowekOponyStandard.Text = resources.GetString("richTabelaNaglowekOponyStandard.Text");
             // 
             // richTabelaPozycjeOponyStandard
             // 
             this.richTabelaPozycjeOponyStandard.Name = "richTabelaPozycjeOponyStandard";
+            this.richTabelaPozycjeOponyStandard.Text = resources.GetString("richTabelaPozycjeOponyStandard.Text");
             // 
             // menuStrip1
             // 
@@ -401,10 +412,12 @@ namespace Program {
             // richTowaryPozycjeBezSymbolu
             // 
             this.richTowaryPozycjeBezSymbolu.Name = "richTowaryPozycjeBezSymbolu";
+            this.richTowaryPozycjeBezSymbolu.Text = resources.GetString("richTowaryPozycjeBezSymbolu.Text");
             // 
             // richTowaryNaglowekBezSymbolu
             // 
             this.richTowaryNaglowekBezSymbolu.Name = "richTowaryNaglowekBezSymbolu";
+            this.richTowaryNaglowekBezSymbolu.Text = resources.GetString("richTowaryNaglowekBezSymbolu.Text");
             // 
             // tabPage7
             // 

@@ -8,31 +8,6 @@ using System.Windows.Forms;
 
 namespace Program
 {
-    /// <summary>
-    /// Drukarka domyślna Windows (winspool); gdzie jej nie ma, nic nie zmienia i zwraca false.
-    /// </summary>
-    public static class myPrinters
-    {
-        [DllImport("winspool.drv", EntryPoint = "SetDefaultPrinter", CharSet = CharSet.Auto, SetLastError = true)]
-        private static extern bool SetDefaultPrinterWinspool(string Name);
-
-        public static bool SetDefaultPrinter(string Name)
-        {
-            try
-            {
-                return SetDefaultPrinterWinspool(Name);
-            }
-            catch (DllNotFoundException)
-            {
-                return false;
-            }
-            catch (EntryPointNotFoundException)
-            {
-                return false;
-            }
-        }
-    }
-
     public partial class Drukuj : Form
     {
         #region mouse_event
@@ -271,6 +246,32 @@ namespace Program
             catch (Exception)
             {
                 // Any error is reported the same way as an explicit block.
+                return false;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drukarka domyślna Windows (winspool); gdzie jej nie ma, nic nie zmienia i zwraca false.
+    /// (Za klasą Drukuj: pierwsza klasa pliku daje nazwę zasobom Drukuj.resx.)
+    /// </summary>
+    public static class myPrinters
+    {
+        [DllImport("winspool.drv", EntryPoint = "SetDefaultPrinter", CharSet = CharSet.Auto, SetLastError = true)]
+        private static extern bool SetDefaultPrinterWinspool(string Name);
+
+        public static bool SetDefaultPrinter(string Name)
+        {
+            try
+            {
+                return SetDefaultPrinterWinspool(Name);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
                 return false;
             }
         }

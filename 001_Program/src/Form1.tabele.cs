@@ -133,7 +133,7 @@ isnull(nullif(dok_nrOryginalu,''),dok_mnem + ' ' + dok_nrpelny) DowodZakupu, con
 convert(varchar(10),dok_dataWystawienia,120) DataWplywu, K_42, K_43
 from nex_wyp_dokumenty
 left join nex_wyp__kontrahenci on kh_id=dok_khid and kh_id<>0
-left join (select rvat_dokid, sum(rvat_netto) K_42, sum(rvat_vat) K_43 from nex_wyp_rejVat group by rvat_dokid) rv on rvat_dokid=dok_id
+left join (select rvat_dokid, sum(rvat_netto) K_42, sum(rvat_vat) K_43 from nex_wyp_rejVat inner join nex_wyp__sl_vat on vat_id=rvat_vatId group by rvat_dokid) rv on rvat_dokid=dok_id
 where dok_typ in (1010) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
 order by dok_dataWystawienia, dok_id",
                             @"select 'Naglowek' sekcja, 'KodFormularza' pole, '{rodzajJpk}' [wartość]
@@ -308,7 +308,8 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "wypm_nazwa nvarchar(max), wypm_program nvarchar(max), wypm_przeznaczenie nvarchar(max))");
                     tabelaUtworz(con, "create table nex_wyp__sl_wzorceWydrukowOstatnie (ost_dokId bigint, ost_nazwa nvarchar(max), " +
                         "ost_przeznaczenie nvarchar(max), ost_rezwId int, ost_typ nvarchar(max))");
-                    tabelaUtworz(con, "create table nex_wyp__Synchronizacja (syn_id bigint, syn_pojazdy datetime, syn_rezerwacje datetime)");
+                    if (tabelaUtworz(con, "create table nex_wyp__Synchronizacja (syn_id bigint, syn_pojazdy datetime, syn_rezerwacje datetime)"))
+                        tabelaWiersz(con, "insert into nex_wyp__Synchronizacja (syn_id,syn_pojazdy,syn_rezerwacje) values (1,'19000101','19000101')");
                     tabelaUtworz(con, "create table nex_wyp__towary (tw_id bigint, tw_aktywny int, tw_cenaBrutto numeric(18,4), " +
                         "tw_cenaNetto numeric(18,4), tw_cenaNettoEwidencyjna numeric(18,4), tw_del int, " +
                         "tw_dzial nvarchar(max), tw_express bit, tw_expressPriorytet numeric(18,4), tw_grupa nvarchar(max), " +
@@ -543,8 +544,9 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "zlp_numerseryjny nvarchar(max), zlp_Symbol nvarchar(max), zlp_tabela nvarchar(max), zlp_termin nvarchar(max), zlp_twid bigint, " +
                         "zlp_vat numeric(18,4), zlp_vatid bigint, zlp_wartoscBrutto numeric(18,4), " +
                         "zlp_wartoscNetto numeric(18,4), zlp_zlid bigint)");
-                    tabelaUtworz(con, "create table nex_wyp_stoliki (st_id bigint, st_del int, st_h int, st_kB int, st_kG int, st_kR int, " +
-                        "st_Lx int, st_Ly int, st_miejsc int, st_nazwa nvarchar(max), st_object nvarchar(max), st_w int)");
+                    if (tabelaUtworz(con, "create table nex_wyp_stoliki (st_id bigint, st_del int, st_h int, st_kB int, st_kG int, st_kR int, " +
+                        "st_Lx int, st_Ly int, st_miejsc int, st_nazwa nvarchar(max), st_object nvarchar(max), st_w int)"))
+                        wierszeStoliki(con);
                     tabelaUtworz(con, "create table nex_wyp_umowy (umo_id bigint, umo_dataUmowy datetime, umo_idkh bigint, umo_idRez bigint, " +
                         "umo_nr int, umo_nrroz nvarchar(max), umo_mc int, umo_rok int, umo_nrpelny nvarchar(max), " +
                         "umo_od datetime, umo_do datetime, umo_zwrot datetime, umo_rodzaj nvarchar(max), " +
@@ -770,7 +772,19 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 90062, "Wypożyczalnia - doliczanie", "osobno", "", "",
                 90063, "Sprzedaż - minimalna rentowność, tylko usługi", "0", "False", "",
                 90064, "Sprzedaż - minimalna marża", "0", "", "",
-                90070, "Zlecenie - zdjęcia przez www ftp", "False", "", ""
+                90070, "Zlecenie - zdjęcia przez www ftp", "False", "", "",
+                // ustawienia JPK (menu Generuj plik JPK - JPK ustawienia); jpk\jpk.exe czyta je po us_id (jpk Form1_Load)
+                190001, "JPK - kod urzędu skarbowego", "", "", "",
+                190002, "JPK - e-mail", "", "", "",
+                190003, "JPK - telefon", "", "", "",
+                190004, "JPK - imię (osoba fizyczna)", "", "", "",
+                190005, "JPK - nazwisko (osoba fizyczna)", "", "", "",
+                190006, "JPK - data urodzenia (osoba fizyczna, RRRR-MM-DD)", "", "", "",
+                190007, "JPK - kod kraju", "PL", "", "",
+                190008, "JPK - województwo", "", "", "",
+                190009, "JPK - powiat", "", "", "",
+                190010, "JPK - gmina", "", "", "",
+                190011, "JPK - poczta", "", "", ""
             };
             for (int i = 0; i < wspolne.Length; i += 5)
                 tabelaWiersz(con, wstaw, wspolne[i], DBNull.Value, wspolne[i + 1], wspolne[i + 2], wspolne[i + 3], wspolne[i + 4], "");
@@ -906,6 +920,18 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 tabelaWiersz(con, "insert into nex_wyp__sl_rezrodzaj (rezr_id,rezr_nazwa,rezr_kR,rezr_kG,rezr_kB,rezr_del,rezr_fakturowanie,rezr_przeznaczenie) values (@p0,'Wynajem',255,255,255,0,'Jednorazowo',@p1)", id++, przeznaczenie);
         }
 
+        void wierszeStoliki(SqlConnection con)
+        {
+            // RestoNEX: stoliki sali - panele pS01s01..pS01s30 (st_id 101..130, położenie i rozmiar z wiersza)
+            // i kierowcy pS09s01..pS09s04 (st_id 901..904); st_id to końcówka nazwy panelu bez "s" (pS01s01_Click).
+            // Widoczne (st_del=0) tylko tyle, ile obsługuje wersja Standard (10 stolików, kierowca 901), resztę odkrywa użytkownik.
+            string wstaw = "insert into nex_wyp_stoliki (st_id,st_del,st_nazwa,st_miejsc,st_object,st_Lx,st_Ly,st_w,st_h,st_kR,st_kG,st_kB) values (@p0,@p1,@p2,4,@p3,@p4,@p5,50,50,192,255,192)";
+            for (int i = 1; i <= 30; i++)
+                tabelaWiersz(con, wstaw, 100 + i, i <= 10 ? 0 : 1, "Stolik " + i, "pS01s" + i.ToString("00"), 38 + 57 * ((i - 1) % 10), 31 + 58 * ((i - 1) / 10));
+            for (int i = 1; i <= 4; i++)
+                tabelaWiersz(con, wstaw, 900 + i, i == 1 ? 0 : 1, "Kierowca " + i, "pS09s" + i.ToString("00"), 0, 0);
+        }
+
         void wierszeOpoStatus(SqlConnection con)
         {
             tabelaWiersz(con, "insert into nex_wyp__sl_opoStatus (opos_id,opos_symbol,opos_nazwa,opos_del,opos_dom) values (1,'P','Przechowywane',0,1)");
@@ -1017,7 +1043,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
 
             string naglowek = "<html><head><meta charset=\"utf-8\"><title>" + rodzaj + "</title></head>\r\n<body style=\"font-family:Arial;font-size:12px\">\r\n" +
                 "<table width=\"100%\"><tr><td>{pNaglowek1}</td><td align=\"right\">{pNaglowek2}</td></tr></table>\r\n";
-            string stopka = "\r\n</body></html>";
+            string stopka = "\r\n</BODY></HTML>";
             string klient = "<p><b>Klient:</b><br>{oNazwaOdbiorcyPelnaWieleLinii}<br>NIP: {oNip}, tel.: {oTelefon}, e-mail: {oE-mail}</p>\r\n";
             string kartoteka = "<p><b>" + (przeznaczenie == "Urządzenia" ? "Urządzenie" : "Pojazd") + ":</b> {p05} {p06} {p03}, {p11}</p>\r\n";
 

@@ -4984,7 +4984,7 @@ namespace Program
         public System.Windows.Forms.TabPage tabPage9;
         public System.Windows.Forms.ToolTip toolTip2;
         public System.Windows.Forms.ToolTip toolTip1;
-        private kontrahenci oknoKh;
-        private pojazdy oknoPojazdy;
+        private kontrahenci oknoKh = new kontrahenci();
+        private pojazdy oknoPojazdy = new pojazdy();
     }
 }

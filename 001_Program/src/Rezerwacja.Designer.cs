@@ -785,6 +785,7 @@ namespace Program
             // 
             // dtZgloszenia
             // 
+            this.dtZgloszenia.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtZgloszenia.Name = "dtZgloszenia";
             this.dtZgloszenia.ValueChanged += new System.EventHandler(this.dtZgloszenia_ValueChanged);
             // 

@@ -81,16 +81,28 @@ namespace Program.ServiceReferenceGUS
             System.Transactions.Transaction.Current = przed;
         }
 
-        public string Zaloguj(string pKluczUzytkownika) { return Channel.Zaloguj(pKluczUzytkownika); }
+        /// <summary>
+        /// Wywołanie usługi bez kontekstu synchronizacji okna: HTTP Mono kończy odpowiedź przez ten
+        /// kontekst, a wątek okna czeka na nią zablokowany - wywołanie stałoby do przekroczenia czasu.
+        /// </summary>
+        private static T bezKontekstuOkna<T>(Func<T> wywolanie)
+        {
+            System.Threading.SynchronizationContext kontekst = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return wywolanie(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(kontekst); }
+        }
 
-        public bool Wyloguj(string pIdentyfikatorSesji) { return Channel.Wyloguj(pIdentyfikatorSesji); }
+        public string Zaloguj(string pKluczUzytkownika) { return bezKontekstuOkna(() => Channel.Zaloguj(pKluczUzytkownika)); }
 
-        public string PobierzCaptcha() { return Channel.PobierzCaptcha(); }
+        public bool Wyloguj(string pIdentyfikatorSesji) { return bezKontekstuOkna(() => Channel.Wyloguj(pIdentyfikatorSesji)); }
 
-        public bool SprawdzCaptcha(string pCaptcha) { return Channel.SprawdzCaptcha(pCaptcha); }
+        public string PobierzCaptcha() { return bezKontekstuOkna(() => Channel.PobierzCaptcha()); }
 
-        public string DaneSzukaj(ParametryWyszukiwania pParametryWyszukiwania) { return Channel.DaneSzukaj(pParametryWyszukiwania); }
+        public bool SprawdzCaptcha(string pCaptcha) { return bezKontekstuOkna(() => Channel.SprawdzCaptcha(pCaptcha)); }
 
-        public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) { return Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu); }
+        public string DaneSzukaj(ParametryWyszukiwania pParametryWyszukiwania) { return bezKontekstuOkna(() => Channel.DaneSzukaj(pParametryWyszukiwania)); }
+
+        public string DanePobierzPelnyRaport(string pRegon, string pNazwaRaportu) { return bezKontekstuOkna(() => Channel.DanePobierzPelnyRaport(pRegon, pNazwaRaportu)); }
     }
 }

@@ -271,6 +271,7 @@ namespace Program
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(pojazdyAdd));
             this.btKosztyWylicz = new System.Windows.Forms.Button();
             this.laSymbolGeneruj = new System.Windows.Forms.Label();
             this.components = new System.ComponentModel.Container();
@@ -461,6 +462,7 @@ namespace Program
             // dgvPolaWlasne
             // 
             this.dgvPolaWlasne.Name = "dgvPolaWlasne";
+            this.dgvPolaWlasne.AllowUserToAddRows = false;
             this.dgvPolaWlasne.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPolaWlasne_CellClick);
             this.dgvPolaWlasne.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPolaWlasne_CellEndEdit);
             // 
@@ -471,6 +473,7 @@ namespace Program
             // dgvInneCeny
             // 
             this.dgvInneCeny.Name = "dgvInneCeny";
+            this.dgvInneCeny.AllowUserToAddRows = false;
             this.dgvInneCeny.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInneCeny_CellDoubleClick);
             // 
             // chAktywny
@@ -743,56 +746,79 @@ namespace Program
             // nrCenaNetto
             // 
             this.nrCenaNetto.Name = "nrCenaNetto";
+            this.nrCenaNetto.DecimalPlaces = 2;
+            this.nrCenaNetto.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaNetto.ValueChanged += new System.EventHandler(this.nrCenaNetto_ValueChanged);
             // 
             // nrCenaBrutto
             // 
             this.nrCenaBrutto.Name = "nrCenaBrutto";
+            this.nrCenaBrutto.DecimalPlaces = 2;
+            this.nrCenaBrutto.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaBrutto.ValueChanged += new System.EventHandler(this.nrCenaBrutto_ValueChanged);
             // 
             // nrKaucja
             // 
             this.nrKaucja.Name = "nrKaucja";
+            this.nrKaucja.DecimalPlaces = 2;
+            this.nrKaucja.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrCenaNettoGodzina
             // 
             this.nrCenaNettoGodzina.Name = "nrCenaNettoGodzina";
+            this.nrCenaNettoGodzina.DecimalPlaces = 2;
+            this.nrCenaNettoGodzina.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaNettoGodzina.ValueChanged += new System.EventHandler(this.nrCenaNettoGodzina_ValueChanged);
             // 
             // nrCenaBruttoGodzina
             // 
             this.nrCenaBruttoGodzina.Name = "nrCenaBruttoGodzina";
+            this.nrCenaBruttoGodzina.DecimalPlaces = 2;
+            this.nrCenaBruttoGodzina.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaBruttoGodzina.ValueChanged += new System.EventHandler(this.nrCenaBruttoGodzina_ValueChanged);
             // 
             // nrCenaNettoMiesiac
             // 
             this.nrCenaNettoMiesiac.Name = "nrCenaNettoMiesiac";
+            this.nrCenaNettoMiesiac.DecimalPlaces = 2;
+            this.nrCenaNettoMiesiac.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaNettoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaNettoMiesiac_ValueChanged);
             // 
             // nrCenaBruttoMiesiac
             // 
             this.nrCenaBruttoMiesiac.Name = "nrCenaBruttoMiesiac";
+            this.nrCenaBruttoMiesiac.DecimalPlaces = 2;
+            this.nrCenaBruttoMiesiac.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.nrCenaBruttoMiesiac.ValueChanged += new System.EventHandler(this.nrCenaBruttoMiesiac_ValueChanged);
             // 
             // nrKosztNabyciaNetto
             // 
             this.nrKosztNabyciaNetto.Name = "nrKosztNabyciaNetto";
+            this.nrKosztNabyciaNetto.DecimalPlaces = 2;
+            this.nrKosztNabyciaNetto.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrWypKredytKwota
             // 
             this.nrWypKredytKwota.Name = "nrWypKredytKwota";
+            this.nrWypKredytKwota.DecimalPlaces = 2;
+            this.nrWypKredytKwota.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrWypKredytWykup
             // 
             this.nrWypKredytWykup.Name = "nrWypKredytWykup";
+            this.nrWypKredytWykup.DecimalPlaces = 2;
+            this.nrWypKredytWykup.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrUbezpKwota
             // 
             this.nrUbezpKwota.Name = "nrUbezpKwota";
+            this.nrUbezpKwota.DecimalPlaces = 2;
+            this.nrUbezpKwota.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrPrzegladOkresowyLicznik
             // 
             this.nrPrzegladOkresowyLicznik.Name = "nrPrzegladOkresowyLicznik";
+            this.nrPrzegladOkresowyLicznik.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // textPrzebieg
             // 
@@ -827,10 +853,12 @@ namespace Program
             // nrZbiornik
             // 
             this.nrZbiornik.Name = "nrZbiornik";
+            this.nrZbiornik.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // nrPriorytet
             // 
             this.nrPriorytet.Name = "nrPriorytet";
+            this.nrPriorytet.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             // 
             // dtNabycia
             // 
@@ -963,6 +991,7 @@ namespace Program
             // rGtInsert
             // 
             this.rGtInsert.Name = "rGtInsert";
+            this.rGtInsert.Text = resources.GetString("rGtInsert.Text");
             // 
             // groupBox3
             // 
@@ -984,6 +1013,7 @@ namespace Program
             // rGtUpdate
             // 
             this.rGtUpdate.Name = "rGtUpdate";
+            this.rGtUpdate.Text = resources.GetString("rGtUpdate.Text");
             // 
             // label34
             // 

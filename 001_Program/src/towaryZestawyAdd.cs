@@ -57,7 +57,7 @@ namespace Program
             dgvZestawy.DataSource = towary;
             dgvZestawy.Columns["twzp_twzid"].Visible = false;
             dgvZestawy.Columns["twzp_twid"].Visible = false;
-            dgvZestawy.Columns["opis"].Visible = false;
+            dgvZestawy.Columns["Opis"].Visible = false;
             dgvZestawy.Columns["Lp"].Width = 25;
             dgvZestawy.Columns["Lp"].DefaultCellStyle.Format = "n0";
             dgvZestawy.Columns["Lp"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;

@@ -39,6 +39,14 @@ namespace jpk
             cbMagazyn.DisplayMember = "nazwa";
             cbMagazyn.DataSource = magazyny;
 
+            // ustawienia JPK programu (Ustawienia w trybie "JPK", us_id 190001-190011 w tej kolejności) - wynikJpk czyta je z Properties.Settings
+            string[] ustawieniaJpk = { "nrUs", "email", "telefon", "imie", "nazwisko", "dataUrodzenia", "kodKraju", "Wojewodztwo", "Powiat", "Gmina", "Poczta" };
+            adapter = new System.Data.SqlClient.SqlDataAdapter("select us_id, us_wartosc1 from nex_wyp_ustawienia where us_del=0 and us_id between 190001 and 190011", polaczenie);
+            DataTable ustawienia = new DataTable();
+            adapter.Fill(ustawienia);
+            foreach (DataRow wiersz in ustawienia.Rows)
+                Properties.Settings.Default[ustawieniaJpk[Convert.ToInt32(wiersz["us_id"]) - 190001]] = wiersz["us_wartosc1"].ToString();
+
             polaczenie.Close();
 
             // domyślnie poprzedni miesiąc

@@ -1,7 +1,8 @@
 // SQL Server stand-in: one client connection. Answers PRELOGIN/LOGIN7, runs SQL batches, RPC calls
 // (sp_executesql with parameters) and transaction-manager requests. Runs the T-SQL control flow itself
 // (DECLARE/SET/SELECT @x =, table variables, IF/ELSE, WHILE, TRY/CATCH, BEGIN TRAN/COMMIT/ROLLBACK)
-// and hands each statement, translated, to its own PostgreSQL session.
+// and hands each statement, translated, to its own PostgreSQL session. EXEC of any other procedure calls the
+// PostgreSQL function of that name (a batch `create or replace function ...` goes to PostgreSQL as it is).
 using System.Globalization;
 using System.Net.Sockets;
 using System.Reflection;
@@ -156,8 +157,18 @@ sealed class Session
         w.Done(0xFD, anyError ? TdsWriter.DoneError : 0, 0, 0);
     }
 
+    // a batch that defines a PostgreSQL function (the host programs' procedures of stubs/host-schema.sql) goes to
+    // PostgreSQL as it is
+    static readonly System.Text.RegularExpressions.Regex PgFunction = new(@"^(\s*--[^\n]*\n)*\s*create\s+or\s+replace\s+function\s", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
     void RunBatch(string sql)
     {
+        if (PgFunction.IsMatch(sql))
+        {
+            try { RunPg(sql, _ => { }); }
+            catch (TsqlError e) { anyError = true; lastError = e.Message; w.Error(e.Number, e.Message); w.Done(inRpc ? 0xFF : 0xFD, TdsWriter.DoneError | TdsWriter.DoneMore, 0, 0); }
+            return;
+        }
         try
         {
             var nodes = new BatchParser(Lexer.Tokenize(sql)).ParseAll();
@@ -934,7 +945,29 @@ sealed class Session
             else if ((cmd.Contains("rebuild") || cmd.Contains("reindex")) && tranDepth == 0) Pg("REINDEX DATABASE " + Translator.Quote(pg.Database));
             return;
         }
-        throw new TsqlError($"Could not find stored procedure '{name}'.", false, 2812);
+        // a procedure of the database, held as a PostgreSQL function of the same name (the host programs'
+        // procedures of stubs/host-schema.sql): EXEC name arg, ..., @x OUTPUT -> select * from name(arg, ..., @x);
+        // an OUTPUT argument is an INOUT parameter, its variable gets the column of the same place back
+        if (Scalar("select 1 from pg_proc where proname = " + Translator.Lit(name.ToLowerInvariant()) + " limit 1") == null)
+            throw new TsqlError($"Could not find stored procedure '{name}'.", false, 2812);
+        var pArgs = new List<string>(); var outs = new List<string>(); var arg = new List<Tok>(); int depth = 0;
+        for (int k = 2; k <= toks.Count; k++)
+        {
+            if (k < toks.Count && toks[k].IsOp("(")) depth++; else if (k < toks.Count && toks[k].IsOp(")")) depth--;
+            if (k < toks.Count && !(depth == 0 && toks[k].IsOp(","))) { arg.Add(toks[k]); continue; }
+            if (arg.Count == 0) break;
+            if (arg.Count == 2 && arg[0].K == TK.Var && arg[1].IsAny("OUTPUT", "OUT")) { outs.Add(arg[0].T); arg.RemoveAt(1); }
+            pArgs.Add(Translator.Expression(Subst(arg), () => lastError));
+            arg = new List<Tok>();
+        }
+        object[] row = null;
+        RunPg("select * from " + Translator.Id(toks[1]) + "(" + string.Join(", ", pArgs) + ")", r =>
+        {
+            if (!r.Read()) return;
+            row = new object[Math.Min(r.FieldCount, outs.Count)];
+            for (int c = 0; c < row.Length; c++) row[c] = r.IsDBNull(c) ? null : r.GetValue(c);
+        });
+        for (int k = 0; row != null && k < row.Length; k++) Assign(outs[k], row[k]);
     }
 
     void RunNested(string sql)

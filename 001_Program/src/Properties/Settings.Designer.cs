@@ -1586,7 +1586,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool OknoTowaryTowary {
             get {
                 return ((bool)(this["OknoTowaryTowary"]));
@@ -1598,7 +1598,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool OknoTowaryUslugi {
             get {
                 return ((bool)(this["OknoTowaryUslugi"]));
@@ -4874,7 +4874,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select dok_dataWystawienia [Data], dok_mnem+' '+dok_nrpelny [Dokument], tw_symbol [Symbol], dokp_nazwa [Nazwa], dokp_ilosc [Ilość], dokp_cenaBruttoPo [Cena brutto], dokp_wartoscBrutto [Wartość brutto] from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id left join nex_wyp__towary on tw_id=dokp_twid where dok_khid=99999999 and isnull(dok_status,1) not in (0,-10,-20) order by dok_dataWystawienia, dok_id, dokp_lp")]
         public string ZestawienieKontrahentTowary {
             get {
                 return ((string)(this["ZestawienieKontrahentTowary"]));
@@ -4886,7 +4886,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select dok_dataWystawienia [Data], dok_mnem+' '+dok_nrpelny [Dokument], dokp_ilosc [Ilość], dokp_cenaNetto [Cena netto], dokp_rabat [Rabat], dokp_cenaNettoPo [Netto po rabacie], dokp_cenaBruttoPo [Brutto po rabacie] from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id where dok_khid=99999999 and dokp_twid=00000000 and isnull(dok_status,1) not in (0,-10,-20) order by dok_dataWystawienia desc, dok_id desc")]
         public string ZestawienieTowarHistoriaCen {
             get {
                 return ((string)(this["ZestawienieTowarHistoriaCen"]));
@@ -4898,7 +4898,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("select ru_dokdataOtrzymania [Data], ru_dokmnem+' '+ru_doknrpelny [Dokument], kh_nazwa [Kontrahent], ru_dokmag [Magazyn], ru_ilosc [Ilość], ru_fifo [Cena netto] from v_ruchtowaru left join nex_wyp_dokumenty on dok_id=ru_dokid left join nex_wyp__kontrahenci on kh_id=dok_khid where ru_twid={tw_id} order by ru_dokdataOtrzymania, ru_dokpid")]
         public string ZestawienieTowarRuchTowaru {
             get {
                 return ((string)(this["ZestawienieTowarRuchTowaru"]));
