@@ -197,6 +197,10 @@ namespace Tests
             ustaw("OknoTowaryTowary", true);
             ustaw("OknoTowaryUslugi", true);
             ustaw("OknoTowaryStanyDodatnie", false);
+            // no outside accounting program: documents from orders are the program's own
+            ustaw("optimaPodmiot", "");
+            ustaw("enovaPodmiot", "");
+            ustaw("enovaBaza", "");
             ustaw("minimalnaMarza", 0);
             ustaw("minimalnaRbg", 0);
             var okno = new global::Program.Form1();
@@ -618,15 +622,14 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void SmsDoKlientaZeZlecenia_WiadomoscStatusu()
+        /// <summary>
+        /// The SMSAPI gateway, without a licence from its demo account (a folder, see stubs/smsapi), for this process;
+        /// returns the account's folder (the caller puts SMSAPI_KATALOG back).
+        /// </summary>
+        static string bramkaSms()
         {
-            przygotuj();
-            // the SMSAPI gateway, without a licence from its demo account (a folder, see stubs/smsapi)
             ustaw("SMScentrum", "0");
             ustaw("Demo", true);
-            ustaw("SMSstatusZlOtwarte", "Zlecenie {nrzlecenia} przyjęte, prowadzi {prowadzacy}");
-            string katalogBramki = Environment.GetEnvironmentVariable("SMSAPI_KATALOG");
             string bramka = Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_sms");
             if (Directory.Exists(bramka)) Directory.Delete(bramka, true);
             string konto = Path.Combine(bramka, "demo_multi");
@@ -634,6 +637,16 @@ namespace Tests
             using (var md5 = System.Security.Cryptography.MD5.Create())
                 File.WriteAllText(Path.Combine(konto, "konto.txt"), "haslo=" + string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes("<DEMO_PASSWORD>")).Select(b => b.ToString("x2"))) + "\npunkty=10\n");
             Environment.SetEnvironmentVariable("SMSAPI_KATALOG", bramka);
+            return konto;
+        }
+
+        [Fact]
+        public void SmsDoKlientaZeZlecenia_WiadomoscStatusu()
+        {
+            przygotuj();
+            ustaw("SMSstatusZlOtwarte", "Zlecenie {nrzlecenia} przyjęte, prowadzi {prowadzacy}");
+            string katalogBramki = Environment.GetEnvironmentVariable("SMSAPI_KATALOG");
+            string konto = bramkaSms();
             try
             {
                 using (var okna = new Okna())
@@ -1232,6 +1245,306 @@ namespace Tests
                 Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
             }
             Assert.Equal("Wykonane", wartosc("select zlp_status from nex_wyp_SerZleceniaPozycje"));
+        }
+
+        /// <summary>The first visible cell of the list's row of the client's order (a hidden cell can't be current).</summary>
+        static void zaznaczZlecenie(DataGridView lista, string klient) =>
+            lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => idKlienta(r.Cells["zl_id"].Value.ToString()) == klient).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+
+        [Fact]
+        public void Produkcja_RwZeZleceniaIPwTylkoWPro()
+        {
+            var glowne = przygotuj("Produkcja");
+            towar("TW-PLYTA", "Płyta meblowa", 123m, false);
+            var dokumenty = new List<string>();
+            using (var okna = new Okna())
+            {
+                foreach (var z in new[] { Tuple.Create("10", "KOWALSKI", 3m), Tuple.Create("11", "NOWAK", 2m) })
+                {
+                    var o = zlecenie(okna, null, z.Item1, z.Item2, "", x =>
+                    {
+                        okna.obsluz = wybierzTowar("TW-PLYTA", z.Item3);
+                        klik(x, "btTowarDodaj_Click");
+                        okna.obsluz = null;
+                        klik(x, "btZapisz_Click");
+                    });
+                    Assert.True(o.DialogResult == DialogResult.OK, okna.ToString());
+                }
+                listaOptyk(glowne);
+                var lista = pole<DataGridView>(glowne, "dgvOptyk");
+                // the document window comes with the order's positions and is saved
+                okna.obsluz = okno =>
+                {
+                    if (okno is global::Program.Drukuj) { okno.DialogResult = DialogResult.Cancel; return true; }
+                    if (!(okno is global::Program.fv f)) return false;
+                    dokumenty.Add(f.lbDokument.Text + " " + string.Join(",", pole<DataGridView>(f, "dgvTowary").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value)));
+                    okna.pozniej(() =>
+                    {
+                        klik(f, "btZapisz_Click");
+                        if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                    });
+                    return true;
+                };
+                // "Wypisz RW ze zlecenia": once; the order has its RW, a second one is not opened
+                for (int i = 0; i < 2; i++)
+                {
+                    zaznaczZlecenie(lista, "KOWALSKI");
+                    klik(glowne, "wypiszRWZeZleceniaToolStripMenuItem1_Click");
+                }
+                // "Wypisz PW produkcyjne ze zlecenia": a receipt into stock is a PRO option, nothing is saved
+                zaznaczZlecenie(lista, "NOWAK");
+                klik(glowne, "wypiszPWProdukcyjneZeZleceniaToolStripMenuItem_Click");
+                okna.obsluz = null;
+                Assert.Contains(okna.komunikaty, k => k.Contains("dostępne w wersji PRO modułu Sprzedaż"));
+                Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+            }
+            Assert.Equal(new[] { "RW TW-PLYTA", "PW TW-PLYTA" }, dokumenty);
+            var rw = tabela("select dok_id,dok_doDokNrPelny from nex_wyp_dokumenty where dok_mnem='RW'").Rows.Cast<DataRow>().Single();
+            string nr = wartosc("select zl_nrpelny from nex_wyp_SerZlecenia where zl_kontrahentSymbol='KOWALSKI'").ToString();
+            Assert.Equal("Zlec.: " + nr, rw["dok_doDokNrPelny"]);
+            Assert.Equal(3m, Convert.ToDecimal(wartosc("select dokp_ilosc from nex_wyp_dokumentyPozycje where dokp_dokid=" + rw["dok_id"])));
+            Assert.Equal(rw["dok_id"].ToString(), wartosc("select zl_dokid from nex_wyp_SerZlecenia where zl_kontrahentSymbol='KOWALSKI'").ToString());
+            Assert.Equal(0, liczba("select count(*) from nex_wyp_dokumenty where dok_mnem='PW'"));
+        }
+
+        [Fact]
+        public void Optyk_ZdjeciaZlecenia_DodajUsun()
+        {
+            przygotuj("Optyk");
+            var pliki = new[] { "oprawki.jpg", "recepta.pdf" }.Select(n => Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_" + n)).ToList();
+            foreach (string plik in pliki) File.WriteAllText(plik, Path.GetFileName(plik));
+            using (var okna = new Okna())
+            {
+                // a new order takes no files before it is saved
+                var z = zlecenie(okna, null, "11", "NOWAK", "", o =>
+                {
+                    klik(o, "btFotoDodaj_Click");
+                    klik(o, "btZapisz_Click");
+                });
+                Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                Assert.Contains(okna.komunikaty, k => k.Contains("Pliki i zdjęcia dostępne po zapisaniu zlecenia"));
+                zlecenie(okna, idZlecenia("NOWAK"), null, null, null, o =>
+                {
+                    // two files (the card refuses to save without one), then the first is removed after the question
+                    foreach (string plik in pliki)
+                    {
+                        okna.obsluz = okno =>
+                        {
+                            if (!(okno is global::Program.bibliotekaDodaj karta)) return false;
+                            okna.pozniej(() =>
+                            {
+                                klik(karta, "btZapisz_Click");
+                                pole<OpenFileDialog>(karta, "openFileDialog1").FileName = plik;
+                                karta.laPlik.Text = Path.GetFileName(plik);
+                                karta.textFotonazwa.Text = Path.GetFileNameWithoutExtension(plik);
+                                klik(karta, "btZapisz_Click");
+                            });
+                            return true;
+                        };
+                        klik(o, "btFotoDodaj_Click");
+                    }
+                    okna.obsluz = null;
+                    var foto = pole<DataGridView>(o, "dgvFoto");
+                    Assert.Equal(2, foto.Rows.Count);
+                    foto.CurrentCell = foto.Rows[0].Cells["Nazwa"];
+                    okna.odpowiedz = DialogResult.Yes;
+                    klik(o, "btFotoUsun_Click");
+                    okna.odpowiedz = DialogResult.OK;
+                    Assert.Equal(1, foto.Rows.Count);
+                });
+                Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz plik"));
+                Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+            }
+            var zapisane = tabela("select pojf_nazwa,pojf_image from nex_wyp_pojazdyFoto where pojf_rodzaj='zlecSerw' and pojf_idpoj=" + idZlecenia("NOWAK")).Rows.Cast<DataRow>().Single();
+            Assert.Equal(BAZA_NAZWA + "_recepta", zapisane["pojf_nazwa"]);
+            Assert.Equal(BAZA_NAZWA + "_recepta.pdf", System.Text.Encoding.UTF8.GetString((byte[])zapisane["pojf_image"]));
+            foreach (string plik in pliki) File.Delete(plik);
+        }
+
+        [Fact]
+        public void Optyk_SmsPotwierdzenieKosztow()
+        {
+            var glowne = przygotuj("Optyk");
+            towar("TW-SOCZ", "Soczewki", 250m, false);
+            string katalogBramki = Environment.GetEnvironmentVariable("SMSAPI_KATALOG");
+            string konto = bramkaSms();
+            var sms = new List<string>();
+            try
+            {
+                using (var okna = new Okna())
+                {
+                    foreach (var z in new[] { Tuple.Create("10", "KOWALSKI", "600100200", 1m), Tuple.Create("11", "NOWAK", "600300400", 2m) })
+                    {
+                        var o = zlecenie(okna, null, z.Item1, z.Item2, "", x =>
+                        {
+                            pole<TextBox>(x, "textZlTelefon").Text = z.Item3;
+                            okna.obsluz = wybierzTowar("TW-SOCZ", z.Item4);
+                            klik(x, "btTowarDodaj_Click");
+                            okna.obsluz = null;
+                            klik(x, "btZapisz_Click");
+                        });
+                        Assert.True(o.DialogResult == DialogResult.OK, okna.ToString());
+                    }
+                    // the licence check of the login: no licence, the demo (which has the upgrades subscription)
+                    pole<ComboBox>(glowne, "cbWspolpraca").Text = SAMODZIELNY;
+                    wywolaj(glowne, "licencjaSprawdzenie", SAMODZIELNY, "Optyk", "Samochody");
+                    Assert.Equal("tak", pole<string>(glowne, "demo"));
+                    ustaw("connectString", BAZA);
+                    listaOptyk(glowne);
+                    zaznaczZlecenie(pole<DataGridView>(glowne, "dgvOptyk"), "NOWAK");
+                    okna.obsluz = okno =>
+                    {
+                        if (okno is global::Program.slownikiEmail) { okno.DialogResult = DialogResult.Cancel; return true; }
+                        if (!(okno is global::Program.SMSokno s)) return false;
+                        sms.Add(s.textTelefon.Text + " " + s.textWiadomosc.Text);
+                        okna.pozniej(() =>
+                        {
+                            klik(s, "btWyslij_Click");
+                            if (s.Visible) s.DialogResult = DialogResult.Cancel;
+                        });
+                        return true;
+                    };
+                    // without the user's e-mail sender the mail settings open instead (cancelled here)
+                    klik(glowne, "potwierdźKosztyZleceniaToolStripMenuItem_Click");
+                    Assert.Empty(sms);
+                    Assert.Contains(okna.komunikaty, k => k.Contains("Nie ustawiono parametrów poczty e-mail"));
+                    sql("insert into nex_wyp__sl_handlowcyEmail (rezhe_idh,rezhe_nadawca) values (1,'optyk@example.com')");
+                    klik(glowne, "potwierdźKosztyZleceniaToolStripMenuItem_Click");
+                    Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SMSAPI_KATALOG", katalogBramki);
+            }
+            // the link carries the order's number, the sender, the gross amount and its id (amount x order number)
+            string nr = wartosc("select zl_nrpelny from nex_wyp_SerZlecenia where zl_kontrahentSymbol='NOWAK'").ToString();
+            string link = "potwierdzić lub negować koszty zlecenia: https://vendor.example/potwierdzenia/?nrf=" + nr + "&email=optyk@example.com&kwota=50000&id=100000";
+            Assert.StartsWith("600300400 Kliknij, aby " + link, Assert.Single(sms));
+            string plik = File.ReadAllText(Directory.GetFiles(Path.Combine(konto, "wiadomosci")).Single());
+            Assert.Contains("numer=600300400", plik);
+            Assert.Contains(link, plik);
+        }
+
+        [Fact]
+        public void HarmonogramSms_PrzypomnieniaZPrzechowalniOpon()
+        {
+            przygotuj();
+            using (var okna = new Okna())
+            {
+                dwaZlecenia(okna);
+                zlecenie(okna, idZlecenia("KOWALSKI"), null, null, null, o =>
+                {
+                    // Opony > Dodaj, the order's client and car come with it; "Powiadomienie SMS" twice: the
+                    // schedule window needs a phone, the tyre window a full number; the tyres are not stored
+                    int sms = 0;
+                    okna.obsluz = okno =>
+                    {
+                        if (okno is global::Program.oponyZlecenieAdd opony)
+                        {
+                            okna.pozniej(() =>
+                            {
+                                Assert.Equal("10", pole<TextBox>(opony, "textKhId").Text);
+                                var telefon = pole<TextBox>(opony, "textZlTelefon");
+                                telefon.Text = "12";
+                                klik(opony, "btPowiadomienieSMS_Click");
+                                Assert.Equal(0, sms);
+                                telefon.Text = "600100200";
+                                klik(opony, "btPowiadomienieSMS_Click");
+                                klik(opony, "btPowiadomienieSMS_Click");
+                                opony.DialogResult = DialogResult.Cancel;
+                            });
+                            return true;
+                        }
+                        if (okno is global::Program.HarmonogramSmsAdd h)
+                        {
+                            sms++;
+                            int nr = sms;
+                            okna.pozniej(() =>
+                            {
+                                Assert.Equal("600100200", h.textTelefon.Text);
+                                if (nr == 1)
+                                {
+                                    h.textTelefon.Text = "";
+                                    klik(h, "btZapisz_Click");
+                                    h.textTelefon.Text = "600100200";
+                                }
+                                else h.godz = 17;
+                                h.textWiadomosc.Text = "Zapraszamy na wymianę opon " + nr;
+                                klik(h, "btZapisz_Click");
+                            });
+                            return true;
+                        }
+                        return false;
+                    };
+                    klik(o, "btOponyDodaj_Click");
+                    okna.obsluz = null;
+                    Assert.Equal(2, sms);
+                });
+                Assert.Contains(okna.komunikaty, k => k.Contains("Podaj numer telefonu"));
+                Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+            }
+            Assert.Equal(0, liczba("select count(*) from nex_wyp_SerOpony"));
+            var harmonogram = tabela("select hs_telefon,hs_wiadomosc,hs_status,hs_dataWysylki,hs_klientNazwa,hs_klientpojazd from nex_wyp_harmonogramSMS order by hs_id").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { "Zapraszamy na wymianę opon 1", "Zapraszamy na wymianę opon 2" }, harmonogram.Select(r => r["hs_wiadomosc"].ToString()));
+            Assert.All(harmonogram, r => Assert.Equal("600100200 N", r["hs_telefon"] + " " + r["hs_status"]));
+            Assert.Equal(new[] { "0800", "1700" }.Select(g => DateTime.Today.ToString("yyyyMMdd") + g), harmonogram.Select(r => r["hs_dataWysylki"].ToString()));
+            Assert.Equal("KOWALSKI Jan Kowalski", harmonogram[0]["hs_klientNazwa"]);
+        }
+
+        [Fact]
+        public void TimeNEX_SprzedazBezWizyty()
+        {
+            var glowne = przygotuj("TimeNEX");
+            towar("US-STRZ", "Strzyżenie", 80m, true);
+            var dokumenty = new List<string>();
+            using (var okna = new Okna())
+            {
+                var towarZListy = wybierzTowar("US-STRZ", 1);
+                okna.obsluz = okno =>
+                {
+                    if (okno is global::Program.Drukuj) { okno.DialogResult = DialogResult.Cancel; return true; }
+                    if (okno is global::Program.kontrahenci k)
+                    {
+                        k.dgvKH.CurrentCell = k.dgvKH.Rows.Cast<DataGridViewRow>().First(r => r.Cells["symbol"].Value.ToString() == "KOWALSKI").Cells["symbol"];
+                        klik(k, "btOK_Click");
+                        return true;
+                    }
+                    if (okno is global::Program.fv f)
+                    {
+                        dokumenty.Add(f.Text);
+                        // the service; saved without a client the window asks for one, then it is saved
+                        okna.pozniej(() =>
+                        {
+                            klik(f, "btTowarDodaj_Click");
+                            klik(f, "btZapisz_Click");
+                            if (f.Visible) klik(f, "btZapisz_Click");
+                            if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                        });
+                        return true;
+                    }
+                    return towarZListy(okno);
+                };
+                // the list filtered to another branch: no document without the answer Yes
+                var oddzial = pole<TextBox>(glowne, "textSprzedazOddzial");
+                oddzial.Text = "INNY";
+                okna.odpowiedz = DialogResult.No;
+                klik(glowne, "ribbonButton118_Click");
+                okna.odpowiedz = DialogResult.OK;
+                Assert.Contains(okna.komunikaty, k => k.Contains("Wystawiesz dokument z oddziału: SER"));
+                Assert.Empty(dokumenty);
+                oddzial.Text = "SER";
+                // "Sprzedaż bez wizyty": Dodaj Inny, Dodaj Fakturę
+                klik(glowne, "ribbonButton118_Click");
+                klik(glowne, "ribbonButton116_Click");
+                okna.obsluz = null;
+                Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz Klienta"));
+                Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+            }
+            Assert.Equal(new[] { "Inny", "Faktura VAT" }, dokumenty);
+            var zapisane = tabela("select dok_mnem,dok_khid,dok_wartoscBrutto from nex_wyp_dokumenty order by dok_id").Rows.Cast<DataRow>()
+                .Select(r => r["dok_mnem"] + " " + r["dok_khid"] + " " + Convert.ToDecimal(r["dok_wartoscBrutto"]).ToString("0.00"));
+            Assert.Equal(new[] { "SI 10 80,00", "FV 10 80,00" }, zapisane);
         }
     }
 }

@@ -604,8 +604,8 @@ namespace Tests
             Assert.Equal(200m, Convert.ToDecimal(wartosc("select sum(rvat_brutto) from nex_wyp_rejVat where rvat_dokid=@p0 and rvat_procent>=0", fvm["dok_id"])));
         }
 
-        /// <summary>A service order with an oil change, as the service module keeps it, made the current row of the service list.</summary>
-        void zlecenieSerwisowe()
+        /// <summary>A service order with an oil change, as the service module keeps it, made the current row of the module's order list.</summary>
+        void zlecenieSerwisowe(string lista = "dgvSerwisGt")
         {
             sql("insert into nex_wyp_SerZlecenia (zl_id,zl_nr,zl_nrpelny,zl_nrroz,zl_khid,zl_status,zl_przeznaczenie,zl_program,zl_katid,zl_uwagi,zl_uwagiukryte,zl_mechanik,zl_telefon,zl_email,zl_odebral,zl_przebieg,zl_del,zl_pojid) " +
                 "values (77,5,'5/S1/12/2026','S1',101,1,'Samochody','SerwisGT',1,'po przeglądzie','','','500600700','jan@nowak.example','','120000',0,-100)");
@@ -616,7 +616,7 @@ namespace Tests
             var zlecenia = new DataTable();
             zlecenia.Columns.Add("zl_id");
             zlecenia.Rows.Add("77");
-            var dgvSerwisGt = pole<DataGridView>(glowne, "dgvSerwisGt");
+            var dgvSerwisGt = pole<DataGridView>(glowne, lista);
             dgvSerwisGt.DataSource = zlecenia;
             dgvSerwisGt.CurrentCell = dgvSerwisGt.Rows[0].Cells["zl_id"];
         }
@@ -707,6 +707,139 @@ namespace Tests
                 klik(glowne, "ribbonButton33_Click");
                 Assert.DoesNotContain(odp.okna, o => o.StartsWith("fv:"));
             }
+        }
+
+        [Fact]
+        public void ParagonZeZleceniaOptyka()
+        {
+            // Optyk's Operacje > Paragon (its invoice button is the same code as SerwisGT's Faktura); with no order
+            // selected only the hint is shown
+            ustaw("programWybrany", "Optyk");
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                klik(glowne, "ribbonButton86_Click");
+                Assert.Empty(odp.okna);
+            }
+            Assert.Null(dokumentZBazy("PA"));
+            zlecenieSerwisowe("dgvOptyk");
+            sql("update nex_wyp_SerZlecenia set zl_program='Optyk' where zl_id=77");
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                dokument(odp, f =>
+                {
+                    Assert.Equal("Paragon", f.lbDokument.Text);
+                    Assert.Equal("NOWAK", f.lbSymbol.Text);
+                    Assert.Equal(2, pole<DataGridView>(f, "dgvTowary").Rows.Count);
+                });
+                klik(glowne, "ribbonButton86_Click");
+            }
+            DataRow pa = dokumentZBazy("PA");
+            Assert.Equal(101L, Convert.ToInt64(pa["dok_khid"]));
+            Assert.Equal(250.80m, Convert.ToDecimal(pa["dok_wartoscBrutto"]));
+            Assert.Equal("Zlec.: 5/S1/12/2026", pa["dok_doDokNrPelny"]);
+            Assert.Equal(Convert.ToInt64(pa["dok_id"]), Convert.ToInt64(wartosc("select zl_dokid from nex_wyp_SerZlecenia where zl_id=77")));
+        }
+
+        [Fact]
+        public void ParagonZUmowyNajmu_RozliczUmowe()
+        {
+            // Wypożyczalnia > Rozlicz umowę on the booking selected in the bookings list
+            ustaw("programWybrany", "Wypożyczalnia");
+            ustaw("tabelaRezerwacjeTypLista", "Lista rezerwacji");
+            ustaw("rezerwacjeStatusPoSprzedaz", 0);
+            DateTime od = DateTime.Today.AddHours(10), doDnia = DateTime.Today.AddDays(3).AddHours(10);
+            string umowa = "1/S1/" + od.ToString("MM'/'yyyy");
+            sql("insert into nex_wyp_pojazdy (poj_id,poj_Aktywny,poj_przeznaczenie,poj_symbol,poj_marka,poj_model,poj_nrrej) values (1,1,'Samochody','AUTO1','Skoda','Fabia','WX 11111')");
+            sql("insert into nex_wyp__rezerwacje (rez_id,rez_nr,rez_idOjca,rez_przeznaczenie,rez_pojazd,rez_platnikid,rez_start,rez_stop,rez_stopOdbior,rez_status,rez_rodzaj,rez_nrroz,rez_mc,rez_rok,rez_nrpelny,rez_data_wpisu,rez_odebral,rez_tel,rez_del,rez_dni,rez_godziny,rez_zlId," +
+                "rez_cenanetto,rez_cenabrutto,rez_rabat,rez_cenanettopo,rez_cenaBruttoPo,rez_wartoscnettopo,rez_wartoscbruttopo,rez_vat,rez_vatid,rez_licznikStart,rez_licznikStop,rez_limit,rez_paliwoCena,rez_wyposazenieDolicz) values (" +
+                "1,1,0,'Samochody',1,101," + od.ToString("yyyyMMddHHmm") + "," + doDnia.ToString("yyyyMMddHHmm") + "," + doDnia.ToString("yyyyMMddHHmm") + ",1,1,'S1'," + od.Month + "," + od.Year + ",'" + umowa + "','" + DateTime.Today.ToString("yyyy-MM-dd") + "','Jan','500600700',0,3,0,0," +
+                "100,123,0,100,123,300,369,1.23,(select vat_id from nex_wyp__sl_vat where vat_symbol='23%'),0,0,0,0,'dolicz')");
+            // what Form1_Load leaves in Wypożyczalnia: its filters, then the bookings list
+            ustawPole(glowne, "wczytuje", true);
+            wywolaj(glowne, "filtryRez");
+            ustawPole(glowne, "wczytuje", false);
+            wywolaj(glowne, "tabela_rezerwacje", false);
+            wybierz(pole<DataGridView>(glowne, "dgvZleceniaLista"), "rez_id", "1");
+            // no contract yet: only the hint
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                klik(glowne, "ribbonButton169_Click");
+                Assert.Empty(odp.okna);
+            }
+
+            sql("insert into nex_wyp_umowy (umo_id,umo_dataUmowy,umo_idkh,umo_idRez,umo_nr,umo_nrroz,umo_mc,umo_rok,umo_nrpelny,umo_od,umo_do) values (1,getdate(),101,1,1,'S1'," + od.Month + "," + od.Year + ",'" + umowa + "','" + od.ToString("yyyy-MM-dd") + "','" + doDnia.ToString("yyyy-MM-dd") + "')");
+            sql("insert into nex_wyp_umowyFv (umof_id,umof_data,umof_fvnumerpelny,umof_idfv,umof_idumo) values (1,'" + DateTime.Today.ToString("yyyy-MM-dd") + "','',0,1)");
+            // the booking's contracts (Umowy): Wypisz PA makes a receipt of the rental for the contract's client
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                odp.Gdy<global::Program.Umowy>(u =>
+                {
+                    var umowy = pole<DataGridView>(u, "dgvUmowy");
+                    Assert.Equal(1, umowy.Rows.Count);
+                    umowy.CurrentCell = umowy.Rows[0].Cells["Nr umowy"];
+                    klik(u, "tbtWypiszPA_Click");
+                    u.Close();
+                });
+                dokument(odp, f =>
+                {
+                    Assert.Equal("Paragon", f.lbDokument.Text);
+                    Assert.Equal("Jan Nowak", f.lbNazwa.Text);
+                });
+                klik(glowne, "ribbonButton169_Click");
+                Assert.Contains(odp.okna, o => o.StartsWith("fv:"));
+            }
+            DataRow pa = dokumentZBazy("PA");
+            Assert.Equal(101L, Convert.ToInt64(pa["dok_khid"]));
+            Assert.Equal("Umowa: " + umowa, pa["dok_doDokNrPelny"]);
+            Assert.Equal(369m, Convert.ToDecimal(pa["dok_wartoscBrutto"]));
+            Assert.Equal(Convert.ToInt64(pa["dok_id"]), Convert.ToInt64(wartosc("select umof_idfv from nex_wyp_umowyFv where umof_id=1")));
+        }
+
+        [Fact]
+        public void Rozliczenie_KpGotowkaIJegoWydruk()
+        {
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                klient(odp, "NOWAK");
+                towar(odp, "OLEJ5W30", 1);
+                dokument(odp, f =>
+                {
+                    klik(f, "btOdbiorca_Click");
+                    klik(f, "btTowarDodaj_Click");
+                    pole<ComboBox>(f, "cbPlatnosc").Text = "Przelew 14 dni";
+                });
+                klik(glowne, "ribbonButton47_Click");
+            }
+            DataRow fv = dokumentZBazy("FV");
+            pokazListe("Sprzedaż wszystkie", fv["dok_id"].ToString());
+            // Rozlicz: paid in cash (its KP), then the KP printed from the settlement's history
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                odp.Gdy<global::Program.fvRozlicz>(r =>
+                {
+                    pole<NumericUpDown>(r, "nrPlatnoscZaplaconoPrzelew").Value = 0;
+                    pole<NumericUpDown>(r, "nrPlatnoscZaplaconoGotowkaPo").Value = 49.20m;
+                    r.btZapisz.PerformClick();
+                });
+                klik(glowne, "ribbonButton66_Click");
+            }
+            string numer = "KP 1/S1/" + DateTime.Today.ToString("MM") + "/" + DateTime.Today.Year;
+            File.Delete(Path.GetTempPath() + "Rozliczenie.html");
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                odp.Gdy<global::Program.fvRozlicz>(r =>
+                {
+                    wybierz(pole<DataGridView>(r, "dgvHistoria"), "Numer", numer);
+                    wywolaj(r, "liDrukuj_LinkClicked", null, null);
+                    r.DialogResult = DialogResult.Cancel;
+                });
+                klik(glowne, "ribbonButton66_Click");
+                Assert.Contains(odp.okna, o => o.StartsWith("Drukuj"));
+            }
+            string html = wydruk("Rozliczenie");
+            Assert.Contains("<h2>" + numer + "</h2>", html);
+            Assert.Contains("Wpłacający: Jan Nowak Auto", html);
+            Assert.Contains("Kwota: 49,20 (czterdzieści dziewięć złotych, dwadzieścia groszy)", html);
         }
 
         static decimal stan(int twId, string oddzial) =>

@@ -437,19 +437,21 @@ namespace Tests
             // no mail settings: the user is sent to fill them; saved without a password, still refused
             var komunikaty = zDialogami(() => wyslij("klient@firma.test", "", "Zlecenie", false), o =>
             {
-                pole<TextBox>(o, "textNadawca").Text = "serwis@warsztat.test";
-                pole<TextBox>(o, "textNazwa").Text = "Warsztat";
-                pole<TextBox>(o, "textSerwer").Text = "127.0.0.1";
-                pole<NumericUpDown>(o, "nrPort").Value = SMTP_PORT;
-                klik(o, "btZapisz_Click");
+                pozniej(o, () =>
+                {
+                    pole<TextBox>(o, "textNadawca").Text = "serwis@warsztat.test";
+                    pole<TextBox>(o, "textNazwa").Text = "Warsztat";
+                    pole<TextBox>(o, "textSerwer").Text = "127.0.0.1";
+                    pole<NumericUpDown>(o, "nrPort").Value = SMTP_PORT;
+                    klik(o, "btZapisz_Click");
+                });
                 return true;
             });
             Assert.Equal(new[] { "Nie ustawiono parametrów poczty e-mail\r\nWypełnij ustawienia.", "[slownikiEmail]" }, komunikaty);
             Assert.Equal(new[] { "Nie ustawiono parametrów poczty e-mail\r\nWypełnij ustawienia.", "[slownikiEmail]" },
                 zDialogami(() => wyslij("klient@firma.test", "", "Zlecenie", false), o =>
                 {
-                    pole<TextBox>(o, "textHaslo").Text = "haslo";
-                    klik(o, "btZapisz_Click");
+                    pozniej(o, () => { pole<TextBox>(o, "textHaslo").Text = "haslo"; klik(o, "btZapisz_Click"); });
                     return true;
                 }));
             Assert.Empty(Directory.GetFiles(poczta));
@@ -764,6 +766,61 @@ namespace Tests
                 return true;
             }));
             Assert.Equal(BAZA_NAZWA, pole<TextBox>(okno, "textbaza").Text);
+        }
+
+        [Fact]
+        public void EnovaFakturaZeZleceniaSerwisowego()
+        {
+            var okno = przygotuj();
+            tabeleHosta();
+            // enova's database (here the program's own, holding the stand-in schema), its client and an order with a good of enova and a service
+            sql("insert into dbo.Kontrahenci (ID,Kod,Nazwa,NIP,Miejscowosc,Blokada) values (701,'ZIEL','Zieliński','','Opole',0)");
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_miasto,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (-701,'ZIEL','Zieliński','Zieliński','','Opole',0,0,0,'')");
+            sql("insert into nex_wyp_SerZlecenia (zl_id,zl_nr,zl_nrpelny,zl_nrroz,zl_khid,zl_status,zl_przeznaczenie,zl_program,zl_katid,zl_uwagi,zl_del) " +
+                "values (77,5,'5/T1/12/2026','T1',-701,1,'Urządzenia','SerwisGT',1,'',0)");
+            sql("insert into nex_wyp_SerZleceniaPozycje (zlp_id,zlp_zlid,zlp_lp,zlp_twid,zlp_rodzaj,zlp_Symbol,zlp_Nazwa,zlp_ilosc,zlp_cenaBrutto,zlp_rabat) " +
+                "values (771,77,1,-301,'T','KL','Klocki',2,120,0),(772,77,2,5,'U','MONT','Montaż',1,80,10)");
+            var zlecenia = new DataTable();
+            zlecenia.Columns.Add("zl_id");
+            zlecenia.Columns.Add("numer");
+            zlecenia.Rows.Add("77", "5/T1/12/2026");
+            var lista = pole<DataGridView>(okno, "dgvSerwisGt");
+            Action zaznacz = () => { lista.DataSource = zlecenia; lista.CurrentCell = lista.Rows[0].Cells["zl_id"]; };
+            // enova is the only cooperation set (no WF-MAG or Optima left by an earlier test)
+            ustaw("wfmagPodmiot", -1);
+            ustaw("optimaPodmiot", "");
+            ustaw("enovaBaza", BAZA_NAZWA);
+            ustaw("enovaMagazynId", 1);
+            try
+            {
+                // Operacje > Faktura: enova's operator is needed first
+                ustaw("enovaOperator", "");
+                zaznacz();
+                Assert.Equal(new[] { "Wypełnij operatora enova w ustawieniach." }, zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from dbo.DokHandlowe")));
+
+                // the invoice goes to enova's buffer with the order's positions, and its number to the order
+                ustaw("enovaOperator", "Administrator");
+                Assert.Empty(zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                DataRow fv = tabela("select * from dbo.DokHandlowe").Rows.Cast<DataRow>().Single();
+                string numer = "FV " + fv["ID"] + "/" + DateTime.Today.Year;
+                Assert.Equal(new object[] { numer, "5/T1/12/2026", 701, 1 }, new object[] { fv["Numer"], fv["Obcy"], Convert.ToInt32(fv["Kontrahent"]), Convert.ToInt32(fv["Bufor"]) });
+                // enova's good by its enova id, the program's own service by its name only
+                DataTable pozycje = tabela("select Towar, Nazwa, Ilosc, Rabat from dbo.PozycjeDokHan where Dokument=" + fv["ID"] + " order by Lp");
+                Assert.Equal(new object[] { 301, "Klocki", 2m, 0m }, pozycje.Rows[0].ItemArray);
+                Assert.Equal(new object[] { DBNull.Value, "Montaż", 1m, 10m }, pozycje.Rows[1].ItemArray);
+                Assert.Equal(numer, wartosc("select zl_doknrpelny from nex_wyp_SerZlecenia where zl_id=77"));
+
+                // a second one for the same order is refused
+                zaznacz();
+                Assert.Equal(new[] { "Do: 5/T1/12/2026 wystawiono już w enova dokument " + numer }, zDialogami(() => klik(okno, "ribbonButton33_Click")));
+                Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from dbo.DokHandlowe")));
+            }
+            finally
+            {
+                foreach (string n in new[] { "enovaBaza", "enovaOperator" }) ustaw(n, "");
+                ustaw("enovaMagazynId", -1);
+            }
         }
 
         [Fact]

@@ -376,6 +376,7 @@ namespace Program {
             // rNaglowekRozliczenie
             // 
             this.rNaglowekRozliczenie.Name = "rNaglowekRozliczenie";
+            this.rNaglowekRozliczenie.Text = resources.GetString("rNaglowekRozliczenie.Text");
             // 
             // richTabelaNaglowekOponyStandard
             // 

@@ -1067,7 +1067,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 return naglowek + "<h2>" + rodzaj + " nr {rNr}</h2>\r\n<p>Data przyjęcia: {oDataPrzyjecia}, status: {oStatusNazwa}</p>\r\n" + klient + kartoteka +
                     "{zTabelaOponyStandard}\r\n<p>Za przechowanie: {oZaPrzechowanie}</p>\r\n<p>Uwagi: {oUwagi}</p>\r\n<p>Wystawił: {oWystawil}</p>" + stopka;
             if (rodzaj == "Rozliczenie")
-                return naglowek + "<h2>{rNr}</h2>\r\n<p>Data: {rDataWystawienia}, {rMiejsceWystawienia}</p>\r\n<p>Wpłacający: {wplacajacy}<br>Tytułem: {kpTytulem}</p>\r\n" +
+                return naglowek + "<h2>{rNr}</h2>\r\n<p>Data: {rDataWystawienia}, {rMiejsceWystawienia}</p>\r\n<p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>Tytułem: {kpTytulem}</p>\r\n" +
                     "<p>Kwota: {fRazemBrutto} ({fRazemBruttoSlownie})</p>\r\n<p>Uwagi: {kpUwagi}</p>\r\n<p>Wystawił: {fWystawil}</p>" + stopka;
             if (rodzaj.StartsWith("RODO"))
                 return naglowek + "<h2>Zgoda na przetwarzanie danych osobowych</h2>\r\n" + klient +

@@ -734,7 +734,7 @@ namespace Program
 
                 try
                 {
-                    zapytanie = "update nex_wyp_pojazdy set poj_przebieg=\r\n" +
+                    zapytanie = ("update nex_wyp_pojazdy set poj_przebieg=\r\n" +
                                 "(\r\n" +
                                 "select cast(round(max(przebieg),0 ) as numeric(36,0))   przebieg from \r\n" +
                                 "(\r\n" +
@@ -743,7 +743,7 @@ namespace Program
                                 "select max( rez_licznikStop) from nex_wyp__rezerwacje where rez_pojazd={poj_id}\r\n"+
                                 "union all\r\n" +
                                 "select max( rez_licznikStart) from nex_wyp__rezerwacje where rez_pojazd={poj_id}\r\n" +
-                                ") as ppp  ) where poj_id={poj_id} "
+                                ") as ppp  ) where poj_id={poj_id} ")
                     .Replace("{poj_id}", "@poj_id");
                     command.CommandText = zapytanie;
                     command.Parameters.AddWithValue("@poj_id", textPojID.Text);

@@ -361,6 +361,7 @@ namespace Program
             new oponyZlecenieAdd()
             {
                 textKhId = { Text = textKhId.Text },
+                lbSymbol = { Text = lbSymbol.Text },
                 lbNazwa = { Text = lbNazwa.Text },
                 lbUlica = { Text = lbUlica.Text },
                 lbMiasto = { Text = lbMiasto.Text },

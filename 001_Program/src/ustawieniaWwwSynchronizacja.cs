@@ -59,7 +59,7 @@ from nex_wyp__rezerwacje " + "  where rez_poprawa >=(select syn_rezerwacje from 
 
                     // Records on the site are keyed by the composite of rez_id and rez_nipId, so
                     // one site table can hold the data of several offices.
-                    MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(@"server=db.example;database=DATABASE_NAME;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
+                    MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(@"server=" + Properties.Settings.Default.wwwSynchronizacjaSerwer + @";database=DATABASE_NAME;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
                     // A failed open is ignored here. Each command then fails on its own and is
                     // reported per row.
                     try { con.Open(); } catch { }
@@ -174,7 +174,7 @@ poj_id,poj_symbol, @nip poj_nipId, @oddzial poj_oddzial, replace(poj_przeznaczen
                         System.Windows.Forms.MessageBox.Show("Do zaktualizowania: " + dtZestawienie.Rows.Count.ToString() + ", może to potrwać ok: " + ((int)(dtZestawienie.Rows.Count / 5)).ToString() + " sekund");
                     }
 
-                    MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(@"server=db.example;database=DATABASE_NAME;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
+                    MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(@"server=" + Properties.Settings.Default.wwwSynchronizacjaSerwer + @";database=DATABASE_NAME;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
                     try { con.Open(); } catch { }
                     foreach (System.Data.DataRow r in dtZestawienie.Rows)
                     {

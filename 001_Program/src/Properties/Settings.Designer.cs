@@ -4610,6 +4610,18 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("db.example")]
+        public string wwwSynchronizacjaSerwer {
+            get {
+                return ((string)(this["wwwSynchronizacjaSerwer"]));
+            }
+            set {
+                this["wwwSynchronizacjaSerwer"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("osobno")]
         public string wypoDoliczanie {
             get {
