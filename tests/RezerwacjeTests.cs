@@ -326,6 +326,38 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Kalendarz_PrzeciagniecieRezerwacjiNieZmieniaTerminuAniPojazdu()
+        {
+            var okno = przygotuj();
+            rezerwacjaWBazie(1, 1, 10, dzien(1, 10), dzien(4, 10), 1);
+            rezerwacjaWBazie(2, 2, 11, dzien(2, 9), dzien(3, 9), 2);
+            using (var okna = new Okna())
+            using (oknoGlowne(okno, okna))
+            {
+                var kalendarz = pole<CalendarView>(okno, "calendarView1");
+                klik(okno, "btWypKalLiniaCzasu_Click");
+                // where the calendar draws the two bookings
+                wywolaj(kalendarz, "UpdateLayout");
+                wywolaj(kalendarz, "LayoutAppointments");
+                var ramki = pole<List<KeyValuePair<AppointmentView, System.Drawing.Rectangle>>>(kalendarz, "boxes");
+                var r1 = ramki.Single(r => r.Key.Appointment.Id == 1).Value;
+                var r2 = ramki.Single(r => r.Key.Appointment.Id == 2).Value;
+                // booking 1 dragged with the mouse onto car 2, two days later: the program locks its bookings
+                int x = r1.X + 10, y = r1.Y + r1.Height / 2;
+                wywolaj(kalendarz, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                wywolaj(kalendarz, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x + 2 * (r2.Right - r2.X), r2.Y + r2.Height / 2, 0));
+                wywolaj(kalendarz, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x + 2 * (r2.Right - r2.X), r2.Y + r2.Height / 2, 0));
+                var pierwsza = kalendarz.SelectedAppointments.Single().Appointment;
+                Assert.Equal(1, pierwsza.Id);
+                Assert.Equal(dzien(1, 10), pierwsza.StartTime);
+                Assert.EndsWith("[1]", pierwsza.OwnerKey);
+                Assert.Equal(1, liczba("select rez_pojazd from nex_wyp__rezerwacje where rez_id=1"));
+                Assert.Equal(Convert.ToInt64(dzien(1, 10).ToString("yyyyMMddHHmm")), Convert.ToInt64(wartosc("select rez_start from nex_wyp__rezerwacje where rez_id=1")));
+                Assert.Empty(okna.komunikaty);
+            }
+        }
+
         /// <summary>Selects a booking in the calendar as a click on it does.</summary>
         static void zaznacz(global::Program.Form1 okno, int id, string dodatkowa = "(G)")
         {
@@ -470,6 +502,123 @@ namespace Tests
         }
 
         [Fact]
+        public void RestoNEX_UstawieniaStolikaIKierowcy()
+        {
+            var okno = przygotuj();
+            ustaw("programWybrany", "RestoNEX");
+            var edycje = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (!(o is global::Program.Properties.RestoStolikEdit stolik)) return false;
+                edycje.Add(stolik.textNazwa.Text + " " + stolik.nrMiejsc.Value + " " + stolik.nrLx.Enabled);
+                if (stolik.textNazwa.Text == "Stolik 1")
+                {
+                    stolik.textNazwa.Text = "Stolik przy oknie";
+                    stolik.nrMiejsc.Value = 6;
+                    stolik.nrLx.Value = 60;
+                    stolik.nrLy.Value = 90;
+                    stolik.checkBox1.Checked = true;
+                }
+                klik(stolik, "btZapisz_Click");
+                return true;
+            }))
+            using (oknoGlowne(okno, okna, 4))
+            {
+                var stol1 = pole<Panel>(okno, "pS01s01");
+                var opis1 = pole<Label>(okno, "pS01so01");
+                var ukryte = pole<CheckBox>(okno, "chUkryte");
+                // Pokaż ukryte: the room in edit mode, each table with its place and size
+                ukryte.Checked = true;
+                Assert.Equal("Stolik 1 (os.4)\r\n WOLNY\r\nX: 38 Y: 31\r\nW: 50 H: 50", opis1.Text);
+                // table 1 renamed, 6 seats, moved and hidden
+                wywolaj(okno, "pS01s01_Click", stol1, EventArgs.Empty);
+                wywolaj(okno, "pS01s01_MouseDoubleClick", stol1, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+                var st = tabela("select st_nazwa,st_miejsc,st_Lx,st_Ly,st_del from nex_wyp_stoliki where st_id=101").Rows[0];
+                Assert.Equal("Stolik przy oknie 6 60 90 1", string.Join(" ", st.ItemArray));
+                Assert.Equal("Stolik przy oknie (os.6)\r\n WOLNY\r\nX: 60 Y: 90\r\nW: 50 H: 50\r\nUkryty", opis1.Text);
+                Assert.Equal(new System.Drawing.Point(60, 90), stol1.Location);
+                // the driver keeps its place: only its name, seats, colour and hiding can change
+                wywolaj(okno, "pS01s01_Click", pole<Panel>(okno, "pS09s01"), EventArgs.Empty);
+                wywolaj(okno, "pS01s01_MouseDoubleClick", pole<Panel>(okno, "pS09s01"), new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+                Assert.Equal(new[] { "Stolik 1 4 True", "Kierowca 1 4 False" }, edycje);
+                // back in service the hidden table is gone from the room and from the count
+                ukryte.Checked = false;
+                Assert.False(stol1.Visible);
+                Assert.Equal("9", pole<TextBox>(okno, "textRestoStolikIlosc").Text);
+                Assert.Empty(okna.komunikaty);
+            }
+        }
+
+        [Fact]
+        public void RestoNEX_SprzedazBezStolikaIPanelZamowien()
+        {
+            var okno = przygotuj();
+            ustaw("programWybrany", "RestoNEX");
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (5000,'!KLIENT TYMCZASOWY','','','','','','','','','','',0,1,0,'')");
+            sql("insert into nex_wyp__towary (tw_id,tw_aktywny,tw_del,tw_rodzaj,tw_symbol,tw_nazwa,tw_opis,tw_jm,tw_cenaBrutto,tw_cenaNetto,tw_cenaNettoEwidencyjna,tw_vatid,tw_grupa,tw_marza) " +
+                "values (1,1,0,2,'PIZZA','Pizza Margherita','','szt.',32.40,30,0,(select vat_id from nex_wyp__sl_vat where vat_symbol='8%'),'Dania',0)");
+            var dokumenty = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (o is global::Program.fv dokument)
+                {
+                    dokumenty.Add(dokument.lbDokument.Text);
+                    potem(dokument, () => { klik(dokument, "btTowarDodaj_Click"); klik(dokument, "btZapisz_Click"); });
+                    return true;
+                }
+                if (o is global::Program.Towary towary)
+                {
+                    potem(towary, () =>
+                    {
+                        towary.dgvKH.CurrentCell = towary.dgvKH.Rows[0].Cells["Symbol"];
+                        wywolaj(towary, "dgvKH_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                    });
+                    return true;
+                }
+                if (o is global::Program.TowarWstaw wstaw)
+                {
+                    potem(wstaw, () => klik(wstaw, "btZapisz_Click"));
+                    return true;
+                }
+                return false;
+            }, DialogResult.No))
+            using (oknoGlowne(okno, okna, 4))
+            {
+                // Dodaj Paragon while the sales list is filtered on another branch: not without a Yes
+                var oddzial = pole<TextBox>(okno, "textSprzedazOddzial");
+                oddzial.Text = "S2";
+                klik(okno, "ribbonButton108_Click");
+                Assert.Contains(okna.komunikaty, k => k.Contains("Wystawiesz dokument z oddziału: WYP"));
+                Assert.Empty(dokumenty);
+                // on the program's branch, as the login leaves the list: a receipt for the temporary client, no table
+                oddzial.Text = "WYP";
+                klik(okno, "ribbonButton108_Click");
+                Assert.Empty(bledy);
+                Assert.Equal(new[] { "Paragon" }, dokumenty);
+                var pa = tabela("select dok_typ,dok_stolik,dok_khid,dok_wartoscBrutto from nex_wyp_dokumenty");
+                Assert.Equal(1, pa.Rows.Count);
+                Assert.Equal("15 5000", pa.Rows[0]["dok_typ"] + " " + pa.Rows[0]["dok_khid"]);
+                Assert.Equal(0L, pa.Rows[0]["dok_stolik"] is DBNull ? 0L : Convert.ToInt64(pa.Rows[0]["dok_stolik"]));
+                Assert.Equal(32.40m, Convert.ToDecimal(pa.Rows[0]["dok_wartoscBrutto"]));
+                klik(okno, "ribbonButton114_Click");
+                Assert.Equal("Stolik 1 (os.4)\r\n WOLNY", pole<Label>(okno, "pS01so01").Text);
+
+                // Panel zamówień: refused without its right, and with publishing off it says so before the page opens
+                sql("insert into nex_wyp_UprawnieniaUser (up_hid,up_uprid,up_wartosc) values (-32658,91200010,'false')");
+                wywolaj(okno, "uprawnieniaWczytaj", "1");
+                okna.komunikaty.Clear();
+                klik(okno, "ribbonButton119_Click");
+                Assert.Equal(new[] { "Nie masz uprawnień do tej czynności Informacja" }, okna.komunikaty);
+                sql("delete from nex_wyp_UprawnieniaUser where up_uprid=91200010");
+                wywolaj(okno, "uprawnieniaWczytaj", "1");
+                // (no web browser on this machine: Mono cannot hand the page on)
+                var blad = Record.Exception(() => klik(okno, "ribbonButton119_Click"));
+                Assert.True(blad == null || blad.InnerException is System.ComponentModel.Win32Exception, blad?.ToString());
+                Assert.Contains(okna.komunikaty, k => k.Contains("Publikacja Zamówień wyłączona"));
+            }
+        }
+
+        [Fact]
         public void Menadzer_AkordyPracownikaIWydrukDoWyplaty()
         {
             var okno = przygotuj();
@@ -542,6 +691,258 @@ namespace Tests
                 Assert.Contains(";Godziny przepracowane=240", wydruki[0]);
                 Assert.Contains(";Z akordów: =40", wydruki[0]);
                 Assert.Contains(";       Razem do wypłaty:=280", wydruki[0]);
+            }
+        }
+
+        /// <summary>The Menadżer module with two workers of the branch WYP (Piotr id 2 at 30 zł an hour, Ewa id 3).</summary>
+        static global::Program.Form1 MenadzerPrzygotuj()
+        {
+            var okno = przygotuj();
+            ustaw("programWybrany", "Menadżer");
+            string pracownik = "insert into nex_wyp__sl_mechnik (rezm_id,rezm_nazwisko,rezm_imie,rezm_uprawnienia,rezm_oddzial,rezm_prowizjaU,rezm_prowizjaT,rezm_del,rezm_haslo,rezm_akronim,rezm_tel,rezm_email) values ";
+            sql(pracownik + "(2,'Nowak','Piotr',1,'WYP',5,5,0,'','PN','','piotr@example.com')");
+            sql(pracownik + "(3,'Zielińska','Ewa',1,'WYP',5,5,0,'','EZ','','ewa@example.com')");
+            sql("insert into nex_wyp__sl_mechnikMenadzer (czm_mechid,czm_godzina) values (2,30)");
+            return okno;
+        }
+
+        static void MenadzerDzien(string czId, DateTime dzien, decimal godziny, decimal stawka, decimal godziny100, decimal stawka100) =>
+            sql("insert into nex_wyp_MenCzas (cz_id,cz_data,cz_godziny,cz_stawka,cz_godziny100,cz_stawka100,cz_godziny200,cz_stawka200,cz_absencja,cz_absencjaStawka) values (" +
+                czId + ",'" + dzien.ToString("yyyy-MM-dd") + "'," + godziny.ToString(CultureInfo.InvariantCulture) + "," + stawka.ToString(CultureInfo.InvariantCulture) + "," +
+                godziny100.ToString(CultureInfo.InvariantCulture) + "," + stawka100.ToString(CultureInfo.InvariantCulture) + ",0,0,'',0)");
+
+        [Fact]
+        public void Menadzer_ParametryGlowneWypelnijAutomatIUsunWpisy()
+        {
+            var okno = MenadzerPrzygotuj();
+            var miesiac = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var robocze = Enumerable.Range(0, DateTime.DaysInMonth(miesiac.Year, miesiac.Month)).Select(d => miesiac.AddDays(d))
+                .Where(d => d.DayOfWeek != DayOfWeek.Saturday && d.DayOfWeek != DayOfWeek.Sunday).ToList();
+            // a day Piotr already has (10 h at 20 zł, with piecework) is kept by the fill
+            string pierwszy = "2" + robocze[0].ToString("yyyyMMdd");
+            MenadzerDzien(pierwszy, robocze[0], 10, 20, 0, 0);
+            sql("insert into nex_wyp_MenCzasAkord (ak_id,ak_czid,ak_ilosc,ak_stawka,ak_nazwa,ak_opis) values (1," + pierwszy + ",2,10,'Olej','FV 1')");
+            Func<string, DataRow> pracownikDni = od => tabela("select count(*) ile, sum(cz_godziny) godziny, min(cz_stawka) stawka from nex_wyp_MenCzas where cz_id between " + od + "00000000 and " + od + "99999999").Rows[0];
+            using (var okna = new Okna(o =>
+            {
+                if (!(o is global::Program.slownikiMenadzer parametry)) return false;
+                potem(parametry, () =>
+                {
+                    // no daily hours and no piecework: refused
+                    pole<NumericUpDown>(parametry, "nrMinimum").Value = 0;
+                    klik(parametry, "btZapisz_Click");
+                    Assert.True(parametry.Visible);
+                    pole<NumericUpDown>(parametry, "nrMinimum").Value = 6;
+                    pole<NumericUpDown>(parametry, "nrGodziny").Value = 25;
+                    pole<NumericUpDown>(parametry, "nrGodziny100").Value = 37.5m;
+                    pole<NumericUpDown>(parametry, "nrGodziny200").Value = 50;
+                    pole<NumericUpDown>(parametry, "nrPremia").Value = 300;
+                    klik(parametry, "btZapisz_Click");
+                });
+                return true;
+            }, DialogResult.Yes))
+            using (oknoGlowne(okno, okna, 7))
+            {
+                var tabelaMen = pole<DataGridView>(okno, "dgvMenadzer");
+                // Parametry główne of Piotr's month, read back when the dialog opens again
+                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
+                klik(okno, "ribbonButton144_Click");
+                Assert.Empty(bledy);
+                Assert.Contains(okna.komunikaty, k => k.StartsWith("Wypełnij pole: Godzin pracy w etacie"));
+                var stale = tabela("select czm_minimum,czm_godzina,czm_godzina100,czm_godzina200,czm_premiaStala from nex_wyp_MenStale where czm_mechid=2" + miesiac.ToString("yyyyMM"));
+                Assert.Equal(1, stale.Rows.Count);
+                Assert.Equal("6 25 37,5 50 300", string.Join(" ", stale.Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+                Assert.Equal(0, liczba("select count(*) from nex_wyp__sl_mechnikMenadzer where czm_mechid=2 and czm_godzina<>30"));
+
+                // Wypełnij automat: every working day of both, 8 h, Piotr at his month's 25 zł, Ewa with no rate
+                klik(okno, "ribbonButton149_Click_1");
+                var piotr = pracownikDni("2");
+                Assert.Equal(robocze.Count, Convert.ToInt32(piotr["ile"]));
+                Assert.Equal(10 + 8 * (robocze.Count - 1), Convert.ToDecimal(piotr["godziny"]));
+                Assert.Equal(20m, Convert.ToDecimal(piotr["stawka"]));
+                Assert.Equal(robocze.Count - 1, liczba("select count(*) from nex_wyp_MenCzas where cz_stawka=25"));
+                var ewa = pracownikDni("3");
+                Assert.Equal(robocze.Count, Convert.ToInt32(ewa["ile"]));
+                Assert.Equal(8 * robocze.Count, Convert.ToDecimal(ewa["godziny"]));
+                Assert.Equal("8h", tabelaMen.Rows[1].Cells[robocze[1].ToString("yyyy-MM-dd")].Value);
+
+                // Usuń wpis: refused outside a day, then the day with its piecework
+                int wszystkie = liczba("select count(*) from nex_wyp_MenCzas");
+                klik(okno, "ribbonButton147_Click");
+                Assert.Contains("Zaznacz dzień pracownika", okna.komunikaty.Last());
+                Assert.Equal(wszystkie, liczba("select count(*) from nex_wyp_MenCzas"));
+                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells[robocze[0].ToString("yyyy-MM-dd")];
+                klik(okno, "ribbonButton147_Click");
+                Assert.StartsWith("Usunąć wpisy: 1?", okna.komunikaty.Last());
+                Assert.Equal(0, liczba("select count(*) from nex_wyp_MenCzas where cz_id=" + pierwszy));
+                Assert.Equal(0, liczba("select count(*) from nex_wyp_MenCzasAkord"));
+                Assert.Equal("", tabelaMen.Rows[0].Cells[robocze[0].ToString("yyyy-MM-dd")].Value);
+                // Usuń wybrane: Ewa's first three working days (the name cell selected with them is no day)
+                tabelaMen.ClearSelection();
+                tabelaMen.Rows[1].Cells["Pracownik"].Selected = true;
+                foreach (var d in robocze.Take(3)) tabelaMen.Rows[1].Cells[d.ToString("yyyy-MM-dd")].Selected = true;
+                klik(okno, "ribbonButton150_Click");
+                Assert.StartsWith("Usunąć wpisy: 3?", okna.komunikaty.Last());
+                Assert.Equal(robocze.Count - 3, Convert.ToInt32(pracownikDni("3")["ile"]));
+                Assert.Equal(robocze.Count - 1, Convert.ToInt32(pracownikDni("2")["ile"]));
+            }
+        }
+
+        [Fact]
+        public void Menadzer_ParametryProwizjiIWykluczoneTowary()
+        {
+            var okno = MenadzerPrzygotuj();
+            string towar = "insert into nex_wyp__towary (tw_id,tw_aktywny,tw_del,tw_rodzaj,tw_symbol,tw_nazwa,tw_opis,tw_jm,tw_cenaBrutto,tw_cenaNetto,tw_cenaNettoEwidencyjna,tw_vatid,tw_grupa,tw_marza) values ";
+            sql(towar + "(1,1,0,1,'OLEJ5','Olej 5W30','','szt.',123,100,0,1,'Oleje',0)");
+            sql(towar + "(2,1,0,1,'OLEJ10','Olej 10W40','','szt.',123,100,0,1,'Oleje',0)");
+            sql(towar + "(3,1,0,1,'WYCIER','Wycieraczki','','szt.',61.5,50,0,1,'Akcesoria',0)");
+            int otwarcia = 0;
+            using (var okna = new Okna(o =>
+            {
+                if (o is global::Program.Towary towary)
+                {
+                    potem(towary, () =>
+                    {
+                        towary.dgvKH.CurrentCell = towary.dgvKH.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Symbol"].Value.ToString() == "OLEJ5").Cells["Symbol"];
+                        wywolaj(towary, "dgvKH_CellDoubleClick", null, new DataGridViewCellEventArgs(0, towary.dgvKH.CurrentRow.Index));
+                    });
+                    return true;
+                }
+                if (!(o is global::Program.menadzerWylkuczeniaTowary prowizje)) return false;
+                var pracownicy = pole<ComboBox>(prowizje, "cbMechanik");
+                if (++otwarcia == 1) potem(prowizje, () =>
+                {
+                    prowizje.nrTowary.Value = 7;
+                    prowizje.nrUslugi.Value = 3;
+                    // no group chosen, then the same group twice: one row
+                    klik(prowizje, "btGrupaDodaj_Click");
+                    Assert.Equal(0, prowizje.dgvGrupy.Rows.Count);
+                    prowizje.cbgrupa.SelectedIndex = prowizje.cbgrupa.FindStringExact("Oleje");
+                    klik(prowizje, "btGrupaDodaj_Click");
+                    klik(prowizje, "btGrupaDodaj_Click");
+                    Assert.Equal(1, prowizje.dgvGrupy.Rows.Count);
+                    // a rate over 99% is put back
+                    prowizje.dgvGrupy.EndEdit();
+                    prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value = 150m;
+                    wywolaj(prowizje, "dgvGrupy_CellEndEdit", prowizje.dgvGrupy, new DataGridViewCellEventArgs(2, 0));
+                    Assert.Equal(0m, Convert.ToDecimal(prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value));
+                    prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value = 15m;
+                    // the excluded good chosen in the goods window, twice: one row
+                    klik(prowizje, "btTowaryDodaj_Click");
+                    klik(prowizje, "btTowaryDodaj_Click");
+                    Assert.Equal(1, prowizje.dgvTowary.Rows.Count);
+                    prowizje.dgvTowary.EndEdit();
+                    prowizje.dgvTowary.Rows[0].Cells["Prowizja"].Value = 12m;
+                    klik(prowizje, "btZapisz_Click");
+                });
+                else potem(prowizje, () =>
+                {
+                    // saved as entered; copied to Ewa once she is chosen
+                    Assert.Equal(7m, prowizje.nrTowary.Value);
+                    Assert.Equal("OLEJ5 Oleje", prowizje.dgvTowary.Rows[0].Cells["Symbol"].Value + " " + prowizje.dgvGrupy.Rows[0].Cells["Grupa"].Value);
+                    klik(prowizje, "btKopiuj_Click");
+                    Assert.Equal(0, liczba("select count(*) from nex_wyp_MenWylkuczeniaTowary where wyk_mechId<>2"));
+                    pracownicy.SelectedIndex = pracownicy.FindStringExact("Zielińska Ewa");
+                    klik(prowizje, "btKopiuj_Click");
+                    klik(prowizje, "button8_Click");
+                });
+                return true;
+            }))
+            using (oknoGlowne(okno, okna, 7))
+            {
+                var tabelaMen = pole<DataGridView>(okno, "dgvMenadzer");
+                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
+                klik(okno, "ribbonButton162_Click");
+                Assert.Empty(bledy);
+                Assert.Contains(okna.komunikaty, k => k.StartsWith("Zakres od 0 do 99 procent"));
+                klik(okno, "ribbonButton162_Click");
+                Assert.Empty(bledy);
+                Assert.Equal(2, otwarcia);
+                foreach (string pracownik in new[] { "2", "3" })
+                {
+                    Assert.Equal("7 3", string.Join(" ", tabela("select rezm_prowizjaT,rezm_prowizjaU from nex_wyp__sl_mechnik where rezm_id=" + pracownik).Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+                    var wyjatki = tabela("select isnull(convert(varchar(10),wyk_twId),wyk_Grupa) co, wyk_prowizja from nex_wyp_MenWylkuczeniaTowary where wyk_mechId=" + pracownik + " order by co");
+                    Assert.Equal(new[] { "1=12", "Oleje=15" }, wyjatki.Rows.Cast<DataRow>().Select(r => r[0] + "=" + Convert.ToDecimal(r[1]).ToString("0.##")).ToArray());
+                }
+                // the piecework of a good takes its own rate, else its group's, else the worker's rate for goods
+                Func<string, decimal> prowizja = tw =>
+                {
+                    using (var ak = new global::Program.menadzerPoprawAkord())
+                    {
+                        ak.mechanik = "Nowak Piotr";
+                        ak.laRodzaj.Text = "T";
+                        ak.dokTwId = tw;
+                        ak.Show();
+                        return pole<NumericUpDown>(ak, "nrProwizja").Value;
+                    }
+                };
+                Assert.Equal(new[] { 12m, 15m, 7m }, new[] { "1", "2", "3" }.Select(prowizja).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Menadzer_ListaObecnosciGodzinyAkordyIDrukujWyplate()
+        {
+            var okno = MenadzerPrzygotuj();
+            var miesiac = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var poniedzialek = Enumerable.Range(0, 7).Select(d => miesiac.AddDays(d)).First(d => d.DayOfWeek == DayOfWeek.Monday);
+            // Piotr: Monday 8 h x 30 + 2 h overtime x 45 with 4 pieces x 10, Tuesday 8 h x 30; Ewa: Monday 8 h x 20
+            MenadzerDzien("2" + poniedzialek.ToString("yyyyMMdd"), poniedzialek, 8, 30, 2, 45);
+            MenadzerDzien("2" + poniedzialek.AddDays(1).ToString("yyyyMMdd"), poniedzialek.AddDays(1), 8, 30, 0, 0);
+            MenadzerDzien("3" + poniedzialek.ToString("yyyyMMdd"), poniedzialek, 8, 20, 0, 0);
+            sql("insert into nex_wyp_MenCzasAkord (ak_id,ak_czid,ak_ilosc,ak_stawka,ak_nazwa,ak_opis) values (1,2" + poniedzialek.ToString("yyyyMMdd") + ",4,10,'Olej 5W30 - Prow: 5,00%','FV 1/WYP')");
+            sql("insert into nex_wyp_MenStale (czm_mechid,czm_godzina,czm_godzina100,czm_godzina200,czm_wypataStala,czm_premiaStala,czm_minimum,czm_nalInne1,czm_nalInne2,czm_nalInne3,czm_komornik1,czm_komornik2,czm_rata1,czm_rata2,czm_ubezpieczenie,czm_potrInne1,czm_potrInne2,czm_potrInne3,czm_akord) " +
+                "values (2" + miesiac.ToString("yyyyMM") + ",30,45,60,0,300,8,0,0,0,100,0,0,0,0,0,0,0,'0')");
+            // the print as Drukuj saves it for the browser (a stale one is removed first)
+            foreach (string plik in Directory.GetFiles(Path.GetTempPath(), "Wypłata pracownik*.html")) File.Delete(plik);
+            var wydruki = new List<string>();
+            Func<DataGridView, string> dane = t => t.DataSource is DataTable d ? string.Join(";", d.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Take(4).Select(v => v is decimal x ? x.ToString("0.##") : v.ToString())))) : "";
+            using (var okna = new Okna(o =>
+            {
+                if (!(o is global::Program.Drukuj druk)) return false;
+                wydruki.Add(druk.rodzajWydruku + " " + druk.id + druk.nadTabela + " | " + dane(druk.dgvNaglowek) + " | " + dane(druk.dgvDodatkowa1) + " | " + dane(druk.dgvDodatkowa2) + " | " + dane(druk.dgvDodatkowa3) +
+                    " | " + (File.Exists(Path.GetTempPath() + druk.rodzajWydruku + ".html") ? File.ReadAllText(Path.GetTempPath() + druk.rodzajWydruku + ".html") : ""));
+                druk.DialogResult = DialogResult.Cancel;
+                return true;
+            }))
+            using (oknoGlowne(okno, okna, 7))
+            {
+                var tabelaMen = pole<DataGridView>(okno, "dgvMenadzer");
+                string m = miesiac.ToString("yyyyMM"), pn = poniedzialek.ToString("yyyy-MM-dd"), wt = poniedzialek.AddDays(1).ToString("yyyy-MM-dd");
+                // the details print refuses an empty details table
+                klik(okno, "ribbonButton157_Click");
+                Assert.Contains("Tabela szczegóły nie zawiera danych", okna.komunikaty.Last());
+                Assert.Empty(wydruki);
+                // Lista obecności: the branch's days of the month in the details table, then printed from there
+                klik(okno, "ribbonButton152_Click");
+                klik(okno, "ribbonButton157_Click");
+                Assert.Single(wydruki);
+                Assert.StartsWith("Tabela  Lista obecności - Miesiąc: " + miesiac.ToString("yyyy-MM") + " oddział: WYP | Nowak Piotr " + pn + " 10 ;Nowak Piotr " + wt + " 8 ;Zielińska Ewa " + pn + " 8 ", wydruki[0]);
+                // Godziny Akordy of Piotr: his days and piecework
+                tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
+                klik(okno, "ribbonButton145_Click");
+                Assert.Equal(2, wydruki.Count);
+                Assert.StartsWith("Wypłata pracownik godziny 2" + m + " | ", wydruki[1]);
+                Assert.Contains(poniedzialek.ToString("yyyy.MM.dd") + " 8 30 240;" + poniedzialek.AddDays(1).ToString("yyyy.MM.dd") + " 8 30 240;Razem 16 ", wydruki[1]);
+                Assert.Contains(" | " + poniedzialek.ToString("yyyy.MM.dd") + " Olej 5W30 - Prow: 5,00% FV 1/WYP 4;Razem   4 | ", wydruki[1]);
+                // its print: the worker's hours, then the hours and piecework tables
+                Assert.Contains("<h2>Rozliczenie M-c: " + m + "</h2>\r\n<p>Pracownik: Nowak Piotr</p>\r\n<p>Godziny: 16,00, nl.: 2,00, nl.ś.: 0,00, razem: 18,00</p>", wydruki[1]);
+                Assert.Contains("<FONT size=2>Olej 5W30 - Prow: 5,00%</P>", wydruki[1]);
+                Assert.DoesNotContain("Razem do wypłaty", wydruki[1].Substring(wydruki[1].IndexOf("<html>")));
+                // Drukuj wypłatę: the hours (480 + 90), piecework 40, bonus 300 less the bailiff's 100
+                klik(okno, "ribbonButton153_Click");
+                Assert.Equal(3, wydruki.Count);
+                Assert.StartsWith("Wypłata pracownik 2" + m + " | ", wydruki[2]);
+                Assert.Contains(";Godziny przepracowane 570;Z akordów:  40;Premia 300;Komornik 1 -100;       Razem do wypłaty: 810 | ", wydruki[2]);
+                Assert.Contains("<FONT size=2>       Razem do wypłaty:</P>", wydruki[2]);
+                Assert.Contains("<FONT size=2>330,00 zł</P>", wydruki[2]);
+                // no worker in the list: nothing to print
+                pole<TextBox>(okno, "tMenPracownik").Text = "Brak takiego";
+                ustawPole(okno, "menWczytanyMiesac", "");
+                klik(okno, "btMenSzukaj_Click");
+                klik(okno, "ribbonButton153_Click");
+                Assert.Equal("Wybierz pracownika", okna.komunikaty.Last().Trim());
+                Assert.Equal(3, wydruki.Count);
             }
         }
 

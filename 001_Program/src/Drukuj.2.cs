@@ -909,8 +909,8 @@ where dok_id={dok_id}".Replace("{dok_id}", id);
                     try
                     {
                         dgvDodatkowa1.Columns["Opis"].Width = 60;
-                        dgvDodatkowa1.Columns["Wartość"].Width = 40;
-                        dgvDodatkowa1.Columns["Wartość"].DefaultCellStyle.Format = "c2";
+                        dgvDodatkowa1.Columns["wartość"].Width = 40;
+                        dgvDodatkowa1.Columns["wartość"].DefaultCellStyle.Format = "c2";
                     }
                     catch { }
                 }

@@ -1069,6 +1069,10 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
             if (rodzaj == "Rozliczenie")
                 return naglowek + "<h2>{rNr}</h2>\r\n<p>Data: {rDataWystawienia}, {rMiejsceWystawienia}</p>\r\n<p>{wplacajacy}: {oNazwaOdbiorcyPelnaWieleLinii}<br>Tytułem: {kpTytulem}</p>\r\n" +
                     "<p>Kwota: {fRazemBrutto} ({fRazemBruttoSlownie})</p>\r\n<p>Uwagi: {kpUwagi}</p>\r\n<p>Wystawił: {fWystawil}</p>" + stopka;
+            if (rodzaj.StartsWith("Wypłata"))
+                return naglowek + "<h2>{wWyplata}</h2>\r\n<p>Pracownik: {wPracownik}</p>\r\n" + (rodzaj == "Wypłata pracownik godziny" ? "" : "{wTabelaWyplata}\r\n") +
+                    (rodzaj == "Wypłata pracownik podsumowanie" ? "" : "<p>Godziny: {wGodziny}, nl.: {wGodziny100}, nl.ś.: {wGodziny200}, razem: {wGodzinySuma}</p>\r\n{wTabelaGodziny}\r\n{wTabelaAkordy}\r\n") +
+                    "<p>Data wydruku: {rDataWydruku}, wystawił: {pZalogowany}</p>" + stopka;
             if (rodzaj.StartsWith("RODO"))
                 return naglowek + "<h2>Zgoda na przetwarzanie danych osobowych</h2>\r\n" + klient +
                     "<p>Administrator danych: {rodoAdministrator}<br>Inspektor ochrony danych: {rodoInspektor}<br>Odbiorcy danych: {rodoOdbiorcy}<br>" +
