@@ -421,7 +421,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "poj_ubezpieczenieKwota numeric(18,4), poj_vin nvarchar(max), poj_w1 nvarchar(max), " +
                         "poj_w2 nvarchar(max), poj_w3 nvarchar(max), poj_w4 nvarchar(max), poj_wwwGps nvarchar(max), " +
                         "poj_zastepcze bit, poj_zbiornik numeric(18,4))");
-                    tabelaUtworz(con, "create table nex_wyp_pojazdyCenaInna (pci_cenaB numeric(18,4), pci_ilosc numeric(18,4), pci_lp int, " +
+                    tabelaUtworz(con, "create table nex_wyp_pojazdyCenaInna (pci_cenaB numeric(18,4), pci_ilosc int, pci_lp int, " +
                         "pci_pojId bigint, pci_typ nvarchar(max))");
                     tabelaUtworz(con, "create table nex_wyp_pojazdyFoto (pojf_id bigint, pojf_del int, pojf_dodano datetime, pojf_idpoj bigint, " +
                         "pojf_image varbinary(max), pojf_kategoria nvarchar(max), pojf_nazwa nvarchar(max), " +
