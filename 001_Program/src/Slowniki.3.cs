@@ -15,6 +15,8 @@ namespace Program
         /// </summary>
         private void dgvSlownik_MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono raises it after a click on a cell too
+            if (e != null && dgvSlownik.HitTest(e.X, e.Y).Type != DataGridViewHitTestType.None) return;
             if (gbStatusRez.Visible)
             {
                 textStatusRezID.Text = "";
@@ -267,9 +269,7 @@ namespace Program
 
             }
 
-            // Simulates a click on the first cell so the editor shows the first record. On an
-            // empty table this throws, the exception is swallowed, and the editor keeps its
-            // previous contents.
+            // Simulates a click on the hidden id cell, which starts the editor empty.
             try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(0, 0)); } catch { }
             // This runs after the simulated click, so the branch field always ends up with the
             // settings branch symbol.
@@ -550,7 +550,7 @@ namespace Program
                 }
             }
 
-            // Fills the editor from the first row. On an empty list the exception is swallowed.
+            // Starts the editor empty (a click on the hidden id cell).
             try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(0, 0)); } catch { }
             
             znajdzWiersz(idWiersza);
@@ -806,8 +806,7 @@ namespace Program
                 }
             }
 
-            // Fills the editor from the first status. When the list is empty the exception is
-            // swallowed.
+            // Starts the editor empty (a click on the hidden id cell).
             try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(0, 0)); } catch { }
             
 
@@ -861,8 +860,8 @@ namespace Program
         }
 
         /// <summary>
-        /// After a reload, puts the selection back on the row whose first cell (the id) is given,
-        /// and fills the editor from it.
+        /// After a reload, puts the selection back on the row whose first cell (the id) is given;
+        /// the editor stays as the reload left it.
         /// </summary>
         private void znajdzWiersz(string id)
         {
@@ -875,17 +874,19 @@ namespace Program
                     while (kolumna < dgvSlownik.Columns.Count && !dgvSlownik.Columns[kolumna].Visible) kolumna++;
                     if (kolumna >= dgvSlownik.Columns.Count) return;
                     dgvSlownik.CurrentCell = wiersz.Cells[kolumna];
-                    try { dgvSlownik_CellClick(dgvSlownik, new DataGridViewCellEventArgs(kolumna, wiersz.Index)); } catch { }
                     return;
                 }
             }
         }
 
         /// <summary>
-        /// A click on a row loads it into the visible editor (the same as a double click).
+        /// A click on a row loads it into the visible editor (the same as a double click). The
+        /// reloads call it on the hidden id cell (0, 0) to start the editor ("zainicjuj"): empty,
+        /// as a click outside the cells leaves it, so the save that reloaded goes no further.
         /// </summary>
         private void dgvSlownik_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex == 0) { dgvSlownik_MouseClick(sender, null); return; }
             if (dgvSlownik.CurrentRow == null) return;
             dgvSlownik_CellDoubleClick(sender, e);
         }
