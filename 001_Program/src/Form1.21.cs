@@ -466,7 +466,7 @@ namespace Program
 
         private void tZlecInstynkt_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return" || e.KeyData.ToString() == "Space")
+            if (e.KeyData == Keys.Return || e.KeyData.ToString() == "Space")
             {
                 // An empty search gets the placeholder back before the search runs, so the search
                 // handler sees the placeholder text and never a blank.

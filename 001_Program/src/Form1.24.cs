@@ -501,7 +501,7 @@ namespace Program
         {
             // Return or Space starts a search. An empty box is first refilled with the grey hint
             // text. That text is stored in the box, so the search receives it as its input.
-            if (e.KeyData.ToString() == "Return" || e.KeyData.ToString() == "Space")
+            if (e.KeyData == Keys.Return || e.KeyData.ToString() == "Space")
             {
                 if (tOptInstynkt.Text.Trim() == "")
                 {

@@ -139,7 +139,7 @@ namespace Program
         {
             // KeyData includes modifiers, so Shift+Enter gives "Return, Shift" and does not start
             // the search.
-            if (e.KeyData.ToString() == "Return" || e.KeyData.ToString() == "Space")
+            if (e.KeyData == Keys.Return || e.KeyData.ToString() == "Space")
             {
                 btSzukajZlec_Click(null, null);
             }
@@ -147,7 +147,7 @@ namespace Program
 
         private void tOptykTowar_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return" || e.KeyData.ToString() == "Space")
+            if (e.KeyData == Keys.Return || e.KeyData.ToString() == "Space")
             {
                 btOptSzukaj_Click(null, null);
             }

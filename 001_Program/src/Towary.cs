@@ -960,7 +960,7 @@ and baz_przeznaczenie = @przeznaczenie
 
         private void symbol_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyData.ToString() == "Return" || e.KeyData.ToString() == "Space")
+            if (e.KeyData == Keys.Return || e.KeyData.ToString() == "Space")
             {
                 tabela("");
             }

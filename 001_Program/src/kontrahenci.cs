@@ -532,9 +532,8 @@ namespace Program
         }
         private void symbol_KeyUp(object sender, KeyEventArgs e)
         {
-            // The comparison is on the key name string, so a modifier changes it, e.g. "Return,
-            // Shift", and Shift+Enter does not search.
-            if (e.KeyData.ToString() == "Return")
+            // KeyData includes the modifiers, so Shift+Enter does not search.
+            if (e.KeyData == Keys.Return)
             {
                 tabela("",false);
             }

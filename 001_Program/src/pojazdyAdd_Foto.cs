@@ -218,7 +218,7 @@ namespace Program
             liCzytnik.Text = "Czytnik 2D Stan: Przetwarzam proszę czekać " + liczcacadu.ToString();
             // Return marks the end of the scanner's keystroke stream; only then is the collected
             // text decoded.
-            if (e.KeyData.ToString() == "Return")
+            if (e.KeyData == Keys.Return)
             {
                 try
                 {
