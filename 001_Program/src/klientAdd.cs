@@ -174,6 +174,8 @@ namespace Program
                     nazwapelna.Text = gus.d_nazwa;
                     textNazwa1.Text = gus.d_nazwaSkrocona != "" ? gus.d_nazwaSkrocona : gus.d_nazwa;
                     if (gus.d_NIP != "") nip.Text = gus.d_NIP;
+                    // REGON podmiotu, którego raport pobrano (kolumna 0 wyszukiwania)
+                    for (int i = 0; i < gus.klient.GetLength(0); i++) if (gus.klient[i, 1] == gus.d_nazwa) regon.Text = gus.klient[i, 0];
                     kod.Text = gus.d_adSiedzKodPocztowy;
                     miejscowosc.Text = gus.d_adSiedzMiejscowosc_Nazwa;
                     ulica.Text = gus.d_adSiedzUlica_Nazwa;
