@@ -64,6 +64,17 @@ namespace Program
                 }
             }
         }
+        /// <summary>
+        /// A stored file that is no picture (or none) shows as an empty picture cell: Mono's image
+        /// column throws while painting it instead of raising DataError as on Windows.
+        /// </summary>
+        private void dgvFoto_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (dgvFoto.Columns[e.ColumnIndex].Name != "Zdjęcie") return;
+            try { e.Value = System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])e.Value)); }
+            catch { e.Value = null; }
+            e.FormattingApplied = true;
+        }
         private void label23_Click(object sender, EventArgs e)
         {
             if (dgvFoto.Columns.Count >= 1)
