@@ -232,7 +232,7 @@ namespace Tests
                 klik(lista, "button3_Click");
                 Assert.Equal(new[] { "BETA-H" }, lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
                 lista.symbol.Text = "777-000-45-69";
-                klik(lista, "button3_Click");
+                wywolaj(lista, "symbol_KeyUp", lista.symbol, new KeyEventArgs(Keys.Enter));
                 Assert.Equal(new[] { "ALFA-S" }, lista.dgvKH.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
             }
         }
@@ -266,6 +266,7 @@ namespace Tests
                 Assert.Equal("PRZEDSIĘBIORSTWO HANDLOWO-USŁUGOWE \"MOTOSERWIS\" SPÓŁKA Z OGRANICZONĄ ODPOWIEDZIALNOŚCIĄ", k.nazwapelna.Text);
                 Assert.Equal("MOTOSERWIS SP. Z O.O.", k.textNazwa1.Text);
                 Assert.Equal("5250001233", k.symbol.Text);
+                Assert.Equal("012345675", k.regon.Text);
                 Assert.Equal(new[] { "02-675", "Warszawa", "ul. Wołoska", "12", "4" }, new[] { k.kod.Text, k.miejscowosc.Text, k.ulica.Text, k.nrdom.Text, k.nrlok.Text });
                 klik(k, "btZapisz_Click");
                 Assert.Equal(DialogResult.OK, k.DialogResult);
@@ -662,9 +663,19 @@ namespace Tests
             }
             Assert.Equal("Astra", wartosc("select poj_model from nex_wyp_pojazdy where poj_id=@p0", Convert.ToInt64(id)));
             // days before hours (the card's order)
-            Assert.Equal(new[] { "10003 3 Doba 600", "20005 5 Godz. 150" },
-                tabela("select pci_lp, pci_ilosc, pci_typ, pci_cenaB from nex_wyp_pojazdyCenaInna where pci_pojId=@p0 order by pci_lp", Convert.ToInt64(id)).Rows.Cast<DataRow>()
-                    .Select(r => r[0] + " " + Convert.ToInt32(r[1]) + " " + r[2] + " " + Convert.ToDecimal(r[3]).ToString("0.##", CultureInfo.InvariantCulture)));
+            Func<IEnumerable<string>> ceny = () => tabela("select pci_lp, pci_ilosc, pci_typ, pci_cenaB from nex_wyp_pojazdyCenaInna where pci_pojId=@p0 order by pci_lp", Convert.ToInt64(id)).Rows.Cast<DataRow>()
+                .Select(r => r[0] + " " + Convert.ToInt32(r[1]) + " " + r[2] + " " + Convert.ToDecimal(r[3]).ToString("0.##", CultureInfo.InvariantCulture));
+            Assert.Equal(new[] { "10003 3 Doba 600", "20005 5 Godz. 150" }, ceny());
+            // reopened: the prices are listed and kept by the next save; a stored text file leaves the photos grid whole
+            sql("insert into nex_wyp_pojazdyFoto (pojf_id,pojf_idpoj,pojf_rodzaj,pojf_nazwa,pojf_plik,pojf_image) values (9101,@p0,'poj','Opis','opis.txt',@p1)", Convert.ToInt64(id), System.Text.Encoding.UTF8.GetBytes("tekst"));
+            using (var k = new global::Program.pojazdyAdd { dodawanie = false, id_pojazdu = id })
+            {
+                klik(k, "pojazdy_Load");
+                Assert.Equal(2, pole<DataGridView>(k, "dgvInneCeny").Rows.Count);
+                Assert.Null(k.dgvFoto.Rows[0].Cells["Zdjęcie"].FormattedValue);
+                klik(k, "bt_zapisz_Click");
+            }
+            Assert.Equal(new[] { "10003 3 Doba 600", "20005 5 Godz. 150" }, ceny());
         }
         // ---- tyres in storage
 
@@ -713,6 +724,47 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp_SerOpony")));
         }
         // ---- dictionaries
+
+        [Fact]
+        public void Slowniki_MechanicyIStanowiska_DodajKlikPoprawUsun()
+        {
+            ustaw("programUzytkownikUpr", 10);
+            ustaw("ProgramSymbolZlec", "SRV");
+            using (var o = new Odpowiadacz(DialogResult.Yes))
+            using (var sl = new global::Program.Slowniki())
+            {
+                sl.Show();
+                // a panel: its list, name box, name column, save button, delete, table and name field
+                foreach (var p in new[] { new[] { "btMechanicy_Click", "textMechNazwisko", "Nazwisko", "btMechZapisz", "btMechUsun_Click", "nex_wyp__sl_mechnik", "rezm_nazwisko" },
+                    new[] { "btStanowiska_Click", "textStanowiskoNazwa", "Nazwa", "btStanowiskoZapisz", "btStanowiskoUsun_Click", "nex_wyp_SerStanowiska", "zls_nazwa" } })
+                {
+                    // a single click on the row (Mono raises MouseClick at the cell after it)
+                    Action kliknij = () =>
+                    {
+                        var kom = sl.dgvSlownik.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[p[2]].Value.ToString().StartsWith("Słownikowy")).Cells[p[2]];
+                        sl.dgvSlownik.CurrentCell = kom;
+                        wywolaj(sl, "dgvSlownik_CellClick", sl.dgvSlownik, new DataGridViewCellEventArgs(kom.ColumnIndex, kom.RowIndex));
+                        var r = sl.dgvSlownik.GetCellDisplayRectangle(kom.ColumnIndex, kom.RowIndex, false);
+                        wywolaj(sl, "dgvSlownik_MouseClick", sl.dgvSlownik, new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0));
+                    };
+                    klik(sl, p[0]);
+                    pole<TextBox>(sl, "textMechImie").Text = "Jan";
+                    pole<TextBox>(sl, p[1]).Text = "Słownikowy";
+                    klik(sl, p[3] + "_Click");
+                    kliknij();
+                    Assert.Equal("Popraw", pole<Button>(sl, p[3]).Text);
+                    pole<TextBox>(sl, p[1]).Text = "Słownikowy Drugi";
+                    klik(sl, p[3] + "_Click");
+                    Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from " + p[5] + " where " + p[6] + "='Słownikowy Drugi'")));
+                    kliknij();
+                    klik(sl, p[4]);
+                    Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from " + p[5] + " where " + p[6] + " like 'Słownikowy%'")));
+                }
+                // only the two confirmations of Usuń
+                Assert.Equal(new[] { "MessageBoxForm:Usuń", "MessageBoxForm:Usuń" }, o.okna);
+                sl.Close();
+            }
+        }
 
         [Fact]
         public void Slownik_ListaZadan_DodajPoprawUsun_PustaNazwaOdrzucona()
