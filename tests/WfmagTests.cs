@@ -194,5 +194,50 @@ namespace Tests
             Assert.Empty(wypiszSi());
             Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from ZAMOWIENIE")));
         }
+
+        [Fact]
+        public void WypiszSiZeZleceniaSerwisowegoWystawiaZamowienieWfMag()
+        {
+            przygotuj();
+            ustaw("programWybrany", "SerwisGT");
+            ustaw("optimaPodmiot", "");
+            ustaw("enovaBaza", "");
+            ustaw("wfmagPodmiot", 1);
+            ustaw("wfmagMagazyn", "MAG");
+            sql("insert into FIRMA (ID_FIRMY,NAZWA,NIP) values (1,'Serwis','')");
+            sql("insert into MAGAZYN (ID_MAGAZYNU,ID_FIRMY,SYMBOL) values (10,1,'MAG')");
+            sql("insert into JEDNOSTKA_PODSTAWOWA (ID_JEDNOSTKI,SKROT) values (3,'szt.')");
+            sql("insert into ARTYKUL (ID_ARTYKULU,ID_MAGAZYNU,ID_JEDNOSTKI,RODZAJ,INDEKS_KATALOGOWY,NAZWA) values (105,10,3,'towar','OLEJ','Olej 5W30')");
+            // the client and the good as the synchronisation brings them (ids negated), and a service order of 4 oils
+            sql("insert into nex_wyp__kontrahenci (kh_id,kh_symbol,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu,kh_telefon,kh_email,kh_zablokowany,kh_osfiz,kh_spoznienie,kh_uwagi) values (-501,'KOWALSKI','Jan Kowalski','Jan Kowalski','','00-001','Warszawa','Prosta','1','','600100200','',0,1,0,'')");
+            sql("insert into nex_wyp_pojazdy (poj_id,poj_Aktywny,poj_przeznaczenie,poj_symbol,poj_marka,poj_model,poj_nrrej,poj_vin) values (1,1,'Samochody','AUTO1','Skoda','Fabia','WX 11111','VIN1')");
+            sql("insert into nex_wyp_SerZlecenia (zl_id,zl_nr,zl_nrpelny,zl_nrroz,zl_khid,zl_status,zl_przeznaczenie,zl_program,zl_uwagi,zl_odebral,zl_przebieg,zl_del,zl_pojid,zl_odNetto) " +
+                "values (77,5,'5/SER/12/2026','SER',-501,1,'Samochody','SerwisGT','','Jan','1000',0,1,0)");
+            sql("insert into nex_wyp_SerZleceniaPozycje (zlp_id,zlp_zlid,zlp_lp,zlp_twid,zlp_rodzaj,zlp_Symbol,zlp_Nazwa,zlp_ilosc,zlp_cenaNetto,zlp_cenaBrutto,zlp_rabat,zlp_vatid,zlp_opisNasz) " +
+                "values (771,77,1,-105,'T','OLEJ','Olej 5W30',4,40,49.20,0,(select vat_id from nex_wyp__sl_vat where vat_symbol='23%'),'')");
+            // SerwisGT > Wypisz SI on the order selected in the list
+            Func<List<string>> wypiszSi = () =>
+            {
+                var zlecenia = new DataTable();
+                zlecenia.Columns.Add("zl_id");
+                zlecenia.Rows.Add("77");
+                var lista = pole<DataGridView>(okno, "dgvSerwisGt");
+                lista.DataSource = zlecenia;
+                lista.CurrentCell = lista.Rows[0].Cells["zl_id"];
+                return zDialogami(() => klik(okno, "ribbonButton35_Click"));
+            };
+
+            // the order of the company's warehouse for the client, with the order's line
+            string numer = "ZO 00001/" + DateTime.Today.ToString("yy") + "/sGT";
+            Assert.Equal(new[] { "Wystawiono Zamówienie nr: " + numer }, wypiszSi());
+            Assert.Equal(new object[] { 501m, 10m, numer, "77", "Dot.: WX 11111 Skoda Fabia VIN1,  licznik: 1000, Nr Zlec.: 5/SER/12/2026" },
+                tabela("select ID_KONTRAHENTA, ID_MAGAZYNU, NUMER, NR_ZAMOWIENIA_KLIENTA, UWAGI from ZAMOWIENIE").Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(new object[] { 105m, "23", 4m, 40m, 49.20m, "szt." },
+                tabela("select ID_ARTYKULU, STAWKA_VAT, ILOSC, CENA_NETTO, CENA_BRUTTO, JEDNOSTKA from POZYCJA_ZAMOWIENIA").Rows.Cast<DataRow>().Single().ItemArray);
+
+            // a second SI shows the order and issues none
+            Assert.Equal(new[] { "Wystawiono Zamówienie nr: " + numer }, wypiszSi());
+            Assert.Equal(1, Convert.ToInt32(wartosc("select count(*) from ZAMOWIENIE")));
+        }
     }
 }

@@ -665,10 +665,19 @@ namespace Program
                 {
                     timer1.Start();
 
+                    // With WF-Mag cooperation the order becomes a WF-Mag order (ZO), once.
+                    if (Properties.Settings.Default.wfmagPodmiot > 0)
+                    {
+                        wfmagWypiszDokument wd = new wfmagWypiszDokument();
+                        if (!wd.czyWystawiono(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString()))
+                        {
+                            wd.wypiszDokument(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString(), "ZO");
+                        }
+                    }
                     // With no Optima company and no enova database set, the document is issued
                     // inside this application as type "19" ("Inny"); Optima takes precedence over
                     // enova when both are set.
-                    if (Properties.Settings.Default.optimaPodmiot == "" && Properties.Settings.Default.enovaBaza == "")
+                    else if (Properties.Settings.Default.optimaPodmiot == "" && Properties.Settings.Default.enovaBaza == "")
                     {
                         fv fv = new fv();
                         fv.Size = Properties.Settings.Default.OknoSprzedazFV;
