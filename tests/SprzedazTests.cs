@@ -374,6 +374,27 @@ namespace Tests
             Assert.Equal(0, lista(glowne).Rows.Count);
         }
 
+        [Fact]
+        public void Faktura_NaglowekWidacWDomyslnymRozmiarze()
+        {
+            // the document window at its default size shows in its header the document's number, the buyer, the
+            // dates and the goods' buttons without scrolling
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                odp.Gdy<global::Program.fv>(f =>
+                {
+                    var naglowek = pole<Panel>(f, "panel1");
+                    foreach (string n in new[] { "lbZlecNrPelny", "tabControl4", "dtFvWystawienia", "dtFvZakonczenia", "btTowarDodaj", "btTowarPopraw", "btTowarUsun", "btJednorazowa" })
+                    {
+                        var c = pole<Control>(f, n);
+                        Assert.True(c.Visible && naglowek.ClientRectangle.Contains(naglowek.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), n);
+                    }
+                });
+                klik(glowne, "ribbonButton47_Click");
+                Assert.Contains("fv: Faktura VAT", odp.okna);
+            }
+        }
+
         [System.Runtime.InteropServices.DllImport("__Internal")]
         static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
