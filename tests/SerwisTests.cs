@@ -1144,6 +1144,8 @@ namespace Tests
             ustaw("oknoZlecenieDrukujKlient", true);
             ustaw("oknoZlecenieDrukujSerwis", true);
             var wydruki = new List<string>();
+            foreach (string rodzaj in new[] { "Zlecenie optyk - klient", "Zlecenie optyk - produkcja" })
+                File.Delete(Path.GetTempPath() + rodzaj + ".html");
             using (var okna = new Okna())
             {
                 listaOptyk(glowne);
@@ -1188,8 +1190,13 @@ namespace Tests
             Assert.Equal(new[] { "-1,25", "-0,50", "90", "-1,00", "32" }, new[] { "zl_dop01", "zl_dop02", "zl_dop03", "zl_dol01", "zl_dop05" }.Select(k => zl[k].ToString()));
             // the list shows it
             Assert.Equal(1, pole<DataGridView>(glowne, "dgvOptyk").Rows.Count);
-            string html = wydruk("Zlecenie optyk - klient");
-            Assert.Contains("Anna Nowak", html);
+            Assert.Contains("Anna Nowak", wydruk("Zlecenie optyk - klient"));
+            // both prints of the default templates carry the prescription (no vehicle)
+            foreach (string rodzaj in new[] { "Zlecenie optyk - klient", "Zlecenie optyk - produkcja" })
+            {
+                Assert.Matches("(?s)Dal OP.*-1,25.*-0,50.*90.*32", wydruk(rodzaj));
+                Assert.DoesNotContain("Pojazd", wydruk(rodzaj));
+            }
         }
 
         [Fact]

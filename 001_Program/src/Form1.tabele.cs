@@ -1053,6 +1053,8 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                     "<p>Ilość: {rIloscDni} {rJednostkaRozliczeniowa}<br>Wartość brutto: {rWartoscBruttoPoRazem} ({rWartoscBruttoPoRazemSlownie})<br>" +
                     "Kaucja: {rKaucja}<br>Zaliczka: {rZaliczka}<br>Do zapłaty: {rDoZaplaty}</p>\r\n{rPozostalePozycjeZcenami}\r\n" +
                     "<p>Uwagi: {rUwagi}</p>\r\n<p>Wystawił: {rWystawil}</p>" + stopka;
+            if (rodzaj.StartsWith("Zlecenie optyk"))
+                kartoteka = "<p><b>Recepta:</b></p>\r\n{zTabelaRecepta}\r\n";
             if (rodzaj.StartsWith("Zlecenie"))
                 return naglowek + "<h2>" + rodzaj + " nr {rNr}</h2>\r\n<p>Data przyjęcia: {rDataWystawienia}, zamknięcia: {zDataZamkniecia}<br>Status: {zStatusZlecenieNazwa}</p>\r\n" +
                     klient + kartoteka + "<p>Zgłoszenie klienta: {zZgloszenieKlienta}<br>Opis serwisu: {zOpisSerwisu}</p>\r\n{zTabelaTowaryStandard}\r\n" +
