@@ -247,28 +247,34 @@ namespace Tests
             Assert.Equal("JPK_FA (4) (1-0)", wynik.Text);
 
             var faktury = pole<DataGridView>(wynik, "dgvDokumentySprzedaz");
-            Assert.Equal(new[] { "FV 1/A/2024", "FV 1/B/2024", "PA 1/A/2024", "FVkr 1/A/2024" },
+            // invoices and their corrections, the receipt (PA) is no invoice
+            Assert.Equal(new[] { "FV 1/A/2024", "FV 1/B/2024", "FVkr 1/A/2024" },
                 faktury.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["P_2A"].Value.ToString()));
-            Assert.Equal("KOREKTA", wartosc(faktury, "RodzajFaktury", 3));
-            Assert.Equal("FV 1/A/2024", wartosc(faktury, "NrFaKorygowanej", 3));
-            Assert.Equal("533,70", wartosc(pole<DataGridView>(wynik, "dgvDokumentySprzedazSuma"), "WartoscFaktur", 0));
-            Assert.Equal("440,00", wartosc(pole<DataGridView>(wynik, "dgvPozycjeSuma"), "WartoscWierszyFaktur", 0));
+            Assert.Equal("KOREKTA", wartosc(faktury, "RodzajFaktury", 2));
+            Assert.Equal("FV 1/A/2024", wartosc(faktury, "NrFaKorygowanej", 2));
+            Assert.Equal("521,40", wartosc(pole<DataGridView>(wynik, "dgvDokumentySprzedazSuma"), "WartoscFaktur", 0));
+            Assert.Equal("430,00", wartosc(pole<DataGridView>(wynik, "dgvPozycjeSuma"), "WartoscWierszyFaktur", 0));
 
             var (xml, plik, _) = zapisz(wynik);
             Assert.Equal("JPK_FA_20240301_20240331_e-Sprzedaż_m-Wszystkie.xml", plik);
             var t = tns(xml);
             Assert.Equal("1112223344", xml.Root.Element(t + "Podmiot1").Element(t + "IdentyfikatorPodmiotu").Element(t + "NIP").Value);
             var f = xml.Root.Elements(t + "Faktura").ToList();
-            Assert.Equal(4, f.Count);
+            Assert.Equal(3, f.Count);
             Assert.Equal("Prosta 1, 00-950 Warszawa", f[0].Element(t + "P_3D").Value);
             Assert.Equal("Długa 5/2, 30-001 Kraków", f[0].Element(t + "P_3B").Value);
             Assert.Equal(f.Sum(x => kwota(x.Element(t + "P_15").Value)), kwota(xml.Root.Element(t + "FakturaCtrl").Element(t + "WartoscFaktur").Value));
-            Assert.Equal(533.70m, kwota(xml.Root.Element(t + "FakturaCtrl").Element(t + "WartoscFaktur").Value));
+            Assert.Equal(521.40m, kwota(xml.Root.Element(t + "FakturaCtrl").Element(t + "WartoscFaktur").Value));
             var w = xml.Root.Elements(t + "FakturaWiersz").ToList();
-            Assert.Equal(5, w.Count);
+            Assert.Equal(4, w.Count);
             Assert.Equal(w.Count.ToString(), xml.Root.Element(t + "FakturaWierszCtrl").Element(t + "LiczbaWierszyFaktur").Value);
             Assert.Equal(w.Sum(x => kwota(x.Element(t + "P_11").Value)), kwota(xml.Root.Element(t + "FakturaWierszCtrl").Element(t + "WartoscWierszyFaktur").Value));
             Assert.Equal(new[] { "23", "8" }, w.Take(2).Select(x => x.Element(t + "P_12").Value));
+
+            // "Zakup": the purchase invoice only (jpk.exe cuts the sales types out of the query)
+            wynik.Close();
+            var zakup = pole<DataGridView>(generuj("JPK_FA", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "Zakup", " Wszystkie", false), "dgvDokumentySprzedaz");
+            Assert.Equal(new[] { "H/77/2024" }, zakup.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["P_2A"].Value.ToString()));
         }
 
         [Fact]

@@ -100,6 +100,8 @@ namespace Program
                         // Zapytania: daty '19000101' i '20990101' zamieniane na okres, {..} na pola i ustawienia JPK,
                         // "--{magazyn}" na warunek magazynu; nagłówek - wiersz na pole, wartość w kolumnie [wartość],
                         // kolejność wierszy jak w eksporcie XML (JPK_V7M (2), JPK_FA (4)).
+                        // JPK_FA: faktury (10 i ich korekty, 14 marża; zakup 1010) bez paragonów (15) - fragmenty
+                        // "dok_typ in (10,15,14) or" i "or dok_typ in (1010)" wycina jpk.exe dla ewidencji Zakup / Sprzedaż.
                         string wstaw = "insert into nex_wyp__jpkWersje (jpkw_id,jpkw_kodSystemowy,jpkw_naglowekXml,jpkw_rodzaj,jpkw_WariantFormularza," +
                             "jpkw_wersjaSchemy,jpkw_zapdokumenty,jpkw_zapDokumentyZakup,jpkw_zapnaglowek,jpkw_zapPozycje) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)";
                         tabelaWiersz(con, wstaw, 1, "JPK_V7M (2)",
@@ -181,7 +183,7 @@ left join (select rvat_dokid,
  sum(case when vat_symbol<>'zw' and vat_Stawka=0 then rvat_netto end) P_13_6_1,
  sum(case when vat_symbol='zw' then rvat_netto end) P_13_7, sum(rvat_brutto) P_15
  from nex_wyp_rejVat inner join nex_wyp__sl_vat on vat_id=rvat_vatId group by rvat_dokid) rv on rvat_dokid=dok_id
-where (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+where (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_typ<>15 and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
 order by dok_dataWystawienia, dok_id",
                             "",
                             @"select 'Naglowek' sekcja, 'KodFormularza' pole, '{rodzajJpk}' [wartość]
@@ -216,7 +218,7 @@ case when vat_symbol='zw' then 'zw' else convert(varchar(10),convert(int,vat_Sta
 from nex_wyp_dokumentyPozycje inner join nex_wyp_dokumenty on dok_id=dokp_dokid
 left join nex_wyp__towary on tw_id=dokp_twid
 left join nex_wyp__sl_vat on vat_id=dokp_vatid
-where isnull(dokp_material,'')='' and (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+where isnull(dokp_material,'')='' and (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_typ<>15 and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
 order by dok_dataWystawienia, dok_id, dokp_lp");
                     }
                     tabelaUtworz(con, "create table nex_email_szablony (sz_id bigint, sz_dni int, sz_dnido int, " +
