@@ -628,7 +628,8 @@ namespace Tests
         /// </summary>
         static string bramkaSms()
         {
-            ustaw("SMScentrum", "0");
+            // the SMS centre of the default settings row 8902, as wczytaj_parametry reads it
+            ustaw("SMScentrum", wartosc("select us_wartosc1 from nex_wyp_ustawienia where us_id=8902").ToString());
             ustaw("Demo", true);
             string bramka = Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_sms");
             if (Directory.Exists(bramka)) Directory.Delete(bramka, true);

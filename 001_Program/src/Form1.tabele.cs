@@ -753,7 +753,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 42, "Stopka dokumentów", "", "", "",
                 8900, "SMS - hasło", "", "", "",
                 8901, "SMS - nadawca", "", "", "",
-                8902, "SMS - centrum", "", "", "",
+                8902, "SMS - centrum", "0", "", "",
                 8911, "Komunikator - identyfikator", "", "", "",
                 8912, "BazarNEX - grupa", "", "", "",
                 8915, "Panel www - identyfikator", "", "", "",
