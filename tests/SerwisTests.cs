@@ -1201,6 +1201,34 @@ namespace Tests
         }
 
         [Fact]
+        public void WzorceWydrukow_RodzajZListy_NowyWzorzecZeStandardowego()
+        {
+            przygotuj("Optyk");
+            using (var okna = new Okna())
+            using (var slowniki = new global::Program.Slowniki())
+            {
+                slowniki.Show();
+                klik(slowniki, "btWzorceWydrukow_Click");
+                var rodzaj = pole<ComboBox>(slowniki, "cbWzorceWydrukowRodzaj");
+                var filtr = pole<ComboBox>(slowniki, "cbWzorceWydrukowRodzajFiltr");
+                // the kind lists hold the kinds of the standard templates (the filter also "WSZYSTKIE")
+                Assert.Equal(liczba("select count(distinct rezw_rodzaj) from nex_wyp__sl_wzorceWydrukow"), rodzaj.Items.Count);
+                Assert.Equal(new object[] { "WSZYSTKIE" }.Concat(rodzaj.Items.Cast<object>()), filtr.Items.Cast<object>());
+                // a new template of the kind picked in the list, then the list filtered by that kind
+                wywolaj(slowniki, "dgvSlownik_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                pole<TextBox>(slowniki, "textWzorceWydrukowNazwa").Text = "Okulary";
+                rodzaj.SelectedItem = "Zlecenie optyk - klient";
+                klik(slowniki, "btWzorceWydrukowZapisz_Click");
+                Assert.True(okna.komunikaty.Count == 0, okna.ToString());
+                filtr.SelectedItem = "Zlecenie optyk - klient";
+                Assert.Equal(new[] { "Okulary Zlecenie optyk - klient", "Standard Zlecenie optyk - klient" },
+                    pole<DataGridView>(slowniki, "dgvSlownik").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value + " " + r.Cells["Rodzaj wydruku"].Value));
+            }
+            // it copies the standard template's content
+            StringAssert(wartosc("select rezw_tresc from nex_wyp__sl_wzorceWydrukow where rezw_nazwa='Okulary'"), "{zTabelaRecepta}");
+        }
+
+        [Fact]
         public void Produkcja_ZlecenieIPanelProdukcji_RecepturaTylkoWPro()
         {
             var glowne = przygotuj("Produkcja");

@@ -1002,11 +1002,10 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
             tabelaWiersz(con, wstaw, 2020002, "", "Wypożyczalnia", rWypZestWynajmowGlowne2020001.Text.Replace(" and isnull(rez_idOjca,0)=0", ""));
         }
 
-        void wierszeWzorceWydrukow(SqlConnection con)
-        {
-            // wzorce standardowe (rezw_id < 0) - po jednym na rodzaj wydruku i przeznaczenie;
-            // nowe wzorce użytkownika (Słowniki) kopiują treść z wzorca standardowego
-            string[] rodzaje = {
+        /// <summary>
+        /// Rodzaje wydruków (rezw_rodzaj), po których Drukuj szuka wzorców; listy rodzaju w Słowniki → Wzorce wydruków.
+        /// </summary>
+        internal static readonly string[] rodzajeWydrukow = {
                 "Rezerwacja", "Umowa najmu", "Użyczenie - zastępcze",
                 "Zlecenie serwisowe - serwis", "Zlecenie serwisowe - klient", "Zlecenie serwisowe - inspekcja", "Zlecenie serwisowe - specjalne 1",
                 "Zlecenie serwisowe - specjalne 2", "Zlecenie serwisowe - publikacja www", "Zlecenie serwisowe - zadatek",
@@ -1023,9 +1022,14 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 "Przechowalnia opon - klient", "Przechowalnia opon - etykiety", "Rozliczenie", "Terminarz",
                 "Wypłata pracownik", "Wypłata pracownik godziny", "Wypłata pracownik podsumowanie", "RODO - Zgoda klienta"
             };
+
+        void wierszeWzorceWydrukow(SqlConnection con)
+        {
+            // wzorce standardowe (rezw_id < 0) - po jednym na rodzaj wydruku i przeznaczenie;
+            // nowe wzorce użytkownika (Słowniki) kopiują treść z wzorca standardowego
             int id = -1;
             foreach (string przeznaczenie in new string[] { "Samochody", "Urządzenia" })
-                foreach (string rodzaj in rodzaje)
+                foreach (string rodzaj in rodzajeWydrukow)
                     tabelaWiersz(con, "insert into nex_wyp__sl_wzorceWydrukow (rezw_id,rezw_nazwa,rezw_rodzaj,rezw_tresc,rezw_domyslny,rezw_przeznaczenie,rezw_kopii,rezw_twpw1,rezw_twpw2,rezw_innaDrukarka,rezw_innaDrukarkaNazwa,rezw_marginesL,rezw_marginesP,rezw_marginesG,rezw_marginesD,rezw_nazwaEmail,rezw_nazwaEmailTresc,rezw_del,rezw_tabelaCzcionka,rezw_tabelaSize) " +
                         "values (@p0,'Standard',@p1,@p2,1,@p3,1,0,0,0,'',0,0,0,0,'','',0,'','')", id--, rodzaj, wzorzecWydruku(rodzaj, przeznaczenie), przeznaczenie);
         }

@@ -1982,6 +1982,7 @@ namespace Program
             this.cbWzorceWydrukowRodzaj.Name = "cbWzorceWydrukowRodzaj";
             this.cbWzorceWydrukowRodzaj.Size = new System.Drawing.Size(200, 20);
             this.cbWzorceWydrukowRodzaj.FormattingEnabled = true;
+            this.cbWzorceWydrukowRodzaj.Items.AddRange(Form1.rodzajeWydrukow);
             this.gbWzorceWydrukow.Controls.Add(this.laCbWzorceWydrukowRodzajFiltr);
             this.laCbWzorceWydrukowRodzajFiltr.AutoSize = true;
             this.laCbWzorceWydrukowRodzajFiltr.Location = new System.Drawing.Point(10, 75);
@@ -1992,6 +1993,8 @@ namespace Program
             this.cbWzorceWydrukowRodzajFiltr.Name = "cbWzorceWydrukowRodzajFiltr";
             this.cbWzorceWydrukowRodzajFiltr.Size = new System.Drawing.Size(200, 20);
             this.cbWzorceWydrukowRodzajFiltr.FormattingEnabled = true;
+            this.cbWzorceWydrukowRodzajFiltr.Items.Add("WSZYSTKIE");
+            this.cbWzorceWydrukowRodzajFiltr.Items.AddRange(Form1.rodzajeWydrukow);
             this.cbWzorceWydrukowRodzajFiltr.SelectedIndexChanged += new System.EventHandler(this.cbWzorceWydrukowRodzajFiltr_SelectedIndexChanged);
             this.gbWzorceWydrukow.Controls.Add(this.chWzorceTwPw1);
             this.chWzorceTwPw1.AutoSize = true;
