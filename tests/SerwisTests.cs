@@ -628,7 +628,8 @@ namespace Tests
         /// </summary>
         static string bramkaSms()
         {
-            ustaw("SMScentrum", "0");
+            // the SMS centre of the default settings row 8902, as wczytaj_parametry reads it
+            ustaw("SMScentrum", wartosc("select us_wartosc1 from nex_wyp_ustawienia where us_id=8902").ToString());
             ustaw("Demo", true);
             string bramka = Path.Combine(Path.GetTempPath(), BAZA_NAZWA + "_sms");
             if (Directory.Exists(bramka)) Directory.Delete(bramka, true);
@@ -1144,6 +1145,8 @@ namespace Tests
             ustaw("oknoZlecenieDrukujKlient", true);
             ustaw("oknoZlecenieDrukujSerwis", true);
             var wydruki = new List<string>();
+            foreach (string rodzaj in new[] { "Zlecenie optyk - klient", "Zlecenie optyk - produkcja" })
+                File.Delete(Path.GetTempPath() + rodzaj + ".html");
             using (var okna = new Okna())
             {
                 listaOptyk(glowne);
@@ -1188,8 +1191,41 @@ namespace Tests
             Assert.Equal(new[] { "-1,25", "-0,50", "90", "-1,00", "32" }, new[] { "zl_dop01", "zl_dop02", "zl_dop03", "zl_dol01", "zl_dop05" }.Select(k => zl[k].ToString()));
             // the list shows it
             Assert.Equal(1, pole<DataGridView>(glowne, "dgvOptyk").Rows.Count);
-            string html = wydruk("Zlecenie optyk - klient");
-            Assert.Contains("Anna Nowak", html);
+            Assert.Contains("Anna Nowak", wydruk("Zlecenie optyk - klient"));
+            // both prints of the default templates carry the prescription (no vehicle)
+            foreach (string rodzaj in new[] { "Zlecenie optyk - klient", "Zlecenie optyk - produkcja" })
+            {
+                Assert.Matches("(?s)Dal OP.*-1,25.*-0,50.*90.*32", wydruk(rodzaj));
+                Assert.DoesNotContain("Pojazd", wydruk(rodzaj));
+            }
+        }
+
+        [Fact]
+        public void WzorceWydrukow_RodzajZListy_NowyWzorzecZeStandardowego()
+        {
+            przygotuj("Optyk");
+            using (var okna = new Okna())
+            using (var slowniki = new global::Program.Slowniki())
+            {
+                slowniki.Show();
+                klik(slowniki, "btWzorceWydrukow_Click");
+                var rodzaj = pole<ComboBox>(slowniki, "cbWzorceWydrukowRodzaj");
+                var filtr = pole<ComboBox>(slowniki, "cbWzorceWydrukowRodzajFiltr");
+                // the kind lists hold the kinds of the standard templates (the filter also "WSZYSTKIE")
+                Assert.Equal(liczba("select count(distinct rezw_rodzaj) from nex_wyp__sl_wzorceWydrukow"), rodzaj.Items.Count);
+                Assert.Equal(new object[] { "WSZYSTKIE" }.Concat(rodzaj.Items.Cast<object>()), filtr.Items.Cast<object>());
+                // a new template of the kind picked in the list, then the list filtered by that kind
+                wywolaj(slowniki, "dgvSlownik_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                pole<TextBox>(slowniki, "textWzorceWydrukowNazwa").Text = "Okulary";
+                rodzaj.SelectedItem = "Zlecenie optyk - klient";
+                klik(slowniki, "btWzorceWydrukowZapisz_Click");
+                Assert.True(okna.komunikaty.Count == 0, okna.ToString());
+                filtr.SelectedItem = "Zlecenie optyk - klient";
+                Assert.Equal(new[] { "Okulary Zlecenie optyk - klient", "Standard Zlecenie optyk - klient" },
+                    pole<DataGridView>(slowniki, "dgvSlownik").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nazwa"].Value + " " + r.Cells["Rodzaj wydruku"].Value));
+            }
+            // it copies the standard template's content
+            StringAssert(wartosc("select rezw_tresc from nex_wyp__sl_wzorceWydrukow where rezw_nazwa='Okulary'"), "{zTabelaRecepta}");
         }
 
         [Fact]

@@ -100,6 +100,8 @@ namespace Program
                         // Zapytania: daty '19000101' i '20990101' zamieniane na okres, {..} na pola i ustawienia JPK,
                         // "--{magazyn}" na warunek magazynu; nagłówek - wiersz na pole, wartość w kolumnie [wartość],
                         // kolejność wierszy jak w eksporcie XML (JPK_V7M (2), JPK_FA (4)).
+                        // JPK_FA: faktury (10 i ich korekty, 14 marża; zakup 1010) bez paragonów (15) - fragmenty
+                        // "dok_typ in (10,15,14) or" i "or dok_typ in (1010)" wycina jpk.exe dla ewidencji Zakup / Sprzedaż.
                         string wstaw = "insert into nex_wyp__jpkWersje (jpkw_id,jpkw_kodSystemowy,jpkw_naglowekXml,jpkw_rodzaj,jpkw_WariantFormularza," +
                             "jpkw_wersjaSchemy,jpkw_zapdokumenty,jpkw_zapDokumentyZakup,jpkw_zapnaglowek,jpkw_zapPozycje) values (@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9)";
                         tabelaWiersz(con, wstaw, 1, "JPK_V7M (2)",
@@ -181,7 +183,7 @@ left join (select rvat_dokid,
  sum(case when vat_symbol<>'zw' and vat_Stawka=0 then rvat_netto end) P_13_6_1,
  sum(case when vat_symbol='zw' then rvat_netto end) P_13_7, sum(rvat_brutto) P_15
  from nex_wyp_rejVat inner join nex_wyp__sl_vat on vat_id=rvat_vatId group by rvat_dokid) rv on rvat_dokid=dok_id
-where (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+where (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_typ<>15 and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
 order by dok_dataWystawienia, dok_id",
                             "",
                             @"select 'Naglowek' sekcja, 'KodFormularza' pole, '{rodzajJpk}' [wartość]
@@ -216,7 +218,7 @@ case when vat_symbol='zw' then 'zw' else convert(varchar(10),convert(int,vat_Sta
 from nex_wyp_dokumentyPozycje inner join nex_wyp_dokumenty on dok_id=dokp_dokid
 left join nex_wyp__towary on tw_id=dokp_twid
 left join nex_wyp__sl_vat on vat_id=dokp_vatid
-where isnull(dokp_material,'')='' and (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
+where isnull(dokp_material,'')='' and (dok_typ in (10,15,14) or dok_typ in (1010)) and dok_typ<>15 and dok_dataWystawienia between '19000101' and '20990101' --{magazyn}
 order by dok_dataWystawienia, dok_id, dokp_lp");
                     }
                     tabelaUtworz(con, "create table nex_email_szablony (sz_id bigint, sz_dni int, sz_dnido int, " +
@@ -751,7 +753,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 42, "Stopka dokumentów", "", "", "",
                 8900, "SMS - hasło", "", "", "",
                 8901, "SMS - nadawca", "", "", "",
-                8902, "SMS - centrum", "", "", "",
+                8902, "SMS - centrum", "0", "", "",
                 8911, "Komunikator - identyfikator", "", "", "",
                 8912, "BazarNEX - grupa", "", "", "",
                 8915, "Panel www - identyfikator", "", "", "",
@@ -1000,11 +1002,10 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
             tabelaWiersz(con, wstaw, 2020002, "", "Wypożyczalnia", rWypZestWynajmowGlowne2020001.Text.Replace(" and isnull(rez_idOjca,0)=0", ""));
         }
 
-        void wierszeWzorceWydrukow(SqlConnection con)
-        {
-            // wzorce standardowe (rezw_id < 0) - po jednym na rodzaj wydruku i przeznaczenie;
-            // nowe wzorce użytkownika (Słowniki) kopiują treść z wzorca standardowego
-            string[] rodzaje = {
+        /// <summary>
+        /// Rodzaje wydruków (rezw_rodzaj), po których Drukuj szuka wzorców; listy rodzaju w Słowniki → Wzorce wydruków.
+        /// </summary>
+        internal static readonly string[] rodzajeWydrukow = {
                 "Rezerwacja", "Umowa najmu", "Użyczenie - zastępcze",
                 "Zlecenie serwisowe - serwis", "Zlecenie serwisowe - klient", "Zlecenie serwisowe - inspekcja", "Zlecenie serwisowe - specjalne 1",
                 "Zlecenie serwisowe - specjalne 2", "Zlecenie serwisowe - publikacja www", "Zlecenie serwisowe - zadatek",
@@ -1021,9 +1022,14 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                 "Przechowalnia opon - klient", "Przechowalnia opon - etykiety", "Rozliczenie", "Terminarz",
                 "Wypłata pracownik", "Wypłata pracownik godziny", "Wypłata pracownik podsumowanie", "RODO - Zgoda klienta"
             };
+
+        void wierszeWzorceWydrukow(SqlConnection con)
+        {
+            // wzorce standardowe (rezw_id < 0) - po jednym na rodzaj wydruku i przeznaczenie;
+            // nowe wzorce użytkownika (Słowniki) kopiują treść z wzorca standardowego
             int id = -1;
             foreach (string przeznaczenie in new string[] { "Samochody", "Urządzenia" })
-                foreach (string rodzaj in rodzaje)
+                foreach (string rodzaj in rodzajeWydrukow)
                     tabelaWiersz(con, "insert into nex_wyp__sl_wzorceWydrukow (rezw_id,rezw_nazwa,rezw_rodzaj,rezw_tresc,rezw_domyslny,rezw_przeznaczenie,rezw_kopii,rezw_twpw1,rezw_twpw2,rezw_innaDrukarka,rezw_innaDrukarkaNazwa,rezw_marginesL,rezw_marginesP,rezw_marginesG,rezw_marginesD,rezw_nazwaEmail,rezw_nazwaEmailTresc,rezw_del,rezw_tabelaCzcionka,rezw_tabelaSize) " +
                         "values (@p0,'Standard',@p1,@p2,1,@p3,1,0,0,0,'',0,0,0,0,'','',0,'','')", id--, rodzaj, wzorzecWydruku(rodzaj, przeznaczenie), przeznaczenie);
         }
@@ -1053,6 +1059,8 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                     "<p>Ilość: {rIloscDni} {rJednostkaRozliczeniowa}<br>Wartość brutto: {rWartoscBruttoPoRazem} ({rWartoscBruttoPoRazemSlownie})<br>" +
                     "Kaucja: {rKaucja}<br>Zaliczka: {rZaliczka}<br>Do zapłaty: {rDoZaplaty}</p>\r\n{rPozostalePozycjeZcenami}\r\n" +
                     "<p>Uwagi: {rUwagi}</p>\r\n<p>Wystawił: {rWystawil}</p>" + stopka;
+            if (rodzaj.StartsWith("Zlecenie optyk"))
+                kartoteka = "<p><b>Recepta:</b></p>\r\n{zTabelaRecepta}\r\n";
             if (rodzaj.StartsWith("Zlecenie"))
                 return naglowek + "<h2>" + rodzaj + " nr {rNr}</h2>\r\n<p>Data przyjęcia: {rDataWystawienia}, zamknięcia: {zDataZamkniecia}<br>Status: {zStatusZlecenieNazwa}</p>\r\n" +
                     klient + kartoteka + "<p>Zgłoszenie klienta: {zZgloszenieKlienta}<br>Opis serwisu: {zOpisSerwisu}</p>\r\n{zTabelaTowaryStandard}\r\n" +
