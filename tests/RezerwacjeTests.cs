@@ -1173,6 +1173,63 @@ namespace Tests
                 Assert.Equal(1, liczba("select count(*) from nex_wyp_pojazdyFoto where pojf_idpoj=2 and pojf_rodzaj='rezWyp'"));
             }
         }
+
+        [Fact]
+        public void Wydruki_RezerwacjiIUmowyZapisanychWOknie()
+        {
+            var okno = przygotuj();
+            string klient = "";
+            var wydruki = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (o is global::Program.kontrahenci k)
+                {
+                    k.dgvKH.CurrentCell = k.dgvKH.Rows.Cast<DataGridViewRow>().First(r => r.Cells["symbol"].Value.ToString() == klient).Cells["symbol"];
+                    klik(k, "btOK_Click");
+                    return true;
+                }
+                if (o is global::Program.Umowa umowa) { klik(umowa, "btZapisz_Click"); return true; }
+                if (!(o is global::Program.Drukuj druk)) return false;
+                // the print as Drukuj saves it for the browser
+                string plik = Path.GetTempPath() + druk.rodzajWydruku + ".html";
+                wydruki.Add(File.Exists(plik) ? File.ReadAllText(plik) : "");
+                File.Delete(plik);
+                druk.DialogResult = DialogResult.Cancel;
+                return true;
+            }))
+            {
+                // two bookings saved in the dialog, each client chosen with its Odbiorca button
+                foreach (var (pojazd, symbol, od, doDnia) in new[] { ("1", "KOWALSKI", dzien(1, 10), dzien(4, 10)), ("2", "NOWAK", dzien(2, 9), dzien(3, 9)) })
+                    using (var rez = nowaRezerwacja(pojazd, od, doDnia, "", ""))
+                    {
+                        klient = symbol;
+                        pole<Button>(rez, "btOdbiorca").PerformClick();
+                        klik(rez, "btZapisz_Click");
+                        Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
+                    }
+                // Generuj umowę prints the contract; then Drukuj rezerwację and Drukuj umowę
+                using (oknoGlowne(okno, okna))
+                    foreach (int id in new[] { 1, 2 })
+                    {
+                        zaznacz(okno, id);
+                        klik(okno, "ribbonButton172_Click");
+                        klik(okno, "ribbonButton20_Click");
+                        klik(okno, "ribbonButton23_Click");
+                    }
+                Assert.DoesNotContain(okna.komunikaty, k => k.Contains("Błąd"));
+                Assert.Equal(6, wydruki.Count);
+                var dane = new[] { ("Jan Kowalski", "Skoda Fabia WX 11111", dzien(1, 10), dzien(4, 10), "369,00"), ("Anna Nowak", "Opel Astra WX 22222", dzien(2, 9), dzien(3, 9), "184,50") };
+                for (int i = 0; i < 6; i++)
+                {
+                    var (nazwa, pojazd, od, doDnia, brutto) = dane[i / 3];
+                    Assert.Contains((i % 3 == 1 ? "<h2>Rezerwacja nr " : "<h2>Umowa najmu nr ") + (i / 3 + 1) + "/WYP/", wydruki[i]);
+                    Assert.Contains("<b>Klient:</b><br>" + nazwa + "<br>", wydruki[i]);
+                    Assert.Contains("<b>Pojazd:</b> " + pojazd, wydruki[i]);
+                    Assert.Contains("Wydanie: " + od.ToString("yyyy-MM-dd HH:mm") + " <br>Zwrot: " + doDnia.ToString("yyyy-MM-dd HH:mm"), wydruki[i]);
+                    Assert.Contains("Wartość brutto: " + brutto + " (", wydruki[i]);
+                }
+            }
+        }
     }
 }
 

@@ -255,7 +255,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
                         "rez_inne1 nvarchar(max), rez_inne2 nvarchar(max), rez_inne3 nvarchar(max), rez_inne4 nvarchar(max), " +
                         "rez_kaucja numeric(18,4), rez_licznikStart numeric(18,4), rez_licznikStop numeric(18,4), " +
                         "rez_limit numeric(18,4), rez_limitcenabrutto numeric(18,4), rez_limitcenanetto numeric(18,4), " +
-                        "rez_limitDoZaplaty numeric(18,4), rez_limitSuma numeric(18,4), rez_mc int, " +
+                        "rez_limitDoZaplaty numeric(18,4), rez_mc int, " +
                         "rez_mOdbioru nvarchar(max), rez_mWydania nvarchar(max), rez_nr int, rez_nrpelny nvarchar(max), " +
                         "rez_nrroz nvarchar(max), rez_odebral nvarchar(max), rez_opis nvarchar(max), " +
                         "rez_paliwoCena numeric(18,4), rez_paliwoCenaNetto numeric(18,4), rez_paliwoDoZaplaty numeric(18,4), " +

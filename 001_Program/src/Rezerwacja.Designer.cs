@@ -686,6 +686,7 @@ namespace Program
             // btOdbiorca
             // 
             this.btOdbiorca.Name = "btOdbiorca";
+            this.btOdbiorca.Click += new System.EventHandler(this.btOdbiorca_Click);
             // 
             // cbRodzajRez
             // 
