@@ -1230,6 +1230,31 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void Ustawienia_WypozyczalniaIRestoNEXOtwierajaSieZDomyslnymi()
+        {
+            var okno = przygotuj();
+            // the widths and heights as the settings are written, with no user.config value
+            foreach (string nazwa in new[] { "oknoWypozyczalniaWysokoscWierszy", "tabelaRestoNEXLewa1Szerokosc" })
+                ustaw(nazwa, Convert.ToInt32(ustawieniaTyp.GetProperty(nazwa).GetCustomAttributesData().Single(a => a.AttributeType.Name == "DefaultSettingValueAttribute").ConstructorArguments[0].Value));
+            var otwarte = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (!(o is global::Program.KalendzrzSerwisUstawienia u)) return false;
+                otwarte.Add(u.tryb + " " + pole<NumericUpDown>(u, u.tryb == "RestoNEX" ? "nrLewaWstazka" : "nrWys").Value);
+                klik(u, "button1_Click");
+                return true;
+            }))
+            using (oknoGlowne(okno, okna))
+            {
+                // Wypożyczalnia > Ustawienia of the calendar, RestoNEX > Ustawienia
+                klik(okno, "btUstawieniaWypTabela_Click");
+                klik(okno, "ribbonButton115_Click");
+                Assert.Equal(new[] { "wypozyczalnia 30", "RestoNEX 280" }, otwarte);
+                Assert.Empty(okna.komunikaty);
+            }
+        }
     }
 }
 

@@ -1754,7 +1754,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("22")]
+        [global::System.Configuration.DefaultSettingValueAttribute("30")]
         public int oknoWypozyczalniaWysokoscWierszy {
             get {
                 return ((int)(this["oknoWypozyczalniaWysokoscWierszy"]));
@@ -3662,7 +3662,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("250")]
+        [global::System.Configuration.DefaultSettingValueAttribute("280")]
         public int tabelaRestoNEXLewa1Szerokosc {
             get {
                 return ((int)(this["tabelaRestoNEXLewa1Szerokosc"]));
