@@ -872,412 +872,460 @@ namespace Program
             this.InitializeComponentPart3();
             this.InitializeComponentPart5();
             // 
-            // tableLayoutPanel1
+            // tableLayoutPanel1: the client, the person and the document on top, the booking's tabs
+            // (dates, prices, places, Zapisz) under them, the vehicle and the positions at the bottom
             // 
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.tabControl2, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.tabControl1, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.tabControl2, 0, 2);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel1.RowCount = 2;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 60F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 40F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(990, 700);
+            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 156F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 331F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(984, 701);
             this.tableLayoutPanel1.TabIndex = 0;
+            // captions of the fields that have no label of their own
+            void podpis(System.Windows.Forms.Control rodzic, string tekst, int x, int y)
+            {
+                rodzic.Controls.Add(new System.Windows.Forms.Label { AutoSize = true, Location = new System.Drawing.Point(x, y), Text = tekst });
+            }
             // 
             // panel1
             // 
-            this.panel1.AutoScroll = true;
+            this.panel1.Controls.Add(this.groupBox5);
+            this.panel1.Controls.Add(this.groupBox4);
+            this.panel1.Controls.Add(this.panel3);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.TabIndex = 0;
             // 
-            // plain placement of the controls whose container is not known
+            // groupBox5: the client (btOdbiorca fills it)
             // 
-            // tabControl1: pages
+            this.groupBox5.Controls.Add(this.btOdbiorca);
+            this.groupBox5.Controls.Add(this.lbSymbol);
+            this.groupBox5.Controls.Add(this.btInfo);
+            this.groupBox5.Controls.Add(this.label7);
+            this.groupBox5.Controls.Add(this.lbNazwa);
+            this.groupBox5.Controls.Add(this.lbUlica);
+            this.groupBox5.Controls.Add(this.lbMiasto);
+            this.groupBox5.Controls.Add(this.lbNip);
+            this.groupBox5.Controls.Add(this.textTelefon);
+            this.groupBox5.Controls.Add(this.textEmail);
+            podpis(this.groupBox5, "Telefon:", 6, 115);
+            podpis(this.groupBox5, "E-mail:", 162, 115);
+            this.groupBox5.Location = new System.Drawing.Point(0, 0);
+            this.groupBox5.Size = new System.Drawing.Size(330, 148);
+            this.groupBox5.Text = "Klient";
+            this.btOdbiorca.Location = new System.Drawing.Point(6, 16);
+            this.btOdbiorca.Size = new System.Drawing.Size(100, 23);
+            this.btOdbiorca.Text = "Odbiorca";
+            this.lbSymbol.AutoSize = true;
+            this.lbSymbol.Location = new System.Drawing.Point(112, 21);
+            this.btInfo.Location = new System.Drawing.Point(212, 16);
+            this.btInfo.Size = new System.Drawing.Size(60, 23);
+            this.btInfo.Text = "Info";
+            this.btInfo.Visible = false;
+            this.lbNazwa.Location = new System.Drawing.Point(6, 44);
+            this.lbNazwa.Size = new System.Drawing.Size(318, 15);
+            this.lbUlica.Location = new System.Drawing.Point(6, 60);
+            this.lbUlica.Size = new System.Drawing.Size(318, 15);
+            this.lbMiasto.Location = new System.Drawing.Point(6, 76);
+            this.lbMiasto.Size = new System.Drawing.Size(318, 15);
+            this.lbNip.Location = new System.Drawing.Point(6, 92);
+            this.lbNip.Size = new System.Drawing.Size(318, 15);
+            this.textTelefon.Location = new System.Drawing.Point(60, 112);
+            this.textTelefon.Size = new System.Drawing.Size(96, 20);
+            this.textEmail.Location = new System.Drawing.Point(210, 112);
+            this.textEmail.Size = new System.Drawing.Size(114, 20);
+            // 
+            // groupBox4: the person who takes the vehicle (cbPracownicy fills it from the client's card)
+            // 
+            this.groupBox4.Controls.Add(this.cbPracownicy);
+            this.groupBox4.Controls.Add(this.pcAddPracownik);
+            this.groupBox4.Controls.Add(this.textOdebral);
+            this.groupBox4.Controls.Add(this.textPesel);
+            this.groupBox4.Controls.Add(this.label48);
+            this.groupBox4.Controls.Add(this.textPrawojazdy);
+            this.groupBox4.Controls.Add(this.textDowodOsobisty);
+            this.groupBox4.Controls.Add(this.textAdres);
+            podpis(this.groupBox4, "Pracownik:", 6, 19);
+            podpis(this.groupBox4, "Odebrał:", 6, 45);
+            podpis(this.groupBox4, "PESEL:", 6, 71);
+            podpis(this.groupBox4, "Dowód osob.:", 6, 97);
+            podpis(this.groupBox4, "Adres:", 6, 123);
+            this.groupBox4.Location = new System.Drawing.Point(334, 0);
+            this.groupBox4.Size = new System.Drawing.Size(390, 148);
+            this.groupBox4.Text = "Odbierający";
+            this.cbPracownicy.Location = new System.Drawing.Point(88, 16);
+            this.cbPracownicy.Size = new System.Drawing.Size(268, 21);
+            this.pcAddPracownik.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcAddPracownik.Image = global::Program.Properties.Resources.btPlus;
+            this.pcAddPracownik.Location = new System.Drawing.Point(360, 16);
+            this.pcAddPracownik.Size = new System.Drawing.Size(21, 21);
+            this.pcAddPracownik.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.toolTip001.SetToolTip(this.pcAddPracownik, "Dodaj pracownika kontrahenta");
+            this.textOdebral.Location = new System.Drawing.Point(88, 42);
+            this.textOdebral.Size = new System.Drawing.Size(293, 20);
+            this.textPesel.Location = new System.Drawing.Point(88, 68);
+            this.textPesel.Size = new System.Drawing.Size(100, 20);
+            this.label48.AutoSize = true;
+            this.label48.Location = new System.Drawing.Point(192, 71);
+            this.label48.Text = "Prawo jazdy:";
+            this.textPrawojazdy.Location = new System.Drawing.Point(275, 68);
+            this.textPrawojazdy.Size = new System.Drawing.Size(106, 20);
+            this.textDowodOsobisty.Location = new System.Drawing.Point(88, 94);
+            this.textDowodOsobisty.Size = new System.Drawing.Size(100, 20);
+            this.textAdres.Location = new System.Drawing.Point(88, 120);
+            this.textAdres.Size = new System.Drawing.Size(293, 20);
+            // 
+            // panel3: the booking's number, date, status, seller and type; the vehicle buttons
+            // 
+            this.panel3.Controls.Add(this.lbZlecNrPelny);
+            this.panel3.Controls.Add(this.dtZgloszenia);
+            this.panel3.Controls.Add(this.cbStatusRez);
+            this.panel3.Controls.Add(this.cbHandlowiec);
+            this.panel3.Controls.Add(this.label5);
+            this.panel3.Controls.Add(this.cbRodzajRez);
+            this.panel3.Controls.Add(this.btPojazd);
+            this.panel3.Controls.Add(this.btPojEdit);
+            podpis(this.panel3, "Data:", 3, 27);
+            podpis(this.panel3, "Status:", 3, 51);
+            podpis(this.panel3, "Wystawił:", 3, 75);
+            this.panel3.Location = new System.Drawing.Point(728, 0);
+            this.panel3.Size = new System.Drawing.Size(250, 148);
+            this.lbZlecNrPelny.AutoSize = true;
+            this.lbZlecNrPelny.Location = new System.Drawing.Point(3, 5);
+            this.lbZlecNrPelny.Text = "Rezerwacja nr: (AUTO)";
+            this.dtZgloszenia.Location = new System.Drawing.Point(70, 24);
+            this.dtZgloszenia.Size = new System.Drawing.Size(110, 20);
+            this.cbStatusRez.Location = new System.Drawing.Point(70, 48);
+            this.cbStatusRez.Size = new System.Drawing.Size(177, 21);
+            this.cbHandlowiec.Location = new System.Drawing.Point(70, 72);
+            this.cbHandlowiec.Size = new System.Drawing.Size(177, 21);
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(3, 99);
+            this.label5.Text = "Rodzaj:";
+            this.label5.Visible = false;
+            this.cbRodzajRez.Location = new System.Drawing.Point(70, 96);
+            this.cbRodzajRez.Size = new System.Drawing.Size(177, 21);
+            this.cbRodzajRez.Visible = false;
+            this.btPojazd.Location = new System.Drawing.Point(3, 122);
+            this.btPojazd.Size = new System.Drawing.Size(120, 23);
+            this.btPojazd.Text = "Pojazd";
+            this.btPojEdit.Location = new System.Drawing.Point(127, 122);
+            this.btPojEdit.Size = new System.Drawing.Size(120, 23);
+            this.btPojEdit.Text = "Karta pojazdu";
+            // 
+            // tabControl1: Rezerwacja (the places set by InitializeComponentPart2), Dodatkowe
+            // 
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage6);
             this.tabControl1.Controls.Add(this.tabPage5);
-            this.panel1.Controls.Add(this.nrWartoscBruttoPoWyposazenie);
-            this.nrWartoscBruttoPoWyposazenie.Location = new System.Drawing.Point(3, 3);
-            this.nrWartoscBruttoPoWyposazenie.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.btUmowaGeneruj);
-            this.btUmowaGeneruj.Location = new System.Drawing.Point(89, 3);
-            this.panel1.Controls.Add(this.btUmowaUsun);
-            this.btUmowaUsun.Location = new System.Drawing.Point(256, 3);
-            this.panel1.Controls.Add(this.dgvNaglowek);
-            this.dgvNaglowek.Location = new System.Drawing.Point(3, 32);
-            this.dgvNaglowek.Size = new System.Drawing.Size(950, 150);
-            this.panel1.Controls.Add(this.textPojID);
-            this.textPojID.Location = new System.Drawing.Point(3, 188);
-            this.textPojID.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.btPojEdit);
-            this.btPojEdit.Location = new System.Drawing.Point(159, 188);
-            this.btPojEdit.Size = new System.Drawing.Size(100, 23);
-            this.btPojEdit.Text = "Poj edit";
-            this.panel1.Controls.Add(this.textSymbolZlec);
-            this.textSymbolZlec.Location = new System.Drawing.Point(265, 188);
-            this.textSymbolZlec.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textKhId);
-            this.textKhId.Location = new System.Drawing.Point(421, 188);
-            this.textKhId.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.lbZlecNrPelny);
-            this.lbZlecNrPelny.Location = new System.Drawing.Point(577, 188);
-            this.lbZlecNrPelny.AutoSize = true;
-            this.lbZlecNrPelny.Text = "Rezerwacja nr: (AUTO)";
-            this.panel1.Controls.Add(this.dgvTowary);
-            this.dgvTowary.Location = new System.Drawing.Point(3, 217);
-            this.dgvTowary.Size = new System.Drawing.Size(950, 150);
-            this.panel1.Controls.Add(this.nrTowaryWartosc);
-            this.nrTowaryWartosc.Location = new System.Drawing.Point(3, 373);
-            this.nrTowaryWartosc.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.btWczytajCeny);
-            this.btWczytajCeny.Location = new System.Drawing.Point(89, 373);
-            this.panel1.Controls.Add(this.gbCeny);
-            this.gbCeny.Location = new System.Drawing.Point(3, 402);
-            this.panel1.Controls.Add(this.gbLimity);
-            this.gbLimity.Location = new System.Drawing.Point(708, 402);
-            this.panel1.Controls.Add(this.gbPodsumowanie);
-            this.gbPodsumowanie.Location = new System.Drawing.Point(3, 540);
-            this.panel1.Controls.Add(this.gbPaliwo);
-            this.gbPaliwo.Location = new System.Drawing.Point(241, 540);
-            this.panel1.Controls.Add(this.panelZapisz);
-            this.panelZapisz.Location = new System.Drawing.Point(479, 540);
-            this.panel1.Controls.Add(this.textUwagi);
-            this.textUwagi.Location = new System.Drawing.Point(3, 644);
-            this.panel1.Controls.Add(this.nrCenaBruttoDoba);
-            this.nrCenaBruttoDoba.Location = new System.Drawing.Point(471, 644);
-            this.panel1.Controls.Add(this.textPojOpis);
-            this.textPojOpis.Location = new System.Drawing.Point(548, 644);
-            this.panel1.Controls.Add(this.nrCenaNettoGodzina);
-            this.nrCenaNettoGodzina.Location = new System.Drawing.Point(3, 770);
-            this.panel1.Controls.Add(this.label3);
-            this.label3.Location = new System.Drawing.Point(80, 770);
-            this.panel1.Controls.Add(this.label22);
-            this.label22.Location = new System.Drawing.Point(142, 770);
-            this.panel1.Controls.Add(this.nrKaucjaDoba);
-            this.nrKaucjaDoba.Location = new System.Drawing.Point(191, 770);
-            this.panel1.Controls.Add(this.nrCenaBruttoGodzina);
-            this.nrCenaBruttoGodzina.Location = new System.Drawing.Point(268, 770);
-            this.panel1.Controls.Add(this.label24);
-            this.label24.Location = new System.Drawing.Point(345, 770);
-            this.panel1.Controls.Add(this.label23);
-            this.label23.Location = new System.Drawing.Point(416, 770);
-            this.panel1.Controls.Add(this.groupBox5);
-            this.groupBox5.Location = new System.Drawing.Point(484, 770);
-            this.groupBox5.Size = new System.Drawing.Size(300, 120);
-            this.groupBox5.Text = "Group box5";
-            this.panel1.Controls.Add(this.groupBox4);
-            this.groupBox4.Location = new System.Drawing.Point(3, 896);
-            this.groupBox4.Size = new System.Drawing.Size(300, 120);
-            this.groupBox4.Text = "Group box4";
-            this.panel1.Controls.Add(this.pcAddPracownik);
-            this.pcAddPracownik.Location = new System.Drawing.Point(309, 896);
-            this.pcAddPracownik.Size = new System.Drawing.Size(21, 21);
-            this.panel1.Controls.Add(this.panel3);
-            this.panel3.Location = new System.Drawing.Point(336, 896);
-            this.panel3.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.tabControl1);
-            this.tabControl1.Location = new System.Drawing.Point(3, 1022);
-            this.tabControl1.Size = new System.Drawing.Size(950, 300);
-            this.panel1.Controls.Add(this.pcPowiadomieniaZwrot);
-            this.pcPowiadomieniaZwrot.Location = new System.Drawing.Point(3, 1328);
-            this.pcPowiadomieniaZwrot.Size = new System.Drawing.Size(21, 21);
-            this.panel1.Controls.Add(this.pcPowiadomieniaWyd);
-            this.pcPowiadomieniaWyd.Location = new System.Drawing.Point(30, 1328);
-            this.panel1.Controls.Add(this.pcModbioruAdd);
-            this.pcModbioruAdd.Location = new System.Drawing.Point(59, 1328);
-            this.panel1.Controls.Add(this.pcMwydaniaAdd);
-            this.pcMwydaniaAdd.Location = new System.Drawing.Point(86, 1328);
-            this.panel1.Controls.Add(this.groupBox3);
-            this.groupBox3.Location = new System.Drawing.Point(113, 1328);
-            this.panel1.Controls.Add(this.panel5);
-            this.panel5.Location = new System.Drawing.Point(376, 1328);
-            this.panel5.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel2.Location = new System.Drawing.Point(3, 1463);
-            this.panel2.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.tableLayoutPanel5);
-            this.tableLayoutPanel5.Location = new System.Drawing.Point(309, 1463);
-            this.tableLayoutPanel5.Size = new System.Drawing.Size(400, 200);
-            this.panel1.Controls.Add(this.dgvWyposazenie);
-            this.dgvWyposazenie.Location = new System.Drawing.Point(3, 1669);
-            this.dgvWyposazenie.Size = new System.Drawing.Size(950, 150);
-            this.panel1.Controls.Add(this.tableLayoutPanel4);
-            this.tableLayoutPanel4.Location = new System.Drawing.Point(3, 1825);
-            this.tableLayoutPanel4.Size = new System.Drawing.Size(400, 200);
-            this.panel1.Controls.Add(this.panelWyposazenie);
-            this.panelWyposazenie.Location = new System.Drawing.Point(409, 1825);
-            this.panelWyposazenie.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.panel8);
-            this.panel8.Location = new System.Drawing.Point(3, 2031);
-            this.panel8.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.tableLayoutPanel3);
-            this.tableLayoutPanel3.Location = new System.Drawing.Point(309, 2031);
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(400, 200);
-            this.panel1.Controls.Add(this.panel6);
-            this.panel6.Location = new System.Drawing.Point(3, 2237);
-            this.panel6.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.panelDodatkowePojazd);
-            this.panelDodatkowePojazd.Location = new System.Drawing.Point(309, 2237);
-            this.panelDodatkowePojazd.Size = new System.Drawing.Size(300, 100);
-            this.panel1.Controls.Add(this.dgvCenyKh);
-            this.dgvCenyKh.Location = new System.Drawing.Point(3, 2343);
-            this.dgvCenyKh.Size = new System.Drawing.Size(950, 150);
-            this.panel1.Controls.Add(this.dgvFifo);
-            this.dgvFifo.Location = new System.Drawing.Point(3, 2499);
-            this.dgvFifo.Size = new System.Drawing.Size(950, 150);
-            this.panel1.Controls.Add(this.nrUslugi);
-            this.nrUslugi.Location = new System.Drawing.Point(3, 2655);
-            this.nrUslugi.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.nrTowary);
-            this.nrTowary.Location = new System.Drawing.Point(89, 2655);
-            this.nrTowary.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.nrCenaNettoMiesiac);
-            this.nrCenaNettoMiesiac.Location = new System.Drawing.Point(175, 2655);
-            this.nrCenaNettoMiesiac.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.nrCenaBruttoMiesiac);
-            this.nrCenaBruttoMiesiac.Location = new System.Drawing.Point(261, 2655);
-            this.nrCenaBruttoMiesiac.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.nrCenaNettoDoba);
-            this.nrCenaNettoDoba.Location = new System.Drawing.Point(347, 2655);
-            this.nrCenaNettoDoba.Size = new System.Drawing.Size(80, 20);
-            this.panel1.Controls.Add(this.rbDolicz);
-            this.rbDolicz.Location = new System.Drawing.Point(433, 2655);
-            this.rbDolicz.AutoSize = true;
-            this.rbDolicz.Text = "Dolicz";
-            this.panel1.Controls.Add(this.rbOsobno);
-            this.rbOsobno.Location = new System.Drawing.Point(559, 2655);
-            this.rbOsobno.AutoSize = true;
-            this.rbOsobno.Text = "Osobno";
-            this.panel1.Controls.Add(this.rbGratis);
-            this.rbGratis.Location = new System.Drawing.Point(685, 2655);
-            this.rbGratis.AutoSize = true;
-            this.rbGratis.Text = "Gratis";
-            this.panel1.Controls.Add(this.btPojazd);
-            this.btPojazd.Location = new System.Drawing.Point(811, 2655);
-            this.btPojazd.Size = new System.Drawing.Size(100, 23);
-            this.panel1.Controls.Add(this.btOdbiorca);
-            this.btOdbiorca.Location = new System.Drawing.Point(3, 2684);
-            this.btOdbiorca.Size = new System.Drawing.Size(100, 23);
-            this.btOdbiorca.Text = "Odbiorca";
-            this.panel1.Controls.Add(this.cbRodzajRez);
-            this.cbRodzajRez.Location = new System.Drawing.Point(109, 2684);
-            this.cbRodzajRez.Size = new System.Drawing.Size(150, 21);
-            this.panel1.Controls.Add(this.chInnaDataOdbioru);
-            this.chInnaDataOdbioru.Location = new System.Drawing.Point(265, 2684);
-            this.panel1.Controls.Add(this.dtRezOdbior);
-            this.dtRezOdbior.Location = new System.Drawing.Point(383, 2684);
-            this.panel1.Controls.Add(this.dtKalDoGOdbior);
-            this.dtKalDoGOdbior.Location = new System.Drawing.Point(489, 2684);
-            this.panel1.Controls.Add(this.btWyposazenieDodaj);
-            this.btWyposazenieDodaj.Location = new System.Drawing.Point(546, 2684);
-            this.btWyposazenieDodaj.Size = new System.Drawing.Size(100, 23);
-            this.panel1.Controls.Add(this.textPojSymbol);
-            this.textPojSymbol.Location = new System.Drawing.Point(652, 2684);
-            this.textPojSymbol.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojRodzaj);
-            this.textPojRodzaj.Location = new System.Drawing.Point(808, 2684);
-            this.textPojRodzaj.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojNrRej);
-            this.textPojNrRej.Location = new System.Drawing.Point(3, 2713);
-            this.textPojNrRej.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojNadwozie);
-            this.textPojNadwozie.Location = new System.Drawing.Point(159, 2713);
-            this.textPojNadwozie.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojMarka);
-            this.textPojMarka.Location = new System.Drawing.Point(315, 2713);
-            this.textPojMarka.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojModel);
-            this.textPojModel.Location = new System.Drawing.Point(471, 2713);
-            this.textPojModel.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojPojemnosc);
-            this.textPojPojemnosc.Location = new System.Drawing.Point(627, 2713);
-            this.textPojPojemnosc.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojRokprod);
-            this.textPojRokprod.Location = new System.Drawing.Point(783, 2713);
-            this.textPojRokprod.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojPaliwo);
-            this.textPojPaliwo.Location = new System.Drawing.Point(3, 2739);
-            this.textPojPaliwo.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPojOsob);
-            this.textPojOsob.Location = new System.Drawing.Point(159, 2739);
-            this.textPojOsob.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.cbVat2);
-            this.cbVat2.Location = new System.Drawing.Point(315, 2739);
-            this.panel1.Controls.Add(this.cbModbioru);
-            this.cbModbioru.Location = new System.Drawing.Point(370, 2739);
-            this.panel1.Controls.Add(this.cbMwydania);
-            this.cbMwydania.Location = new System.Drawing.Point(499, 2739);
-            this.panel1.Controls.Add(this.lbNazwa);
-            this.lbNazwa.Location = new System.Drawing.Point(628, 2739);
-            this.lbNazwa.AutoSize = true;
-            this.panel1.Controls.Add(this.textTelefon);
-            this.textTelefon.Location = new System.Drawing.Point(734, 2739);
-            this.textTelefon.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textKodKreskowy);
-            this.textKodKreskowy.Location = new System.Drawing.Point(3, 2766);
-            this.textKodKreskowy.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.lbSymbol);
-            this.lbSymbol.Location = new System.Drawing.Point(159, 2766);
-            this.lbSymbol.AutoSize = true;
-            this.panel1.Controls.Add(this.lbMiasto);
-            this.lbMiasto.Location = new System.Drawing.Point(265, 2766);
-            this.lbMiasto.AutoSize = true;
-            this.panel1.Controls.Add(this.lbUlica);
-            this.lbUlica.Location = new System.Drawing.Point(371, 2766);
-            this.lbUlica.AutoSize = true;
-            this.panel1.Controls.Add(this.textEmail);
-            this.textEmail.Location = new System.Drawing.Point(477, 2766);
-            this.textEmail.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.lbNip);
-            this.lbNip.Location = new System.Drawing.Point(633, 2766);
-            this.lbNip.AutoSize = true;
-            this.panel1.Controls.Add(this.cbPracownicy);
-            this.cbPracownicy.Location = new System.Drawing.Point(739, 2766);
-            this.cbPracownicy.Size = new System.Drawing.Size(150, 21);
-            this.panel1.Controls.Add(this.lbMc);
-            this.lbMc.Location = new System.Drawing.Point(3, 2793);
-            this.lbMc.AutoSize = true;
-            this.panel1.Controls.Add(this.dtZgloszenia);
-            this.dtZgloszenia.Location = new System.Drawing.Point(109, 2793);
-            this.dtZgloszenia.Size = new System.Drawing.Size(120, 20);
-            this.panel1.Controls.Add(this.lbRok);
-            this.lbRok.Location = new System.Drawing.Point(235, 2793);
-            this.lbRok.AutoSize = true;
-            this.panel1.Controls.Add(this.lbZlecenie);
-            this.lbZlecenie.Location = new System.Drawing.Point(341, 2793);
-            this.lbZlecenie.AutoSize = true;
-            this.lbZlecenie.Text = "(AUTO)";
-            this.panel1.Controls.Add(this.btAnuluj);
-            this.btAnuluj.Location = new System.Drawing.Point(447, 2793);
-            this.panel1.Controls.Add(this.btZapisz);
-            this.btZapisz.Location = new System.Drawing.Point(515, 2793);
-            this.panel1.Controls.Add(this.btDrukujUmowa);
-            this.btDrukujUmowa.Location = new System.Drawing.Point(682, 2793);
-            this.panel1.Controls.Add(this.label16);
-            this.label16.Location = new System.Drawing.Point(711, 2793);
-            this.panel1.Controls.Add(this.label18);
-            this.label18.Location = new System.Drawing.Point(757, 2793);
-            this.panel1.Controls.Add(this.textMOdbioru);
-            this.textMOdbioru.Location = new System.Drawing.Point(3, 2822);
-            this.panel1.Controls.Add(this.textMWydania);
-            this.textMWydania.Location = new System.Drawing.Point(266, 2822);
-            this.panel1.Controls.Add(this.label17);
-            this.label17.Location = new System.Drawing.Point(529, 2822);
-            this.panel1.Controls.Add(this.btJednorazowa);
-            this.btJednorazowa.Location = new System.Drawing.Point(623, 2822);
-            this.btJednorazowa.Size = new System.Drawing.Size(100, 23);
-            this.btJednorazowa.Text = "Jednorazowa";
-            this.panel1.Controls.Add(this.label5);
-            this.label5.Location = new System.Drawing.Point(729, 2822);
-            this.label5.AutoSize = true;
-            this.label5.Text = "Label5";
-            this.panel1.Controls.Add(this.btInfo);
-            this.btInfo.Location = new System.Drawing.Point(835, 2822);
-            this.btInfo.Size = new System.Drawing.Size(100, 23);
-            this.btInfo.Text = "Info";
-            this.panel1.Controls.Add(this.tpPojemnosc);
-            this.tpPojemnosc.Location = new System.Drawing.Point(3, 3029);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.TabIndex = 1;
+            this.tabPage1.Controls.Add(this.btWczytajCeny);
+            this.tabPage1.Controls.Add(this.groupBox3);
+            this.tabPage1.Controls.Add(this.gbCeny);
+            this.tabPage1.Controls.Add(this.gbLimity);
+            this.tabPage1.Controls.Add(this.gbPodsumowanie);
+            this.tabPage1.Controls.Add(this.gbPaliwo);
+            this.tabPage1.Controls.Add(this.panelZapisz);
+            this.tabPage1.Controls.Add(this.label16);
+            this.tabPage1.Controls.Add(this.textUwagi);
+            this.tabPage1.Controls.Add(this.cbMwydania);
+            this.tabPage1.Controls.Add(this.label17);
+            this.tabPage1.Controls.Add(this.pcMwydaniaAdd);
+            this.tabPage1.Controls.Add(this.pcPowiadomieniaWyd);
+            this.tabPage1.Controls.Add(this.textMWydania);
+            this.tabPage1.Controls.Add(this.dtRezOdbior);
+            this.tabPage1.Controls.Add(this.chInnaDataOdbioru);
+            this.tabPage1.Controls.Add(this.dtKalDoGOdbior);
+            this.tabPage1.Controls.Add(this.cbModbioru);
+            this.tabPage1.Controls.Add(this.label18);
+            this.tabPage1.Controls.Add(this.pcModbioruAdd);
+            this.tabPage1.Controls.Add(this.pcPowiadomieniaZwrot);
+            this.tabPage1.Controls.Add(this.textMOdbioru);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Size = new System.Drawing.Size(968, 299);
+            this.tabPage1.Text = "Rezerwacja";
+            this.pcPowiadomieniaZwrot.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pcPowiadomieniaZwrot.Image = global::Program.Properties.Resources.powiadom01out;
+            this.pcPowiadomieniaZwrot.Location = new System.Drawing.Point(237, 229);
+            this.pcPowiadomieniaZwrot.Size = new System.Drawing.Size(23, 21);
+            this.pcPowiadomieniaZwrot.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.toolTip001.SetToolTip(this.pcPowiadomieniaZwrot, "Dodaj przypomnienie o zwrocie");
+            this.panelZapisz.Controls.Add(this.btUmowaGeneruj);
+            this.panelZapisz.Controls.Add(this.btDrukujUmowa);
+            this.panelZapisz.Controls.Add(this.btUmowaUsun);
+            this.panelZapisz.Controls.Add(this.btZapisz);
+            this.panelZapisz.Controls.Add(this.btAnuluj);
+            // 
+            // tabControl2: the vehicle, its equipment, the goods and services, the vehicle's prices
+            // 
+            this.tabPage3.Text = "Pojazd";
+            this.tabPage7.Controls.Add(this.tableLayoutPanel5);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Size = new System.Drawing.Size(976, 188);
+            this.tabPage7.Text = "Wyposażenie";
+            this.tabPage8.Controls.Add(this.tableLayoutPanel3);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Size = new System.Drawing.Size(976, 188);
+            this.tabPage8.Text = "Towary i usługi";
+            this.tabPage4.Controls.Add(this.panelDodatkowePojazd);
+            this.tabPage4.Text = "Cennik pojazdu";
+            // tableLayoutPanel2: the vehicle's card on the left, the client's own prices on the right
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 490F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Controls.Add(this.panel5, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.panel2, 1, 0);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.RowCount = 1;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.panel5.Controls.Add(this.textPojSymbol);
+            this.panel5.Controls.Add(this.tpNrRej);
+            this.panel5.Controls.Add(this.textPojNrRej);
+            this.panel5.Controls.Add(this.textPojMarka);
+            this.panel5.Controls.Add(this.textPojModel);
+            this.panel5.Controls.Add(this.tpRodzaj);
+            this.panel5.Controls.Add(this.textPojRodzaj);
+            this.panel5.Controls.Add(this.tpNadwozie);
+            this.panel5.Controls.Add(this.textPojNadwozie);
+            this.panel5.Controls.Add(this.tpPojemnosc);
+            this.panel5.Controls.Add(this.textPojPojemnosc);
+            this.panel5.Controls.Add(this.tpRokProd);
+            this.panel5.Controls.Add(this.textPojRokprod);
+            this.panel5.Controls.Add(this.tpRodzajPaliwa);
+            this.panel5.Controls.Add(this.textPojPaliwo);
+            this.panel5.Controls.Add(this.tpIloscOsob);
+            this.panel5.Controls.Add(this.textPojOsob);
+            podpis(this.panel5, "Symbol:", 3, 9);
+            podpis(this.panel5, "Marka:", 3, 61);
+            podpis(this.panel5, "Model:", 3, 87);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textPojSymbol.Location = new System.Drawing.Point(76, 6);
+            this.textPojSymbol.Size = new System.Drawing.Size(160, 20);
+            this.tpNrRej.Location = new System.Drawing.Point(3, 35);
+            this.textPojNrRej.Location = new System.Drawing.Point(76, 32);
+            this.textPojNrRej.Size = new System.Drawing.Size(160, 20);
+            this.textPojMarka.Location = new System.Drawing.Point(76, 58);
+            this.textPojMarka.Size = new System.Drawing.Size(160, 20);
+            this.textPojModel.Location = new System.Drawing.Point(76, 84);
+            this.textPojModel.Size = new System.Drawing.Size(160, 20);
+            this.tpRodzaj.Location = new System.Drawing.Point(3, 113);
+            this.textPojRodzaj.Location = new System.Drawing.Point(76, 110);
+            this.textPojRodzaj.Size = new System.Drawing.Size(160, 20);
+            this.tpNadwozie.Location = new System.Drawing.Point(245, 9);
+            this.textPojNadwozie.Location = new System.Drawing.Point(318, 6);
+            this.textPojNadwozie.Size = new System.Drawing.Size(160, 20);
             this.tpPojemnosc.AutoSize = true;
-            this.panel1.Controls.Add(this.tpRodzajPaliwa);
-            this.tpRodzajPaliwa.Location = new System.Drawing.Point(109, 3029);
-            this.tpRodzajPaliwa.AutoSize = true;
-            this.panel1.Controls.Add(this.label48);
-            this.label48.Location = new System.Drawing.Point(215, 3029);
-            this.label48.AutoSize = true;
-            this.panel1.Controls.Add(this.tpRokProd);
-            this.tpRokProd.Location = new System.Drawing.Point(321, 3029);
+            this.tpPojemnosc.Location = new System.Drawing.Point(245, 35);
+            this.tpPojemnosc.Text = "Pojemność:";
+            this.textPojPojemnosc.Location = new System.Drawing.Point(318, 32);
+            this.textPojPojemnosc.Size = new System.Drawing.Size(160, 20);
             this.tpRokProd.AutoSize = true;
-            this.panel1.Controls.Add(this.cbStatusRez);
-            this.cbStatusRez.Location = new System.Drawing.Point(427, 3029);
-            this.cbStatusRez.Size = new System.Drawing.Size(150, 21);
-            this.panel1.Controls.Add(this.cbHandlowiec);
-            this.cbHandlowiec.Location = new System.Drawing.Point(583, 3029);
-            this.cbHandlowiec.Size = new System.Drawing.Size(150, 21);
-            this.panel1.Controls.Add(this.textOdebral);
-            this.textOdebral.Location = new System.Drawing.Point(3, 3212);
-            this.textOdebral.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPesel);
-            this.textPesel.Location = new System.Drawing.Point(159, 3212);
-            this.textPesel.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textPrawojazdy);
-            this.textPrawojazdy.Location = new System.Drawing.Point(315, 3212);
-            this.textPrawojazdy.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textDowodOsobisty);
-            this.textDowodOsobisty.Location = new System.Drawing.Point(471, 3212);
-            this.textDowodOsobisty.Size = new System.Drawing.Size(150, 20);
-            this.panel1.Controls.Add(this.textAdres);
-            this.textAdres.Location = new System.Drawing.Point(627, 3212);
-            this.textAdres.Size = new System.Drawing.Size(150, 20);
+            this.tpRokProd.Location = new System.Drawing.Point(245, 61);
+            this.tpRokProd.Text = "Rok prod.:";
+            this.textPojRokprod.Location = new System.Drawing.Point(318, 58);
+            this.textPojRokprod.Size = new System.Drawing.Size(160, 20);
+            this.tpRodzajPaliwa.AutoSize = true;
+            this.tpRodzajPaliwa.Location = new System.Drawing.Point(245, 87);
+            this.tpRodzajPaliwa.Text = "Paliwo:";
+            this.textPojPaliwo.Location = new System.Drawing.Point(318, 84);
+            this.textPojPaliwo.Size = new System.Drawing.Size(160, 20);
+            this.tpIloscOsob.Location = new System.Drawing.Point(245, 113);
+            this.textPojOsob.Location = new System.Drawing.Point(318, 110);
+            this.textPojOsob.Size = new System.Drawing.Size(160, 20);
+            this.panel2.Controls.Add(this.dgvCenyKh);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvCenyKh.Dock = System.Windows.Forms.DockStyle.Fill;
+            // tableLayoutPanel5: the equipment (further vehicles of the booking) above its buttons
+            this.tableLayoutPanel5.ColumnCount = 1;
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.Controls.Add(this.dgvWyposazenie, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.tableLayoutPanel4, 0, 1);
+            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel5.RowCount = 2;
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
+            this.dgvWyposazenie.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel4.ColumnCount = 2;
+            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 600F));
+            this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel4.Controls.Add(this.panelWyposazenie, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.panel8, 1, 0);
+            this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel4.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel4.RowCount = 1;
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.panelWyposazenie.Controls.Add(this.btWyposazenieDodaj);
+            this.panelWyposazenie.Controls.Add(this.btWyposazenieUsun);
+            this.panelWyposazenie.Controls.Add(this.textKodKreskowy);
+            this.panelWyposazenie.Controls.Add(this.btCzytnik);
+            this.panelWyposazenie.Controls.Add(this.nrWartoscBruttoPoWyposazenie);
+            podpis(this.panelWyposazenie, "Wartość:", 440, 6);
+            this.panelWyposazenie.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btWyposazenieDodaj.Location = new System.Drawing.Point(0, 1);
+            this.btWyposazenieDodaj.Size = new System.Drawing.Size(120, 23);
+            this.btWyposazenieDodaj.Text = "Dodaj wyposażenie";
+            this.btWyposazenieUsun.Location = new System.Drawing.Point(124, 1);
+            this.btWyposazenieUsun.Size = new System.Drawing.Size(120, 23);
+            this.btWyposazenieUsun.Text = "Usuń wyposażenie";
+            this.textKodKreskowy.Location = new System.Drawing.Point(250, 2);
+            this.textKodKreskowy.Size = new System.Drawing.Size(120, 20);
+            this.btCzytnik.Location = new System.Drawing.Point(374, 1);
+            this.btCzytnik.Size = new System.Drawing.Size(60, 23);
+            this.btCzytnik.Text = "Czytnik";
+            this.nrWartoscBruttoPoWyposazenie.Location = new System.Drawing.Point(492, 2);
+            this.nrWartoscBruttoPoWyposazenie.Size = new System.Drawing.Size(100, 20);
+            this.panel8.Controls.Add(this.rbDolicz);
+            this.panel8.Controls.Add(this.rbOsobno);
+            this.panel8.Controls.Add(this.rbGratis);
+            this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rbDolicz.Location = new System.Drawing.Point(0, 4);
+            this.rbDolicz.Size = new System.Drawing.Size(70, 20);
+            this.rbDolicz.Text = "Dolicz";
+            this.rbOsobno.Location = new System.Drawing.Point(76, 4);
+            this.rbOsobno.Size = new System.Drawing.Size(75, 20);
+            this.rbOsobno.Text = "Osobno";
+            this.rbGratis.Location = new System.Drawing.Point(157, 4);
+            this.rbGratis.Size = new System.Drawing.Size(70, 20);
+            this.rbGratis.Text = "Gratis";
+            // tableLayoutPanel3: the goods and services above their buttons
+            this.tableLayoutPanel3.ColumnCount = 1;
+            this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel3.Controls.Add(this.dgvTowary, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.panel6, 0, 1);
+            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel3.RowCount = 2;
+            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
+            this.dgvTowary.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Controls.Add(this.btTowarDodaj);
+            this.panel6.Controls.Add(this.btTowarPopraw);
+            this.panel6.Controls.Add(this.btTowarUsun);
+            this.panel6.Controls.Add(this.btJednorazowa);
+            this.panel6.Controls.Add(this.nrTowaryWartosc);
+            podpis(this.panel6, "Wartość:", 480, 6);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btJednorazowa.Location = new System.Drawing.Point(342, 1);
+            this.btJednorazowa.Size = new System.Drawing.Size(130, 23);
+            this.btJednorazowa.Text = "Usługa jednorazowa";
+            this.nrTowaryWartosc.Location = new System.Drawing.Point(532, 2);
+            this.nrTowaryWartosc.Size = new System.Drawing.Size(100, 20);
+            // panelDodatkowePojazd: the vehicle's deposit and prices for this booking, its description
+            this.panelDodatkowePojazd.Controls.Add(this.nrKaucjaDoba);
+            this.panelDodatkowePojazd.Controls.Add(this.label23);
+            this.panelDodatkowePojazd.Controls.Add(this.label24);
+            this.panelDodatkowePojazd.Controls.Add(this.label22);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaNettoDoba);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaBruttoDoba);
+            this.panelDodatkowePojazd.Controls.Add(this.label3);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaNettoGodzina);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaBruttoGodzina);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaNettoMiesiac);
+            this.panelDodatkowePojazd.Controls.Add(this.nrCenaBruttoMiesiac);
+            this.panelDodatkowePojazd.Controls.Add(this.tpOpis);
+            this.panelDodatkowePojazd.Controls.Add(this.textPojOpis);
+            podpis(this.panelDodatkowePojazd, "Kaucja:", 3, 6);
+            podpis(this.panelDodatkowePojazd, "1 miesiąc:", 3, 85);
+            this.panelDodatkowePojazd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.nrCenaNettoDoba.Location = new System.Drawing.Point(73, 37);
+            this.nrCenaNettoDoba.Size = new System.Drawing.Size(71, 20);
+            this.nrCenaBruttoDoba.Location = new System.Drawing.Point(150, 37);
+            this.nrCenaNettoMiesiac.Location = new System.Drawing.Point(73, 83);
+            this.nrCenaNettoMiesiac.Size = new System.Drawing.Size(71, 20);
+            this.nrCenaBruttoMiesiac.Location = new System.Drawing.Point(150, 83);
+            this.nrCenaBruttoMiesiac.Size = new System.Drawing.Size(71, 20);
+            // 
+            // controls that only hold data for the code: the header row, ids, number parts, the VAT
+            // multiplier, the client's discounts, the saving templates
+            // 
+            this.Controls.Add(this.dgvNaglowek);
+            this.Controls.Add(this.dgvFifo);
+            this.Controls.Add(this.textPojID);
+            this.Controls.Add(this.textKhId);
+            this.Controls.Add(this.textSymbolZlec);
+            this.Controls.Add(this.lbMc);
+            this.Controls.Add(this.lbRok);
+            this.Controls.Add(this.lbZlecenie);
+            this.Controls.Add(this.cbVat2);
+            this.Controls.Add(this.nrUslugi);
+            this.Controls.Add(this.nrTowary);
+            this.Controls.Add(this.chGodziny);
+            this.Controls.Add(this.chOdPo17);
+            this.Controls.Add(this.chDoPo17);
             this.Controls.Add(this.textUmowaId);
             this.Controls.Add(this.rGtInsert);
-            this.rGtInsert.Visible = false;
             this.Controls.Add(this.rGtUpdate);
+            this.dgvNaglowek.Visible = false;
+            this.dgvFifo.Visible = false;
+            this.textPojID.Visible = false;
+            this.textKhId.Visible = false;
+            this.textSymbolZlec.Visible = false;
+            this.lbMc.Visible = false;
+            this.lbRok.Visible = false;
+            this.lbZlecenie.Text = "(AUTO)";
+            this.lbZlecenie.Visible = false;
+            this.cbVat2.Visible = false;
+            this.nrUslugi.Visible = false;
+            this.nrTowary.Visible = false;
+            this.chGodziny.Visible = false;
+            this.chOdPo17.Visible = false;
+            this.chDoPo17.Visible = false;
+            this.rGtInsert.Visible = false;
             this.rGtUpdate.Visible = false;
             // 
             // tpRodzaj
             // 
-            this.panel1.Controls.Add(this.tpRodzaj);
             this.tpRodzaj.Name = "tpRodzaj";
             this.tpRodzaj.AutoSize = true;
-            this.tpRodzaj.Location = new System.Drawing.Point(3, 3240);
             this.tpRodzaj.Text = "Rodzaj:";
             // 
             // tpNrRej
             // 
-            this.panel1.Controls.Add(this.tpNrRej);
             this.tpNrRej.Name = "tpNrRej";
             this.tpNrRej.AutoSize = true;
-            this.tpNrRej.Location = new System.Drawing.Point(109, 3240);
             this.tpNrRej.Text = "Nr rej.:";
             // 
             // tpNadwozie
             // 
-            this.panel1.Controls.Add(this.tpNadwozie);
             this.tpNadwozie.Name = "tpNadwozie";
             this.tpNadwozie.AutoSize = true;
-            this.tpNadwozie.Location = new System.Drawing.Point(215, 3240);
             this.tpNadwozie.Text = "Nadwozie:";
             // 
             // tpIloscOsob
             // 
-            this.panel1.Controls.Add(this.tpIloscOsob);
             this.tpIloscOsob.Name = "tpIloscOsob";
             this.tpIloscOsob.AutoSize = true;
-            this.tpIloscOsob.Location = new System.Drawing.Point(321, 3240);
             this.tpIloscOsob.Text = "Ilość osób:";
             // 
             // tpOpis
             // 
-            this.panel1.Controls.Add(this.tpOpis);
             this.tpOpis.Name = "tpOpis";
             this.tpOpis.AutoSize = true;
-            this.tpOpis.Location = new System.Drawing.Point(427, 3240);
             this.tpOpis.Text = "Opis:";
             // 
             // tpStart
             // 
-            this.panel1.Controls.Add(this.tpStart);
             this.tpStart.Name = "tpStart";
             this.tpStart.AutoSize = true;
-            this.tpStart.Location = new System.Drawing.Point(533, 3240);
             this.tpStart.Text = "Start:";
             // 
             // tpStop
             // 
-            this.panel1.Controls.Add(this.tpStop);
             this.tpStop.Name = "tpStop";
             this.tpStop.AutoSize = true;
-            this.tpStop.Location = new System.Drawing.Point(639, 3240);
             this.tpStop.Text = "Stop:";
             // 
             // btTowarDodaj
             // 
-            this.panel1.Controls.Add(this.btTowarDodaj);
             this.btTowarDodaj.Name = "btTowarDodaj";
-            this.btTowarDodaj.Location = new System.Drawing.Point(745, 3240);
+            this.btTowarDodaj.Location = new System.Drawing.Point(0, 1);
             this.btTowarDodaj.Size = new System.Drawing.Size(110, 23);
             this.btTowarDodaj.Text = "Dodaj pozycję";
             this.btTowarDodaj.UseVisualStyleBackColor = true;
@@ -1285,9 +1333,8 @@ namespace Program
             // 
             // btTowarPopraw
             // 
-            this.panel1.Controls.Add(this.btTowarPopraw);
             this.btTowarPopraw.Name = "btTowarPopraw";
-            this.btTowarPopraw.Location = new System.Drawing.Point(3, 3270);
+            this.btTowarPopraw.Location = new System.Drawing.Point(114, 1);
             this.btTowarPopraw.Size = new System.Drawing.Size(110, 23);
             this.btTowarPopraw.Text = "Popraw pozycję";
             this.btTowarPopraw.UseVisualStyleBackColor = true;
@@ -1295,9 +1342,8 @@ namespace Program
             // 
             // btTowarUsun
             // 
-            this.panel1.Controls.Add(this.btTowarUsun);
             this.btTowarUsun.Name = "btTowarUsun";
-            this.btTowarUsun.Location = new System.Drawing.Point(119, 3270);
+            this.btTowarUsun.Location = new System.Drawing.Point(228, 1);
             this.btTowarUsun.Size = new System.Drawing.Size(110, 23);
             this.btTowarUsun.Text = "Usuń pozycję";
             this.btTowarUsun.UseVisualStyleBackColor = true;
@@ -1305,30 +1351,20 @@ namespace Program
             // 
             // btWyposazenieUsun
             // 
-            this.panel1.Controls.Add(this.btWyposazenieUsun);
             this.btWyposazenieUsun.Name = "btWyposazenieUsun";
-            this.btWyposazenieUsun.Location = new System.Drawing.Point(235, 3270);
-            this.btWyposazenieUsun.Size = new System.Drawing.Size(110, 23);
-            this.btWyposazenieUsun.Text = "Usuń wyposażenie";
             this.btWyposazenieUsun.UseVisualStyleBackColor = true;
             this.btWyposazenieUsun.Click += new System.EventHandler(this.btWyposazenieUsun_Click);
             // 
             // btCzytnik
             // 
-            this.panel1.Controls.Add(this.btCzytnik);
             this.btCzytnik.Name = "btCzytnik";
-            this.btCzytnik.Location = new System.Drawing.Point(351, 3270);
-            this.btCzytnik.Size = new System.Drawing.Size(110, 23);
-            this.btCzytnik.Text = "Czytnik";
             this.btCzytnik.UseVisualStyleBackColor = true;
             this.btCzytnik.Click += new System.EventHandler(this.btCzytnik_Click);
             // 
             // chGodziny
             // 
-            this.panel1.Controls.Add(this.chGodziny);
             this.chGodziny.Name = "chGodziny";
             this.chGodziny.AutoSize = true;
-            this.chGodziny.Location = new System.Drawing.Point(467, 3270);
             this.chGodziny.Text = "Godziny";
             this.chGodziny.UseVisualStyleBackColor = true;
             this.chGodziny.CheckedChanged += new System.EventHandler(this.chGodziny_CheckedChanged);
@@ -1336,33 +1372,32 @@ namespace Program
             // 
             // chOdPo17
             // 
-            this.panel1.Controls.Add(this.chOdPo17);
             this.chOdPo17.Name = "chOdPo17";
             this.chOdPo17.AutoSize = true;
-            this.chOdPo17.Location = new System.Drawing.Point(583, 3270);
             this.chOdPo17.Text = "Od po 17:00";
             this.chOdPo17.UseVisualStyleBackColor = true;
             this.chOdPo17.CheckedChanged += new System.EventHandler(this.chOdPo17_CheckedChanged);
             // 
             // chDoPo17
             // 
-            this.panel1.Controls.Add(this.chDoPo17);
             this.chDoPo17.Name = "chDoPo17";
             this.chDoPo17.AutoSize = true;
-            this.chDoPo17.Location = new System.Drawing.Point(699, 3270);
             this.chDoPo17.Text = "Do po 17:00";
             this.chDoPo17.UseVisualStyleBackColor = true;
             this.chDoPo17.CheckedChanged += new System.EventHandler(this.chDoPo17_CheckedChanged);
             // 
             // label7
             // 
-            this.panel1.Controls.Add(this.label7);
             this.label7.Name = "label7";
             this.label7.AutoSize = true;
             this.label7.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label7.Location = new System.Drawing.Point(815, 3270);
+            this.label7.Location = new System.Drawing.Point(280, 21);
             this.label7.Text = "VIP";
             this.label7.Click += new System.EventHandler(this.label7_Click);
+            // Mono binds a DataGridView again when its window is made, which for a tab not shown yet comes after
+            // Rezerwacja_Load has set its columns up; the grids of the tabs get their windows here, before their data
+            System.IntPtr uchwyt = this.dgvWyposazenie.Handle;
+            uchwyt = this.dgvTowary.Handle;
         }
 
         private void InitializeComponentPart2()

@@ -1094,7 +1094,7 @@ namespace Program.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1024, 700")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1250, 736")]
         public global::System.Drawing.Size OknoRezerwacje {
             get {
                 return ((global::System.Drawing.Size)(this["OknoRezerwacje"]));
