@@ -1232,6 +1232,34 @@ namespace Tests
         }
 
         [Fact]
+        public void Rezerwacja_ZWyposazeniemZapisanaIOtwartaPonownie()
+        {
+            przygotuj();
+            using (var okna = new Okna(o =>
+            {
+                // Wyposażenie > Dodaj: car 2 chosen in the vehicle list
+                if (!(o is global::Program.pojazdy p)) return false;
+                p.dgvPojazdy.ClearSelection();
+                p.dgvPojazdy.Rows.Cast<DataGridViewRow>().First(r => r.Cells["poj_id"].Value.ToString() == "2").Selected = true;
+                klik(p, "btDodajZbiorczo_Click");
+                return true;
+            }))
+            {
+                using (var rez = nowaRezerwacja("1", dzien(1, 10), dzien(4, 10), "10", "KOWALSKI"))
+                {
+                    klik(rez, "btWyposazenieDodaj_Click");
+                    klik(rez, "btZapisz_Click");
+                    Assert.True(rez.DialogResult == DialogResult.OK, string.Join(" | ", okna.komunikaty));
+                }
+                // the equipment as a booking of its own under the main one, for the same 3 days
+                var r = tabela("select rez_pojazd,rez_dni from nex_wyp__rezerwacje where rez_idOjca=1").Rows.Cast<DataRow>().Single();
+                Assert.Equal("2,3", r["rez_pojazd"] + "," + Convert.ToInt32(r["rez_dni"]));
+                using (var rez = otworzRezerwacje("1"))
+                    Assert.Equal("2", pole<DataGridView>(rez, "dgvWyposazenie").Rows.Cast<DataGridViewRow>().Single().Cells["pojId"].Value.ToString());
+            }
+        }
+
+        [Fact]
         public void Ustawienia_WypozyczalniaIRestoNEXOtwierajaSieZDomyslnymi()
         {
             var okno = przygotuj();
