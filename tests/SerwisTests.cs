@@ -1387,6 +1387,8 @@ namespace Tests
                     klik(o, "btFotoUsun_Click");
                     okna.odpowiedz = DialogResult.OK;
                     Assert.Equal(1, foto.Rows.Count);
+                    // the file left is no picture: an empty picture cell (Mono's image column threw painting it)
+                    Assert.Null(foto.Rows[0].Cells["Zdjęcie"].FormattedValue);
                 });
                 Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz plik"));
                 Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));

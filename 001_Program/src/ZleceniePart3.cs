@@ -436,6 +436,7 @@ namespace Program
             this.dgvFoto.CellClick += new DataGridViewCellEventHandler(this.dgvFoto_CellClick);
             this.dgvFoto.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvFoto_CellDoubleClick);
             this.dgvFoto.DataError += new DataGridViewDataErrorEventHandler(this.dgvFoto_DataError);
+            this.dgvFoto.CellFormatting += new DataGridViewCellFormattingEventHandler(pojazdyAdd.dgvFoto_CellFormatting);
             this.panel4.Controls.Add(this.btFotoUsun);
             this.panel4.Controls.Add(this.btFotoPopraw);
             this.panel4.Controls.Add(this.btFotoDodaj);

@@ -918,7 +918,7 @@ namespace Program
             this.dgvFoto.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFoto_CellClick);
             this.dgvFoto.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFoto_CellDoubleClick);
             this.dgvFoto.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvFoto_DataError);
-            this.dgvFoto.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvFoto_CellFormatting);
+            this.dgvFoto.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(dgvFoto_CellFormatting);
             // 
             // toolTip1
             // 

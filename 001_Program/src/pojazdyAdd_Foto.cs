@@ -66,11 +66,12 @@ namespace Program
         }
         /// <summary>
         /// A stored file that is no picture (or none) shows as an empty picture cell: Mono's image
-        /// column throws while painting it instead of raising DataError as on Windows.
+        /// column throws while painting it instead of raising DataError as on Windows. The service
+        /// order's files grid (Zlecenie.dgvFoto) uses it too.
         /// </summary>
-        private void dgvFoto_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        internal static void dgvFoto_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (dgvFoto.Columns[e.ColumnIndex].Name != "Zdjęcie") return;
+            if (((DataGridView)sender).Columns[e.ColumnIndex].Name != "Zdjęcie") return;
             try { e.Value = System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])e.Value)); }
             catch { e.Value = null; }
             e.FormattingApplied = true;
