@@ -361,6 +361,8 @@ namespace Tests
             przygotuj();
             towar("US-OLEJ", "Wymiana oleju", 123m, true);
             towar("TW-FILTR", "Filtr oleju", 49.2m, false);
+            // the filter's message after adding, shown in a window
+            sql("insert into nex_wyp__towaryParametry (twp_twid,twp_komunikat,twp_komunikatOkno) select tw_id,'Sprawdź uszczelkę',1 from nex_wyp__towary where tw_symbol='TW-FILTR'");
             using (var okna = new Okna())
             {
                 var z = zlecenie(okna, null, "10", "KOWALSKI", "1", o =>
@@ -373,6 +375,7 @@ namespace Tests
                     }
                     okna.obsluz = null;
                     Assert.True(pole<DataGridView>(o, "dgvTowary").Rows.Count == 2, okna.ToString());
+                    Assert.Contains(okna.komunikaty, k => k.Contains("Sprawdź uszczelkę"));
                     klik(o, "btZapisz_Click");
                 });
                 Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
