@@ -297,6 +297,8 @@ namespace Tests
                         klik(f, "btZapisz_Click");
                     }
                     klik(f, "btTowarDodaj_Click");
+                    // the totals count the goods as they are added
+                    Assert.Equal("88,56", pole<Label>(f, "lRazemBrutto").Text);
                     klik(f, "btTowarDodaj_Click");
                     pole<ComboBox>(f, "cbRabatNanies").Text = "Rabat na wszystko";
                 });
@@ -372,6 +374,28 @@ namespace Tests
             Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp_dokumentyPozycje where dokp_dokid=@p0", dokId)));
             Assert.Equal(0, Convert.ToInt32(wartosc("select count(*) from nex_wyp_rozliczenia where ro_dokid=@p0", dokId)));
             Assert.Equal(0, lista(glowne).Rows.Count);
+        }
+
+        [Fact]
+        public void Faktura_MaterialyWUsluge()
+        {
+            // two materials (the oil and a one-off one) made into one service: its price is the materials' total
+            using (var odp = new Odpowiedzi { wyjscie = wyjscie })
+            {
+                klient(odp, "NOWAK");
+                towar(odp, "OLEJ5W30", 2, 10);
+                odp.Gdy<global::Program.TowarWstaw>(w => w.textOpisUkryty.Text == "(Materiały)", w => { w.textTwNazwa.Text = "Materiały"; klik(w, "btZapisz_Click"); });
+                odp.Gdy<global::Program.TowarWstaw>(w => { w.textTwNazwa.Text = "Uszczelka"; w.cenaBezRabatu.Value = 20; klik(w, "btZapisz_Click"); });
+                dokument(odp, f =>
+                {
+                    klik(f, "btOdbiorca_Click");
+                    klik(f, "btMaterialTowarDodaj_Click");
+                    klik(f, "btMaterialJednorazowa_Click");
+                    klik(f, "btMaterialDoTowarow_Click");
+                });
+                klik(glowne, "ribbonButton47_Click");
+            }
+            Assert.Equal(2 * 44.28m + 20m, Convert.ToDecimal(wartosc("select dokp_cenaBruttoPo from nex_wyp_dokumentyPozycje where dokp_nazwa='Materiały'")));
         }
 
         [Fact]
