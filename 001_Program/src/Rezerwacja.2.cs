@@ -255,8 +255,8 @@ namespace Program
             wyposazenie.Columns.Add("Suma", typeof(double));
             wyposazenie.Columns.Add("Kaucja", typeof(double));
             dgvWyposazenie.DataSource = wyposazenie;
-            // Mono's grid raises no RowsAdded for the rows added to its bound table (Windows does): the table's view raises it
-            wyposazenie.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) dgvWyposazenie_RowsAdded(dgvWyposazenie, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
+            // Mono's grid raises no RowsAdded for the rows added to its bound table (Windows does): under Mono the table's view raises it
+            if (Type.GetType("Mono.Runtime") != null) wyposazenie.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) dgvWyposazenie_RowsAdded(dgvWyposazenie, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
             dgvWyposazenie.Columns["rezId"].Visible = false;
             dgvWyposazenie.Columns["pojId"].Visible = false;
             dgvWyposazenie.Columns["Od"].Visible = false;

@@ -222,8 +222,8 @@ namespace Program
 				// any rows are loaded, because Copy also takes rows.
 				this.materialy = this.towary.Copy();
 				this.dgvTowary.DataSource = this.towary;
-				// Mono's grid raises no RowsAdded for the rows added to its bound table (Windows does): the table's view raises it
-				this.towary.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) this.dgvTowary_RowsAdded(this.dgvTowary, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
+				// Mono's grid raises no RowsAdded for the rows added to its bound table (Windows does): under Mono the table's view raises it
+				if (Type.GetType("Mono.Runtime") != null) this.towary.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded) this.dgvTowary_RowsAdded(this.dgvTowary, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
 				this.dgvMaterialy.DataSource = this.materialy;
 				try
 				{

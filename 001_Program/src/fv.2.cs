@@ -92,9 +92,9 @@ namespace Program
 
             dgvTowary.DataSource = towary;
             dgvMaterialy.DataSource = materialy;
-            // Mono's grids raise no RowsAdded for the rows added to their bound tables (Windows does): the tables' views raise it
-            towary.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) dgvTowary_RowsAdded(dgvTowary, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
-            materialy.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) dgvMaterialy_RowsAdded(dgvMaterialy, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
+            // Mono's grids raise no RowsAdded for the rows added to their bound tables (Windows does): under Mono the tables' views raise it
+            if (Type.GetType("Mono.Runtime") != null) towary.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) dgvTowary_RowsAdded(dgvTowary, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
+            if (Type.GetType("Mono.Runtime") != null) materialy.DefaultView.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded) dgvMaterialy_RowsAdded(dgvMaterialy, new DataGridViewRowsAddedEventArgs(e.NewIndex, 1)); };
             try
             {
                 dgvTowary.DefaultCellStyle.Font = Settings.Default.TabelaSprzedazTwCzcionka;
