@@ -61,6 +61,13 @@ static class Lexer
                 r.Add(new Tok(TK.Str, sb.ToString()));
                 continue;
             }
+            if (c == '$')
+            {   // a PostgreSQL dollar-quoted string ($f$...$f$, the host programs' functions) passes whole
+                int j = i + 1;
+                while (j < n && (char.IsLetterOrDigit(s[j]) || s[j] == '_')) j++;
+                int z = j < n && s[j] == '$' ? s.IndexOf(s.Substring(i, j - i + 1), j + 1, StringComparison.Ordinal) : -1;
+                if (z > 0) { z += j - i + 1; r.Add(new Tok(TK.Raw, s.Substring(i, z - i))); i = z; continue; }
+            }
             if (c == '[' || c == '"')
             {
                 char close = c == '[' ? ']' : '"';
