@@ -208,6 +208,30 @@ namespace Tests
         }
 
         [Fact]
+        public void WyszukajSerwerZnajdujeSerwerWSieci()
+        {
+            using (var okno = new global::Program.Form1())
+            {
+                polaczenie(okno, "");
+                wartosc("select 1");
+                var bazy = new List<string>();
+                // Wyszukaj serwer: "Szukaj w sieci" (the stand-in answers as SQL Server Browser on UDP 1434), the server
+                // found chosen, "Pokaż bazy" (from the window's own loop, so that its messages are answered)
+                var komunikaty = zDialogami(() => wywolaj(okno, "liWyszukajSerwer_LinkClicked", null, null), d => d.BeginInvoke((Action)(() =>
+                {
+                    klik(d, "btSzukaj_Click");
+                    pole<ListBox>(d, "lbSerwery").SelectedItem = "127.0.0.1";
+                    klik(d, "btBazy_Click");
+                    bazy.AddRange(pole<ListBox>(d, "lbBazy").Items.Cast<string>());
+                    d.DialogResult = DialogResult.Cancel;
+                })));
+                Assert.Equal(new[] { "[wyszukiwarkaSerwer]" }, komunikaty);
+                Assert.Equal("127.0.0.1", pole<TextBox>(okno, "textserver").Text);
+                Assert.Contains(BAZA_NAZWA, bazy);
+            }
+        }
+
+        [Fact]
         public void UstawieniaZostajaNaNastepnyStart()
         {
             ustaw("lic_zgoda", false);

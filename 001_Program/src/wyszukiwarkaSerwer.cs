@@ -1,7 +1,9 @@
 using System;
 using System.Data;
-using System.Data.Sql;
 using System.Data.SqlClient;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 
 namespace Program
@@ -44,7 +46,7 @@ namespace Program
             Cursor = Cursors.WaitCursor;
             try
             {
-                DataTable dt = SqlDataSourceEnumerator.Instance.GetDataSources();
+                DataTable dt = serweryWSieci();
                 foreach (DataRow r in dt.Rows)
                 {
                     string serwer = r["ServerName"].ToString();
@@ -57,6 +59,39 @@ namespace Program
                 MessageBox.Show("Nie udało się przeszukać sieci\r\n" + ex.Message);
             }
             Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Serwery SQL w sieci, tak jak je podaje SqlDataSourceEnumerator (którego Mono nie ma): zapytanie 0x02 do usługi
+        /// SQL Server Browser (UDP 1434) rozesłane w sieci i wysłane do tego komputera. Odpowiedź: 3 bajty nagłówka, potem
+        /// "ServerName;..;InstanceName;..;...;;" każdej instancji (MSSQLSERVER to instancja domyślna, bez nazwy).
+        /// </summary>
+        private DataTable serweryWSieci()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ServerName");
+            dt.Columns.Add("InstanceName");
+            using (UdpClient udp = new UdpClient())
+            {
+                udp.EnableBroadcast = true;
+                udp.Client.ReceiveTimeout = 500;
+                udp.Send(new byte[] { 0x02 }, 1, new IPEndPoint(IPAddress.Broadcast, 1434));
+                udp.Send(new byte[] { 0x02 }, 1, new IPEndPoint(IPAddress.Loopback, 1434));
+                DateTime koniec = DateTime.Now.AddSeconds(2);
+                while (DateTime.Now < koniec)
+                {
+                    try
+                    {
+                        IPEndPoint od = null;
+                        string[] pola = Encoding.ASCII.GetString(udp.Receive(ref od)).Split(';');
+                        for (int i = 0; i + 3 < pola.Length; i++)
+                            if (pola[i].EndsWith("ServerName") && pola[i + 2] == "InstanceName")
+                                dt.Rows.Add(pola[i + 1], pola[i + 3] == "MSSQLSERVER" ? "" : pola[i + 3]);
+                    }
+                    catch (SocketException) { }
+                }
+            }
+            return dt;
         }
 
         private void lbSerwery_SelectedIndexChanged(object sender, EventArgs e)

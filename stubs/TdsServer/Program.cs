@@ -39,7 +39,8 @@ static class Program
         }
     }
 
-    /// <summary>Instance look-up: any instance name is answered with this server's TCP port.</summary>
+    /// <summary>Instance look-up: any instance name is answered with this server's TCP port, and the server is named by
+    /// the address it listens on (the machine's name may lead to another of its addresses).</summary>
     static void Browser()
     {
         try
@@ -53,7 +54,7 @@ static class Program
                 string inst = "MSSQLSERVER";
                 if (req[0] == 0x04 && req.Length > 1) inst = Encoding.ASCII.GetString(req, 1, req.Length - 1).TrimEnd('\0');
                 if (req[0] != 0x02 && req[0] != 0x03 && req[0] != 0x04) continue;
-                var text = $"ServerName;{Environment.MachineName};InstanceName;{inst};IsClustered;No;Version;15.0.2000.5;tcp;{Port};;";
+                var text = $"ServerName;127.0.0.1;InstanceName;{inst};IsClustered;No;Version;15.0.2000.5;tcp;{Port};;";
                 var body = Encoding.ASCII.GetBytes(text);
                 var resp = new byte[3 + body.Length];
                 resp[0] = 0x05; resp[1] = (byte)body.Length; resp[2] = (byte)(body.Length >> 8);
