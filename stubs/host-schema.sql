@@ -4,8 +4,9 @@
 -- JEDNOSTKA_PODSTAWOWA, KONTRAHENT, ZAMOWIENIE), Comarch Optima (schema CDN) and Soneta enova (Towary,
 -- Kontrahenci, Magazyny, DokHandlowe, PozycjeDokHan - a database of its own, named by the setting enovaBaza:
 -- run this script on that database too, or name the program's database there).
--- Only the tables and columns the code of this program reads or writes, and the own company's row that each
--- host database holds (the start reads it). T-SQL, batches separated by GO lines; run it once on the program's
+-- Only the tables and columns the code of this program reads or writes, and the rows that each host database
+-- holds: the own company (the start reads it), the main warehouse and the price names or price list (the settings
+-- offer them). T-SQL, batches separated by GO lines; run it once on the program's
 -- database for runs and tests in those modes
 -- (the program's own nex_* tables are created by the program itself, Form1.tabele).
 
@@ -33,6 +34,10 @@ create table tw_Parametr (twp_Id int,
     twp_Nazwa1 nvarchar(50), twp_Nazwa2 nvarchar(50), twp_Nazwa3 nvarchar(50), twp_Nazwa4 nvarchar(50),
     twp_Nazwa5 nvarchar(50), twp_Nazwa6 nvarchar(50), twp_Nazwa7 nvarchar(50), twp_Nazwa8 nvarchar(50))
 GO
+-- the names of the prices (row 1), which every Subiekt GT database holds and the settings offer
+insert into tw_Parametr (twp_Id, twp_NazwaCeny1, twp_NazwaCeny2, twp_NazwaCeny3)
+    select 1, 'Detaliczna', 'Hurtowa', 'Specjalna' where not exists (select 1 from tw_Parametr where twp_Id = 1)
+GO
 create table tw_CechaTw (cht_IdTowar int, cht_IdCecha int)
 GO
 create table tw_KodKreskowy (kk_IdTowar int, kk_Kod nvarchar(20))
@@ -42,6 +47,10 @@ GO
 create table sl_GrupaTw (grt_Id int, grt_Nazwa nvarchar(50))
 GO
 create table sl_Magazyn (mag_Id int, mag_Symbol nvarchar(3), mag_Nazwa nvarchar(50))
+GO
+-- the main warehouse, which every Subiekt GT database holds and the settings offer
+insert into sl_Magazyn (mag_Id, mag_Symbol, mag_Nazwa)
+    select 1, 'MAG', 'Magazyn główny' where not exists (select 1 from sl_Magazyn)
 GO
 create table sl_StawkaVAT (vat_Id int, vat_Symbol nvarchar(5), vat_Nazwa nvarchar(50), vat_Stawka money, vat_CzyWidoczna bit, vat_PozDomyslna int)
 GO
@@ -132,14 +141,24 @@ create table ModelDanychContainer.StawkiVat (Id int, Symbol nvarchar(10), Stawka
 GO
 create table ModelDanychContainer.Magazyny (Id int, Symbol nvarchar(10), Nazwa nvarchar(100))
 GO
+-- the main warehouse, the price list and the organisational unit, which every nexo database holds and the settings offer
+insert into ModelDanychContainer.Magazyny (Id, Symbol, Nazwa)
+    select 1, 'MAG', 'Magazyn główny' where not exists (select 1 from ModelDanychContainer.Magazyny)
+GO
 create table ModelDanychContainer.StanyMagazynowe (Asortyment_Id int, Magazyn_Id int, IloscDostepna money, IloscZarezerwowanaIlosciowo money)
 GO
 create table ModelDanychContainer.Cenniki (Id int, Tytul nvarchar(100))
+GO
+insert into ModelDanychContainer.Cenniki (Id, Tytul)
+    select 1, 'Cennik podstawowy' where not exists (select 1 from ModelDanychContainer.Cenniki)
 GO
 create table ModelDanychContainer.PozycjeCennika (Asortyment_Id int, Cennik_Id int, CenaBazowa money, CenaNetto money,
     CenaBrutto money, CenaKalkulacyjna money)
 GO
 create table ModelDanychContainer.JednostkiOrganizacyjne (Id int, Symbol nvarchar(50), Nazwa nvarchar(100))
+GO
+insert into ModelDanychContainer.JednostkiOrganizacyjne (Id, Symbol, Nazwa)
+    select 1, 'CENTRALA', 'Centrala' where not exists (select 1 from ModelDanychContainer.JednostkiOrganizacyjne)
 GO
 
 -- WAPRO WF-MAG (FIRMA is read by the Optima mode too)
