@@ -246,10 +246,12 @@ namespace Program {
             // rNaglowekSerZlecWczytajNEXO
             // 
             this.rNaglowekSerZlecWczytajNEXO.Name = "rNaglowekSerZlecWczytajNEXO";
+            this.rNaglowekSerZlecWczytajNEXO.Text = resources.GetString("rNaglowekSerZlecWczytajNEXO.Text");
             // 
             // rNaglowekRezerwacjaWczytajNEXO
             // 
             this.rNaglowekRezerwacjaWczytajNEXO.Name = "rNaglowekRezerwacjaWczytajNEXO";
+            this.rNaglowekRezerwacjaWczytajNEXO.Text = resources.GetString("rNaglowekRezerwacjaWczytajNEXO.Text");
             // 
             // btEmail
             // 
@@ -263,6 +265,7 @@ namespace Program {
             // rHistoriaNaprawNEXO
             // 
             this.rHistoriaNaprawNEXO.Name = "rHistoriaNaprawNEXO";
+            this.rHistoriaNaprawNEXO.Text = resources.GetString("rHistoriaNaprawNEXO.Text");
             // 
             // rHistoriaNaprawGT
             // 

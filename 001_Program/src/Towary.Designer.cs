@@ -27,7 +27,7 @@ namespace Program
         public string towarZamiennikGlowny;
         public string recepturaSymbol = "";
         public string magSymbol = "";
-        public string magId = "";
+        public string magId = Properties.Settings.Default.SubiektMagazyn;
         public string ZleceniaSymbol = "";
         public string synch = "";
         string towaryAktywne = "1";

@@ -256,7 +256,8 @@ namespace Program
                 SqlConnection connec = new SqlConnection(polacz);
                 connec.Open();
                 // The default header query is the GT one. NEXO and VeldaniaNEX swap the template,
-                // and VeldaniaNEX filters by dok_id instead of zl_id.
+                // and VeldaniaNEX filters by dok_id instead of zl_id. The GT and NEXO templates
+                // name a document's id zl_id, so the edited document's dok_id goes in as @zl_id.
                 string zapytanie = rNaglowekWczytajGT.Text + " where zl_id=@zl_id";
                 if (Settings.Default.programWspolpraca == "Subiekt GT lub Rewizor GT")
                 {
@@ -275,7 +276,7 @@ namespace Program
                     zapytanie = rNaglowekWczytajGT.Text + " where zl_id=@zl_id";
                 }
                 SqlDataAdapter zNaglowekWczytaj = new SqlDataAdapter(zapytanie, connec);
-                parametrZapytania(zNaglowekWczytaj, "@zl_id", zl_id);
+                parametrZapytania(zNaglowekWczytaj, "@zl_id", dok_id);
                 parametrZapytania(zNaglowekWczytaj, "@dok_id", dok_id);
                 DataTable Nagl = new DataTable();
                 zNaglowekWczytaj.Fill(Nagl);
@@ -644,7 +645,7 @@ namespace Program
                     zapytanie2 = rPozycjeWczytajGT.Text.Replace("<where>", " where zlp_zlid=@zl_id ");
                 }
                 SqlDataAdapter zPozycjeWczytaj = new SqlDataAdapter(zapytanie2, connec);
-                parametrZapytania(zPozycjeWczytaj, "@zl_id", zl_id);
+                parametrZapytania(zPozycjeWczytaj, "@zl_id", dok_id);
                 parametrZapytania(zPozycjeWczytaj, "@dok_id", dok_id);
 
                 DataTable Pozy = new DataTable();

@@ -1857,6 +1857,7 @@ namespace Program
             this.Controls.Add(this.dgvInstynkt);
             this.Controls.Add(this.rNaglowekWczytajGT);
             this.rNaglowekWczytajGT.Visible = false;
+            this.rNaglowekWczytajNEXO.Text = resources.GetString("rNaglowekWczytajNEXO.Text");
             this.Controls.Add(this.rNaglowekWczytajNEXO);
             this.rNaglowekWczytajNEXO.Visible = false;
             this.rNaglowekFvWczytajVeldaniaNEX.Text = resources.GetString("rNaglowekFvWczytajVeldaniaNEX.Text");
@@ -1866,6 +1867,7 @@ namespace Program
             this.Controls.Add(this.chFZk);
             this.Controls.Add(this.rPozycjeWczytajGT);
             this.rPozycjeWczytajGT.Visible = false;
+            this.rPozycjeWczytajNEXO.Text = resources.GetString("rPozycjeWczytajNEXO.Text");
             this.Controls.Add(this.rPozycjeWczytajNEXO);
             this.rPozycjeWczytajNEXO.Visible = false;
             this.rPozycjeFvWczytajVeldaniaNEX.Text = resources.GetString("rPozycjeFvWczytajVeldaniaNEX.Text");
