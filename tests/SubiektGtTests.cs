@@ -18,13 +18,16 @@ namespace Tests
     /// The Subiekt GT mode ("Subiekt GT lub Rewizor GT") of the service order and the rental booking, on a database
     /// of their own ("subiektgt_testy") holding the program's tables (Form1.tabele) and the host program's tables
     /// (stubs/host-schema.sql) with the clients (kh__Kontrahent, adr__Ewid) and goods (tw__Towar, tw_Cena) the order
-    /// and the booking take from there. Every setting a test changes is set back when it ends (Dispose).
+    /// and the booking take from there; the nexo mode ("Subiekt NEXO lub Rewizor NEXO") of the service order with nexo's
+    /// clients and goods (ModelDanychContainer), and the settings of both modes on host-schema.sql alone. Every setting
+    /// a test changes is set back when it ends (Dispose).
     /// </summary>
     public class SubiektGtTests : IDisposable
     {
         const string BAZA_NAZWA = "subiektgt_testy";
         const string BAZA = "Data Source=127.0.0.1;Initial Catalog=" + BAZA_NAZWA + ";User ID=sa;Password=sa";
         const string SUBIEKT_GT = "Subiekt GT lub Rewizor GT";
+        const string NEXO = "Subiekt NEXO lub Rewizor NEXO";
         static readonly string korzen = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
 
         static SubiektGtTests()
@@ -204,6 +207,13 @@ namespace Tests
         #endregion
 
         #region dane
+        /// <summary>The host program's tables (stubs/host-schema.sql, as the README says for these modes), batch by batch.</summary>
+        static void schematHosta()
+        {
+            foreach (string partia in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(Path.Combine(korzen, "stubs", "host-schema.sql")), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
+                try { if (partia.Trim() != "") sql(partia); } catch (SqlException) { }
+        }
+
         /// <summary>
         /// The settings the login leaves in the Subiekt GT mode for the module, the program's tables on an empty
         /// database, and the host's tables with a warehouse, VAT rates, two clients, a service and a part.
@@ -214,9 +224,7 @@ namespace Tests
                 try { sql("drop view " + widok); } catch (SqlException) { }
             foreach (DataRow r in tabela("select name from sys.tables where name like 'nex%'").Rows)
                 sql("drop table [" + r[0] + "]");
-            // the host program's tables (stubs/host-schema.sql, as the README says for this mode)
-            foreach (string partia in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(Path.Combine(korzen, "stubs", "host-schema.sql")), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
-                try { if (partia.Trim() != "") sql(partia); } catch (SqlException) { }
+            schematHosta();
             foreach (string t in new[] { "tw__Towar", "tw_Cena", "tw_Stan", "sl_Magazyn", "sl_StawkaVAT", "kh__Kontrahent" })
                 sql("delete from " + t);
             sql("delete from adr__Ewid where adr_TypAdresu<>8");
@@ -426,6 +434,101 @@ namespace Tests
                     Assert.Equal("Długa 2/3", pole<Label>(otwarta, "lbUlica").Text);
                 }
             }
+        }
+
+        [Fact]
+        public void Nexo_KlienciITowaryZNexo_ZlecenieZapisaneIOtwarte()
+        {
+            using (var okno = przygotuj("SerwisGT", "SER"))
+            using (var okna = new Okna())
+            {
+                // the settings of the nexo mode (warehouse and price list of host-schema.sql) and nexo's client and goods
+                ustaw("programWspolpraca", NEXO);
+                ustawApp("sqlProgram", NEXO);
+                ustaw("SubiektMagazyn", "1");
+                ustaw("SubiektCeny", "1");
+                foreach (string t in new[] { "Podmioty where Id=10", "Osoby", "Adresy_AdresPodmiotu", "AdresySzczegoly", "Asortymenty", "JednostkiMiar", "JednostkiMiarAsortymentow", "StawkiVat", "PozycjeCennika", "StanyMagazynowe" })
+                    sql("delete from ModelDanychContainer." + t);
+                sql("insert into ModelDanychContainer.Podmioty (Id,NIP,NazwaSkrocona,Sygnatura_PelnaSygnatura,Telefon,__MdmDiscriminator__) values (10,'','Jan Kowalski','KOWALSKI','600100200','Osoba')");
+                sql("insert into ModelDanychContainer.Osoby (Id,Podmiot_Id,Imie,Nazwisko) values (1,10,'Jan','Kowalski')");
+                sql("insert into ModelDanychContainer.Adresy_AdresPodmiotu (Id,Podmiot_Id,PodmiotAdresuPodstawowego_Id) values (1,10,10)");
+                sql("insert into ModelDanychContainer.AdresySzczegoly (Adres_Id,Ulica,NrDomu,NrLokalu,KodPocztowy,Miejscowosc) values (1,'Prosta','1','','00-001','Warszawa')");
+                sql("insert into ModelDanychContainer.StawkiVat (Id,Symbol,Stawka,NumerPorzadkowy) values (100,'23',0.23,1)");
+                sql("insert into ModelDanychContainer.JednostkiMiar (Id,Symbol) values (1,'szt.')");
+                sql("insert into ModelDanychContainer.Asortymenty (Id,Symbol,Nazwa,Opis,Rodzaj_Id,StawkaVatSprzedaz_Id) values (1,'US-OLEJ','Wymiana oleju','',1,100)");
+                sql("insert into ModelDanychContainer.Asortymenty (Id,Symbol,Nazwa,Opis,Rodzaj_Id,StawkaVatSprzedaz_Id) values (2,'TW-FILTR','Filtr oleju','',2,100)");
+                sql("insert into ModelDanychContainer.JednostkiMiarAsortymentow (Id,Asortyment_Id,AsortymentPodstawowej_Id,AsortymentSprzedazy_Id,JednostkaMiary_Id) values (1,1,1,1,1)");
+                sql("insert into ModelDanychContainer.JednostkiMiarAsortymentow (Id,Asortyment_Id,AsortymentPodstawowej_Id,AsortymentSprzedazy_Id,JednostkaMiary_Id) values (2,2,2,2,1)");
+                sql("insert into ModelDanychContainer.PozycjeCennika (Asortyment_Id,Cennik_Id,CenaBazowa,CenaNetto,CenaBrutto,CenaKalkulacyjna) values (1,1,100,100,123,0)");
+                sql("insert into ModelDanychContainer.PozycjeCennika (Asortyment_Id,Cennik_Id,CenaBazowa,CenaNetto,CenaBrutto,CenaKalkulacyjna) values (2,1,40,40,49.2,20)");
+                sql("insert into ModelDanychContainer.StanyMagazynowe (Asortyment_Id,Magazyn_Id,IloscDostepna,IloscZarezerwowanaIlosciowo) values (2,1,10,0)");
+
+                // a new order: the client from nexo's client list, a service and a part from its goods list (with the part's stock)
+                string stan = null;
+                var z = zlecenie(okna, null, o =>
+                {
+                    okna.obsluz = wybierzKlienta("KOWALSKI");
+                    klik(o, "btOdbiorca_Click");
+                    Assert.Equal("Jan Kowalski", pole<Label>(o, "lbNazwa").Text);
+                    foreach (var pozycja in new[] { "US-OLEJ", "TW-FILTR" })
+                    {
+                        okna.obsluz = w =>
+                        {
+                            if (w is global::Program.Towary t) stan = t.dgvKH.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Symbol"].Value.ToString() == "TW-FILTR").Cells["Stan/(Dostępne)"].Value.ToString();
+                            return wybierzTowar(pozycja, 1)(w);
+                        };
+                        klik(o, "btTowarDodaj_Click");
+                    }
+                    okna.obsluz = null;
+                    klik(o, "btZapisz_Click");
+                });
+                Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                Assert.Equal("10.000/(10.000)", stan);
+
+                // opened again: the client and the positions come from nexo's tables
+                string id = wartosc("select zl_id from nex_wyp_SerZlecenia").ToString();
+                zlecenie(okna, id, o =>
+                {
+                    Assert.Equal("KOWALSKI", pole<Label>(o, "lbSymbol").Text);
+                    Assert.Equal("Jan Kowalski", pole<Label>(o, "lbNazwa").Text);
+                    Assert.Contains("Warszawa", pole<Label>(o, "lbMiasto").Text);
+                    Assert.Equal(new[] { "US-OLEJ", "TW-FILTR" }, pole<DataGridView>(o, "dgvTowary").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+                });
+            }
+        }
+
+        [Fact]
+        public void Ustawienia_TrybGtINexo_ZapisaneNaSchemacieHosta()
+        {
+            // the host's tables as host-schema.sql alone makes them
+            foreach (string t in new[] { "tw_Parametr", "sl_Magazyn", "ModelDanychContainer.Magazyny", "ModelDanychContainer.Cenniki", "ModelDanychContainer.JednostkiOrganizacyjne" })
+                try { sql("drop table " + t); } catch (SqlException) { }
+            schematHosta();
+            foreach (string u in new[] { "programWspolpraca", "programWspolpracaNavireo", "SubiektMagazyn", "SubiektMagazynSymbol", "SubiektOddzial", "SubiektOdzialSymbol", "SubiektCeny", "ProgramSymbolZlec", "SubiektUruchamianie", "SubiektMiejsceWystawianiaDokumentow" })
+                ustaw(u, ustawieniaTyp.GetProperty(u).GetValue(ustawienia));
+            foreach (string u in new[] { "sqlSerwer", "sqlLogowanie", "sqlUser", "sqlPass", "sqlBaza", "sqlProgram" })
+                ustawApp(u, global::Program.AppSettingManager.GetApplicationSettingActual(u));
+            ustaw("lic_zgoda", true);
+            foreach (var tryb in new[] { Tuple.Create(SUBIEKT_GT, "tc_cenabrutto1"), Tuple.Create(NEXO, "1") })
+                using (var okno = new global::Program.Form1())
+                using (var okna = new Okna())
+                {
+                    pole<TextBox>(okno, "textserver").Text = "127.0.0.1";
+                    pole<TextBox>(okno, "textbaza").Text = BAZA_NAZWA;
+                    pole<TextBox>(okno, "textuser").Text = "sa";
+                    pole<TextBox>(okno, "textpass").Text = "sa";
+                    pole<CheckBox>(okno, "chkwindows").Checked = false;
+                    var wspolpraca = pole<ComboBox>(okno, "cbWspolpraca");
+                    wspolpraca.SelectedIndex = wspolpraca.Items.IndexOf(tryb.Item1);
+                    foreach (string lista in new[] { "cbOdzial", "cbMagazyn", "cbCeny" })
+                        pole<ComboBox>(okno, lista).SelectedIndex = 0;
+                    pole<TextBox>(okno, "textSymbolZlec").Text = "SER";
+                    klik(okno, "btZapisz_Click");
+                    Assert.Equal(new[] { "Uruchom ponownie program " }, okna.komunikaty);
+                    Assert.Equal(tryb.Item1, ustawieniaTyp.GetProperty("programWspolpraca").GetValue(ustawienia));
+                    Assert.Equal("MAG", ustawieniaTyp.GetProperty("SubiektMagazynSymbol").GetValue(ustawienia));
+                    Assert.Equal(tryb.Item2, ustawieniaTyp.GetProperty("SubiektCeny").GetValue(ustawienia));
+                }
         }
     }
 }
