@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -144,6 +145,18 @@ namespace Tests
             Assert.Equal("Dziękujemy za zwrot.", ustawienie("SMSstatusRezZwrocony"));
             Assert.Equal(90, Convert.ToInt32(ustawienie("VipDni")));
             Assert.Equal("osobno", ustawienie("wypoDoliczanie"));
+        }
+
+        [Fact]
+        public void GwiazdkaPodzapytaniaZwracaJegoAliasy()
+        {
+            // as the nexo templates' "select ..., kh_id, * from (select podm.Id kh_id, ...) as zlecenia"
+            try { sql("drop table nex_gwiazdka"); } catch (SqlException) { }
+            sql("create table nex_gwiazdka (Id int, Nazwa varchar(10))");
+            var wynik = new DataTable();
+            using (var c = new SqlConnection(BAZA))
+                new SqlDataAdapter("select *, x.kh_id from (select g.Id kh_id, g.Nazwa from nex_gwiazdka g) x", c).Fill(wynik);
+            Assert.Equal(new[] { "kh_id", "Nazwa", "kh_id1" }, wynik.Columns.Cast<DataColumn>().Select(k => k.ColumnName));
         }
     }
 }

@@ -1054,8 +1054,9 @@ sealed class Session
             for (int c = 0; c < rs.Columns.Count; c++)
                 if (rs.Columns[c].Name == null)
                 {
+                    // PostgreSQL names the base column also through a derived table; an alias given there wins
                     var (tab, att) = fieldInfo[k][c];
-                    rs.Columns[c].Name = OriginalName(tab, att) ?? rs.PgNames[c];
+                    rs.Columns[c].Name = OriginalName(tab, att) is string n && n.Equals(rs.PgNames[c], StringComparison.OrdinalIgnoreCase) ? n : rs.PgNames[c];
                 }
             rs.Write(w);
             lastRowCount = rs.Rows.Count;
