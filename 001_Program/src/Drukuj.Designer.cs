@@ -270,6 +270,7 @@ namespace Program {
             // rHistoriaNaprawGT
             // 
             this.rHistoriaNaprawGT.Name = "rHistoriaNaprawGT";
+            this.rHistoriaNaprawGT.Text = resources.GetString("rHistoriaNaprawGT.Text");
             // 
             // btUstawienia
             // 

@@ -26,7 +26,7 @@ namespace Program
         public string tryb = "";
         public string towarZamiennikGlowny;
         public string recepturaSymbol = "";
-        public string magSymbol = "";
+        public string magSymbol = Properties.Settings.Default.SubiektMagazynSymbol;
         public string magId = Properties.Settings.Default.SubiektMagazyn;
         public string ZleceniaSymbol = "";
         public string synch = "";

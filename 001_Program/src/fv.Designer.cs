@@ -1788,6 +1788,7 @@ namespace Program
             this.lZyskNettoMaterial.Location = new System.Drawing.Point(897, 16);
             this.lZyskNettoMaterial.AutoSize = true;
             this.Controls.Add(this.dgvInstynkt);
+            this.rNaglowekWczytajGT.Text = resources.GetString("rNaglowekWczytajGT.Text");
             this.Controls.Add(this.rNaglowekWczytajGT);
             this.rNaglowekWczytajGT.Visible = false;
             this.rNaglowekWczytajNEXO.Text = resources.GetString("rNaglowekWczytajNEXO.Text");
@@ -1798,6 +1799,7 @@ namespace Program
             this.rNaglowekFvWczytajVeldaniaNEX.Visible = false;
             this.Controls.Add(this.dgvNaglowek);
             this.Controls.Add(this.chFZk);
+            this.rPozycjeWczytajGT.Text = resources.GetString("rPozycjeWczytajGT.Text");
             this.Controls.Add(this.rPozycjeWczytajGT);
             this.rPozycjeWczytajGT.Visible = false;
             this.rPozycjeWczytajNEXO.Text = resources.GetString("rPozycjeWczytajNEXO.Text");
