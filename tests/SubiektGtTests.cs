@@ -15,10 +15,10 @@ using Timer = System.Windows.Forms.Timer;
 namespace Tests
 {
     /// <summary>
-    /// The Subiekt GT mode ("Subiekt GT lub Rewizor GT") of the service order and the rental booking, on a database
+    /// The Subiekt GT mode ("Subiekt GT lub Rewizor GT") of the service order, the sales document and the rental booking, on a database
     /// of their own ("subiektgt_testy") holding the program's tables (Form1.tabele) and the host program's tables
-    /// (stubs/host-schema.sql) with the clients (kh__Kontrahent, adr__Ewid) and goods (tw__Towar, tw_Cena) the order
-    /// and the booking take from there; the nexo mode ("Subiekt NEXO lub Rewizor NEXO") of the service order with nexo's
+    /// (stubs/host-schema.sql) with the clients (kh__Kontrahent, adr__Ewid) and goods (tw__Towar, tw_Cena, tw_Stan) the order,
+    /// the document and the booking take from there; the nexo mode ("Subiekt NEXO lub Rewizor NEXO") of the service order with nexo's
     /// clients and goods (ModelDanychContainer), and the settings of both modes on host-schema.sql alone. Every setting
     /// a test changes is set back when it ends (Dispose).
     /// </summary>
@@ -295,7 +295,9 @@ namespace Tests
             using (przygotuj("SerwisGT", "SER"))
             using (var okna = new Okna())
             {
-                // two orders: Kowalski with a service and two parts of Subiekt GT, Nowak without positions
+                // two orders: Kowalski with a service and two parts of Subiekt GT (the goods list with the stock of the
+                // settings' warehouse), Nowak without positions
+                object stan = null;
                 var z = zlecenie(okna, null, o =>
                 {
                     okna.obsluz = wybierzKlienta("KOWALSKI");
@@ -304,7 +306,11 @@ namespace Tests
                     pole<RichTextBox>(o, "rZgloszenieKlienta").Text = "Stuki w zawieszeniu";
                     foreach (var pozycja in new[] { Tuple.Create("US-OLEJ", 1m), Tuple.Create("TW-FILTR", 2m) })
                     {
-                        okna.obsluz = wybierzTowar(pozycja.Item1, pozycja.Item2);
+                        okna.obsluz = w =>
+                        {
+                            if (w is global::Program.Towary t) stan = t.dgvKH.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Symbol"].Value.ToString() == "TW-FILTR").Cells["Stan"].Value;
+                            return wybierzTowar(pozycja.Item1, pozycja.Item2)(w);
+                        };
                         klik(o, "btTowarDodaj_Click");
                     }
                     okna.obsluz = null;
@@ -316,6 +322,7 @@ namespace Tests
                     klik(o, "btZapisz_Click");
                 });
                 Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                Assert.Equal(10m, Convert.ToDecimal(stan));
                 z = zlecenie(okna, null, o =>
                 {
                     okna.obsluz = wybierzKlienta("NOWAK");
@@ -335,10 +342,24 @@ namespace Tests
                 Assert.Equal(98.4m, Convert.ToDecimal(pozycje.Rows[1]["zlp_wartoscBrutto"]));
                 Assert.Equal("100", pozycje.Rows[1]["zlp_vatid"].ToString());
 
-                // edit: the header comes with Subiekt GT's client, the positions with its goods; one part less, a note
+                // edit: the header comes with Subiekt GT's client, the positions with its goods, the vehicle's repair
+                // history too; one part less, a note
                 string id = zapisane.Rows[0]["zl_id"].ToString();
+                sql("insert into nex_wyp_pojazdy (poj_id,poj_nrrej,poj_marka,poj_model) values (1,'WX 11111','Skoda','Fabia')");
+                sql("update nex_wyp_SerZlecenia set zl_pojid=1 where zl_id=" + id);
                 z = zlecenie(okna, id, o =>
                 {
+                    string[] historia = null;
+                    okna.obsluz = w =>
+                    {
+                        if (!(w is global::Program.Drukuj d)) return false;
+                        historia = d.dgvNaglowek.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Symbol"].Value.ToString()).ToArray();
+                        d.DialogResult = DialogResult.Cancel;
+                        return true;
+                    };
+                    klik(o, "btHistoria_Click");
+                    okna.obsluz = null;
+                    Assert.Equal(new[] { "US-OLEJ", "TW-FILTR" }, historia);
                     Assert.Equal("KOWALSKI", pole<Label>(o, "lbSymbol").Text);
                     Assert.Equal("Jan Kowalski", pole<Label>(o, "lbNazwa").Text);
                     Assert.Contains("Warszawa", pole<Label>(o, "lbMiasto").Text);
@@ -359,6 +380,70 @@ namespace Tests
                 Assert.NotEqual(DialogResult.OK, z.DialogResult);
                 Assert.Contains(okna.komunikaty, k => k.Contains("Wybierz Klienta"));
                 Assert.Equal(2, liczba("select count(*) from nex_wyp_SerZlecenia"));
+            }
+        }
+
+        /// <summary>
+        /// The document window as ribbonButton47 (new FV) or ribbonButton63 (Popraw, and Powiel dokument with
+        /// PowielaniePozycji) opens it, with the steps run in it.
+        /// </summary>
+        static global::Program.fv dokument(Okna okna, string dokId, Action<global::Program.fv> kroki)
+        {
+            var f = new global::Program.fv();
+            if (dokId == null)
+            {
+                f.dok_typ = "10";
+                f.Text = f.lbDokument.Text = "Faktura VAT";
+            }
+            else
+            {
+                f.dodawanie = false;
+                f.dok_id = dokId;
+            }
+            pokaz(okna, f, () => kroki(f));
+            return f;
+        }
+
+        [Fact]
+        public void Sprzedaz_KlientITowaryZSubiektaGT_DodajPoprawIPowiel()
+        {
+            using (przygotuj("SerwisGT", "SER"))
+            using (var okna = new Okna())
+            {
+                ustaw("OknoSprzedazFVAutomatOdbiorca", false);
+                // a new invoice: Subiekt GT's client, two pieces of its part
+                var f = dokument(okna, null, o =>
+                {
+                    okna.obsluz = wybierzKlienta("KOWALSKI");
+                    klik(o, "btOdbiorca_Click");
+                    okna.obsluz = wybierzTowar("TW-FILTR", 2);
+                    klik(o, "btTowarDodaj_Click");
+                    okna.obsluz = null;
+                    klik(o, "btZapisz_Click");
+                });
+                Assert.True(f.DialogResult == DialogResult.OK, okna.ToString());
+                string id = wartosc("select dok_id from nex_wyp_dokumenty").ToString();
+
+                // Popraw: the header with Subiekt GT's client, the line with its goods; one part less
+                f = dokument(okna, id, o =>
+                {
+                    Assert.Equal("KOWALSKI", pole<Label>(o, "lbSymbol").Text);
+                    Assert.Equal("Jan Kowalski", pole<Label>(o, "lbNazwa").Text);
+                    Assert.Equal("00-001 Warszawa", pole<Label>(o, "lbMiasto").Text);
+                    var towary = pole<DataGridView>(o, "dgvTowary");
+                    Assert.Equal(new[] { "TW-FILTR" }, towary.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value.ToString()));
+                    towary.Rows[0].Cells["Ilość"].Value = 1d;
+                    klik(o, "btZapisz_Click");
+                });
+                Assert.True(f.DialogResult == DialogResult.OK, okna.ToString());
+                Assert.Equal(1m, Convert.ToDecimal(wartosc("select dokp_ilosc from nex_wyp_dokumentyPozycje where dokp_dokid=" + id)));
+
+                // Powiel dokument: a second invoice with the client and the line of the first
+                ustaw("PowielaniePozycji", true);
+                f = dokument(okna, id, o => klik(o, "btZapisz_Click"));
+                Assert.True(f.DialogResult == DialogResult.OK, okna.ToString());
+                var kopia = tabela("select dok_khid,dokp_twid,dokp_ilosc from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id where dok_id<>" + id);
+                Assert.Equal("10,2,1", kopia.Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1] + "," + Convert.ToDecimal(r[2]).ToString("0")).Single());
             }
         }
 
