@@ -173,7 +173,10 @@ namespace Tests
                         var zapiszJako = kontrolki(okno).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
                         if (zapiszJako != null)
                         {
-                            // Mono's dialog opens in the folder used last: the name is given with the test's folder
+                            // Mono's dialog opens in the folder used last (a missing Desktop when that folder is gone):
+                            // the test's folder is chosen and the name given with it
+                            var widok = kontrolki(okno).First(k => k.GetType().Name == "MWFFileView");
+                            widok.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(widok, new object[] { null, katalog });
                             var nazwa = kontrolki(okno).OfType<ComboBox>().First(c => c.Text.EndsWith(".xml"));
                             nazwa.Text = Path.Combine(katalog, Path.GetFileName(nazwa.Text));
                             zapiszJako.PerformClick(); continue;

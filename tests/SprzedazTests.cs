@@ -980,12 +980,15 @@ namespace Tests
             Assert.Equal(1m, stan(1, "S2"));
         }
 
-        /// <summary>The file typed into an open/save dialog and confirmed with its button (Mono's dialog form keeps its FileDialog in "owner").</summary>
+        /// <summary>The file's folder chosen in an open/save dialog, its path typed and confirmed with its button (Mono's dialog
+        /// form keeps its FileDialog in "owner"; it opens in the folder used last, or in a missing Desktop when that folder is gone).</summary>
         static Odpowiedzi plik(Odpowiedzi o, string sciezka) =>
             o.Gdy<Form>(f => f.GetType().Name == "DialogForm", f =>
             {
                 var dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                 Func<string, object> element = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                object widok = element("mwfFileView");
+                widok.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(widok, new object[] { null, Path.GetDirectoryName(sciezka) });
                 ((ComboBox)element("fileNameComboBox")).Text = sciezka;
                 ((Button)element("openSaveButton")).PerformClick();
             });
