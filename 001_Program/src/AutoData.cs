@@ -26,15 +26,17 @@ namespace Program
                 {
                     try
                     {
-                        SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectString);
-                        conn.Open();
-                        SqlDataAdapter adapter = new SqlDataAdapter("select * from nex_wyp_pojazdy where poj_id=@poj_id", conn);
-                        adapter.SelectCommand.Parameters.AddWithValue("@poj_id", (object)idPojazdu ?? DBNull.Value);
-                        DataTable moid = new DataTable();
-                        adapter.Fill(moid);
-                        // Rows[0] throws when no vehicle matches. The catch above absorbs that, so
-                        // mid stays as the empty string.
-                        midPojazdu = moid.Rows[0]["poj_mid"].ToString();
+                        using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectString))
+                        {
+                            conn.Open();
+                            SqlDataAdapter adapter = new SqlDataAdapter("select * from nex_wyp_pojazdy where poj_id=@poj_id", conn);
+                            adapter.SelectCommand.Parameters.AddWithValue("@poj_id", (object)idPojazdu ?? DBNull.Value);
+                            DataTable moid = new DataTable();
+                            adapter.Fill(moid);
+                            // Rows[0] throws when no vehicle matches. The catch above absorbs that, so
+                            // mid stays as the empty string.
+                            midPojazdu = moid.Rows[0]["poj_mid"].ToString();
+                        }
                     }
                     catch
                     {
