@@ -145,7 +145,7 @@ namespace Program
                     cn1 = dgvNaglowek.Rows[0].Cells["rez_wartoscnettopo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscnettopo"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(cn1);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     cn1 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -162,7 +162,7 @@ namespace Program
                     cb1 = dgvNaglowek.Rows[0].Cells["rez_wartoscbruttopo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscbruttopo"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(cb1);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     cb1 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -179,7 +179,7 @@ namespace Program
                     c1 = dgvNaglowek.Rows[0].Cells["rez_wartoscBruttoPoRazem"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscBruttoPoRazem"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c1);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c1 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -196,7 +196,7 @@ namespace Program
                     c2 = dgvNaglowek.Rows[0].Cells["rez_wartoscNettoPoRazem"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_wartoscNettoPoRazem"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c2);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c2 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -213,7 +213,7 @@ namespace Program
                     c3 = dgvNaglowek.Rows[0].Cells["rez_cenaBruttoPo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_cenaBruttoPo"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c3);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c3 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -230,7 +230,7 @@ namespace Program
                     c4 = dgvNaglowek.Rows[0].Cells["rez_cenaNettoPo"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_cenaNettoPo"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c4);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c4 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -247,7 +247,7 @@ namespace Program
                     c5 = dgvNaglowek.Rows[0].Cells["rez_dozaplaty"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_dozaplaty"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c5);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c5 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -263,7 +263,7 @@ namespace Program
                     c6 = dgvNaglowek.Rows[0].Cells["rez_zadatek"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_zadatek"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c6);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c6 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -280,7 +280,7 @@ namespace Program
                     c7 = dgvNaglowek.Rows[0].Cells["rez_kaucja"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_kaucja"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c7);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c7 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -296,7 +296,7 @@ namespace Program
                     c8 = dgvNaglowek.Rows[0].Cells["rez_limit"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_limit"].FormattedValue.ToString().Length - 3, 3);
                     liczba = Convert.ToDouble(c8);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c8 = String.Format("{0} i {1} setnych",
                         Formatowanie.LiczbaSlownie(zl),
                         Formatowanie.LiczbaSlownie(gr));
@@ -313,7 +313,7 @@ namespace Program
                     c9 = dgvNaglowek.Rows[0].Cells["rez_limitcenanetto"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_limitcenanetto"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c9);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c9 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -328,7 +328,7 @@ namespace Program
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["rez_licznikStop"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_licznikStop"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
 
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} ", Formatowanie.LiczbaSlownie(zl));
                     liczba = 0;
                 }
@@ -341,7 +341,7 @@ namespace Program
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["rez_licznikStart"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_licznikStart"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
 
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} ", Formatowanie.LiczbaSlownie(zl));
                     liczba = 0;
                 }
@@ -355,7 +355,7 @@ namespace Program
                     c11 = dgvNaglowek.Rows[0].Cells["rez_limitcenabrutto"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_limitcenabrutto"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(c11);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     c11 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -533,7 +533,7 @@ namespace Program
                     cw1 = dgvNaglowek.Rows[0].Cells["razem brutto"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["razem brutto"].FormattedValue.ToString().Length - 2, 2);
                     liczba = Convert.ToDouble(cw1);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     cw1 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -676,7 +676,7 @@ namespace Program
                 {
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -818,7 +818,7 @@ namespace Program
                 {
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Replace("\r\n", "<br>").Replace("\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["zlo_cenaprzechowania"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
@@ -1182,7 +1182,7 @@ namespace Program
                     cf4 = cf4.Replace("-", "");
                     liczba = Convert.ToDouble(cf4);
                     int zl = (int)liczba;
-                    int gr = (int)(100 * liczba) % 100;
+                    int gr = (int)Math.Round(100 * liczba) % 100;
                     cf4 = String.Format("{0} {1}, {2} {3}",
                         Formatowanie.LiczbaSlownie(zl), Formatowanie.WalutaSlownie(zl, "PLN"),
                         Formatowanie.LiczbaSlownie(gr), Formatowanie.WalutaSlownie(gr, ".PLN"));
