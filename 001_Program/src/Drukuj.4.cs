@@ -596,14 +596,22 @@ namespace Program
                             laFiskalna.Text += ", end";
                             posnetThermal.zamknijPort();
 
-                            // This update runs right after the receipt is closed. An error here is
-                            // caught by the outer handler, which shows the e02 message.
-                            SqlConnection cone = new SqlConnection(polacz);
-                            SqlCommand cmd = new SqlCommand(" update nex_wyp_dokumenty set dok_DF = 1 where dok_id= @dokId", cone);
-                            cmd.Parameters.AddWithValue("@dokId", id);
-                            cone.Open();
-                            cmd.ExecuteNonQuery();
-                            cone.Close();
+                            // This update runs right after the receipt is closed, and only when the
+                            // printer reports a successful transaction. An error here is caught by
+                            // the outer handler, which shows the e02 message.
+                            if (posnetThermal._transakcjaOk == true)
+                            {
+                                SqlConnection cone = new SqlConnection(polacz);
+                                SqlCommand cmd = new SqlCommand(" update nex_wyp_dokumenty set dok_DF = 1 where dok_id= @dokId", cone);
+                                cmd.Parameters.AddWithValue("@dokId", id);
+                                cone.Open();
+                                cmd.ExecuteNonQuery();
+                                cone.Close();
+                            }
+                            else
+                            {
+                                MessageBox.Show("Błąd transakcji");
+                            }
                         }
                         else
                         {
