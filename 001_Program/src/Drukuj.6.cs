@@ -129,8 +129,7 @@ namespace Program
                     {
                         // The query reads the single parent item by its id. Only rows with an
                         // empty dokp_Material are returned, so a parent stored as a material gives
-                        // an empty table. In that case Rows[0] throws and the catch ends the whole
-                        // pass.
+                        // an empty table. In that case the pre-correction row is not printed.
                         SqlDataAdapter sda6 = new SqlDataAdapter(@"select dokp_idOjca,  vat_symbol, dokp_id,dokp_dokid,case when dokp_rodzaj='J' then dokp_twid else tw_Id end tw_id,dokp_rodzaj,case when dokp_rodzaj='J' then 'Usługa jednorazowa' else tw_Symbol end tw_Symbol,case when dokp_rodzaj='J' then dokp_nazwa else tw_Nazwa end tw_Nazwa,dokp_ilosc,dokp_cenaNetto,dokp_vat,dokp_cenaBrutto,dokp_rabat,dokp_cenaNettoPo,dokp_cenaBruttoPo,dokp_mechanik,dokp_opisNasz,dokp_opisUkryty,case when dokp_rodzaj='J' then dokp_opis else tw_Opis end tw_Opis,dokp_wartoscNetto,dokp_wartoscBrutto,dokp_kosztNetto,isnull(tw_jm,'szt.') jm ,wl.*  from nex_wyp_dokumentyPozycje left join nex_wyp__towary on tw_Id=dokp_twid   left join nex_wyp__sl_vat on isnull(dokp_vatid,1000)=vat_id  left join nex_wyp__towaryParametry wl on dokp_twid=wl.twp_twid where  ISNULL(dokp_Material,'')='' and dokp_Id=@dokp_Id order by dokp_lp, dokp_rodzaj,tw_Symbol", polacz);
                         sda6.SelectCommand.Parameters.AddWithValue("@dokp_Id", dr.Cells["dokp_idOjca"].Value.ToString());
                         DataTable dt6 = new DataTable();
@@ -140,6 +139,7 @@ namespace Program
                         // mechanik and opisnasz placeholders are blanked so the row shows only
                         // amounts. The cell border style is removed so it reads as part of the
                         // correction pair.
+                        if (dt6.Rows.Count > 0)
                         tabelaTowaryHTML.AppendLine(richTowaryPozycje.Text.Replace("{l}", "")
                             .Replace("{r}", "")
                             .Replace("{symbol}", "")
