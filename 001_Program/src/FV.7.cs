@@ -692,10 +692,17 @@ namespace Program
             foreach (DataGridViewRow i in dgvTowary.Rows)
             {
                 wczytuje = true;
-                // Assigning CurrentCell throws for hidden or invalid cells. Nothing catches it
-                // inside the loop.
-                dgvTowary.CurrentCell = dgvTowary.Rows[i.Index].Cells["ilość"];
-                fvCenaNettoZmiana();
+                // Assigning CurrentCell throws for hidden or invalid cells, and that row is
+                // skipped.
+                try
+                {
+                    dgvTowary.CurrentCell = dgvTowary.Rows[i.Index].Cells["ilość"];
+                    fvCenaNettoZmiana();
+                    fvWartosciWylicz();
+                }
+                catch
+                {
+                }
                 wczytuje = false;
             }
             try
