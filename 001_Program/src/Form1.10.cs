@@ -185,7 +185,7 @@ namespace Program
                     where += @" and zl_id in (select distinct * from (
 select distinct zlp_zlid from nex_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')='{towarek}'
 union all
-select distinct zlp_zlid from nex_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')='{towarek}'
+select distinct zlp_zlid from nex_wyp_SerZleceniaPozycjeMaterial  where isnull(zlp_Symbol,'')='{towarek}'
 )aa) ".Replace("'{towarek}'", "@optTowar");
                     parametry.Add(new SqlParameter("@optTowar", tOptykTowar.Text.Trim().Replace("S#: ", "")));
                 }
@@ -203,7 +203,10 @@ select zlp_zlid from nex_wyp_SerZleceniaPozycjeMaterial where isnull(zlp_Symbol,
             if (nrOptykOd.Value!=0 || nrOptykDo.Value!=0)
             {                
                 where += " and zl_wartoscBrutto>= " + nrOptykOd.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + " ";
-                where += " and zl_wartoscBrutto<= " + nrOptykDo.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + " ";
+                if (nrOptykDo.Value != 0 || nrOptykOd.Value < 0)
+                {
+                    where += " and zl_wartoscBrutto<= " + nrOptykDo.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + " ";
+                }
             }
             
             //ustaw wysokość wierszy w tabeli
@@ -248,6 +251,7 @@ select zlp_zlid from nex_wyp_SerZleceniaPozycjeMaterial where isnull(zlp_Symbol,
             {
                 MySqlConnection.Close();
                 MessageBox.Show("blad tabeli zleceń f875a " + "\r\n" + o.Message);
+                nieWykonuj = false;
                 return;
             }
             
