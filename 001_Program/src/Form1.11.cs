@@ -328,6 +328,7 @@ namespace Program
                 // On a query failure the method returns before any layout, selection or colouring
                 // is applied.
                 MessageBox.Show("blad tabeli zleceń f875b \r\n" + ex.Message);
+                nieWykonuj = false;
                 return;
             }
             // Saved widths are ';'-separated, in column index order. A width below 7 hides the
