@@ -387,12 +387,12 @@ namespace Program
 
                     // Only the first space-separated token is examined: the loop always breaks on
                     // its first pass. Example: cell text "(125) Smith" gives token "(125)", which
-                    // becomes "125". A value below 1 gives "0", and a value outside the Int16
+                    // becomes "125". A value below 1 gives "0", and a value outside the Int32
                     // range throws and also gives "0".
                     for (int n = 0; n < SQLtoDGV.Length; n = n + 1)
                     {
                         id = SQLtoDGV[n].Replace("(", "").Replace(")", "");
-                        if (Convert.ToInt16(id) >= 1)
+                        if (Convert.ToInt32(id) >= 1)
                         {
                             break;
                         }
