@@ -442,8 +442,8 @@ where rez_pojazd=@poj  and rez_start " + znak + @" @dataStart order by rez_start
 
             frm.rez_nr = wybraneID("0");
             // An id greater than 0 opens the selected booking for editing; otherwise the
-            // new-booking path runs. Convert.ToInt16 throws for ids above 32767.
-            if (Convert.ToInt16(wybraneID("0")) > 0)
+            // new-booking path runs.
+            if (Convert.ToInt32(wybraneID("0")) > 0)
             {
                 frm.ShowDialog();
 
@@ -535,7 +535,7 @@ where rez_pojazd=@poj  and rez_start " + znak + @" @dataStart order by rez_start
                 frm.id = wybraneID("0");
             // Printing is only opened for a positive selected id; otherwise a tooltip asks the
             // user to select a booking.
-            if (Convert.ToInt16(wybraneID("0")) > 0)
+            if (Convert.ToInt32(wybraneID("0")) > 0)
             {
 
                 frm.ShowDialog();
@@ -588,7 +588,7 @@ where rez_pojazd=@poj  and rez_start " + znak + @" @dataStart order by rez_start
             Drukuj frm = new Drukuj(); 
             frm.rodzajWydruku = "Umowa najmu";
             frm.id = idRezerwacji;
-            if (Convert.ToInt16(idRezerwacji) > 0)
+            if (Convert.ToInt32(idRezerwacji) > 0)
             {
 
                 frm.ShowDialog();
