@@ -278,9 +278,7 @@ namespace Program
         {
             DataGridView dgvSerwisZleceniaWyszukaj = null;
             Label lbURZ = null;
-            // There is no else-return here: for any other module the grid stays null, the first
-            // read in the try throws, and the "select an order" tooltip is shown with a null
-            // label.
+            // Any other module returns here, so the null grid never reaches the try block.
             if (Properties.Settings.Default.programWybrany == "SerwisGT")
             {
                 lbURZ = label11;
@@ -290,6 +288,10 @@ namespace Program
             {
                 lbURZ = label37;
                 dgvSerwisZleceniaWyszukaj = dgvOptyk;
+            }
+            else
+            {
+                return;
             }
             try
             {
@@ -442,6 +444,10 @@ namespace Program
             {
                 lbURZ = label37;
                 dgvSerwisZleceniaWyszukaj = dgvOptyk;
+            }
+            else
+            {
+                return;
             }
             try
             {
