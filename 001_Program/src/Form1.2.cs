@@ -446,6 +446,7 @@ namespace Program
 				}
 				catch
 				{
+					wczytuje = false;
 				}
 				if (global::Program.Properties.Settings.Default.tabelaSprzedazDokumentyLewa1)
 				{
