@@ -149,6 +149,12 @@ namespace Program
 
         private void ribbonButton83_Click(object sender, EventArgs e)
         {
+            if (!uprawnieniaOdczt("91200045"))
+            {
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
             string haslo_mysql = AppSettingManager.GetApplicationSettingActual("sqlPass");
             if (AppSettingManager.GetApplicationSettingActual("sqlBaza").Contains("_nex_"))
             {
