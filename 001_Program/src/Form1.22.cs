@@ -292,14 +292,21 @@ namespace Program {
             {
                 // Both ends move by the same amount. AddMonths clamps the day to the target
                 // month's length. For example, 31 March minus one month gives 28 or 29 February.
-                // An end date of 30 April minus one month gives 30 March, not the 31st.
+                // An end date on the last day of its month moves to the last day of the target
+                // month, so 30 April minus one month gives 31 March.
+                bool koniecMiesiaca = dtSprzedazDo.Value.AddDays(1).Day == 1;
                 dtSprzedazOd.Value = dtSprzedazOd.Value.AddMonths(-1);
                 dtSprzedazDo.Value = dtSprzedazDo.Value.AddMonths(-1);
+                if (koniecMiesiaca)
+                    dtSprzedazDo.Value = dtSprzedazDo.Value.AddDays(DateTime.DaysInMonth(dtSprzedazDo.Value.Year, dtSprzedazDo.Value.Month) - dtSprzedazDo.Value.Day);
             }
             if (cbZakresyDatRok.Text == "+ miesiąc")
             {
+                bool koniecMiesiaca = dtSprzedazDo.Value.AddDays(1).Day == 1;
                 dtSprzedazOd.Value = dtSprzedazOd.Value.AddMonths(1);
                 dtSprzedazDo.Value = dtSprzedazDo.Value.AddMonths(1);
+                if (koniecMiesiaca)
+                    dtSprzedazDo.Value = dtSprzedazDo.Value.AddDays(DateTime.DaysInMonth(dtSprzedazDo.Value.Year, dtSprzedazDo.Value.Month) - dtSprzedazDo.Value.Day);
             }
             if (cbZakresyDatRok.Text == "-  rok")
             {
