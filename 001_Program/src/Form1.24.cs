@@ -771,17 +771,27 @@ namespace Program
                 {
                     SqlConnection sqlConnection = new SqlConnection(ZrobTestConnString());
                     sqlConnection.Open();
+                    SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
                     try
                     {
-                        // One batch deletes the order and its time-tracking rows. Without a
-                        // transaction, a failure in between can leave one delete applied; any
-                        // error is ignored.
-                        SqlCommand sqlCommand = new SqlCommand("delete from nex_wyp_SerZlecenia where zl_id=@zl_id delete from [nex_wyp_MenCzasAkord] where ak_dokTyp=1 and ak_dokPozTyp in (1,2) and ak_dokId=@zl_id ", sqlConnection);
+                        // One batch deletes the order and its time-tracking rows in one
+                        // transaction. An error rolls back both deletes and is shown to the
+                        // user.
+                        SqlCommand sqlCommand = new SqlCommand("delete from nex_wyp_SerZlecenia where zl_id=@zl_id delete from [nex_wyp_MenCzasAkord] where ak_dokTyp=1 and ak_dokPozTyp in (1,2) and ak_dokId=@zl_id ", sqlConnection, sqlTransaction);
                         sqlCommand.Parameters.AddWithValue("@zl_id", dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
                         sqlCommand.ExecuteNonQuery();
+                        sqlTransaction.Commit();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        try
+                        {
+                            sqlTransaction.Rollback();
+                        }
+                        catch
+                        {
+                        }
+                        MessageBox.Show("Usuwanie zlecenia: " + ex.Message);
                     }
                     sqlConnection.Close();
                     TabelaOptykZlecenia("0");
