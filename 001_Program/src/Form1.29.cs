@@ -245,10 +245,9 @@ namespace Program
                                         KalendarzSerwisAdd kal = new KalendarzSerwisAdd();
                                         kal.dodawanie = false;
                                         kal.rez_nr = dgvOptykLewa2.CurrentRow.Cells["zlk_id"].Value.ToString();
-                                        // Convert.ToInt16 throws on values above 32767, or on
-                                        // non-numeric values. The catch then ignores the
-                                        // double-click silently.
-                                        if (Convert.ToInt16(dgvOptykLewa2.CurrentRow.Cells["zlk_id"].Value.ToString()) > 0)
+                                        // Convert.ToInt64 throws on non-numeric values. The
+                                        // catch then ignores the double-click silently.
+                                        if (Convert.ToInt64(dgvOptykLewa2.CurrentRow.Cells["zlk_id"].Value.ToString()) > 0)
                                         {
                                             kal.ShowDialog();
                                             TabelaOptykZlecenia("0");
@@ -807,6 +806,10 @@ namespace Program
                 if (!uprawnieniaOdczt("91300009"))
                 {
                     MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                if (dgvSprzedazFV.CurrentRow == null)
+                {
                     return;
                 }
                 // A "FVp" marker in the Klient column means an invoice already exists. The user is
