@@ -156,10 +156,14 @@ namespace Program
                     MessageBox.Show("Opcja dostępna w wersji PRO", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                if (dgvSprzedazFV.CurrentRow == null)
+                {
+                    return;
+                }
                 fv fv = new fv();
                 fv.Size = Properties.Settings.Default.OknoSprzedazFV;
-                // The selected row's dok_typ decides the caption and the print template. A row
-                // must be selected, because CurrentRow is read without a null check.
+                // The selected row's dok_typ decides the caption and the print template. Without
+                // a selected row nothing is opened.
                 fv.dok_typ = dgvSprzedazFV.CurrentRow.Cells["dok_typ"].Value.ToString();
                 // Only types 10, 15, 19, 2015 and 1010 get a caption here. For any other type the
                 // window keeps its default captions and dokumentSprzedaz stays empty, so printing
