@@ -150,10 +150,10 @@ namespace Program
                     }
                     else
                     {
-                        // With no linked document, the item list is never built; the early return
-                        // still goes through the finally-less path to Close below, because return
-                        // skips it. The connection stays open.
+                        // With no linked document, the item list is never built; the connection
+                        // is closed here because the early return skips the Close below.
                         textTimeNEXSzczegoly1.Text = "    Brak dokumentu\r\n";
+                        sqlConnection.Close();
                         return;
                     }
                     a = new SqlDataAdapter(select, sqlConnection);
