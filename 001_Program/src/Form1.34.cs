@@ -826,7 +826,7 @@ order by dok_dataWystawienia, dok_typ,  dok_nr
             string path = Application.StartupPath + "\\Program.exe";
             Process prc = new Process();
             prc.StartInfo.FileName = path;
-            prc.StartInfo.WorkingDirectory = path;
+            prc.StartInfo.WorkingDirectory = Application.StartupPath;
             prc.Start();
         }
 
