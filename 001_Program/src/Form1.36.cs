@@ -355,9 +355,9 @@ VALUES
                 u.Height = 340;
                 u.tryb = "umowy";
                 u.rezerwacjaId = wybraneID("0");
-                // Convert.ToInt16 throws for ids above 32767 or non-numeric text; the handler has
+                // Convert.ToInt32 throws for non-numeric text; the handler has
                 // no catch around it.
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     u.Text = u.Text + " do rezerwacji: " + u.rezerwacjaId;
                     u.ShowDialog();
@@ -580,7 +580,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = dgvZleceniaPrzyszle.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacja.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacja.rez_nr) > 0)
                 {
                     rezerwacja.ShowDialog();
                 }
@@ -603,7 +603,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = dgvZleceniaZakonczone.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacja.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacja.rez_nr) > 0)
                 {
                     rezerwacja.ShowDialog();
                 }
@@ -634,7 +634,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = wybraneID("0");
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     rezerwacja.zapiszAutomatycznie = rezerwacjaPowiel.chAutomat.Checked;
                     rezerwacja.powiel = true;
@@ -648,7 +648,7 @@ VALUES
 
                 if (iloscKopii > 1)
                 {
-                    if (Convert.ToInt16(rezerwacja.maxIdRezerwacji) > 0)
+                    if (Convert.ToInt32(rezerwacja.maxIdRezerwacji) > 0)
                     {
                         int kolejneId = rezerwacja.maxIdRezerwacji;
                         for (int i = 1; i <= iloscKopii - 1; i++)
