@@ -350,9 +350,9 @@ namespace Program
             try
             {
                 timer1.Start();
-                // Convert.ToInt16 throws for ids above 32767 or for text that is not a number. The
+                // Convert.ToInt64 throws for text that is not a number. The
                 // empty catch then skips opening the files window.
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt64(wybraneID("0")) > 0)
                 {
                     bibliotekaPliki plik = new bibliotekaPliki();
                     plik.rodzajKartoteki = "rezWyp";
