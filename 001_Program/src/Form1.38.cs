@@ -228,9 +228,9 @@ namespace Program
             AppointmentView ais = sender as AppointmentView;
             if (ais != null)
             {
-                // Only appointments with a positive Id open the details. Convert.ToInt16 throws if
-                // the Id is not numeric or is outside the Int16 range.
-                if (Convert.ToInt16(ais.Appointment.Id) > 0)
+                // Only appointments with a positive Id open the details. Convert.ToInt64 throws if
+                // the Id is not numeric or is outside the Int64 range.
+                if (Convert.ToInt64(ais.Appointment.Id) > 0)
                     szczegolyRezerwacja();
             }
             else
@@ -372,7 +372,7 @@ namespace Program
                 calendarView1.TimeLineInterval = 15;
                 calendarView1.TimeLineViewStartDate = new DateTime(dtRezOd.Value.Year, 1, 1);
                 // The end date is pushed forward by tabelaRezerwacjeDoczytujPrzod months.
-                calendarView1.TimeLineViewEndDate = calendarView1.YearViewStartDate.AddYears(1).AddDays(-1).AddMonths(Convert.ToInt32(Properties.Settings.Default.tabelaRezerwacjeDoczytujPrzod));
+                calendarView1.TimeLineViewEndDate = calendarView1.TimeLineViewStartDate.AddYears(1).AddDays(-1).AddMonths(Convert.ToInt32(Properties.Settings.Default.tabelaRezerwacjeDoczytujPrzod));
             }
             else
             {
