@@ -201,8 +201,14 @@ namespace Program
                 c.HeaderCell.Style.ForeColor = Color.Blue;
             }
             // Splitting on both CR and LF and keeping the first piece strips any total added
-            // earlier, so repeated calls replace the figure instead of appending another one.
+            // earlier on a new line, and a total added earlier on the same line (header still
+            // equal to the tooltip set here) is cut at the last space, so repeated calls replace
+            // the figure instead of appending another one.
             string firstOrDefault = c.HeaderText.Split("\r\n".ToCharArray()).First<string>();
+            if (c.ToolTipText == c.HeaderText && firstOrDefault == c.HeaderText && firstOrDefault.Contains(" "))
+            {
+                firstOrDefault = firstOrDefault.Substring(0, firstOrDefault.LastIndexOf(' '));
+            }
             if (!wNowejLini)
             {
                 c.HeaderText = string.Concat(firstOrDefault, " ", num.ToString("n2"));
