@@ -260,7 +260,7 @@ namespace Program
             }
 
             if (textSprzedazUwagi.Text.Trim() != "") {
-                sql += " and dok_uwagi+' '+dok_uwagiukryte+' '+dok_uwagizlecenie+' '+dok_email+' '+dok_telefon like @uwagi ";
+                sql += " and isnull(dok_uwagi,'')+' '+isnull(dok_uwagiukryte,'')+' '+isnull(dok_uwagizlecenie,'')+' '+isnull(dok_email,'')+' '+isnull(dok_telefon,'') like @uwagi ";
                 parametry.Add(new SqlParameter("@uwagi", "%" + textSprzedazUwagi.Text.Trim().Replace(" ", "%") + "%"));
             }
 
