@@ -56,6 +56,13 @@ namespace Program
         {
             // timer1 is started before the checks, so it runs even when the action is refused.
             timer1.Start();
+            if (dgvSprzedazFV.CurrentRow == null)
+            {
+                toolTip11.ToolTipTitle = "Zaznacz dokument";
+                toolTip11.ToolTipIcon = ToolTipIcon.Warning;
+                toolTip11.Show("\r\nProszę zaznaczyć dokument", label28, 50, 50, 3000);
+                return;
+            }
             // The edit-lock check is called with a different last argument depending on
             // PowielaniePozycji. A true result means the document is held elsewhere, and the
             // method stops.
