@@ -312,10 +312,14 @@ namespace Program
                         }
                         catch
                         {
-
+                            polaczenie.Close();
+                            toolTip11.ToolTipTitle = "Rezerwacja";
+                            toolTip11.ToolTipIcon = ToolTipIcon.Error;
+                            toolTip11.Show("\r\nNie udało się zarezerwować towaru", label11, 50, 50, 3000);
+                            return;
                         }
-                        // The grid refresh and the tooltip follow whether or not the batch above
-                        // threw.
+                        // The grid refresh and the tooltip follow only when the batch above
+                        // succeeded.
                         polaczenie.Close();
                         TabelaSerwisZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
 
@@ -356,7 +360,11 @@ namespace Program
                         }
                         catch
                         {
-
+                            polaczenie.Close();
+                            toolTip11.ToolTipTitle = "Rezerwacja";
+                            toolTip11.ToolTipIcon = ToolTipIcon.Error;
+                            toolTip11.Show("\r\nNie udało się odrezerwować towaru", label11, 50, 50, 3000);
+                            return;
                         }
                         polaczenie.Close();
                         TabelaSerwisZlecenia(dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
@@ -580,30 +588,33 @@ namespace Program
                         {
                             string zapytanie = "Update nex_wyp_SerZlecenia set zl_rezerwacja='R' where zl_id=@zl_id";
 
-                            // Unlike the repair version, there is no @magazyn filter on tw_stan
-                            // here. The warehouse is limited by mag_symbol only inside the
-                            // subquery, and the outer update matches tw_stan rows by item alone.
+                            // As in the repair version, the outer update matches tw_stan rows by
+                            // item and by the configured @magazyn warehouse.
                             zapytanie = zapytanie + " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n" +
                                   " ( select  sum( zlp_ilosc) gg,zlp_twid\r\n" +
                                        "  FROM nex_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n" +
-                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_magid=@magazyn and st_TowId=zlp_twid";
 
                             zapytanie = zapytanie + " update tw_stan  set [st_StanRez] = [st_StanRez]+gg from   \r\n" +
                                   " ( select  sum( zlp_ilosc) gg,zlp_twid\r\n" +
                                        "  FROM nex_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n" +
-                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_magid=@magazyn and st_TowId=zlp_twid";
 
 
                             SqlCommand zapytaniePobranie = new SqlCommand(zapytanie, polaczenie);
                             zapytaniePobranie.Parameters.AddWithValue("@zl_id", dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
                             zapytaniePobranie.Parameters.AddWithValue("@magSymbol", Convert.ToString(Properties.Settings.Default.SubiektMagazynSymbol) ?? "");
-                            // Only @zl_id and @magSymbol are bound, because these statements use
-                            // no @magazyn.
+                            // @magazyn is bound as well, because the outer updates filter on it.
+                            zapytaniePobranie.Parameters.AddWithValue("@magazyn", Convert.ToString(Properties.Settings.Default.SubiektMagazyn) ?? "");
                             zapytaniePobranie.ExecuteNonQuery();
                         }
                         catch
                         {
-
+                            polaczenie.Close();
+                            toolTip11.ToolTipTitle = "Rezerwacja";
+                            toolTip11.ToolTipIcon = ToolTipIcon.Error;
+                            toolTip11.Show("\r\nNie udało się zarezerwować towaru", label37, 50, 50, 3000);
+                            return;
                         }
                         polaczenie.Close();
                         TabelaOptykZlecenia(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
@@ -629,22 +640,27 @@ namespace Program
                             zapytanie = zapytanie + " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n" +
                                   " ( select  sum( zlp_ilosc) gg,zlp_twid\r\n" +
                                        "  FROM nex_wyp_SerZleceniaPozycje inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n" +
-                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_magid=@magazyn and st_TowId=zlp_twid";
 
                             zapytanie = zapytanie + " update tw_stan  set [st_StanRez] = [st_StanRez]-gg from   \r\n" +
                                   " ( select  sum( zlp_ilosc) gg,zlp_twid\r\n" +
                                        "  FROM nex_wyp_SerZleceniaPozycjeMaterial inner join tw_stan on zlp_twid=st_towid inner join sl_magazyn on st_magid =mag_id inner join tw__towar on tw_id=zlp_twid\r\n" +
-                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_TowId=zlp_twid";
+                                       "   where tw_rodzaj in (1,8) and mag_symbol=@magSymbol  and zlp_zlid=@zl_id group by zlp_twid )   as wynik where st_magid=@magazyn and st_TowId=zlp_twid";
 
 
                             SqlCommand zapytaniePobranie = new SqlCommand(zapytanie, polaczenie);
                             zapytaniePobranie.Parameters.AddWithValue("@zl_id", dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
                             zapytaniePobranie.Parameters.AddWithValue("@magSymbol", Convert.ToString(Properties.Settings.Default.SubiektMagazynSymbol) ?? "");
+                            zapytaniePobranie.Parameters.AddWithValue("@magazyn", Convert.ToString(Properties.Settings.Default.SubiektMagazyn) ?? "");
                             zapytaniePobranie.ExecuteNonQuery();
                         }
                         catch
                         {
-
+                            polaczenie.Close();
+                            toolTip11.ToolTipTitle = "Rezerwacja";
+                            toolTip11.ToolTipIcon = ToolTipIcon.Error;
+                            toolTip11.Show("\r\nNie udało się odrezerwować towaru", label37, 50, 50, 3000);
+                            return;
                         }
                         polaczenie.Close();
                         TabelaOptykZlecenia(dgvOptyk.CurrentRow.Cells["zl_id"].Value.ToString());
