@@ -570,7 +570,7 @@ namespace Program
                         // The opening hour decides which early hour blocks appear. A block for
                         // hour h (6..11) is added when the opening hour is h or earlier. The
                         // closing hour decides which late blocks appear. A block for hour h
-                        // (16..22) is added only when the closing hour is greater than h, so the
+                        // (15..21) is added only when the closing hour is greater than h, so the
                         // closing hour itself is excluded. Example: opening hour 8 and closing
                         // hour 18 give blocks from 08.00 up to and including the 17.xx slots.
                         int oken_godz_od = Settings.Default.oknoTerminarzCzynneOd;
@@ -822,9 +822,9 @@ namespace Program
                                 }
                             }
                         }
-                        // The 12.xx through 15.xx blocks are always added, whatever the opening
+                        // The 12.xx through 14.xx blocks are always added, whatever the opening
                         // and closing hours are. Every day column set therefore covers at least
-                        // midday to 16.00.
+                        // midday to 15.00.
                         dgvKalenSerwis.Columns.Add(d1800, dataa1800);
                         dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
                         dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
@@ -915,10 +915,10 @@ namespace Program
                                 licznikKol++;
                             }
                         }
-                        // The first closing-dependent block is 16.xx, and it needs a closing hour
-                        // of at least 17. With a closing hour of 16 or less, the day ends after
-                        // the 15.xx slots.
-                        if (oken_godz_do > 16)
+                        // The first closing-dependent block is 15.xx, and it needs a closing hour
+                        // of at least 16. With a closing hour of 15 or less, the day ends after
+                        // the 14.xx slots.
+                        if (oken_godz_do > 15)
                         {
                             dgvKalenSerwis.Columns.Add(d2400, dataa2400);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -951,7 +951,7 @@ namespace Program
                                 }
                             }
                         }
-                        if (oken_godz_do > 17)
+                        if (oken_godz_do > 16)
                         {
                             dgvKalenSerwis.Columns.Add(d2600, dataa2600);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -984,7 +984,7 @@ namespace Program
                                 }
                             }
                         }
-                        if (oken_godz_do > 18)
+                        if (oken_godz_do > 17)
                         {
                             dgvKalenSerwis.Columns.Add(d2800, dataa2800);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -1017,7 +1017,7 @@ namespace Program
                                 }
                             }
                         }
-                        if (oken_godz_do > 19)
+                        if (oken_godz_do > 18)
                         {
                             dgvKalenSerwis.Columns.Add(d3000, dataa3000);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -1050,7 +1050,7 @@ namespace Program
                                 }
                             }
                         }
-                        if (oken_godz_do > 20)
+                        if (oken_godz_do > 19)
                         {
                             dgvKalenSerwis.Columns.Add(d3200, dataa3200);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -1083,7 +1083,7 @@ namespace Program
                                 }
                             }
                         }
-                        if (oken_godz_do > 21)
+                        if (oken_godz_do > 20)
                         {
                             dgvKalenSerwis.Columns.Add(d3400, dataa3400);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
@@ -1116,9 +1116,9 @@ namespace Program
                                 }
                             }
                         }
-                        // This is the latest block. It needs a closing hour above 22, and its
+                        // This is the latest block. It needs a closing hour above 21, and its
                         // columns are named 21.00 through 21.45.
-                        if (oken_godz_do > 22)
+                        if (oken_godz_do > 21)
                         {
                             dgvKalenSerwis.Columns.Add(d3600, dataa3600);
                             dgvKalenSerwis.Columns[dgvKalenSerwis.Columns.Count - 1].Width = Settings.Default.oknoTerminarzSzerokoscKolumn;
