@@ -189,12 +189,21 @@ namespace Program
                         // marked again from this form.
                         buWizytaDodaj.Enabled = false;
 
-                        MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5");
-                        mySQLConn.Open();
-                        MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wi_wId", mySQLConn);
-                        mySQLCommand.Parameters.AddWithValue("@wi_wId", this.textWizytaId.Text);
-                        mySQLCommand.ExecuteNonQuery();
-                        mySQLConn.Close();
+                        try
+                        {
+                            using (MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5"))
+                            {
+                                mySQLConn.Open();
+                                MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wi_wId", mySQLConn);
+                                mySQLCommand.Parameters.AddWithValue("@wi_wId", this.textWizytaId.Text);
+                                mySQLCommand.ExecuteNonQuery();
+                                mySQLConn.Close();
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Błąd zmiany statusu wizyty www: \r\n" + ex.Message);
+                        }
 
                     }
                 }
@@ -667,12 +676,22 @@ namespace Program
                     }
                     buWizytaDodaj.Enabled = false;
 
-                    MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5");
-                    mySQLConn.Open(); ;
-                    MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wi_wId", mySQLConn);
-                    mySQLCommand.Parameters.AddWithValue("@wi_wId", this.textWizytaId.Text);
-                    mySQLCommand.ExecuteNonQuery();
-                    mySQLConn.Close();
+                    try
+                    {
+                        using (MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5"))
+                        {
+                            mySQLConn.Open(); ;
+                            MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@wi_wId", mySQLConn);
+                            mySQLCommand.Parameters.AddWithValue("@wi_wId", this.textWizytaId.Text);
+                            mySQLCommand.ExecuteNonQuery();
+                            mySQLConn.Close();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Błąd zmiany statusu wizyty www: \r\n" + ex.Message);
+                        return;
+                    }
                     // The form closes after the request is marked read, ending the takeover.
                     this.Close();
                 }
