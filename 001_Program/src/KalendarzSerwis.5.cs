@@ -266,13 +266,22 @@ namespace Program
                             string connectString = "server=db.example;database=serwis_zlecenia;uid=" + "serwis_user" + ";password=" + "<password>; connectiontimeout = 5";
                             MySqlConnection mySQLConnection = new MySqlConnection(connectString);
                             mySQLConnection.Open();
-
-                            var polecenie = new MySqlCommand("", mySQLConnection);
-                            polecenie = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@id", mySQLConnection);
-                            // Marks the booking shown in textWizytaId with status 1.
-                            polecenie.Parameters.AddWithValue("@id", textWizytaId.Text);
-                            polecenie.ExecuteNonQuery();
-                            mySQLConnection.Close();
+                            try
+                            {
+                                var polecenie = new MySqlCommand("", mySQLConnection);
+                                polecenie = new MySqlCommand("update zl_wizyty set wi_wstatus=1 where wi_wId=@id", mySQLConnection);
+                                // Marks the booking shown in textWizytaId with status 1.
+                                polecenie.Parameters.AddWithValue("@id", textWizytaId.Text);
+                                polecenie.ExecuteNonQuery();
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.Message);
+                            }
+                            finally
+                            {
+                                mySQLConnection.Close();
+                            }
                         }
                     }
                 }
@@ -442,6 +451,8 @@ namespace Program
             // The flag stops cbSzukaj_SelectedIndexChanged from moving the date while the list is
             // being rebound.
             wczytuje = true;
+            try
+            {
             if (textSzukaj.Text.Trim() != "")
             {
                 SqlConnection cnn = new SqlConnection(polacz);
@@ -477,8 +488,14 @@ order by zlk_start desc ", cnn);
                 // as an empty string.
                 adapter.SelectCommand.Parameters.AddWithValue("@oddzial", Properties.Settings.Default.ProgramSymbolZlec ?? "");
                 DataTable tabela1 = new DataTable();
-                adapter.Fill(tabela1);
-                cnn.Close();
+                try
+                {
+                    adapter.Fill(tabela1);
+                }
+                finally
+                {
+                    cnn.Close();
+                }
                 if (tabela1.Rows.Count > 0)
                 {
                     cbSzukaj.Visible = true;
@@ -502,7 +519,11 @@ order by zlk_start desc ", cnn);
                 cbSzukaj.Visible = false;
                 
             }
-            wczytuje = false;
+            }
+            finally
+            {
+                wczytuje = false;
+            }
         }
 
         /// <summary>
