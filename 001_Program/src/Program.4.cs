@@ -1318,11 +1318,12 @@ namespace Program {
 											if (Convert.ToDecimal(dataGridViewRow1.HeaderCell.ToolTipText.Replace("-", "").Replace(" ", "").Replace(".", "")) >= Convert.ToDecimal(dataRow1["zlk_start"].ToString()) && Convert.ToDecimal(dataGridViewRow1.HeaderCell.ToolTipText.Replace("-", "").Replace(" ", "").Replace(".", "")) < Convert.ToDecimal(dataRow1["zlk_stop"].ToString())) {
 
 												// The cell text reads the czas, FV and zgloszenie
-												// columns, and only the third query below defines
-												// them. Each matching row receives the full text.
+												// columns when the query defines them; only the
+												// third query above does. Each matching row
+												// receives the full text.
 												// Blank lines are collapsed so that empty fields do
 												// not leave gaps.
-												dgvTimeNEX.Rows[dataGridViewRow1.Index].Cells[dataGridViewColumn.Index].Value = ("(" + dataRow1["zlk_id"].ToString() + ") " + dataRow1["czas"].ToString() + ", tel.:" + dataRow1["zlk_tel"].ToString() + "\r\n" + dataRow1["adr_nazwa"].ToString() + "\r\nOpis:\r\n" + dataRow1["zgloszenie"].ToString() + "\r\nUwagi:\r\n" + dataRow1["zlk_opisSerwisu"].ToString()).Replace("\r\n\r\n", "\r\n");
+												dgvTimeNEX.Rows[dataGridViewRow1.Index].Cells[dataGridViewColumn.Index].Value = ("(" + dataRow1["zlk_id"].ToString() + ") " + (dtxx.Columns.Contains("czas") ? dataRow1["czas"].ToString() : "") + ", tel.:" + dataRow1["zlk_tel"].ToString() + "\r\n" + dataRow1["adr_nazwa"].ToString() + "\r\nOpis:\r\n" + (dtxx.Columns.Contains("zgloszenie") ? dataRow1["zgloszenie"].ToString() : dataRow1["zlk_zgloszenieKlienta"].ToString()) + "\r\nUwagi:\r\n" + dataRow1["zlk_opisSerwisu"].ToString()).Replace("\r\n\r\n", "\r\n");
 												// The first matching row for a booking is the anchor
 												// cell that carries the colour and the RowSpan. Each
 												// later matching row only lengthens the span. The
@@ -1349,7 +1350,7 @@ namespace Program {
 													// overrides the booking colour with the invoiced
 													// colour and navy text. This is how invoiced
 													// bookings stand out.
-													if (dataRow1["FV"].ToString() != "") {
+													if (dtxx.Columns.Contains("FV") && dataRow1["FV"].ToString() != "") {
 														dgvTimeNEX.Rows[indexwiersza].Cells[indexkolumny].Style.BackColor = kolozWizytTimeNEXParagon;
 														dgvTimeNEX.Rows[indexwiersza].Cells[indexkolumny].Style.ForeColor = Color.Navy;
 													}
