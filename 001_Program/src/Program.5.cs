@@ -275,6 +275,8 @@ namespace Program
 
         private void dgvWypOnline_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             this.szczegolyWypOnline((this.dgvWypOnline.Rows[e.RowIndex].Cells["buf_pojId"]).Value.ToString());
         }
 
