@@ -374,8 +374,9 @@ namespace Program
         {
             // The check applies only to the six numeric price and quantity columns. Any of them
             // that turns negative is restored to the text captured in CellBeginEdit. Text that
-            // does not parse as a number throws here, because nothing catches it.
-            if (!(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Ilość") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Rabat") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto Po") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto Po") || Convert.ToDecimal(this.dgvTowary.CurrentCell.FormattedValue.ToString()) >= 0M)
+            // does not parse as a number is restored the same way.
+            Decimal wartosc;
+            if (!(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Ilość") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Rabat") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto Po") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto Po") || Decimal.TryParse(this.dgvTowary.CurrentCell.FormattedValue.ToString(), out wartosc) && wartosc >= 0M)
                 return;
             int num = (int) MessageBox.Show("Tylko dodatnie ilości");
             this.dgvTowary.CurrentCell.Value = (object) this.przedZmiana;
