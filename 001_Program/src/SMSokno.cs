@@ -180,6 +180,7 @@ namespace Program
                 for (int z = 0; z < 10; z++)
                 {
                     laLicznik.Text = (z + 1).ToString();
+                    bool zapisano = false;
                     this.Refresh();
 
                     try
@@ -190,6 +191,7 @@ namespace Program
                         NetworkStream stream = client.GetStream();
                         var contentData = new UTF8Encoding().GetBytes(numerTelefonu + "|" + wiadomosc.Replace("|", ""));
                         stream.Write(contentData, 0, contentData.Length);
+                        zapisano = true;
                         var responseData = new byte[100];
                         var bytes = stream.Read(responseData, 0, responseData.Length);
                         string r = "";
@@ -203,6 +205,7 @@ namespace Program
                     }
                     catch
                     {
+                        if (zapisano) break;
                         Thread.Sleep(Properties.Settings.Default.SmsPause);
                     }
                 }
@@ -705,7 +708,7 @@ namespace Program
             {
                 select = "select rez_smshist from nex_wyp__rezerwacje where rez_nr =@id";
             }
-            if (Properties.Settings.Default.programWybrany == "Sprzedaż")
+            if (Properties.Settings.Default.programWybrany == "Sprzedaż" || Properties.Settings.Default.programWybrany == "TimeNEX")
             {
                 select = "select dok_smshist from nex_wyp_dokumenty where dok_id =@id";
             }
