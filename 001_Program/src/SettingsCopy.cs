@@ -144,6 +144,11 @@ namespace Program
         public static  string ResetApplicationSettingActualToDefault(string appSettingName)
         {
             XDocument xdoc = GetXmlFileFromIsolateStorage(APPSTORAGEFILE);
+            if (xdoc == null)
+            {
+                InitAppSettingManager();
+                xdoc = GetXmlFileFromIsolateStorage(APPSTORAGEFILE);
+            }
             // get default value from file
             string xpath = $"settings/setting[@name='{appSettingName}']/default";
             // Reset takes its value from Properties.Settings at run time, not from the default
