@@ -332,7 +332,7 @@ namespace Program
                 }
             }
 
-            if (btStanowiskoZapisz.Text == "Popraw")
+            else if (btStanowiskoZapisz.Text == "Popraw")
             {
                 if (textStanowiskoNazwa.Text.Trim() == "" || textStanowiskoOddzial.Text.Trim() == "") { MessageBox.Show("Podaj nazwę i symbol oddziału"); return; }
                 SqlConnection con = new SqlConnection(polacz);
@@ -639,7 +639,7 @@ namespace Program
                 }
             }
 
-            if (btZlecTypPodZapisz.Text == "Popraw")
+            else if (btZlecTypPodZapisz.Text == "Popraw")
             {
                 if (textZlecTypPodSymbol.Text.Trim() == "") { MessageBox.Show("Podaj symbol"); return; }
                 if (textZlecTypPodNazwa.Text.Trim() == "") { MessageBox.Show("Podaj nazwę"); return; }
