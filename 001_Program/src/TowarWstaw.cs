@@ -418,7 +418,7 @@ namespace Program {
                 // In stand-alone mode the sale price and card price come from nex_wyp__towary.
                 // Margin is -100 when the net price is 0, which avoids dividing by zero.
                 qstr = "select 1,'Cana sprzedaży' Cena, tw_cenaNetto Netto,tw_cenaBrutto Brutto,tw_cenaNetto-tw_cenaNettoEwidencyjna Zysk, case when tw_cenaNetto=0 then -100 else (((tw_cenaNetto-tw_cenaNettoEwidencyjna) /tw_cenaNetto) *(100)) end Marża from nex_wyp__towary where tw_id={0}";
-                qstr += "union select 2,'Cena Kartotekowa' Nazwa, tw_cenaNettoEwidencyjna,0,0,0 from nex_wyp__towary where tw_id={0}";
+                qstr += " union select 2,'Cena Kartotekowa' Nazwa, tw_cenaNettoEwidencyjna,0,0,0 from nex_wyp__towary where tw_id={0}";
                 qstr = qstr.Replace("{0}", "@twId");
             }
             SqlConnection cn = new SqlConnection(Properties.Settings.Default.connectString);
