@@ -327,9 +327,10 @@ namespace Program
                     {
                         SqlConnection polaczenieA = new SqlConnection(polacz);
                         // The substitute list is kept as text in zam_idtw. The first statement
-                        // removes every occurrence of the item id from rows whose list contains
-                        // the main id. The second collapses the ";;;" left in the gap to ";;".
-                        SqlCommand poleceniaA = new SqlCommand("update nex_wyp__towaryzamienniki set zam_idtw = REPLACE(zam_idtw,@twId,'') where zam_idtw like '%' + @glowny + '%' update nex_wyp__towaryZamienniki set zam_idtw = REPLACE( zam_idtw,';;;',';;') where zam_idtw like'%;;;%' ", polaczenieA);
+                        // removes every occurrence of the item id as a whole ';'-separated entry
+                        // from rows whose list contains the main id. The second collapses the
+                        // ";;;" left in the gap to ";;".
+                        SqlCommand poleceniaA = new SqlCommand("update nex_wyp__towaryzamienniki set zam_idtw = SUBSTRING(REPLACE(';' + zam_idtw + ';', ';' + @twId + ';', ';;'), 2, LEN(REPLACE(';' + zam_idtw + ';', ';' + @twId + ';', ';;')) - 2) where zam_idtw like '%' + @glowny + '%' update nex_wyp__towaryZamienniki set zam_idtw = REPLACE( zam_idtw,';;;',';;') where zam_idtw like'%;;;%' ", polaczenieA);
                         poleceniaA.Parameters.AddWithValue("@twId", dgvZamienniki.CurrentRow.Cells["tw_id"].Value.ToString());
                         poleceniaA.Parameters.AddWithValue("@glowny", towarZamiennikGlowny ?? "");
                         polaczenieA.Open();
