@@ -656,16 +656,19 @@ namespace Program
 
                         // One batch removes the item row, a set whose id equals the item, set
                         // positions where the item is the set or a member, parameters, and
-                        // material links on both sides. It then strips ";id;" from substitute
-                        // lists. For example, with id 5 the value ";5;7;" becomes "7;".
-                        string rt = @"delete from [nex_wyp__towary] where tw_id=@tw_id
+                        // material links on both sides. It then replaces ";id;" with ";" in substitute
+                        // lists. For example, with id 5 the value ";5;7;" becomes ";7;".
+                        string rt = @"set xact_abort on
+ begin tran
+ delete from [nex_wyp__towary] where tw_id=@tw_id
  delete from nex_wyp__towaryZestawy where twz_id=@tw_id
   delete from nex_wyp__towaryZestawyPozycje where twzp_twzid=@tw_id
   delete from nex_wyp__towaryZestawyPozycje where twzp_twid=@tw_id
   delete from nex_wyp__towaryParametry where twp_twid=@tw_id
   delete from [nex_wyp__towaryMaterialy] where mat_idTw=@tw_id
   delete from [nex_wyp__towaryMaterialy] where mat_idMat=@tw_id
-  update nex_wyp__towaryZamienniki set zam_idtw = REPLACE( zam_idtw,';'+@tw_id+';','') where zam_idtw like '%;'+@tw_id+';%'";
+  update nex_wyp__towaryZamienniki set zam_idtw = REPLACE( zam_idtw,';'+@tw_id+';',';') where zam_idtw like '%;'+@tw_id+';%'
+ commit tran";
 
                         SqlConnection polaczenieSQL = new SqlConnection(polacz);
                         polaczenieSQL.Open();
@@ -695,8 +698,9 @@ namespace Program
                             // Reload the list so the deleted item disappears.
                             button3_Click(null, null);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show("Błąd usuwania: \r\n" + ex.Message);
                         }
                         polaczenieSQL.Close();
                     }
