@@ -222,8 +222,8 @@ namespace Program
                     DataTable dtb = new DataTable();
                     daimb.Fill(dtb);
                     // Only the first settings row is used. If the query returns no rows, Rows[0]
-                    // throws, the catch returns, and nothing is sent. The button is then left
-                    // disabled with its "Wysyłam" text.
+                    // throws, the catch passes the error on, and nothing is sent. The outer catch
+                    // then re-enables the button and shows the error.
                     bNip = dtb.Rows[0]["baz_nip"].ToString();
                     bMag = dtb.Rows[0]["baz_mag"].ToString();
                     bKom = dtb.Rows[0]["baz_komp"].ToString();
@@ -234,7 +234,7 @@ namespace Program
                 }
                 catch
                 {
-                    return;
+                    throw;
                 }
 
                 string sql =
@@ -310,14 +310,15 @@ order by twsymbol
 
                 MySqlConnection connectionMySQL = new MySqlConnection("server=bazar.example;database=bazar_db;uid=bazar_user;password=YOUR_PASSWORD; connectiontimeout = 50");
                 connectionMySQL.Open();
+                MySqlTransaction transakcja = connectionMySQL.BeginTransaction();
                 MySqlCommand mySqlCommand = new MySqlCommand("", connectionMySQL);
-                MySqlCommand mySqlCommanddel = new MySqlCommand("delete from zl_bazar where baz_nip=@nip and baz_mag=@mag and baz_przeznaczenie=@przeznaczenie ", connectionMySQL);
+                MySqlCommand mySqlCommanddel = new MySqlCommand("delete from zl_bazar where baz_nip=@nip and baz_mag=@mag and baz_przeznaczenie=@przeznaczenie ", connectionMySQL, transakcja);
                 mySqlCommanddel.Parameters.AddWithValue("@nip", bNip);
                 mySqlCommanddel.Parameters.AddWithValue("@mag", bMag);
                 mySqlCommanddel.Parameters.AddWithValue("@przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie);
                 // Everything this NIP, warehouse and purpose had on the board is removed before
-                // the new rows are written. Between the delete and the insert, the board shows
-                // nothing for this seller.
+                // the new rows are written. The delete and the insert run in one transaction, so
+                // the old rows stay until the new ones are committed.
                 mySqlCommanddel.ExecuteNonQuery();
                 int licznik = 0;
                 string komenda = "";
@@ -352,7 +353,7 @@ VALUES
 .Replace("<baz_tel>", MySqlHelper.EscapeString(bTel))
 .Replace("<baz_email>", MySqlHelper.EscapeString(bEmail))
 .Replace("<baz_przeznaczenie>", MySqlHelper.EscapeString(Properties.Settings.Default.programWybranyPrzeznaczenie))
-.Replace("<baz_data>", DateTime.Now.ToString("yyyyMMddhhmm"))
+.Replace("<baz_data>", DateTime.Now.ToString("yyyyMMddHHmm"))
 .Replace("<baz_twBazarGrupa>", MySqlHelper.EscapeString(dr["BazarNEX"].ToString()))
 .Replace("<baz_twId>", dr["tw_id"].ToString())
 .Replace("<baz_twRodzaj>", dr["R"].ToString())
@@ -380,7 +381,7 @@ VALUES
 .Replace("<baz_tel>", MySqlHelper.EscapeString(bTel))
 .Replace("<baz_email>", MySqlHelper.EscapeString(bEmail))
 .Replace("<baz_przeznaczenie>", MySqlHelper.EscapeString(Properties.Settings.Default.programWybranyPrzeznaczenie))
-.Replace("<baz_data>", DateTime.Now.ToString("yyyyMMddhhmm"))
+.Replace("<baz_data>", DateTime.Now.ToString("yyyyMMddHHmm"))
 .Replace("<baz_twBazarGrupa>", MySqlHelper.EscapeString(dr["BazarNEX"].ToString()))
 .Replace("<baz_twId>", dr["tw_id"].ToString())
 .Replace("<baz_twRodzaj>", dr["R"].ToString())
@@ -404,16 +405,27 @@ VALUES
                 //zapis
                 try
                 {
-                    // If no row passed the filter, komenda is still empty when it is executed. Any
-                    // error here is swallowed, and the board has already been cleared by the
-                    // delete above.
-                    MySqlCommand command = new MySqlCommand(komenda, connectionMySQL);
-                    command.ExecuteNonQuery();
+                    // If no row passed the filter, komenda is empty and only the delete is
+                    // committed. On an error the delete is rolled back and the error passed on.
+                    if (komenda != "")
+                    {
+                        MySqlCommand command = new MySqlCommand(komenda, connectionMySQL, transakcja);
+                        command.ExecuteNonQuery();
+                    }
+                    transakcja.Commit();
                     connectionMySQL.Close();
                 }
                 catch
                 {
-
+                    try
+                    {
+                        transakcja.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                    connectionMySQL.Close();
+                    throw;
                 }
 
                 try
@@ -432,9 +444,20 @@ VALUES
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                try
+                {
+                    this.tMenu.Invoke((MethodInvoker)delegate ()
+                    {
+                        tBtBazarSynch.Enabled = true;
+                        tBtBazarSynch.Text = "BazarNEX";
+                        MessageBox.Show("BazarNEX: " + ex.Message);
+                    });
+                }
+                catch
+                {
+                }
             }
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
