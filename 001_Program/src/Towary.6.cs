@@ -47,6 +47,7 @@ namespace Program
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("MPP deaktywacja towarów: " + ex.Message);
             }
         }
@@ -98,6 +99,7 @@ namespace Program
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("zbiorcze grupa: " + ex.Message);
             }
         }
