@@ -442,7 +442,7 @@ and baz_przeznaczenie = @przeznaczenie
                 {
                     twGrupa = " and tw_id='" + symbol.Text.Trim().Replace("#id:", "").Replace("'", "''") + "' ";
                     twGrupa = twGrupa.Replace("and tw_id=''", "");
-
+                        twRodzaj = " and tw_rodzaj in (1,2,3,4,8)";
                         twStan = "";
                         twReceptury = "";
                 }
@@ -846,7 +846,7 @@ and baz_przeznaczenie = @przeznaczenie
                 // semicolons. The lookup finds any group that contains either the main item or the
                 // clicked item.
                 SqlDataAdapter sc = new SqlDataAdapter("Select * from [nex_wyp__towaryZamienniki] where zam_idtw like @glowny or zam_idtw like @zamiennik", polaczenie);
-                sc.SelectCommand.Parameters.AddWithValue("@glowny", "%" + towarZamiennikGlowny + "%");
+                sc.SelectCommand.Parameters.AddWithValue("@glowny", "%;" + towarZamiennikGlowny + ";%");
                 sc.SelectCommand.Parameters.AddWithValue("@zamiennik", "%;" + idTw + ";%");
                 DataTable dtszukaj = new DataTable();
                 sc.Fill(dtszukaj);
@@ -880,12 +880,12 @@ and baz_przeznaczenie = @przeznaczenie
                         "insert into nex_wyp__towaryzamienniki (zam_idtw) values (@zamienniki)";
                     // The main id and the clicked id are stripped from the merged text, and then
                     // each is added once, so re-linking the same item creates no duplicate.
-                    zamienniki = ";" + towarZamiennikGlowny + tw.
-                        Replace(towarZamiennikGlowny,"").Replace(";" + idTw + ";", "") +
+                    zamienniki = ";" + towarZamiennikGlowny + ";" + tw.
+                        Replace(";" + towarZamiennikGlowny + ";","").Replace(";" + idTw + ";", "") +
                         ";" + idTw + ";";
                 }
                 SqlCommand delet = new SqlCommand(sql, polaczenie);
-                delet.Parameters.AddWithValue("@glowny", "%" + towarZamiennikGlowny + "%");
+                delet.Parameters.AddWithValue("@glowny", "%;" + towarZamiennikGlowny + ";%");
                 delet.Parameters.AddWithValue("@zamiennik", "%;" + idTw + ";%");
                 delet.Parameters.AddWithValue("@zamienniki", zamienniki);
                 delet.ExecuteNonQuery();
