@@ -446,7 +446,7 @@ namespace Program
                                 if (Properties.Settings.Default.SubiektParagony == "PAi")
                                 {
                                     FS = Subiekt.SuDokumentyManager.DodajPAi();
-                                    FS.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                                    FS.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
 
                                 }
                                 else
