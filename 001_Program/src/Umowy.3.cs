@@ -144,11 +144,17 @@ namespace Program
                                             }
                                             cmd.ExecuteNonQuery();
                                         }
-                                        catch { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show(ex.Message);
+                                        }
                                         s.Close();
                                     }
                                 }
-                                catch { }
+                                catch (Exception ex)
+                                {
+                                    MessageBox.Show(ex.Message);
+                                }
 
                                 // Printing follows even when the link failed or dok_id is empty.
                                 if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
