@@ -246,9 +246,9 @@ namespace Program
                             }
                             catch { }
                             WZS_1 = subiekt.SuDokumentyManager.DodajWZv();
-                            // Convert.ToInt16 throws for contractor ids above 32767. The catch
-                            // below reports that as an add error.
-                            WZS_1.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                            // A contractor id that cannot be converted is reported by the catch
+                            // below as an add error.
+                            WZS_1.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
                             // Prices on this document are entered as gross.
                             WZS_1.LiczonyOdCenNetto = false;
                             WZS_1.Uwagi = "do umowy nr: " + dgvUmowy.CurrentRow.Cells["umo_nrpelny"].Value.ToString();
