@@ -20,9 +20,9 @@ namespace Program
                 r.dodawanie = false;
                 r.rez_nr = dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString();
                 // Only a positive booking number opens the editor; a value that does not parse, or
-                // that is outside the Int16 range, throws and the outer catch ends the click
+                // that is outside the Int64 range, throws and the outer catch ends the click
                 // silently.
-                if(Convert.ToInt16(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
+                if(Convert.ToInt64(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
                 {
                     r.ShowDialog();
                 }
@@ -89,8 +89,8 @@ namespace Program
                 r.rodzajWydruku = "Umowa najmu";
                 r.id = dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString();
                 // Same rule as editing: the print window opens only for a positive booking number
-                // that fits Int16.
-                if (Convert.ToInt16(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
+                // that fits Int64.
+                if (Convert.ToInt64(dgvUmowy.CurrentRow.Cells["rez_nr"].Value.ToString()) > 0)
                 {
                     r.ShowDialog();
                 }
