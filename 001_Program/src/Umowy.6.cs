@@ -106,11 +106,11 @@ namespace Program
                                         komenda2.Parameters.AddWithValue("@rezId", f.zl_id);
                                         komenda2.ExecuteNonQuery();
                                     }
-                                    catch { }
+                                    catch (Exception ex) { MessageBox.Show("Błąd zapisu powiązania z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                                     polaczenie2.Close();
                                 }
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show("Błąd zapisu powiązania z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
                             if (Properties.Settings.Default.OknoSprzedazFVDrukujPoZapisie)
                             {
@@ -186,9 +186,8 @@ namespace Program
                             dok = subiektGT.SuDokumentyManager.DodajZK();
 
 
-                            // The customer id goes through Int16, so an id above 32767 throws and
-                            // lands in the "Błąd dodawania" message.
-                            dok.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                            // The customer id is converted to Int32.
+                            dok.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
 
                             // Prices below are set as gross values, so the document is calculated
                             // from gross.
@@ -420,12 +419,12 @@ namespace Program
                                         komenda2.Parameters.AddWithValue("@rezId", dgvUmowy.CurrentRow.Cells["rez_id"].FormattedValue.ToString());
                                         komenda2.ExecuteNonQuery();
                                     }
-                                    catch { }
+                                    catch (Exception ex) { MessageBox.Show("Błąd zapisu powiązania z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                                     polaczenie2.Close();
 
                                 }
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show("Błąd zapisu powiązania z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 
 
                             // The document is closed before the finally block ends the Subiekt
