@@ -17,8 +17,8 @@ namespace Program
         /// Issues a sales VAT invoice for the contract selected in dgvUmowy, routed by the
         /// programWspolpraca setting: standalone mode goes to an external Optima helper, enova, or
         /// the built-in fv window; NEXO mode goes to an external helper; GT mode builds the invoice
-        /// through the Sfera COM objects. Any exception not caught inside a branch is swallowed by
-        /// the outer catch, so the method then ends silently without refreshing the grid.
+        /// through the Sfera COM objects. Any exception not caught inside a branch is reported by
+        /// the outer catch, and the method then ends without refreshing the grid.
         /// </summary>
         private void tbtWypiszFV_Click(object sender, EventArgs e)
         {
@@ -26,7 +26,7 @@ namespace Program
             try
             {
                 // CurrentRow is null when the grid has no selected row, so this check throws first
-                // and the outer catch ends the handler without a message.
+                // and the outer catch ends the handler with an error message.
                 if(dgvUmowy.CurrentRow.Index>-1)
                 {
                     
@@ -66,7 +66,7 @@ namespace Program
                         
                         // Optima is used only when a warehouse id above zero and a warehouse
                         // symbol are both set. Convert.ToInt16 throws on a non-numeric id or one
-                        // above 32767, and the outer catch then ends the handler silently.
+                        // above 32767, and the outer catch then reports it and ends the handler.
                         if((Convert.ToInt16(Properties.Settings.Default.optimaMagazynId)> 0) && Properties.Settings.Default.optimaMagazynSymbol.Trim()!="")
                         {
                             
@@ -206,21 +206,21 @@ namespace Program
                                         polecajca.ExecuteNonQuery();
 
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
-
+                                        MessageBox.Show("Błąd powiązania faktury z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     }
-                                    // The empty catch above swallows SQL errors, so the connection
-                                    // still closes here. If Open itself throws, the outer empty
-                                    // catch skips Close.
+                                    // The catch above reports SQL errors, so the connection
+                                    // still closes here. If Open itself throws, the outer catch
+                                    // reports it and skips Close.
                                     polaczenie.Close();
 
                                 }
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show("Błąd powiązania faktury z umową: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
 
@@ -448,10 +448,9 @@ namespace Program
                             dokument = gt.SuDokumentyManager.DodajFS();
 
 
-                            // KontrahentId goes through Convert.ToInt16, so a customer id above
-                            // 32767 throws and the outer catch reports it as a Błąd dodawania
-                            // error.
-                            dokument.KontrahentId = Convert.ToInt16(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
+                            // KontrahentId goes through Convert.ToInt32, so any customer id in the
+                            // int range is accepted.
+                            dokument.KontrahentId = Convert.ToInt32(dgvUmowy.CurrentRow.Cells["umo_idkh"].Value.ToString());
                             // Prices are set as gross values, so the document is computed from
                             // gross prices.
                             dokument.LiczonyOdCenNetto = false;
@@ -758,9 +757,9 @@ inner join nex_wyp__rezerwacje on rez_id = rezp_rezid
                 button3_Click(null, null);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Błąd: \r\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         
         }
