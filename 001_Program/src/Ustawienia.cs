@@ -702,13 +702,13 @@ namespace Program
 
             { 
                 cn.Open();
-                // Distinct rows are copied into the zz table first, so the original can be dropped
+                // Distinct rows are copied into the zz table first, so the original can be emptied
                 // and refilled from that copy without duplicates. The zz table is left in place
                 // afterwards.
                 SqlCommand cmd = new SqlCommand(" if object_id('nex_wyp_zzKopiaDokumentyPozycjeMaterialy') is not null DROP TABLE nex_wyp_zzKopiaDokumentyPozycjeMaterialy \r\n"
                 + "select distinct * into nex_wyp_zzKopiaDokumentyPozycjeMaterialy  from nex_wyp_dokumentyPozycjeMaterialy\r\n"
-                + "\r\nif object_id('nex_wyp_DokumentyPozycjeMaterialy') is not null DROP TABLE nex_wyp_DokumentyPozycjeMaterialy \r\n"
-                + "select distinct * into nex_wyp_DokumentyPozycjeMaterialy  from nex_wyp_zzKopiaDokumentyPozycjeMaterialy\r\n", cn);
+                + "\r\nset xact_abort on begin tran delete from nex_wyp_DokumentyPozycjeMaterialy \r\n"
+                + "insert into nex_wyp_DokumentyPozycjeMaterialy select * from nex_wyp_zzKopiaDokumentyPozycjeMaterialy commit tran\r\n", cn);
                 try
                 { if (Properties.Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX" ) { cmd.ExecuteNonQuery(); } }
                 catch (Exception)
@@ -751,13 +751,20 @@ namespace Program
                 {
                     cn.Open();
                     int i = 0;
-                    foreach (DataRow dr in dt.Rows)
+                    SqlTransaction tr = cn.BeginTransaction();
+                    var zostalo = dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                    string blad = "";
+                    for (int proba = dt.Rows.Count; zostalo.Count > 0 && proba > 0; proba--)
+                    foreach (string nazwa in zostalo.ToList())
                     {
                         // The name is bracket-quoted, with "]" doubled.
-                        SqlCommand cmd = new SqlCommand(" drop table [" + dr[0].ToString().Replace("]", "]]") + "]", cn);
-                        i++;
-                        cmd.ExecuteNonQuery();
+                        SqlCommand cmd = new SqlCommand(" drop table [" + nazwa.Replace("]", "]]") + "]", cn, tr);
+                        try { cmd.ExecuteNonQuery(); zostalo.Remove(nazwa); i++; }
+                        catch (SqlException x) { blad = x.Message; }
                     }
+                    if (zostalo.Count > 0)
+                    { tr.Rollback(); cn.Close(); MessageBox.Show(blad); return; }
+                    tr.Commit();
                     cn.Close();
                     MessageBox.Show("Skasowano tabele pozostaje wyjść z programu. Do zobaczenie w nowej bazie.");
                     // The program exits because its tables are gone.
