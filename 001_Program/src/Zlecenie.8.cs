@@ -32,6 +32,7 @@ namespace Program
 
             DataTable data = new DataTable();
             sda.Fill(data);
+            conn.Close();
 
             // The grid builds its columns from the DataTable at this point, so the cast and column
             // lookups below depend on the aliases used in the query.
