@@ -285,7 +285,8 @@ namespace Program
                 if (textPojID.Text == "")
                 { return; }
                 string w = " and zlo_pojid=@pojId";
-                SqlConnection polaczenie = new SqlConnection(polacz);
+                using (SqlConnection polaczenie = new SqlConnection(polacz))
+                {
                 polaczenie.Open();
                 SqlDataAdapter da = new SqlDataAdapter(rOponyMale.Text.ToString().Replace("--{where}", w), polaczenie);
                 da.SelectCommand.Parameters.AddWithValue("@pojId", textPojID.Text);
@@ -343,6 +344,7 @@ namespace Program
                         c.DefaultCellStyle.Format = "n2";
                         c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
                     }
+                }
                 }
             }
             catch (System.Exception w)
@@ -529,7 +531,8 @@ namespace Program
             try
             {
                 DataTable dtfifo = new DataTable();
-                SqlConnection polaczenie = new SqlConnection(polacz);
+                using (SqlConnection polaczenie = new SqlConnection(polacz))
+                {
                 polaczenie.Open();
                 // Available stock is the summed stock minus the summed dispositions. The "select
                 // 0" row in the union keeps the disposition sum from being NULL when there are no
@@ -616,6 +619,7 @@ namespace Program
                 dgvFifo.Columns["ilosc"].DefaultCellStyle.Format = "n3";
                 dgvFifo.Columns["cena"].DefaultCellStyle.Format = "n2";
                 dgvFifo.Columns["ewidencyjna"].DefaultCellStyle.Format = "n2";
+                }
             }
             catch (Exception)
             { }
