@@ -1366,14 +1366,15 @@ namespace Program
                 }
                 if (zUmowy == true)
                 {
+                    SqlConnection connec2 = null;
                     try
                     {
                         // The whole contract import is inside one try. A failure anywhere leaves
-                        // the lines added so far and continues silently, with the loading flag
-                        // still set.
+                        // the lines added so far, shows the error, closes the connection and
+                        // clears the loading flag.
                         wczytuje = true;
                         chLiczOdNetto.Checked = false;
-                        SqlConnection connec2 = new SqlConnection(polacz);
+                        connec2 = new SqlConnection(polacz);
                         connec2.Open();
                         string zapytanie = rNaglowekWczytajGT.Text + " where zl_id=@zl_id";
                         if (Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX")
@@ -1422,7 +1423,7 @@ namespace Program
                         textPojId.Text = dgvNaglowek.Rows[0].Cells["rez_pojazd"].Value.ToString();
 
                         string louk = (dgvTowary.Rows.Count + 1).ToString();
-                        string id = DateTime.Now.ToString("yyMMddHHmmssfff");
+                        string id = DateTime.Now.ToString("yyMMddHHmmssff") + louk;
                         string doku = dok_id;
                         string tw_id, rodzaj, vatSymbol, nazwa;
                         string symbol = "Wynajem " + dgvNaglowek.Rows[0].Cells["pojazd"].Value.ToString();
@@ -1758,7 +1759,12 @@ namespace Program
                         connec2.Close();
                         wczytuje = false;
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        if (connec2 != null) connec2.Close();
+                        wczytuje = false;
+                        MessageBox.Show("Błąd wczytywania umowy: " + ex.Message);
+                    }
                     wczytajRabaty(textKhId.Text);
                     sprawdzNaleznosci(textKhId.Text);
                 }
