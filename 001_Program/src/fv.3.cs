@@ -398,7 +398,7 @@ namespace Program
                 if (ds.Rows.Count > 0)
                 {
                     nrTowary.Value = Convert.ToDecimal(ds.Rows[0]["rab_wartosc"].ToString());
-                    nrUslugi.Value = Convert.ToDecimal(ds.Rows[1]["rab_wartosc"].ToString());
+                    nrUslugi.Value = ds.Rows.Count > 1 ? Convert.ToDecimal(ds.Rows[1]["rab_wartosc"].ToString()) : 0;
                     ToolTip wyswP = new ToolTip();
                     wyswP.ToolTipTitle = "Rabaty";
                     wyswP.ToolTipIcon = ToolTipIcon.Warning;
