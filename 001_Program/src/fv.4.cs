@@ -34,10 +34,11 @@ namespace Program
             // Skipped while the form is loading, so filling the item grid does not trigger one
             // query pair per row.
             if (wczytuje) return;
+            SqlConnection Sq2 = null;
             try
             {
                 DataTable ts = new DataTable();
-                SqlConnection Sq2 = new SqlConnection(polacz);
+                Sq2 = new SqlConnection(polacz);
                 Sq2.Open();
                 SqlDataAdapter da = new SqlDataAdapter(" declare @towar int set @towar = @pTowar declare @magazyn varchar(10) set @magazyn = @pMagazyn declare @dokid numeric(16) set @dokid= @pDokid " +
                 "  declare @stan money set @stan= (select sum(st_stan)-(  select sum(dyspozycja) dyspozycja from ( select 0 dyspozycja " +
@@ -138,6 +139,10 @@ namespace Program
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (Sq2 != null) Sq2.Dispose();
             }
 
 
