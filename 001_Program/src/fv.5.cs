@@ -599,9 +599,8 @@ namespace Program
                     rDodajNaglowek = rPrzeniesDoAkceptacji;
                 }
 
-                string zaplata = "0";
-                if (nrPlatnoscZaplacono.Value != 0) { zaplata = "100"; }
-                if (nrPlatnoscZaplaconoKarta.Value != 0) { zaplata = "300"; }
+                string zaplata = "100";
+                string zaplataKarta = "300";
 
                 if (Convert.ToInt16(dok_typ) < 2000 && dok_typ != "1501" && dok_typ != "501" && dok_typ != "1502" && dok_typ != "502" && dok_typ != "20" && dok_typ != "1020")
                 { 
@@ -609,6 +608,9 @@ namespace Program
                         rDodajNaglowek = rDodajNaglowek + " declare @nr int " +
                             " set @nr = isnull((select ro_nr from [nex_wyp_rozliczenia] where ro_typ in (" + zaplata + ") and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id + "),(select ISNULL( MAX(ro_nr),0)+1 from nex_wyp_rozliczenia " +
                             "where  ro_typ+(ro_kierunek)=" + zaplata + "+(" + ro_kierunek + ")  and ro_rok=" + dtFvWystawienia.Value.ToString("yyyy") + " and ro_nrRoz='" + Properties.Settings.Default.ProgramSymbolZlec + "')) ";
+                        rDodajNaglowek = rDodajNaglowek + " declare @nrKarta int " +
+                            " set @nrKarta = isnull((select ro_nr from [nex_wyp_rozliczenia] where ro_typ in (" + zaplataKarta + ") and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id + "),(select ISNULL( MAX(ro_nr),0)+1 from nex_wyp_rozliczenia " +
+                            "where  ro_typ+(ro_kierunek)=" + zaplataKarta + "+(" + ro_kierunek + ")  and ro_rok=" + dtFvWystawienia.Value.ToString("yyyy") + " and ro_nrRoz='" + Properties.Settings.Default.ProgramSymbolZlec + "')) ";
                         //usuń stare rozliczenia
                         rDodajNaglowek = rDodajNaglowek + " delete from [nex_wyp_rozliczenia] where ro_typ in (100,300) and ro_typ2=1 and ro_kierunek=" + ro_kierunek + " and ro_dokid=" + dok_id;
 
@@ -647,11 +649,11 @@ namespace Program
                         {
                             rDodajNaglowek = rDodajNaglowek + rZapiszRozliczenia.Text
                                   .Replace("<ro_id>", " (select ISNULL( MAX(ro_id),0)+1 from nex_wyp_rozliczenia) ")
-                                  .Replace("<ro_nr>", " @nr")
+                                  .Replace("<ro_nr>", " @nrKarta")
                                   .Replace("<ro_nrRoz>", "'" + Properties.Settings.Default.ProgramSymbolZlec + "'")
                                   .Replace("<ro_mc>", "'" + dtFvWystawienia.Value.ToString("MM") + "'")
                                   .Replace("<ro_rok>", "'" + dtFvWystawienia.Value.ToString("yyyy") + "'")
-                                  .Replace("<ro_nrpelny>", "( select ''+CONVERT(varchar(10),@nr)+'/" + Properties.Settings.Default.ProgramSymbolZlec + "/" + dtFvWystawienia.Value.ToString("MM") + "/" + dtFvWystawienia.Value.ToString("yyyy") + "' )")
+                                  .Replace("<ro_nrpelny>", "( select ''+CONVERT(varchar(10),@nrKarta)+'/" + Properties.Settings.Default.ProgramSymbolZlec + "/" + dtFvWystawienia.Value.ToString("MM") + "/" + dtFvWystawienia.Value.ToString("yyyy") + "' )")
                                   .Replace("<ro_khid>", textKhId.Text)
                                   .Replace("<ro_dokid>", dok_id).Replace("<ro_uwagi>", "''")
                                   .Replace("<ro_data>", "'" + dtFvWystawienia.Value.ToString("yyyyMMdd") + "'")
