@@ -64,11 +64,11 @@ namespace Program
                             {
                                 try
                                 {
-                                    // Unlike the price attributes, Quantity is parsed with no
-                                    // dot-to-comma swap, so a fractional quantity written with a
-                                    // dot depends on the current culture. A failed parse leaves
+                                    // Like the price attributes, Quantity has its dot swapped for
+                                    // a comma before parsing, so a fractional quantity relies on
+                                    // the current culture using a comma. A failed parse leaves
                                     // the quantity at 0.
-                                    Ilosc = Convert.ToDouble(match3.ToString().Replace(@"Quantity=", "").Replace(@"""", ""));
+                                    Ilosc = Convert.ToDouble(match3.ToString().Replace(@"Quantity=", "").Replace(@"""", "").Replace(@".", ","));
                                 }
                                 catch
                                 {
@@ -227,7 +227,7 @@ namespace Program
                             {
                                 try
                                 {
-                                    Ilosc = Convert.ToDouble(match3.ToString().Replace(@"Quantity=", "").Replace(@"""", ""));
+                                    Ilosc = Convert.ToDouble(match3.ToString().Replace(@"Quantity=", "").Replace(@"""", "").Replace(@".", ","));
                                 }
                                 catch
                                 {
