@@ -666,7 +666,7 @@ namespace Program
                                     }
                                     else if (line1.StartsWith("Quantity="))
                                     {
-                                        iilosc1 = Convert.ToDouble(line1.Replace("Quantity=", "").Replace("\"", ""));
+                                        iilosc1 = Convert.ToDouble(line1.Replace("Quantity=", "").Replace("\"", "").Replace(".", ","));
                                     }
                                     else if (line1.StartsWith("Mark="))
                                     {
@@ -935,6 +935,7 @@ namespace Program
                             while (!stream.EndOfStream)
                             {
                                 string[] rows1 = stream.ReadLine().Split(';');
+                                if (rows1.Length < column1.Length - 1) { continue; }
                                 DataRow dr = dtAutoP.NewRow();
                                 for (int k = 0; k < column1.Length - 1; k++)
                                 {
@@ -2132,6 +2133,7 @@ namespace Program
                             while (!stream.EndOfStream)
                             {
                                 string[] rows1 = stream.ReadLine().Split(';');
+                                if (rows1.Length < column1.Length - 1) { continue; }
                                 DataRow dr = dtAutoP.NewRow();
                                 for (int k = 0; k < column1.Length - 1; k++)
                                 {
