@@ -987,10 +987,12 @@ namespace Program
             }
 
             
+            SqlTransaction tr = null;
             try
             {
                 SqlConnection cn = new SqlConnection(polacz);
                 cn.Open();
+                tr = cn.BeginTransaction();
                 zapytanie = " update nex_wyp_dokumenty set "
                     + "dok_zaplaconoGotowkaPo=dok_zaplaconoGotowkaPo+" + nrPlatnoscZaplaconoGotowkaPo.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + ", "
                     + "dok_zaplaconoKartaPo=dok_zaplaconoKartaPo+" + nrPlatnoscZaplaconoKarta.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + ", "
@@ -1126,7 +1128,7 @@ namespace Program
                 }
 
                 zapytanieWykonywane = zapytanie;
-                SqlCommand cm = new SqlCommand(zapytanie, cn);
+                SqlCommand cm = new SqlCommand(zapytanie, cn, tr);
                 cm.Parameters.AddWithValue("@dokId", dok_id);
                 cm.Parameters.AddWithValue("@khId", kh_id);
                 cm.Parameters.AddWithValue("@roKierunek", ro_kierunek);
@@ -1136,12 +1138,14 @@ namespace Program
                 cm.Parameters.AddWithValue("@wystawil", Properties.Settings.Default.programUzytkownikNazwiskoImie);
                 cm.CommandTimeout = 0;
                 cm.ExecuteNonQuery();
+                tr.Commit();
                 cn.Close();
                 this.DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception b)
             {
+                if (tr != null && tr.Connection != null) { tr.Rollback(); tr.Connection.Close(); }
                 System.Windows.Forms.MessageBox.Show("blad rozliczenia: " + b.Message+"\r\n"+zapytanieWykonywane);
             }
         }
