@@ -102,12 +102,12 @@ namespace Program
                         );
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("Błąd importu pliku: " + ex.Message, "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                // Any error in any line stops the loop silently; rows read before it are still
-                // returned.
+                // Any error in any line stops the loop and is shown to the user; rows read before
+                // it are still returned.
                 return pozycje;
             }
             else
