@@ -34,8 +34,8 @@ namespace Program
         }
 
         /// <summary>
-        /// These lists are never cleared, so calling otworz() twice on one instance appends the
-        /// second file's markers to the first's.
+        /// These lists are cleared each time a file is read, so calling otworz() again replaces the
+        /// previous file's markers.
         /// </summary>
         public void otworz()
         {
@@ -52,6 +52,8 @@ namespace Program
                     // EPP files are read as Windows-1250 so that Polish characters decode
                     // correctly.
                     zawartosc_pliku = File.ReadAllLines(adres_pliku, Encoding.GetEncoding("Windows-1250"));
+                    indeksy_naglowek.Clear();
+                    indeksy_zawartosc.Clear();
 
                     for (int j = 0; j < zawartosc_pliku.Length; j++)
                     {
@@ -103,14 +105,15 @@ namespace Program
                     // line of a document header, so the line before it should be the [NAGLOWEK]
                     // marker.
                     Regex regex = new Regex("\"FZ\"|\"FS\"|\"WZ\"|\"VWZ\"|\"ZD\"|\"ZK\"|\"PA\"");
+                    indeksy_naglowski_dokumenty.Clear();
 
                     //sprawdzanie indeksów nagłówków dokumentów w nagłówkach dokumentów
                     for (int i = 0; i < zawartosc_pliku.Length; i++)
                     {
                         if(regex.IsMatch(zawartosc_pliku[i]))
                         { 
-                        // This list also persists across calls, so calling pozycje() twice repeats
-                        // the rows.
+                        // This list is cleared above, so each call starts from this file's
+                        // headers only.
                         indeksy_naglowski_dokumenty.Add(i - 1);
                         }
                     }
@@ -135,9 +138,9 @@ namespace Program
                     for (int i = 0; i <indeksy_naglowki_dokumenty_w_naglowkach.Count; i++)
                     {
                         // Reads from the line after that section's [ZAWARTOSC] to the next
-                        // [NAGLOWEK]; if the document is the last section, indexing past the end
-                        // throws and the outer catch ends the import.
-                        for (int j = indeksy_zawartosc[indeksy_naglowki_dokumenty_w_naglowkach[i]]+1; j < indeksy_naglowek[indeksy_naglowki_dokumenty_w_naglowkach[i]+1]; j++)
+                        // [NAGLOWEK], or to the end of the file if the document is the last
+                        // section.
+                        for (int j = indeksy_zawartosc[indeksy_naglowki_dokumenty_w_naglowkach[i]]+1; j < (indeksy_naglowki_dokumenty_w_naglowkach[i] + 1 < indeksy_naglowek.Count ? indeksy_naglowek[indeksy_naglowki_dokumenty_w_naglowkach[i]+1] : zawartosc_pliku.Length); j++)
                         {
                             // A malformed line is skipped without stopping the rest.
                             try
@@ -339,10 +342,9 @@ namespace Program
                     
 
                        
-                        // Runs up to the next section's [ZAWARTOSC]. If the goods section is the
-                        // last one, this throws after the item rows are built, and they are
-                        // returned without names.
-                        for (int i =indeksy_zawartosc[indeksTowary]+1; i < indeksy_zawartosc[indeksTowary + 1]; i++)
+                        // Runs up to the next section's [NAGLOWEK], or to the end of the file if
+                        // the goods section is the last one.
+                        for (int i =indeksy_zawartosc[indeksTowary]+1; i < (indeksTowary + 1 < indeksy_naglowek.Count ? indeksy_naglowek[indeksTowary + 1] : zawartosc_pliku.Length); i++)
                         {
                             
                             if (zawartosc_pliku[i] != "")
