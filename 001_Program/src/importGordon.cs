@@ -112,8 +112,8 @@ namespace Program
                     {
                         // Items run from the line after the section's "[ZAWARTOSC]" to the next
                         // "[NAGLOWEK]". A matching document in the last section has no next
-                        // header, the index throws, and the outer catch stops the whole import.
-                        for (int n = indeksy_zawartosc[indeksy_faktur[i]] + 1; n < indeksy_naglowek[indeksy_faktur[i] + 1]; n++)
+                        // header, so its items run to the end of the file.
+                        for (int n = indeksy_zawartosc[indeksy_faktur[i]] + 1; n < (indeksy_faktur[i] + 1 < indeksy_naglowek.Count ? indeksy_naglowek[indeksy_faktur[i] + 1] : zawartosc_pliku.Length); n++)
                         {
                             try
                             {
