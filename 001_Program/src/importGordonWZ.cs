@@ -87,7 +87,10 @@ namespace Program
                             stawkavat.ToString("F0"));
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 return temp;
             }
             return null;
