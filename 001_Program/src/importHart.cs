@@ -36,7 +36,7 @@ namespace Program
 
             }
             catch (Exception ex)
-            { MessageBox.Show(ex.Message.ToString()); }
+            { adres_pliku = ""; MessageBox.Show(ex.Message.ToString()); }
         }
 
         public string nr_dokumentu()
