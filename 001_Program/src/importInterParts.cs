@@ -126,7 +126,7 @@ namespace Program
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show("Błąd importu pliku: " + ex.Message); }
                 return temp;
             }
             return null;
