@@ -6,6 +6,7 @@ using System.Windows.Forms;
 namespace Program {
     public partial class kontrahenciWydruki : Form {
         public string khId = "0";
+        private bool zapisOk = false;
 
         /// <summary>
         /// Grid data source. Its columns come from the query in wzorce: three in standard mode and
@@ -186,6 +187,7 @@ namespace Program {
         /// zamknij is true.
         /// </summary>
         void zapisz(bool zamknij) {
+            zapisOk = false;
             SqlConnection con = new SqlConnection(Properties.Settings.Default.connectString);
             con.Open();
             try {
@@ -249,17 +251,19 @@ namespace Program {
                    
                 // Any failing statement rolls back the delete and all inserts together. Commit
                 // runs only when every statement succeeded.
-                usuwanie += " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                usuwanie += " end try     begin catch     rollback transaction    declare @blad nvarchar(2048)    set @blad = ERROR_MESSAGE()    raiserror(@blad, 16, 1)    return     end catch  commit transaction ";
                 SqlCommand cmd = new SqlCommand(usuwanie, con);
                 // @khId is the only parameter and is bound once for all statements in the batch.
                 cmd.Parameters.AddWithValue("@khId", khId);
                 
                 cmd.ExecuteNonQuery();
+                zapisOk = true;
 
             } catch(Exception ex) {
                 MessageBox.Show("Błąd zapisu: " + ex.Message);
 
                 con.Close();
+                return;
             }
 
             con.Close();
@@ -270,6 +274,7 @@ namespace Program {
             try {
                 // Saves the grid first but keeps the form open for printing.
                 zapisz(false);
+                if(!zapisOk) { return; }
                 Drukuj d = new Drukuj();
                 d.rodzajWydruku = dgvWydruki.CurrentRow.Cells["Rodzaj"].Value.ToString();
                 d.id = this.khId;
