@@ -156,7 +156,7 @@ namespace Program
            ,<ak_dokPozId>
            ,<ak_dokPozTyp>)"
 
-                        + @" end try     begin catch     rollback transaction    return     end catch  commit transaction ")
+                        + @" end try     begin catch     rollback transaction    declare @msg nvarchar(2048)    set @msg = error_message()    raiserror(@msg, 16, 1)    return     end catch  commit transaction ")
 
                             .Replace("<ak_czid>", "@ak_czid")
                             .Replace("<ak_lp>", "9999")
