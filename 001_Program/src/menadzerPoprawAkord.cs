@@ -73,11 +73,15 @@ namespace Program
 
             try
             {
-                // Setting Text selects the matching row. If no row matches, SelectedValue is null,
-                // DBNull is sent, and every lookup below finds nothing.
+                // Setting Text selects the matching row. If no row matches, SelectedValue is null
+                // and the placeholder row is selected below.
                 this.cbMechanik.Text = this.mechanik;
             }
             catch
+            {
+                this.cbMechanik.Text = ".......... ..........";
+            }
+            if (this.cbMechanik.SelectedValue == null)
             {
                 this.cbMechanik.Text = ".......... ..........";
             }
