@@ -167,7 +167,8 @@ namespace Program
              // replaced by the text saved in CellBeginEdit.
              if (e.ColumnIndex == 4)
             {
-                if (Convert.ToDecimal(dgvTowary.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString()) > 99 || Convert.ToDecimal(dgvTowary.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString()) < 0)
+                decimal prowizja;
+                if (!decimal.TryParse(dgvTowary.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out prowizja) || prowizja > 99 || prowizja < 0)
                 {
                     MessageBox.Show("Zakres od 0 do 99 procent");
 
@@ -225,7 +226,8 @@ namespace Program
         {
             if (e.ColumnIndex == 2)
             {
-                if (Convert.ToDecimal(dgvGrupy.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString()) > 99 || Convert.ToDecimal(dgvGrupy.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString()) < 0)
+                decimal prowizja;
+                if (!decimal.TryParse(dgvGrupy.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString(), out prowizja) || prowizja > 99 || prowizja < 0)
                 {
                     MessageBox.Show("Zakres od 0 do 99 procent");
 
@@ -403,8 +405,8 @@ namespace Program
                 }
 
                 // In CATCH, rollback and return end the batch before COMMIT. An error handled
-                // there stays inside SQL and does not raise an exception here.
-                txtSQL += @" end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+                // there is raised again after the rollback, so it reaches the code here as an exception.
+                txtSQL += @" end try     begin catch     rollback transaction    declare @blad nvarchar(4000)    set @blad = ERROR_MESSAGE()    raiserror(@blad, 16, 1)    return     end catch  commit transaction ";
                 SqlCommand cmd = new SqlCommand(txtSQL, cnn);
                 cmd.Parameters.AddWithValue("@pracownik", pracownik);
                 cmd.ExecuteNonQuery();
@@ -414,6 +416,7 @@ namespace Program
             {
                 MessageBox.Show("Błąd zapisu: " + ex.Message);
                 cnn.Close();
+                return;
             }
             cnn.Close();
             // Saving the employee the window was opened for closes it. A copy to another employee
