@@ -182,31 +182,31 @@ namespace Program {
             foreach (DataGridViewRow nRow in dgvPozycje.Rows) {
                if (nRow.Cells["zlop_lp"].Value.ToString() == "1") {
                   nrIlosc1.Value = Convert.ToDecimal(nRow.Cells["zlop_ilosc"].Value.ToString().Replace(".", ","));
-                  Rozmiar1.Text = nRow.Cells["zlop_rozmiar"].Value.ToString().Replace(".", ",");
-                  Producent1.Text = nRow.Cells["zlop_producent"].Value.ToString().Replace(".", ",");
-                  Model1.Text = nRow.Cells["zlop_model"].Value.ToString().Replace(".", ",");
-                  cbPrzeznaczenie1.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString().Replace(".", ",");
-                  cbFelgi1.Text = nRow.Cells["zlop_felgi"].Value.ToString().Replace(".", ",");
-                  Uwagi1.Text = nRow.Cells["zlop_uwagi"].Value.ToString().Replace(".", ",");
-                  polka1.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString().Replace(".", ",");
+                  Rozmiar1.Text = nRow.Cells["zlop_rozmiar"].Value.ToString();
+                  Producent1.Text = nRow.Cells["zlop_producent"].Value.ToString();
+                  Model1.Text = nRow.Cells["zlop_model"].Value.ToString();
+                  cbPrzeznaczenie1.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString();
+                  cbFelgi1.Text = nRow.Cells["zlop_felgi"].Value.ToString();
+                  Uwagi1.Text = nRow.Cells["zlop_uwagi"].Value.ToString();
+                  polka1.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString();
                   // FormattedValue is used here so a checkbox column yields a true or false value
                   // that Convert.ToBoolean accepts.
                   chZwrrot1.Checked = Convert.ToBoolean(nRow.Cells["zlop_status"].FormattedValue);
                   // These three fields double single quotes on the way into the text boxes, unlike
-                  // the fields above, which change dots to commas.
+                  // the text fields above, which are shown as stored.
                   dot1.Text = nRow.Cells["zlop_dot"].Value.ToString().Replace("'", "''");
                   biezGl1.Text = nRow.Cells["zlop_bieznikGlebokosc"].Value.ToString().Replace("'", "''");
                   seria1.Text = nRow.Cells["zlop_seria"].Value.ToString().Replace("'", "''");
                }
                if (nRow.Cells["zlop_lp"].Value.ToString() == "2") {
                   nrIlosc2.Value = Convert.ToDecimal(nRow.Cells["zlop_ilosc"].Value.ToString().Replace(".", ","));
-                  Rozmiar2.Text = nRow.Cells["zlop_rozmiar"].Value.ToString().Replace(".", ",");
-                  Producent2.Text = nRow.Cells["zlop_producent"].Value.ToString().Replace(".", ",");
-                  Model2.Text = nRow.Cells["zlop_model"].Value.ToString().Replace(".", ",");
-                  cbPrzeznaczenie2.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString().Replace(".", ",");
-                  cbFelgi2.Text = nRow.Cells["zlop_felgi"].Value.ToString().Replace(".", ",");
-                  Uwagi2.Text = nRow.Cells["zlop_uwagi"].Value.ToString().Replace(".", ",");
-                  polka2.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString().Replace(".", ",");
+                  Rozmiar2.Text = nRow.Cells["zlop_rozmiar"].Value.ToString();
+                  Producent2.Text = nRow.Cells["zlop_producent"].Value.ToString();
+                  Model2.Text = nRow.Cells["zlop_model"].Value.ToString();
+                  cbPrzeznaczenie2.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString();
+                  cbFelgi2.Text = nRow.Cells["zlop_felgi"].Value.ToString();
+                  Uwagi2.Text = nRow.Cells["zlop_uwagi"].Value.ToString();
+                  polka2.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString();
                   chZwrrot2.Checked = Convert.ToBoolean(nRow.Cells["zlop_status"].FormattedValue);
                   dot2.Text = nRow.Cells["zlop_dot"].Value.ToString().Replace("'", "''");
                   biezGl2.Text = nRow.Cells["zlop_bieznikGlebokosc"].Value.ToString().Replace("'", "''");
@@ -214,13 +214,13 @@ namespace Program {
                }
                if (nRow.Cells["zlop_lp"].Value.ToString() == "3") {
                   nrIlosc3.Value = Convert.ToDecimal(nRow.Cells["zlop_ilosc"].Value.ToString().Replace(".", ","));
-                  Rozmiar3.Text = nRow.Cells["zlop_rozmiar"].Value.ToString().Replace(".", ",");
-                  Producent3.Text = nRow.Cells["zlop_producent"].Value.ToString().Replace(".", ",");
-                  Model3.Text = nRow.Cells["zlop_model"].Value.ToString().Replace(".", ",");
-                  cbPrzeznaczenie3.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString().Replace(".", ",");
-                  cbFelgi3.Text = nRow.Cells["zlop_felgi"].Value.ToString().Replace(".", ",");
-                  Uwagi3.Text = nRow.Cells["zlop_uwagi"].Value.ToString().Replace(".", ",");
-                  polka3.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString().Replace(".", ",");
+                  Rozmiar3.Text = nRow.Cells["zlop_rozmiar"].Value.ToString();
+                  Producent3.Text = nRow.Cells["zlop_producent"].Value.ToString();
+                  Model3.Text = nRow.Cells["zlop_model"].Value.ToString();
+                  cbPrzeznaczenie3.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString();
+                  cbFelgi3.Text = nRow.Cells["zlop_felgi"].Value.ToString();
+                  Uwagi3.Text = nRow.Cells["zlop_uwagi"].Value.ToString();
+                  polka3.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString();
                   chZwrrot3.Checked = Convert.ToBoolean(nRow.Cells["zlop_status"].FormattedValue);
                   dot3.Text = nRow.Cells["zlop_dot"].Value.ToString().Replace("'", "''");
                   biezGl3.Text = nRow.Cells["zlop_bieznikGlebokosc"].Value.ToString().Replace("'", "''");
@@ -228,13 +228,13 @@ namespace Program {
                }
                if (nRow.Cells["zlop_lp"].Value.ToString() == "4") {
                   nrIlosc4.Value = Convert.ToDecimal(nRow.Cells["zlop_ilosc"].Value.ToString().Replace(".", ","));
-                  Rozmiar4.Text = nRow.Cells["zlop_rozmiar"].Value.ToString().Replace(".", ",");
-                  Producent4.Text = nRow.Cells["zlop_producent"].Value.ToString().Replace(".", ",");
-                  Model4.Text = nRow.Cells["zlop_model"].Value.ToString().Replace(".", ",");
-                  cbPrzeznaczenie4.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString().Replace(".", ",");
-                  cbFelgi4.Text = nRow.Cells["zlop_felgi"].Value.ToString().Replace(".", ",");
-                  Uwagi4.Text = nRow.Cells["zlop_uwagi"].Value.ToString().Replace(".", ",");
-                  polka4.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString().Replace(".", ",");
+                  Rozmiar4.Text = nRow.Cells["zlop_rozmiar"].Value.ToString();
+                  Producent4.Text = nRow.Cells["zlop_producent"].Value.ToString();
+                  Model4.Text = nRow.Cells["zlop_model"].Value.ToString();
+                  cbPrzeznaczenie4.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString();
+                  cbFelgi4.Text = nRow.Cells["zlop_felgi"].Value.ToString();
+                  Uwagi4.Text = nRow.Cells["zlop_uwagi"].Value.ToString();
+                  polka4.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString();
                   chZwrrot4.Checked = Convert.ToBoolean(nRow.Cells["zlop_status"].FormattedValue);
                   dot4.Text = nRow.Cells["zlop_dot"].Value.ToString().Replace("'", "''");
                   biezGl4.Text = nRow.Cells["zlop_bieznikGlebokosc"].Value.ToString().Replace("'", "''");
@@ -242,13 +242,13 @@ namespace Program {
                }
                if (nRow.Cells["zlop_lp"].Value.ToString() == "5") {
                   nrIlosc5.Value = Convert.ToDecimal(nRow.Cells["zlop_ilosc"].Value.ToString().Replace(".", ","));
-                  Rozmiar5.Text = nRow.Cells["zlop_rozmiar"].Value.ToString().Replace(".", ",");
-                  Producent5.Text = nRow.Cells["zlop_producent"].Value.ToString().Replace(".", ",");
-                  Model5.Text = nRow.Cells["zlop_model"].Value.ToString().Replace(".", ",");
-                  cbPrzeznaczenie5.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString().Replace(".", ",");
-                  cbFelgi5.Text = nRow.Cells["zlop_felgi"].Value.ToString().Replace(".", ",");
-                  Uwagi5.Text = nRow.Cells["zlop_uwagi"].Value.ToString().Replace(".", ",");
-                  polka5.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString().Replace(".", ",");
+                  Rozmiar5.Text = nRow.Cells["zlop_rozmiar"].Value.ToString();
+                  Producent5.Text = nRow.Cells["zlop_producent"].Value.ToString();
+                  Model5.Text = nRow.Cells["zlop_model"].Value.ToString();
+                  cbPrzeznaczenie5.Text = nRow.Cells["zlop_przeznaczenie"].Value.ToString();
+                  cbFelgi5.Text = nRow.Cells["zlop_felgi"].Value.ToString();
+                  Uwagi5.Text = nRow.Cells["zlop_uwagi"].Value.ToString();
+                  polka5.Text = nRow.Cells["zlop_lokalizacja"].Value.ToString();
                   chZwrrot5.Checked = Convert.ToBoolean(nRow.Cells["zlop_status"].FormattedValue);
                   dot5.Text = nRow.Cells["zlop_dot"].Value.ToString().Replace("'", "''");
                   biezGl5.Text = nRow.Cells["zlop_bieznikGlebokosc"].Value.ToString().Replace("'", "''");
