@@ -18,11 +18,10 @@ namespace Program
         /// </summary>
         public string id_pojazdu = "0";
         /// <summary>
-        /// Parsed with the current thread culture. Under a culture whose decimal separator is a
-        /// comma this gives 1.23, so a net price of 100 becomes a gross price of 123. Under a
-        /// culture that treats the comma as a group separator, the same string parses as 123.
+        /// A decimal literal, so it does not depend on the thread culture. It is always 1.23,
+        /// so a net price of 100 becomes a gross price of 123.
         /// </summary>
-        public decimal mnoznik = Convert.ToDecimal("1,23");
+        public decimal mnoznik = 1.23m;
         public bool odczyt = true;
         /// <summary>
         /// Each form instance gets its own empty tables. They hold no rows or columns until
