@@ -463,6 +463,7 @@ namespace program
 
                 conn.Open();
 
+                using (conn)
                 using (SqlDataAdapter adapter = new SqlDataAdapter(zapWiad.ToString(), conn))
                 {
                     DataTable dt = new DataTable();
@@ -549,6 +550,7 @@ namespace program
                 SqlConnection conn = new SqlConnection(ZrobTestConnString());
 
                 conn.Open();
+                using (conn)
                 using (SqlDataAdapter adapter = new SqlDataAdapter(zapWiad.ToString(), conn))
                 {
                     DataTable dt = new DataTable();
