@@ -139,7 +139,8 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
 
                 // ########### SQL CONN ##############
 
-                SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(ZrobTestConnString());
+                using (SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(ZrobTestConnString()))
+                {
                 myConnection.Open();
                 using (System.Data.SqlClient.SqlDataAdapter sda = new SqlDataAdapter(labelText.ToString(), myConnection))
                 {
@@ -157,6 +158,7 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
                     }
 
                     dgvNaglowki.Refresh();
+                }
                 }
                                 
                 dgvNaglowki.Columns["id"].Visible = false;
@@ -313,7 +315,8 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
                        }
 
                 // ########### SQL CONN ##############
-                   SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(ZrobTestConnString());
+                   using (SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(ZrobTestConnString()))
+                {
                 myConnection.Open();
                 using (System.Data.SqlClient.SqlDataAdapter sda = new SqlDataAdapter(labelText.ToString(), myConnection))
                 {
@@ -321,6 +324,7 @@ union all  select adr__ewid.adr_Id id,  CONVERT(bit, 0) AS Wybrane,  kh_symbol S
                     sda.SelectCommand.CommandTimeout = 0;
                     sda.Fill(pozycjeTabela);
                     dgvPozycje.DataSource = pozycjeTabela;
+                }
                 }
                  
                  //odblokowanie wszystkich komórek tylko dla wyboru
