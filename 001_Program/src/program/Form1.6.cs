@@ -130,6 +130,7 @@ namespace program
             int port1 = -1;
             try
             {
+                bool wyslano = false;
                 for (int j = 0; j < 10; j++)
                 {
                     Refresh();
@@ -146,6 +147,7 @@ namespace program
                         byte[] bytesToSend = encoder.GetBytes(numerTelefonu + "|" + wiadomosc.Replace("|", ""));
 
                         stream.Write(bytesToSend, 0, bytesToSend.Length);
+                        wyslano = true;
 
                         byte[] bytesToRead = new byte[100];
                         int bytes = stream.Read(bytesToRead, 0, 100);
@@ -162,6 +164,7 @@ namespace program
                     }
                     catch
                     {
+                        if (wyslano) break;
                         Thread.Sleep(10000);
                     }
 
