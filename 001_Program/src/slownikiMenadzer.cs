@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -158,6 +159,7 @@ namespace Program {
 
 
 
+            System.Data.SqlClient.SqlTransaction transakcja = null;
             try {
                 System.Data.SqlClient.SqlConnection polaczenie = new System.Data.SqlClient.SqlConnection(Properties.Settings.Default.connectString);
                 polaczenie.Open();
@@ -169,6 +171,8 @@ namespace Program {
                     System.Data.SqlClient.SqlCommand kwerenda = new System.Data.SqlClient.SqlCommand("Delete from [nex_wyp__sl_mechnikMenadzer] where czm_mechid=@czm_mechid"
                             , polaczenie);
                     kwerenda.Parameters.AddWithValue("@czm_mechid", pracId);
+                    transakcja = polaczenie.BeginTransaction();
+                    kwerenda.Transaction = transakcja;
                     if (tryb == "wyplata") {
                         kwerenda.CommandText = kwerenda.CommandText.Replace("nex_wyp__sl_mechnikMenadzer", "nex_wyp_MenStale");
                         kwerenda.Parameters["@czm_mechid"].Value = wyplataId;
@@ -178,43 +182,51 @@ namespace Program {
                     if (tryb == "wyplata") {
                         pracIdd = wyplataId;
                     }
-                    // The values are formatted with "n2" in the current culture, then made
-                    // SQL-style. With comma decimals and a non-breaking-space group separator,
-                    // 1234.5 gives "1 234,50", which becomes "1234.50".
+                    // The values are formatted with two decimals in the invariant culture, with
+                    // no group separator, so 1234.5 gives "1234.50".
                     kwerenda = new System.Data.SqlClient.SqlCommand(
                         rInsert.Text.Replace("<czm_mechid>", pracIdd)
-                        .Replace("<czm_godzina>", nrGodziny.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_godzina100>", nrGodziny100.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_godzina200>", nrGodziny200.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_wypataStala>", nrStala.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_premiaStala>", nrPremia.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_minimum>", nrMinimum.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_nalInne1>", nrNalInne1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_nalInne2>", nrNalInne2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_nalInne3>", nrNalInne3.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_komornik1>", nrKomornik1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_komornik2>", nrKomornik2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_rata1>", nrRata1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_rata2>", nrRata2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_ubezpieczenie>", nrUbezpieczenie1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_potrInne1>", nrPotInne1.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_potrInne2>", nrPotInne2.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
-                        .Replace("<czm_potrInne3>", nrPotInne3.Value.ToString("n2").Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_godzina>", nrGodziny.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_godzina100>", nrGodziny100.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_godzina200>", nrGodziny200.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_wypataStala>", nrStala.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_premiaStala>", nrPremia.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_minimum>", nrMinimum.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_nalInne1>", nrNalInne1.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_nalInne2>", nrNalInne2.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_nalInne3>", nrNalInne3.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_komornik1>", nrKomornik1.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_komornik2>", nrKomornik2.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_rata1>", nrRata1.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_rata2>", nrRata2.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_ubezpieczenie>", nrUbezpieczenie1.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_potrInne1>", nrPotInne1.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_potrInne2>", nrPotInne2.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
+                        .Replace("<czm_potrInne3>", nrPotInne3.Value.ToString("F2", CultureInfo.InvariantCulture).Replace(",", ".").Replace("\u00A0", ""))
                         .Replace("<czm_akord>", akord)
                         .Replace("TSFHJK", ""),
                         polaczenie);
+                    kwerenda.Transaction = transakcja;
                     // The insert template names the per-employee table, so in "wyplata" mode it is
                     // redirected to the per-payout table.
                     if (tryb == "wyplata") {
                         kwerenda.CommandText = kwerenda.CommandText.Replace("nex_wyp__sl_mechnikMenadzer", "nex_wyp_MenStale");
                     }
                     kwerenda.ExecuteNonQuery();
+                    transakcja.Commit();
                 }
                 polaczenie.Close();
                 // The dialog closes only after a successful save. On any exception the message is
                 // shown and the form stays open with its edits.
                 Close();
             } catch (Exception ex) {
+                if (transakcja != null && transakcja.Connection != null) {
+                    try {
+                        transakcja.Rollback();
+                    } catch {
+
+                    }
+                }
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
