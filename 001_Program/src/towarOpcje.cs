@@ -258,8 +258,8 @@ namespace Program
         {
 
             // Delete-then-insert replaces the row in one transaction. The T-SQL CATCH rolls back
-            // and returns without re-raising, so a failed save leaves the old rows, throws nothing
-            // here, and the dialog still closes.
+            // and re-raises the error, so a failed save leaves the old rows, shows the error and
+            // keeps the dialog open.
             string TRANS = " begin transaction begin try  ";
             TRANS = TRANS + " delete from nex_wyp__towaryParametry where twp_twid =@twId";
             // Only this warehouse's min/max row is removed; other warehouses' rows stay as they
@@ -272,7 +272,7 @@ namespace Program
             // The "0.00" format keeps two of the three decimals the control allows (1.234 is saved
             // as 1.23). Commas become dots so the number is valid SQL in any culture.
             TRANS = TRANS + " insert into nex_wyp__towaryParametryMag (twpm_twid,twpm_magSymb,twpm_min,twpm_max) values (@twId,@magSymb," + nrMin.Value.ToString("0.00").Replace(",", ".").Replace(" ", "") + "," + nrMax.Value.ToString("0.00").Replace(",", ".").Replace(" ", "") + ")";
-            TRANS = TRANS + " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+            TRANS = TRANS + " end try     begin catch   declare @errMsg nvarchar(2048)   select @errMsg = ERROR_MESSAGE()   rollback transaction   raiserror(@errMsg, 16, 1)   return     end catch  commit transaction ";
 
             SqlConnection CN = new SqlConnection(Properties.Settings.Default.connectString);
             CN.Open();
@@ -280,7 +280,16 @@ namespace Program
             cmd.Parameters.AddWithValue("@twId", twId ?? "");
             cmd.Parameters.AddWithValue("@magSymb", Properties.Settings.Default.ProgramSymbolZlec ?? "");
             cmd.Parameters.AddWithValue("@bazar", cbBazar.Text.ToString());
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                CN.Close();
+                MessageBox.Show(ex.Message);
+                return;
+            }
             CN.Close();
 
             this.Close();
