@@ -86,6 +86,7 @@ namespace Program
                 {
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("SELECT ID_FIRMY id,NAZWA nazwa FROM FIRMA  ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -103,6 +104,7 @@ namespace Program
                     cbMagazyn.Enabled = true;
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("select mag_Id id,mag_Symbol nazwa from sl_Magazyn ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -128,6 +130,7 @@ namespace Program
                     // distinct number series used on orders and documents. UNION removes
                     // duplicates and sorts them by name. Every id is -1, so the selection works
                     // only by text, never by value.
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("select -1 id,@symbolZlec nazwa union select distinct -1 id, zl_nrroz from nex_wyp_SerZlecenia union select distinct -1 id, dok_nrroz from nex_wyp_dokumenty order by nazwa  ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -150,6 +153,7 @@ namespace Program
                     cbMagazyn.Enabled = true;
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("SELECT [Id] id,[Symbol] nazwa  FROM [ModelDanychContainer].[Magazyny] ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -767,7 +771,7 @@ namespace Program
         {
             Towary towarSerwis = new Towary();
             towarSerwis.ZleceniaSymbol = cbMagazyn.Text;
-            towarSerwis.magId = cbMagazyn.SelectedValue.ToString();
+            towarSerwis.magId = Convert.ToString(cbMagazyn.SelectedValue);
             towarSerwis.magSymbol = cbMagazyn.Text;
             towarSerwis.recepturaSymbol = recepturaSymbol;
             towarSerwis.Size = Properties.Settings.Default.OknoTowary;
