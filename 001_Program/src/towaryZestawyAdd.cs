@@ -32,7 +32,7 @@ namespace Program
         private System.Windows.Forms.Label label4;
 
         public bool nowy = true;
-        public string zestId = System.DateTime.Now.ToString("yyMMddHHmmssmmm");
+        public string zestId = System.DateTime.Now.ToString("yyMMddHHmmssfff");
         string polacz;
         DataTable towary = new DataTable();
         public string rodzaj = "zestaw";
@@ -227,8 +227,8 @@ left join [ModelDanychContainer].KodyKreskowe ean on ean.JednostkaMiaryAsortymen
                 try
                 {
                     
-                    query += " delete from [nex_wyp__towaryZestawyPozycje] where [twzp_twzid]=" + zestId + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     END ";
-                    query += " delete from [nex_wyp__towaryZestawy] where [twz_id]=" + zestId + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     END ";
+                    query += " delete from [nex_wyp__towaryZestawyPozycje] where [twzp_twzid]=" + zestId + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     RETURN     END ";
+                    query += " delete from [nex_wyp__towaryZestawy] where [twz_id]=" + zestId + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     RETURN     END ";
                     query += " " + rZestawNaglowek.Text
                         .Replace("<twz_id>", zestId)
                         .Replace("<twz_symbol>", "'" + symbol.Text.Trim().ToString().Replace("'", "''") + "'")
@@ -236,7 +236,7 @@ left join [ModelDanychContainer].KodyKreskowe ean on ean.JednostkaMiaryAsortymen
                         .Replace("<twz_opis>", "'" + opis.Text.Trim().ToString().Replace("'", "''") + "'")
                         .Replace("<twz_del>", chAktywny.Checked.ToString().Replace("True", "1").Replace("False", "0"))
                         .Replace("<twz_rodzaj>", "'" + rodzaj + "'")
-                        .Replace("<twz_kodkreskowy>", "'" + textKodKreskowy.Text.Trim().Replace("'", "''") + "'") + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     END ";
+                        .Replace("<twz_kodkreskowy>", "'" + textKodKreskowy.Text.Trim().Replace("'", "''") + "'") + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     RETURN     END ";
 
 
 
@@ -261,7 +261,7 @@ left join [ModelDanychContainer].KodyKreskowe ean on ean.JednostkaMiaryAsortymen
                             .Replace("<twzp_opis>", "'" + opis + "'")
                             .Replace("<twzp_ilosc>", dgvRow.Cells["Ilość"].Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
                             .Replace("<twzp_cenaB>", dgvRow.Cells["Cena Brutto"].Value.ToString().Replace(",", ".").Replace("\u00A0", ""))
-                            + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     END ";
+                            + " IF @@ERROR <> 0     BEGIN         ROLLBACK TRANSACTION     RETURN     END ";
                     }
                     query += " COMMIT TRANSACTION  ";
                     SqlCommand command = new SqlCommand(query, cnn);
