@@ -42,6 +42,8 @@ namespace Program
                     id = Properties.Settings.Default.wwwPanelId;
                 }
                 if (Properties.Settings.Default.Demo) id = id + "_demo";
+                DateTime start = (DateTime)new System.Data.SqlClient.SqlCommand("select GETDATE()", c).ExecuteScalar();
+                bool blad = false;
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(@"select rez_id,rez_idOjca,@rez_nipId rez_nipId , rez_nrroz rez_oddzial, rez_przeznaczenie, rez_pojazd rez_pojid, rez_start,rez_stopOdbior
 from nex_wyp__rezerwacje " + "  where rez_poprawa >=(select syn_rezerwacje from nex_wyp__Synchronizacja) ", c);
                 da.SelectCommand.Parameters.AddWithValue("@rez_nipId", id ?? "");
@@ -60,9 +62,9 @@ from nex_wyp__rezerwacje " + "  where rez_poprawa >=(select syn_rezerwacje from 
                     // Records on the site are keyed by the composite of rez_id and rez_nipId, so
                     // one site table can hold the data of several offices.
                     MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(@"server=" + Properties.Settings.Default.wwwSynchronizacjaSerwer + @";database=DATABASE_NAME;uid=DB_USER;password=DB_PASSWORD; connectiontimeout = 5");
-                    // A failed open is ignored here. Each command then fails on its own and is
-                    // reported per row.
-                    try { con.Open(); } catch { }
+                    // A failed open ends the run through the general error handler, before the
+                    // sync mark is moved.
+                    con.Open();
                     foreach (System.Data.DataRow r in dtZestawienie.Rows)
                     {
                         try
@@ -95,17 +97,21 @@ VALUES
                         }
                         catch (Exception ex)
                         {
-                            // A failing reservation only shows a message. The loop goes on and the
-                            // sync mark still moves forward, so that row is not sent again unless
-                            // it changes.
+                            // A failing reservation only shows a message. The loop goes on, but the
+                            // sync mark is left in place, so the batch is sent again next time.
+                            blad = true;
                             System.Windows.Forms.MessageBox.Show("Błąd 02 wysyłania na www: " + ex.Message + "\r\nNr pozycji: " + r["rez_id"].ToString());
                         }
                     }
                     try { con.Close(); } catch { }
-                    // The sync mark is set to the database server's current time. Rows changed
-                    // while the send was running, with a poprawa older than this mark, are skipped
-                    // next time.
-                    new System.Data.SqlClient.SqlCommand("  update nex_wyp__Synchronizacja set syn_rezerwacje =GETDATE() where syn_id=1 ", c).ExecuteNonQuery();
+                    // The sync mark is set to the database server's time taken before the rows
+                    // were read, so rows changed while the send was running are sent next time.
+                    if (!blad)
+                    {
+                        System.Data.SqlClient.SqlCommand upd = new System.Data.SqlClient.SqlCommand("  update nex_wyp__Synchronizacja set syn_rezerwacje =@start where syn_id=1 ", c);
+                        upd.Parameters.AddWithValue("@start", start);
+                        upd.ExecuteNonQuery();
+                    }
                 }
 
                 // With cicho set, the summary message is left out, but error messages and the time
