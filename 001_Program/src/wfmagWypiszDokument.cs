@@ -65,7 +65,7 @@ isnull(poj_nrrej,'')+ISNULL(CHAR(13) + CHAR(10)+'Jednostka rozliczeniowa: '+case
  rez_paliwoCena/rez_vat rez_paliwoCenaNetto,rez_limit*rez_dni limit, rez_licznikStop-rez_licznikStart licznikRoznica,(rez_licznikStop-rez_licznikStart)-(rez_limit*rez_dni) nadLimit, 
  case when rez_godziny=0 then 'Doba'  when rez_godziny=2 then 'm-c' else 'Godz.' end Jednostka,
  case when rez_godziny=0 then rez_cenaBruttoDzienNow when rez_godziny=2 then rez_cenaBruttoMiesiacNow else rez_cenaBruttoGodzinaNow end cenaJednostkiBrutto,case when rez_godziny=0 then rez_cenaBruttoDzienNow  when rez_godziny=2 then rez_cenaBruttoMiesiacNow else rez_cenaBruttoGodzinaNow end /rez_vat cenaJednostkiNetto,poj_nrrej+' '+poj_marka+' '+poj_model pojazd ,kh_nazwa adr_nazwa,kh_nip adr_nip ,kh_kod+' '+kh_miasto Miasto,kh_Ulica +' '+ kh_NrDomu + case when kh_NrLokalu <>'' then '/'+kh_NrLokalu else '' end Ulica from nex_wyp__rezerwacje left join nex_wyp_umowy on rez_id=umo_idRez left join nex_wyp_pojazdy on rez_pojazd=poj_id left join nex_wyp__kontrahenci on kh_Id=rez_platnikid left join nex_wyp__sl_vat on vat_id=rez_vatid 
- where rez_nr={idZlecenia} 
+ where rez_id={idZlecenia} 
 
 union all
 select rez_id, 1000000000-isnull(umo_id,1)umo_id, rez_nrpelny,umo_nrpelny,replace(isnull( vat_symbol,'23%'),'%','') vatSymbol, rez_platnikid zl_khid, 
@@ -281,7 +281,7 @@ declare @idMagazynu int set @idMagazynu = (select ID_MAGAZYNU from MAGAZYN where
 
                                 // This links the new order ID to the contract taken from row 0,
                                 // the reservation row, through `umo_id`.
-                                string sq2 = " update nex_wyp_umowyFv set umof_idfv = '"+idZamwienia+ "' where umof_idumo=" + dataTable1.Rows[0]["umo_id"].ToString();
+                                string sq2 = " update nex_wyp_umowyFv set umof_idfv = '"+idZamwienia+ "' where umof_idumo=" + (dataTable1.Rows[0]["umo_id"] == DBNull.Value ? "null" : dataTable1.Rows[0]["umo_id"].ToString());
 
                                 // A value of 0 or less leaves the reservation status unchanged.
                                 // Otherwise, the parent and every child reservation (`rez_idOjca`)
