@@ -124,7 +124,11 @@ namespace Program {
             }
             ////////////// jezeli wysyla strone biznes www
             if (tryb == "www") {
-                zapiszToolStripMenuItem_Click(null, null);
+                if (nazwaPliku == "") {
+                    MessageBox.Show("Wybierz stronę do edycji");
+                    return;
+                }
+                SaveFile(System.IO.Path.GetTempPath() + nazwaPliku + ".html");
                 string plik = nazwaPliku + ".html";
 
                 try {
@@ -460,20 +464,25 @@ namespace Program {
             }
         }
         private void wczytajStrone(string strona) {
-            System.Net.WebRequest myRequest;
-            myRequest = System.Net.WebRequest.Create(ftpWww + "/" + strona + ".html");
-            myRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
-            myRequest.Proxy = null;
-            System.Net.WebResponse myResponse;
-            myResponse = myRequest.GetResponse();
-            System.IO.StreamReader reader = new System.IO.StreamReader(myResponse.GetResponseStream());
-            using (StreamWriter writer = File.CreateText(Path.GetTempPath() + nazwaPliku + ".html")) {
-                writer.Write(reader.ReadToEnd());
-                writer.Flush();
-                writer.Close();
+            try {
+                System.Net.WebRequest myRequest;
+                myRequest = System.Net.WebRequest.Create(ftpWww + "/" + strona + ".html");
+                myRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
+                myRequest.Proxy = null;
+                System.Net.WebResponse myResponse;
+                myResponse = myRequest.GetResponse();
+                System.IO.StreamReader reader = new System.IO.StreamReader(myResponse.GetResponseStream());
+                using (StreamWriter writer = File.CreateText(Path.GetTempPath() + nazwaPliku + ".html")) {
+                    writer.Write(reader.ReadToEnd());
+                    writer.Flush();
+                    writer.Close();
+                }
+                _filename = Path.GetTempPath() + nazwaPliku + ".html";
+                LoadFile(_filename);
+            } catch (Exception error) {
+                nazwaPliku = "";
+                MessageBox.Show("plik: " + strona + ".html\r\n" + error.Message);
             }
-            _filename = Path.GetTempPath() + nazwaPliku + ".html";
-            LoadFile(_filename);
         }
 
         private void btGlowna_Click(object sender, EventArgs e) {
