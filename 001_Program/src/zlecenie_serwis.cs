@@ -644,6 +644,11 @@ namespace Program
             catch
             {
             }
+            if (dgvTowary.Columns["Ilość"] != null && dgvTowary.Columns["Ilość"].Visible == false)
+            {
+                dgvTowary.Columns["Ilość"].Visible = true;
+                dgvTowary.Columns["Ilość"].Width = 50;
+            }
             foreach (DataGridViewRow row in (IEnumerable)dgvTowary.Rows)
             {
                 // The wczytuje flag is raised around each recompute. Each row is made current
