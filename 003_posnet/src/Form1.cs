@@ -468,6 +468,8 @@ namespace posnet
                                    axPosnetLib1.SendFrame("prncancel","");
                                    dodaj_do_log("Anulowano.");
                                    dodaj_do_log("Zła stawka VAT");
+                                   axPosnetLib1.Disconnect();
+                                   throw new Exception("Zła stawka VAT");
                                 }
                                 // Double quotes in a name are sent as two single quotes.
                                 string nazwa = row.Cells["nazwa"].Value.ToString().Replace("\"","''");
@@ -696,7 +698,7 @@ namespace posnet
 
                 // W funkcji implikuje wartość sumy paragonu. 
 
-                tekst = "na" + nazwa_towary + "\tvt" + id_stawki_vat.ToString() + "\tpr" + cena_pozycji.ToString("F2").Replace(".", "").Replace(",", "") + "\twa" + wartosc_calkowita.ToString("F2").Replace(".", "").Replace(",", "") + "\til" + ilosc.ToString("F3") + "\tjm" + jednostka_miary;
+                tekst = "na" + nazwa_towary + "\tvt" + id_stawki_vat.ToString() + "\tpr" + cena_pozycji.ToString("F2").Replace(".", "").Replace(",", "") + "\twa" + wartosc_calkowita.ToString("F2").Replace(".", "").Replace(",", "") + "\til" + ilosc.ToString("F3", System.Globalization.CultureInfo.InvariantCulture) + "\tjm" + jednostka_miary;
                 //kk – kod towaru zgodny ze standardem EAN13
 
                 
@@ -713,8 +715,8 @@ namespace posnet
                  */
             }
             // In tekst, pr and wa are grosze with the separator removed (1.23 gives "123"). il
-            // keeps the current culture's decimal separator with 3 places, e.g. 1.5678 gives
-            // "1,568" in Polish culture.
+            // always uses a dot as the decimal separator with 3 places, e.g. 1.5678 gives
+            // "1.568" in any culture.
             czy_fiskalizacja = axPosnetLib1.SendFrame("trline", tekst); ;
             return (czy_fiskalizacja);
         }
