@@ -29,9 +29,12 @@ namespace posnet
                     processInfo.Arguments = "/s \"" + Application.StartupPath + "\\PosnetLib.ocx\"";
                     // "runas" raises the UAC prompt; if the user declines, Process.Start throws.
                     processInfo.Verb = "runas";
-                    // Process.Start returns without waiting, so the form below may open before
-                    // registration has finished.
-                    Process.Start(processInfo);
+                    // Wait for registration to finish before the form below opens.
+                    using (Process regProcess = Process.Start(processInfo))
+                    {
+                        if (regProcess != null)
+                            regProcess.WaitForExit();
+                    }
                 }
             }
             catch (Exception ex)
@@ -42,7 +45,13 @@ namespace posnet
                 processInfo.FileName = "regsvr32.exe";
                 processInfo.Arguments = "/s \"" + Application.StartupPath + "\\PosnetLib.ocx\"";
                 processInfo.Verb = "runas";
-                Process.Start(processInfo);
+                try
+                {
+                    Process.Start(processInfo);
+                }
+                catch (Exception)
+                {
+                }
                 MessageBox.Show(ex.ToString());
             }
 
