@@ -881,10 +881,9 @@ namespace Program
                                         KalendarzSerwisAdd kal = new KalendarzSerwisAdd();
                                         kal.dodawanie = false;
                                         kal.rez_nr = dgvSerwisGtLewa2.CurrentRow.Cells["zlk_id"].Value.ToString();
-                                        // Convert.ToInt16 throws on values above 32767, or on
-                                        // non-numeric values. The catch then ignores the
-                                        // double-click silently.
-                                        if (Convert.ToInt16(dgvSerwisGtLewa2.CurrentRow.Cells["zlk_id"].Value.ToString()) > 0)
+                                        // Convert.ToInt64 throws on non-numeric values. The
+                                        // catch then ignores the double-click silently.
+                                        if (Convert.ToInt64(dgvSerwisGtLewa2.CurrentRow.Cells["zlk_id"].Value.ToString()) > 0)
                                         {
                                             kal.ShowDialog();
                                             TabelaSerwisZlecenia("0");

@@ -990,7 +990,7 @@ order by zlk_start, zlk_nr
                 okno.dodawanie = false;
                 okno.rez_nr = dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString();
                 // Only ids greater than zero open the visit dialog.
-                if (Convert.ToInt16(dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+                if (Convert.ToInt64(dgvLokalizacja.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
                 {
                     okno.ShowDialog();
                 }
@@ -1087,7 +1087,7 @@ order by zlk_start, zlk_nr
                 KalendarzSerwisAdd okno = new KalendarzSerwisAdd();
                 okno.dodawanie = false;
                 okno.rez_nr = dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString();
-                if (Convert.ToInt16(dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
+                if (Convert.ToInt64(dgvTrasa.CurrentRow.Cells["zl_id"].Value.ToString()) > 0)
                 {
                     okno.ShowDialog();
                     // In visit mode the grid is not reloaded after the dialog.
