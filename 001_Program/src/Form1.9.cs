@@ -242,10 +242,9 @@ namespace Program
                     parametry.Add(new SqlParameter("@klient", textSprzedazKlient.Text.Trim()));
                 }
                 else if (Settings.Default.programWspolpraca == "Tryb samodzielny VeldaniaNEX") {
-                    // Concatenating columns means one null column makes the whole expression null,
-                    // and that row is then never matched. The NIP has its dashes removed so a
-                    // number typed without dashes still matches.
-                    sql += " and kh_Symbol+kh_nazwapelna+kh_ulica+kh_email+kh_telefon+kh_miasto+replace(kh_nip,'-','') like @klient";
+                    // Null columns count as empty text, so one missing field does not hide the row.
+                    // The NIP has its dashes removed so a number typed without dashes still matches.
+                    sql += " and isnull(kh_Symbol,'')+isnull(kh_nazwapelna,'')+isnull(kh_ulica,'')+isnull(kh_email,'')+isnull(kh_telefon,'')+isnull(kh_miasto,'')+replace(isnull(kh_nip,''),'-','') like @klient";
                     // Spaces become %, so the words must appear in the order typed. For example,
                     // "jan kow" becomes "%jan%kow%".
                     parametry.Add(new SqlParameter("@klient", "%" + textSprzedazKlient.Text.Trim().Replace(" ", "%") + "%"));
@@ -385,13 +384,14 @@ where isnull(tw_kodkreskowy1,'')+tw_symbol+tw_nazwa+isnull(tw_opis,'')+isnull(tw
                 }
             }
 
-            // The value range is used only when at least one bound is non-zero. If only From is
-            // set, To stays 0 and the range is empty.
+            // The value range is used only when at least one bound is non-zero. With a positive
+            // From and To left at 0 there is no upper bound.
             if (nrSprzedazOd.Value != 0 || nrSprzedazDo.Value != 0) {
                 // The decimal comma is turned into a dot and no-break spaces are removed so SQL
                 // reads the number. For example, 1 250,50 becomes 1250.50.
                 sql += " and dok_wartoscBrutto>= " + nrSprzedazOd.Value.ToString().Replace(",", ".").Replace("\u00A0", "") +" ";
-                sql += " and dok_wartoscBrutto<= " + nrSprzedazDo.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + " ";
+                if (nrSprzedazDo.Value != 0 || nrSprzedazOd.Value < 0)
+                    sql += " and dok_wartoscBrutto<= " + nrSprzedazDo.Value.ToString().Replace(",", ".").Replace("\u00A0", "") + " ";
             }
             //..............................
 
@@ -425,9 +425,9 @@ where isnull(tw_kodkreskowy1,'')+tw_symbol+tw_nazwa+isnull(tw_opis,'')+isnull(tw
                 dgvSprzedazFV.DataSource = ds;
             }
             catch (Exception ex) {
-                // A failed query or binding leaves the previous data in place, and the early
-                // return leaves nieWykonuj set to true.
+                // A failed query or binding leaves the previous data in place.
                 MessageBox.Show("błąd tabeli dokumentów f1000 \r\nZresetuj ustawienia tabeli \r\n" + ex.Message);
+                nieWykonuj = false;
                 return;
             }
 
