@@ -44,7 +44,7 @@ namespace Program
         /// </summary>
         private void wypiszWZvZeZleceniaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Both stay null if programWybrany is none of the listed programs.
+            // Any other program returns before the grid is read.
             DataGridView dgvPrzyjeciaWydania = null;
             Label labelToolTipPowiazaniaKokpit = null;
             if (Properties.Settings.Default.programWybrany == "SerwisGT")
@@ -56,6 +56,10 @@ namespace Program
             {
                 labelToolTipPowiazaniaKokpit = label37;
                 dgvPrzyjeciaWydania = dgvOptyk;
+            }
+            else
+            {
+                return;
             }
             // Any exception in this block, including a missing current row, ends up as the "select
             // an order" tooltip.

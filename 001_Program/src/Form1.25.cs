@@ -362,8 +362,7 @@ namespace Program
             DataGridView tab = null;
             Label labloading = null;
 
-            // The grid and label are picked by the active module; any other module leaves tab
-            // null, so the first access below throws and only the tooltip is shown.
+            // The grid and label are picked by the active module; any other module returns.
             if (global::Program.Properties.Settings.Default.programWybrany == "SerwisGT")
             {
                 labloading = label11;
@@ -373,6 +372,10 @@ namespace Program
             {
                 labloading = label37;
                 tab = dgvOptyk;
+            }
+            else
+            {
+                return;
             }
 
 
