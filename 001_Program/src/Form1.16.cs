@@ -511,15 +511,28 @@ namespace Program
                 {
                     SqlConnection myConnectionUstawienia = new SqlConnection(ZrobTestConnString());
                     myConnectionUstawienia.Open();
+                    SqlTransaction sqlTransaction = myConnectionUstawienia.BeginTransaction();
                     try
                     {
                         // One batch deletes the order and its time-and-piecework entries
-                        // (ak_dokTyp 1, item types 1 and 2) that carry the same id.
-                        SqlCommand myCommand = new SqlCommand("delete from nex_wyp_SerZlecenia where zl_id=@zl_id delete from [nex_wyp_MenCzasAkord] where ak_dokTyp=1 and ak_dokPozTyp in (1,2) and ak_dokId=@zl_id ", myConnectionUstawienia);
+                        // (ak_dokTyp 1, item types 1 and 2) that carry the same id, in one
+                        // transaction. An error rolls back both deletes and is shown.
+                        SqlCommand myCommand = new SqlCommand("delete from nex_wyp_SerZlecenia where zl_id=@zl_id delete from [nex_wyp_MenCzasAkord] where ak_dokTyp=1 and ak_dokPozTyp in (1,2) and ak_dokId=@zl_id ", myConnectionUstawienia, sqlTransaction);
                         myCommand.Parameters.AddWithValue("@zl_id", dgvSerwisGt.CurrentRow.Cells["zl_id"].Value.ToString());
                         myCommand.ExecuteNonQuery();
+                        sqlTransaction.Commit();
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        try
+                        {
+                            sqlTransaction.Rollback();
+                        }
+                        catch
+                        {
+                        }
+                        MessageBox.Show("Usuwanie zlecenia: " + ex.Message);
+                    }
                     myConnectionUstawienia.Close();
                     // Reloading with "0" leaves no particular order to reselect.
                     TabelaSerwisZlecenia("0");
