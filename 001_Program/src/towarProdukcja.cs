@@ -658,6 +658,7 @@ namespace Program
                 // nothing. The only caller asks for 1 unit, so only free stock below 1 stops here.
                 if (Properties.Settings.Default.programUzytkownikPilnujStan && STAN < ileSprzedac)
                 {
+                    polaczenieSQL.Close();
                     return;
                 }
 
