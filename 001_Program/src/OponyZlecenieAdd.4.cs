@@ -4778,7 +4778,7 @@ namespace Program
 
         public bool dodawanie = true;
         public bool powiel = false;
-        public string zlo_Id = System.DateTime.Now.ToString("yyMMddHHmmssmmm");
+        public string zlo_Id = System.DateTime.Now.ToString("yyMMddHHmmssfff");
         bool wczytuje = true;
         string polacz = Properties.Settings.Default.connectString;
 

@@ -146,7 +146,7 @@ namespace Program
                         // Each ticked line gets the timestamp number plus its running count, so
                         // lines added in one click get distinct ids: base, base+1, base+2 for
                         // three lines.
-                        var id = (Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssmmm")) + ilosc).ToString();
+                        var id = (Convert.ToInt64(DateTime.Now.ToString("yyMMddHHmmssfff")) + ilosc).ToString();
                         var zl_ID = zl_id;
                         var status = "0";
                         var towar = r.Cells["tw_id"].Value.ToString();

@@ -383,7 +383,7 @@ namespace Program
 
             try
             {
-                string miliSekundy= DateTime.Now.ToString("yyMMddHHmmssmmm");
+                string miliSekundy= DateTime.Now.ToString("yyMMddHHmmssfff");
 
                 string zapytanie = "  delete from [nex_wyp_SerOponyPoz] where zlop_zloid= @zlo_id";
                 for (int i = 1; i <= 5; i++)

@@ -274,7 +274,7 @@ namespace Program {
                dodawanie = true;
                // A copied order gets a fresh id built from the current time; the minutes field
                // appears twice, so e.g. 14:05:09 gives "...140509" followed by "05".
-               zlo_Id = System.DateTime.Now.ToString("yyMMddHHmmssmmm");
+               zlo_Id = System.DateTime.Now.ToString("yyMMddHHmmssfff");
             }
 
          } else {

@@ -897,9 +897,8 @@ namespace Program
                 {
                     var LP = dgvMaterialy.Rows.Count + 1;
                     string LP1 = LP.ToString();
-                    // The id is built from the clock, and rows added within the same second get
-                    // the same id.
-                    string za_id = DateTime.Now.ToString("yyMMddHHmmssmmm");
+                    // The id is built from the clock, down to the millisecond.
+                    string za_id = DateTime.Now.ToString("yyMMddHHmmssfff");
                     string za_zlid = zl_id;
                     string za_twid = towarSerwisWstaw.textTwId.Text;
                     string za_rodzaj = towarSerwisWstaw.textRodzaj.Text;
@@ -1034,7 +1033,7 @@ namespace Program
             {
                 var LP = dgvMaterialy.Rows.Count + 1;
                 string LP1 = LP.ToString();
-                string za_id = DateTime.Now.ToString("yyMMddHHmmssmmm");
+                string za_id = DateTime.Now.ToString("yyMMddHHmmssfff");
                 string za_zlid = zl_id;
                 string za_twid = towarSerwisWstaw.textTwId.Text;
                 string za_rodzaj = towarSerwisWstaw.textRodzaj.Text;
