@@ -38,12 +38,13 @@ namespace Program
         {
             try
             {
-                MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5");
-                mySQLConn.Open();
-                MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=0 where wi_wId=@wi_wId", mySQLConn);
-                mySQLCommand.Parameters.AddWithValue("@wi_wId", id);
-                mySQLCommand.ExecuteNonQuery();
-                mySQLConn.Close();
+                using (MySqlConnection mySQLConn = new MySqlConnection(@"server=wizyty-db.example;database=serwis_zlecenia;uid=<db_user>;password=<db_password>; connectiontimeout = 5"))
+                {
+                    mySQLConn.Open();
+                    MySqlCommand mySQLCommand = new MySqlCommand("update zl_wizyty set wi_wstatus=0 where wi_wId=@wi_wId", mySQLConn);
+                    mySQLCommand.Parameters.AddWithValue("@wi_wId", id);
+                    mySQLCommand.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
