@@ -684,6 +684,7 @@ VALUES
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("Deaktywacja towarów: " + ex.Message);
             }
         }
@@ -719,6 +720,7 @@ VALUES
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("Aktywacja towarów: " + ex.Message);
             }
         }
@@ -762,6 +764,7 @@ VALUES
             }
             catch (Exception ex)
             {
+                polaczenie.Close();
                 MessageBox.Show("MPP aktywacja towarów: " + ex.Message);
             }
         }
