@@ -222,12 +222,12 @@ order by tw_symbol"
 
                 MySql.Data.MySqlClient.MySqlConnection mysql2 = new MySql.Data.MySqlClient.MySqlConnection("server=bazar.example;database=serwis_zlecenia;uid=DB_USER_PLACEHOLDER;password=DB_PASSWORD_PLACEHOLDER; connectiontimeout = 50");
                 mysql2.Open();
-                MySql.Data.MySqlClient.MySqlCommand commandMySql = new MySql.Data.MySqlClient.MySqlCommand("", mysql2);
+                MySql.Data.MySqlClient.MySqlTransaction transakcja = mysql2.BeginTransaction();
+                MySql.Data.MySqlClient.MySqlCommand commandMySql = new MySql.Data.MySqlClient.MySqlCommand("", mysql2, transakcja);
                 // The previous listing for this seller, warehouse and purpose is deleted before
-                // the new batch is inserted. That makes each run a full replace. It is not one
-                // transaction, so a failed insert leaves the listing empty until the next
-                // successful run.
-                MySql.Data.MySqlClient.MySqlCommand commandMySqlTowar = new MySql.Data.MySqlClient.MySqlCommand("delete from zl_bazar where baz_nip=@baz_nip and baz_mag=@baz_mag and baz_przeznaczenie=@baz_przeznaczenie ", mysql2);
+                // the new batch is inserted. That makes each run a full replace. The delete and
+                // the insert run in one transaction, so a failed insert keeps the old listing.
+                MySql.Data.MySqlClient.MySqlCommand commandMySqlTowar = new MySql.Data.MySqlClient.MySqlCommand("delete from zl_bazar where baz_nip=@baz_nip and baz_mag=@baz_mag and baz_przeznaczenie=@baz_przeznaczenie ", mysql2, transakcja);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_nip", baz_nip);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_mag", baz_mag);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie ?? "");
@@ -261,8 +261,7 @@ order by tw_symbol"
                         {
                             // The first qualifying row opens the INSERT with its column list;
                             // every later row appends only ", (...)". If no row qualifies the text
-                            // stays empty, and the ExecuteNonQuery below fails inside its own
-                            // catch, so nothing is written.
+                            // stays empty, the insert is skipped and only the delete is committed.
                             if (wstawicInsert == 0)
                             {
                                 wstawicInsert += 1;
@@ -307,11 +306,25 @@ VALUES
                 }
                 try
                 {
-                    commandMySql.CommandText = MysqlZapytaniewielowierszowe;
-                    commandMySql.ExecuteNonQuery();
+                    if (MysqlZapytaniewielowierszowe != "")
+                    {
+                        commandMySql.CommandText = MysqlZapytaniewielowierszowe;
+                        commandMySql.ExecuteNonQuery();
+                    }
+                    transakcja.Commit();
                     mysql2.Close();
                 }
-                catch { }
+                catch
+                {
+                    try
+                    {
+                        transakcja.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                    mysql2.Close();
+                }
             }
             catch
             { }
