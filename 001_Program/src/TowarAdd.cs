@@ -732,7 +732,7 @@ namespace Program
             cmdText = cmdText + " update [nex_wyp_SerZleceniaPozycje] set [zlp_symbol]=@p_symbol, [zlp_nazwa] =@p_nazwa, [zlp_opis]=@p_opis where [zlp_twid]=@p_twid";
             cmdText = cmdText + " update [nex_wyp_SerZleceniaPozycjeMaterial] set [zlp_symbol]=@p_symbol, [zlp_nazwa] =@p_nazwa, [zlp_opis]=@p_opis where [zlp_twid]=@p_twid";
             cmdText = cmdText + " update [nex_wyp_dokumentyPozycje] set [dokp_nazwa] =@p_nazwa, [dokp_opis]=@p_opis where [dokp_twid]=@p_twid";
-            cmdText += " end try     begin catch     rollback transaction    return     end catch  commit transaction ";
+            cmdText += " end try     begin catch     rollback transaction    declare @blad nvarchar(2048)    set @blad = ERROR_MESSAGE()    raiserror(@blad, 16, 1)    return     end catch  commit transaction ";
             try
             {
                 SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
