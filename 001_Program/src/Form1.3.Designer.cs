@@ -206,7 +206,7 @@ namespace Program
             {
                 dtRezOd.Value = dtRezOd.Value.AddMonths(-1);
                 if (dtRezDo.Visible)
-                    dtRezDo.Value = dtRezDo.Value.AddMonths(-1);
+                    dtRezDo.Value = dtRezDo.Value.AddDays(1).Day == 1 ? dtRezDo.Value.AddDays(1).AddMonths(-1).AddDays(-1) : dtRezDo.Value.AddMonths(-1);
             }
             if (cbRezZakres.Text == "+ miesiąc")
             {
