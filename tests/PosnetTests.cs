@@ -188,7 +188,7 @@ namespace Tests
             string[] wyslane = PosnetTests.wyslane();
             Assert.Equal("ConnectCom COM" + com + " 9600", wyslane[0]);
             Assert.Contains("login\tnaGD", wyslane);
-            Assert.Contains(wyslane, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^trline\tnaSruba M8 ocynk\tvt0\tpr250\twa750\til3[,.]000\tjmopak$"));
+            Assert.Contains(wyslane, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^trline\tnaSruba M8 ocynk\tvt0\tpr250\twa750\til3\\.000\tjmopak$"));
             Assert.Contains("trnipset\tni5250001234\tre0", wyslane);
             Assert.Contains("opendrwr\t", wyslane);
             Assert.Contains("trpayment\tty0\twa750\tre0", wyslane);
@@ -225,8 +225,8 @@ namespace Tests
             Assert.Contains("login\tnaJan Kowalski", wyslane);
             var pozycje = wyslane.Where(l => l.StartsWith("trline")).ToArray();
             Assert.Equal(2, pozycje.Length);
-            Assert.Matches("^trline\tnaOlej silnikowy 5W30\tvt0\tpr1230\twa2460\til2[,.]000\tjml$", pozycje[0]);
-            Assert.Matches("^trline\tnaWymiana oleju\tvt1\tpr5000\twa5000\til1[,.]000\tjmszt.$", pozycje[1]);
+            Assert.Matches("^trline\tnaOlej silnikowy 5W30\tvt0\tpr1230\twa2460\til2\\.000\tjml$", pozycje[0]);
+            Assert.Matches("^trline\tnaWymiana oleju\tvt1\tpr5000\twa5000\til1\\.000\tjmszt.$", pozycje[1]);
             Assert.Contains("trnipset\tni1234563218\tre0", wyslane);
             Assert.Contains("trpayment\tty2\twa7460\tre0", wyslane);
             Assert.Contains("trend\tto7460\tfp7460", wyslane);

@@ -383,6 +383,37 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ZlecenieOptyk_RezerwacjaTowaruTylkoWMagazynieUstawien()
+        {
+            using (var okno = przygotuj("Optyk", "OPT"))
+            {
+                // the part is also held in a second warehouse; the settings' warehouse is the first
+                ustaw("SubiektMagazyn", "1");
+                sql("insert into sl_Magazyn (mag_Id,mag_Symbol,mag_Nazwa) values (2,'SKL','Sklep')");
+                sql("insert into tw_Stan (st_TowId,st_MagId,st_Stan,st_StanRez) values (2,2,5,0)");
+                // an optician order of two parts
+                sql("insert into nex_wyp_SerZlecenia (zl_id,zl_nr,zl_nrpelny,zl_nrroz,zl_khid,zl_status,zl_przeznaczenie,zl_program,zl_dokid,zl_del) values (5,1,'1/OPT','OPT',10,1,'Samochody','Optyk',0,0)");
+                sql("insert into nex_wyp_SerZleceniaPozycje (zlp_id,zlp_zlid,zlp_lp,zlp_twid,zlp_rodzaj,zlp_Symbol,zlp_Nazwa,zlp_ilosc,zlp_cenaNetto,zlp_cenaBrutto,zlp_rabat,zlp_vatid) values (51,5,1,2,'T','TW-FILTR','Filtr oleju',2,40,49.2,0,100)");
+                // Rezerwuj / Odrezerwuj on the order selected in the optician list: the reserved stock per warehouse
+                Func<string> rezerwuj = () =>
+                {
+                    var zlecenia = new DataTable();
+                    zlecenia.Columns.Add("zl_id");
+                    zlecenia.Rows.Add("5");
+                    var lista = pole<DataGridView>(okno, "dgvOptyk");
+                    lista.DataSource = zlecenia;
+                    lista.CurrentCell = lista.Rows[0].Cells["zl_id"];
+                    klik(okno, "ribbonButton164_Click");
+                    return string.Join(",", tabela("select st_MagId,st_StanRez from tw_Stan where st_TowId=2 order by st_MagId").Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0")));
+                };
+                // only the settings' warehouse gets the two parts reserved, and the release takes them back there
+                Assert.Equal("1:2,2:0", rezerwuj());
+                Assert.Equal("R", wartosc("select zl_rezerwacja from nex_wyp_SerZlecenia where zl_id=5"));
+                Assert.Equal("1:0,2:0", rezerwuj());
+            }
+        }
+
         /// <summary>
         /// The document window as ribbonButton47 (new FV) or ribbonButton63 (Popraw, and Powiel dokument with
         /// PowielaniePozycji) opens it, with the steps run in it.
