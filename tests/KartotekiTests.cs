@@ -422,6 +422,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Towary_Zamienniki_Dodaj_IdZawierajaceInneIdZostajaCale()
+        {
+            // ids as 1, 12 and 21: the first one's digits are a part of the other two
+            foreach (var t in new[] { new object[] { 901, "ZAM-A" }, new object[] { 9012, "ZAM-B" }, new object[] { 2901, "ZAM-C" } })
+                sql("insert into nex_wyp__towary (tw_id,tw_symbol,tw_nazwa,tw_cenaBrutto,tw_rodzaj,tw_aktywny,tw_del) values (@p0,@p1,'Zamiennik',10,1,1,0)", t);
+            Func<string> zamienniki = () => string.Join(" ", tabela("select zam_idtw from nex_wyp__towaryZamienniki").Rows.Cast<DataRow>()
+                .Select(r => string.Join(",", r[0].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(id => id))));
+            // ZAM-B, then ZAM-C are double-clicked in the substitutes window of ZAM-A
+            foreach (string symbol in new[] { "ZAM-B", "ZAM-C" })
+                using (var z = new global::Program.Towary { tryb = "zamienniki", towarZamiennikGlowny = "901" })
+                {
+                    klik(z, "Towary_Load");
+                    z.symbol.Text = symbol;
+                    klik(z, "button3_Click");
+                    Assert.Equal(new[] { symbol }, symbole(z.dgvKH));
+                    wywolaj(z, "dgvKH_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                }
+            Assert.Equal("2901,901,9012", zamienniki());
+        }
+
+        [Fact]
         public void Towary_Zestaw_DodajPoprawUsun_PowtorzonySymbolOdrzucony()
         {
             towar("ZS-OLEJ", "Olej do zestawu", 120m);

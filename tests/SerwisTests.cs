@@ -950,6 +950,29 @@ namespace Tests
         }
 
         [Fact]
+        public void KalendarzSerwisTabela_KolumnyDoGodzinyZamkniecia()
+        {
+            przygotuj();
+            ustaw("oknoTerminarzWidok", "Tabela");
+            ustaw("oknoTerminarzCzynneOd", 7);
+            ustaw("oknoTerminarzCzynneDo", 18);
+            ustaw("oknoTerminarzCzynneSkok", "skok: 15 min.");
+            using (var okna = new Okna())
+            {
+                var kalendarz = new global::Program.KalendarzSerwis();
+                pokaz(okna, kalendarz, () =>
+                {
+                    // each day's columns run up to the last quarter before closing: 17.45, not 18.00
+                    var godziny = pole<DataGridView>(kalendarz, "dgvKalenSerwis").Columns.Cast<DataGridViewColumn>().Select(k => k.Name).ToList();
+                    Assert.Contains(godziny, k => k.EndsWith(" 17.00"));
+                    Assert.Contains(godziny, k => k.EndsWith(" 17.45"));
+                    Assert.DoesNotContain(godziny, k => k.EndsWith(" 18.00"));
+                });
+                Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
+            }
+        }
+
+        [Fact]
         public void CzasPracy_StartStopIWykonaliZlecenie()
         {
             var glowne = przygotuj();
@@ -1284,6 +1307,15 @@ namespace Tests
                 Assert.DoesNotContain(okna.komunikaty, k => k.StartsWith("BŁĄD"));
             }
             Assert.Equal("Wykonane", wartosc("select zlp_status from nex_wyp_SerZleceniaPozycje"));
+
+            // a material of the product's recipe, as the PRO edition saves it: the list filtered by its exact symbol
+            // (the goods filter's "S#: ") finds the order
+            towar("TW-PLYTA", "Płyta meblowa", 123m, false);
+            sql("insert into nex_wyp_SerZleceniaPozycjeMaterial (zlp_id,zlp_zlid,zlp_lp,zlp_twid,zlp_rodzaj,zlp_Symbol,zlp_Nazwa,zlp_ilosc,zlp_tabela,zlp_materialDlaZlpId) " +
+                "select zlp_id+1,zlp_zlid,1,tw_id,'T',tw_symbol,tw_nazwa,2,'Materiał',zlp_id from nex_wyp_SerZleceniaPozycje, nex_wyp__towary where tw_symbol='TW-PLYTA'");
+            pole<TextBox>(glowne, "tOptykTowar").Text = "S#: TW-PLYTA";
+            wywolaj(glowne, "TabelaOptykZlecenia", "0");
+            Assert.Equal(1, pole<DataGridView>(glowne, "dgvOptyk").Rows.Count);
         }
 
         /// <summary>The first visible cell of the list's row of the client's order (a hidden cell can't be current).</summary>
