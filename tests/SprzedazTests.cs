@@ -234,8 +234,9 @@ namespace Tests
                 klik(k, "btOK_Click");
             });
 
-        /// <summary>Goods chosen in the goods window, then quantity and discount typed into TowarWstaw.</summary>
-        static Odpowiedzi towar(Odpowiedzi o, string symbol, decimal ilosc, decimal rabat = 0)
+        /// <summary>Goods chosen in the goods window, then quantity and discount typed into TowarWstaw (seen first by the
+        /// check, if one is given).</summary>
+        static Odpowiedzi towar(Odpowiedzi o, string symbol, decimal ilosc, decimal rabat = 0, Action<global::Program.TowarWstaw> sprawdz = null)
         {
             bool wybrano = false;
             return o.Gdy<global::Program.Towary>(t => !wybrano && (wybrano = true), t =>
@@ -244,6 +245,7 @@ namespace Tests
                 wywolaj(t, "dgvKH_CellDoubleClick", null, new DataGridViewCellEventArgs(0, t.dgvKH.CurrentRow.Index));
             }).Gdy<global::Program.TowarWstaw>(w => w.textTwSymbol.Text == symbol, w =>
             {
+                sprawdz?.Invoke(w);
                 w.ilosc.Value = ilosc;
                 if (w.rabat.Enabled) w.rabat.Value = rabat;
                 klik(w, "btZapisz_Click");
@@ -281,11 +283,12 @@ namespace Tests
         {
             // Dodaj FV: saved without a client the window asks for one, the goods come through TowarWstaw with
             // their discounts, and "Rabat na wszystko" gives the service 10%
+            decimal[] ceny = null;
             using (var odp = new Odpowiedzi { wyjscie = wyjscie })
             {
                 odp.Komunikat("Wybierz Klienta", DialogResult.OK);
                 klient(odp, "NOWAK");
-                towar(odp, "OLEJ5W30", 2, 10);
+                towar(odp, "OLEJ5W30", 2, 10, w => ceny = pole<DataGridView>(w, "dgvCeny").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["Netto"].Value)).ToArray());
                 towar(odp, "WYMIANA", 1);
                 odp.Gdy<global::Program.Rabat>(r => { r.nrRabat.Value = 10; klik(r, "btOk_Click"); });
                 bool pierwszyZapis = true;
@@ -305,6 +308,8 @@ namespace Tests
                 klik(glowne, "ribbonButton47_Click");
                 Assert.Contains("MessageBoxForm: Wybierz Klienta", odp.okna);
             }
+            // TowarWstaw's price grid showed the oil's sale price and its card (cost) price
+            Assert.Equal(new[] { 40m, 30m }, ceny);
 
             DataRow fv = dokumentZBazy("FV");
             Assert.NotNull(fv);
@@ -857,13 +862,13 @@ namespace Tests
             }
             DataRow fv = dokumentZBazy("FV");
             pokazListe("Sprzedaż wszystkie", fv["dok_id"].ToString());
-            // Rozlicz: paid in cash (its KP), then the KP printed from the settlement's history
+            // Rozlicz: 4,35 paid in cash (its KP), then the KP printed from the settlement's history
             using (var odp = new Odpowiedzi { wyjscie = wyjscie })
             {
                 odp.Gdy<global::Program.fvRozlicz>(r =>
                 {
                     pole<NumericUpDown>(r, "nrPlatnoscZaplaconoPrzelew").Value = 0;
-                    pole<NumericUpDown>(r, "nrPlatnoscZaplaconoGotowkaPo").Value = 49.20m;
+                    pole<NumericUpDown>(r, "nrPlatnoscZaplaconoGotowkaPo").Value = 4.35m;
                     r.btZapisz.PerformClick();
                 });
                 klik(glowne, "ribbonButton66_Click");
@@ -884,7 +889,8 @@ namespace Tests
             string html = wydruk("Rozliczenie");
             Assert.Contains("<h2>" + numer + "</h2>", html);
             Assert.Contains("Wpłacający: Jan Nowak Auto", html);
-            Assert.Contains("Kwota: 49,20 (czterdzieści dziewięć złotych, dwadzieścia groszy)", html);
+            // the grosze in words are rounded, not cut (100 × 4,35 is 434,999… as a double)
+            Assert.Contains("Kwota: 4,35 (cztery złote, trzydzieści pięć groszy)", html);
         }
 
         static decimal stan(int twId, string oddzial) =>
@@ -1000,21 +1006,26 @@ namespace Tests
             Directory.CreateDirectory(katalog);
             var cp1250 = Encoding.GetEncoding(1250);
             // Gordon FV (EDI++): a purchase invoice section and the TOWARY section with the names
-            File.WriteAllLines(Path.Combine(katalog, "gordon.epp"), new[] {
+            string[] gordon = {
                 "[INFO]", "\"1.05\",3,1250,\"Gordon\"", "",
                 "[NAGLOWEK]", "\"FZ\",1,0,1,\"\",\"\",\"FV 1/G\"", "",
                 "[ZAWARTOSC]", "1,1,\"GOR-1\",0,0,0,0,0,0.0000,\"szt.\",2,0,0,20.0000,24.6000,23,40.0000,9.2000,49.2000,0,\"\",\"\"", "",
                 "[NAGLOWEK]", "\"TOWARY\"", "",
                 "[ZAWARTOSC]", "1,\"GOR-1\",\"\",\"\",\"Pasek Gordon\",\"pasek klinowy\"", "",
-                "[NAGLOWEK]", "\"KONIEC\"", "[ZAWARTOSC]", "", "" }, cp1250);
+                "[NAGLOWEK]", "\"KONIEC\"", "[ZAWARTOSC]", "", "" };
             // Subiekt GT (EDI++): numbers with four decimals
-            File.WriteAllLines(Path.Combine(katalog, "subiekt.epp"), new[] {
+            string[] subiekt = {
                 "[INFO]", "\"1.05\",3,1250,\"Subiekt GT\"", "",
                 "[NAGLOWEK]", "\"FZ\",1,0,2,\"\",\"\",\"FZ 7/2026\"", "",
                 "[ZAWARTOSC]", "1,1,\"SUB-1\",0,0,0,0,0,10.0000,\"szt.\",3.0000,0,0,50.0000,61.5000,23.0000,135.0000,31.0500,166.0500,0,\"\",\"\"", "",
                 "[NAGLOWEK]", "\"TOWARY\"", "",
                 "[ZAWARTOSC]", "1,\"SUB-1\",\"\",\"\",\"Wycieraczka\",\"pióro 50 cm\"", "",
-                "[NAGLOWEK]", "\"KONIEC\"", "[ZAWARTOSC]", "" }, cp1250);
+                "[NAGLOWEK]", "\"KONIEC\"", "[ZAWARTOSC]", "" };
+            File.WriteAllLines(Path.Combine(katalog, "gordon.epp"), gordon, cp1250);
+            File.WriteAllLines(Path.Combine(katalog, "subiekt.epp"), subiekt, cp1250);
+            // the same files ending with the purchase invoice's section (no TOWARY section): its items run to the file's end
+            File.WriteAllLines(Path.Combine(katalog, "gordon-fz.epp"), gordon.Take(9), cp1250);
+            File.WriteAllLines(Path.Combine(katalog, "subiekt-fz.epp"), subiekt.Take(9), cp1250);
             // Gordon WZ (csv, UTF-8): symbol in column 4, name in 5 (its last character dropped), net, gross, quantity
             File.WriteAllLines(Path.Combine(katalog, "gordonwz.csv"), new[] {
                 "Lp;Dokument;Data;Symbol;Nazwa;Netto;Brutto;Ilosc",
@@ -1092,6 +1103,8 @@ namespace Tests
             Func<DataTable, string> pierwsza = t => string.Join("|", new[] { "Symbol", "Nazwa", "Ilosc", "CenaNetto", "StawkaVAT" }.Select(k => t.Rows[0][k].ToString()));
             Assert.Equal("GOR-1|Pasek Gordon|2|20,00|23", pierwsza(czytaj("importGordon", "gordon.epp", true)));
             Assert.Equal("SUB-1|Wycieraczka|3.000|45,00|23", pierwsza(czytaj("importEpp", "subiekt.epp", true)));
+            Assert.Equal("GOR-1|NAZWA|2|20,00|23", pierwsza(czytaj("importGordon", "gordon-fz.epp", true)));
+            Assert.Equal("SUB-1|NAZWA|3.000|45,00|23", pierwsza(czytaj("importEpp", "subiekt-fz.epp", true)));
             Assert.Equal("GWZ-1|Klocki hamulcowe|1|80,00|23", pierwsza(czytaj("importGordonWZ", "gordonwz.csv", false)));
             Assert.Equal("INT-1|Żarówka H7|4|10,00|23", pierwsza(czytaj("importInterParts", "interparts.csv", false)));
             Assert.Equal("ADP-1|Filtr powietrza|2|30,00|23", pierwsza(czytaj("importAdPolska", "adpolska.csv", false)));
