@@ -827,6 +827,11 @@ namespace Tests
                     wywolaj(prowizje, "dgvGrupy_CellEndEdit", prowizje.dgvGrupy, new DataGridViewCellEventArgs(2, 0));
                     Assert.Equal(0m, Convert.ToDecimal(prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value));
                     prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value = 15m;
+                    // a rate cleared in the cell is put back to the one before the edit
+                    wywolaj(prowizje, "dgvGrupy_CellBeginEdit", prowizje.dgvGrupy, new DataGridViewCellCancelEventArgs(2, 0));
+                    prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value = DBNull.Value;
+                    wywolaj(prowizje, "dgvGrupy_CellEndEdit", prowizje.dgvGrupy, new DataGridViewCellEventArgs(2, 0));
+                    Assert.Equal(15m, Convert.ToDecimal(prowizje.dgvGrupy.Rows[0].Cells["Prowizja"].Value));
                     // the excluded good chosen in the goods window, twice: one row
                     klik(prowizje, "btTowaryDodaj_Click");
                     klik(prowizje, "btTowaryDodaj_Click");
@@ -854,7 +859,7 @@ namespace Tests
                 tabelaMen.CurrentCell = tabelaMen.Rows[0].Cells["Pracownik"];
                 klik(okno, "ribbonButton162_Click");
                 Assert.Empty(bledy);
-                Assert.Contains(okna.komunikaty, k => k.StartsWith("Zakres od 0 do 99 procent"));
+                Assert.Equal(2, okna.komunikaty.Count(k => k.StartsWith("Zakres od 0 do 99 procent")));
                 klik(okno, "ribbonButton162_Click");
                 Assert.Empty(bledy);
                 Assert.Equal(2, otwarcia);
@@ -1037,6 +1042,44 @@ namespace Tests
                 // Drukuj rezerwację
                 klik(okno, "ribbonButton20_Click");
                 Assert.Equal("Rezerwacja 2: 2 Anna Nowak 2/WYP/" + DateTime.Today.ToString("MM'/'yyyy"), wydruki.Last());
+            }
+        }
+
+        [Fact]
+        public void Rezerwacja_NumerPonad32767ZListyRezerwacjiIUmow()
+        {
+            var okno = przygotuj();
+            // a booking numbered past the Int16 range, its contract and its invoicing date today
+            rezerwacjaWBazie(40000, 1, 10, dzien(1, 10), dzien(4, 10), 1);
+            sql("insert into nex_wyp_umowy (umo_id,umo_dataUmowy,umo_idkh,umo_idRez,umo_nr,umo_nrroz,umo_mc,umo_rok,umo_nrpelny,umo_od,umo_do) values (1,getdate(),10,40000,1,'WYP'," +
+                DateTime.Today.Month + "," + DateTime.Today.Year + ",'1/WYP/" + DateTime.Today.ToString("MM'/'yyyy") + "','" + dzien(1, 0).ToString("yyyy-MM-dd") + "','" + dzien(4, 0).ToString("yyyy-MM-dd") + "')");
+            sql("insert into nex_wyp_umowyFv (umof_id,umof_data,umof_fvnumerpelny,umof_idfv,umof_idumo) values (1,'" + DateTime.Today.ToString("yyyy-MM-dd") + "','',0,1)");
+            var otwarte = new List<string>();
+            using (var okna = new Okna(o =>
+            {
+                if (o is global::Program.Rezerwacja rez) { otwarte.Add("Rezerwacja " + rez.rez_nr + " " + pole<Label>(rez, "lbSymbol").Text); return false; }
+                if (o is global::Program.Drukuj druk) { otwarte.Add(druk.rodzajWydruku + " " + druk.id); return false; }
+                // Umowy (of the selected booking): Drukuj of its contract
+                if (!(o is global::Program.Umowy umowy)) return false;
+                potem(umowy, () =>
+                {
+                    var lista = pole<DataGridView>(umowy, "dgvUmowy");
+                    lista.CurrentCell = lista.Rows[0].Cells["Nr umowy"];
+                    klik(umowy, "tBtDrukuj_Click");
+                    umowy.DialogResult = DialogResult.Cancel;
+                });
+                return true;
+            }))
+            using (oknoGlowne(okno, okna))
+            {
+                // Widok rezerw.: the booking selected in the list, then Popraw, Drukuj rezerwację, Drukuj umowę, Umowy
+                klik(okno, "ribbonButton176_Click");
+                var lista = pole<DataGridView>(okno, "dgvZleceniaLista");
+                lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["rez_id"].Value.ToString() == "40000").Cells["rez_id"];
+                foreach (string przycisk in new[] { "ribbonButton8_Click", "ribbonButton20_Click", "ribbonButton23_Click", "ribbonButton169_Click" })
+                    klik(okno, przycisk);
+                Assert.Empty(bledy);
+                Assert.Equal(new[] { "Rezerwacja 40000 KOWALSKI", "Rezerwacja 40000", "Umowa najmu 40000", "Umowa najmu 40000" }, otwarte);
             }
         }
 
