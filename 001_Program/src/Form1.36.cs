@@ -222,12 +222,12 @@ order by tw_symbol"
 
                 MySql.Data.MySqlClient.MySqlConnection mysql2 = new MySql.Data.MySqlClient.MySqlConnection("server=bazar.example;database=serwis_zlecenia;uid=DB_USER_PLACEHOLDER;password=DB_PASSWORD_PLACEHOLDER; connectiontimeout = 50");
                 mysql2.Open();
-                MySql.Data.MySqlClient.MySqlCommand commandMySql = new MySql.Data.MySqlClient.MySqlCommand("", mysql2);
+                MySql.Data.MySqlClient.MySqlTransaction transakcja = mysql2.BeginTransaction();
+                MySql.Data.MySqlClient.MySqlCommand commandMySql = new MySql.Data.MySqlClient.MySqlCommand("", mysql2, transakcja);
                 // The previous listing for this seller, warehouse and purpose is deleted before
-                // the new batch is inserted. That makes each run a full replace. It is not one
-                // transaction, so a failed insert leaves the listing empty until the next
-                // successful run.
-                MySql.Data.MySqlClient.MySqlCommand commandMySqlTowar = new MySql.Data.MySqlClient.MySqlCommand("delete from zl_bazar where baz_nip=@baz_nip and baz_mag=@baz_mag and baz_przeznaczenie=@baz_przeznaczenie ", mysql2);
+                // the new batch is inserted. That makes each run a full replace. The delete and
+                // the insert run in one transaction, so a failed insert keeps the old listing.
+                MySql.Data.MySqlClient.MySqlCommand commandMySqlTowar = new MySql.Data.MySqlClient.MySqlCommand("delete from zl_bazar where baz_nip=@baz_nip and baz_mag=@baz_mag and baz_przeznaczenie=@baz_przeznaczenie ", mysql2, transakcja);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_nip", baz_nip);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_mag", baz_mag);
                 commandMySqlTowar.Parameters.AddWithValue("@baz_przeznaczenie", Properties.Settings.Default.programWybranyPrzeznaczenie ?? "");
@@ -261,8 +261,7 @@ order by tw_symbol"
                         {
                             // The first qualifying row opens the INSERT with its column list;
                             // every later row appends only ", (...)". If no row qualifies the text
-                            // stays empty, and the ExecuteNonQuery below fails inside its own
-                            // catch, so nothing is written.
+                            // stays empty, the insert is skipped and only the delete is committed.
                             if (wstawicInsert == 0)
                             {
                                 wstawicInsert += 1;
@@ -307,11 +306,25 @@ VALUES
                 }
                 try
                 {
-                    commandMySql.CommandText = MysqlZapytaniewielowierszowe;
-                    commandMySql.ExecuteNonQuery();
+                    if (MysqlZapytaniewielowierszowe != "")
+                    {
+                        commandMySql.CommandText = MysqlZapytaniewielowierszowe;
+                        commandMySql.ExecuteNonQuery();
+                    }
+                    transakcja.Commit();
                     mysql2.Close();
                 }
-                catch { }
+                catch
+                {
+                    try
+                    {
+                        transakcja.Rollback();
+                    }
+                    catch
+                    {
+                    }
+                    mysql2.Close();
+                }
             }
             catch
             { }
@@ -355,9 +368,9 @@ VALUES
                 u.Height = 340;
                 u.tryb = "umowy";
                 u.rezerwacjaId = wybraneID("0");
-                // Convert.ToInt16 throws for ids above 32767 or non-numeric text; the handler has
+                // Convert.ToInt32 throws for non-numeric text; the handler has
                 // no catch around it.
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     u.Text = u.Text + " do rezerwacji: " + u.rezerwacjaId;
                     u.ShowDialog();
@@ -580,7 +593,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = dgvZleceniaPrzyszle.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacja.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacja.rez_nr) > 0)
                 {
                     rezerwacja.ShowDialog();
                 }
@@ -603,7 +616,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = dgvZleceniaZakonczone.CurrentRow.Cells["rez_id"].Value.ToString();
-                if (Convert.ToInt16(rezerwacja.rez_nr) > 0)
+                if (Convert.ToInt32(rezerwacja.rez_nr) > 0)
                 {
                     rezerwacja.ShowDialog();
                 }
@@ -634,7 +647,7 @@ VALUES
                 rezerwacja.Size = Properties.Settings.Default.OknoRezerwacje;
                 rezerwacja.dodawanie = false;
                 rezerwacja.rez_nr = wybraneID("0");
-                if (Convert.ToInt16(wybraneID("0")) > 0)
+                if (Convert.ToInt32(wybraneID("0")) > 0)
                 {
                     rezerwacja.zapiszAutomatycznie = rezerwacjaPowiel.chAutomat.Checked;
                     rezerwacja.powiel = true;
@@ -648,7 +661,7 @@ VALUES
 
                 if (iloscKopii > 1)
                 {
-                    if (Convert.ToInt16(rezerwacja.maxIdRezerwacji) > 0)
+                    if (Convert.ToInt32(rezerwacja.maxIdRezerwacji) > 0)
                     {
                         int kolejneId = rezerwacja.maxIdRezerwacji;
                         for (int i = 1; i <= iloscKopii - 1; i++)

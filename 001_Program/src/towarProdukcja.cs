@@ -86,6 +86,7 @@ namespace Program
                 {
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("SELECT ID_FIRMY id,NAZWA nazwa FROM FIRMA  ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -103,6 +104,7 @@ namespace Program
                     cbMagazyn.Enabled = true;
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("select mag_Id id,mag_Symbol nazwa from sl_Magazyn ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -128,6 +130,7 @@ namespace Program
                     // distinct number series used on orders and documents. UNION removes
                     // duplicates and sorts them by name. Every id is -1, so the selection works
                     // only by text, never by value.
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("select -1 id,@symbolZlec nazwa union select distinct -1 id, zl_nrroz from nex_wyp_SerZlecenia union select distinct -1 id, dok_nrroz from nex_wyp_dokumenty order by nazwa  ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -150,6 +153,7 @@ namespace Program
                     cbMagazyn.Enabled = true;
                     SqlConnection polaczenieSQL = new SqlConnection(Properties.Settings.Default.connectString);
                     polaczenieSQL.Open();
+                    using (polaczenieSQL)
                     using (SqlDataAdapter magazynyDataAdapter = new SqlDataAdapter("SELECT [Id] id,[Symbol] nazwa  FROM [ModelDanychContainer].[Magazyny] ", polaczenieSQL))
                     {
                         DataTable magazynyTable = new DataTable();
@@ -654,6 +658,7 @@ namespace Program
                 // nothing. The only caller asks for 1 unit, so only free stock below 1 stops here.
                 if (Properties.Settings.Default.programUzytkownikPilnujStan && STAN < ileSprzedac)
                 {
+                    polaczenieSQL.Close();
                     return;
                 }
 
@@ -767,7 +772,7 @@ namespace Program
         {
             Towary towarSerwis = new Towary();
             towarSerwis.ZleceniaSymbol = cbMagazyn.Text;
-            towarSerwis.magId = cbMagazyn.SelectedValue.ToString();
+            towarSerwis.magId = Convert.ToString(cbMagazyn.SelectedValue);
             towarSerwis.magSymbol = cbMagazyn.Text;
             towarSerwis.recepturaSymbol = recepturaSymbol;
             towarSerwis.Size = Properties.Settings.Default.OknoTowary;
@@ -892,9 +897,8 @@ namespace Program
                 {
                     var LP = dgvMaterialy.Rows.Count + 1;
                     string LP1 = LP.ToString();
-                    // The id is built from the clock, and rows added within the same second get
-                    // the same id.
-                    string za_id = DateTime.Now.ToString("yyMMddHHmmssmmm");
+                    // The id is built from the clock, down to the millisecond.
+                    string za_id = DateTime.Now.ToString("yyMMddHHmmssfff");
                     string za_zlid = zl_id;
                     string za_twid = towarSerwisWstaw.textTwId.Text;
                     string za_rodzaj = towarSerwisWstaw.textRodzaj.Text;
@@ -1029,7 +1033,7 @@ namespace Program
             {
                 var LP = dgvMaterialy.Rows.Count + 1;
                 string LP1 = LP.ToString();
-                string za_id = DateTime.Now.ToString("yyMMddHHmmssmmm");
+                string za_id = DateTime.Now.ToString("yyMMddHHmmssfff");
                 string za_zlid = zl_id;
                 string za_twid = towarSerwisWstaw.textTwId.Text;
                 string za_rodzaj = towarSerwisWstaw.textRodzaj.Text;
