@@ -1,1028 +1,887 @@
-namespace Program {
-    using System;
-    using System.ComponentModel;
-    using System.Drawing;
-    using System.Windows.Forms;
-    using System.Data.SqlClient;
-    using System.Net.Sockets;
-    using MySql.Data.MySqlClient;
-    using System.Xml.XPath;
-    using Microsoft.Web.WebView2.Core;
-    using System.Drawing.Printing;
-    using System.Diagnostics.PerformanceData;
-    using System.Drawing.Imaging;
-    using System.Media;
-    using System.Security.Policy;
-    using DevComponents.DotNetBar;
-    using Microsoft.Win32;
-    using System.Security.Cryptography;
-    using System.Runtime.Serialization.Json;
-    using System.ServiceModel;
-    using System.Runtime.InteropServices.ComTypes;
-
-    public partial class Form1 : Form {
+namespace Program
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
         /// <summary>
-        /// Every control used here must already be constructed, because this only sets properties
-        /// and attaches handlers; run earlier, it throws NullReferenceException.
+        /// Creates every control before the Part methods run; keep this order.
         /// </summary>
-        private void InitializeComponentPart13() {
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle37 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle38 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle39 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle40 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle41 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle42 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle43 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle44 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle45 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle46 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle47 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle48 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle49 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle50 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle51 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle52 = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle53 = new System.Windows.Forms.DataGridViewCellStyle();
-            dataGridViewCellStyle37.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle37.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle37.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle37.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle37.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle37.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle37.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvOptykSzczegoly.DefaultCellStyle = dataGridViewCellStyle37;
-            this.dgvOptykSzczegoly.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvOptykSzczegoly.Location = new System.Drawing.Point(3, 3);
-            this.dgvOptykSzczegoly.Name = "dgvOptykSzczegoly";
-            this.dgvOptykSzczegoly.ReadOnly = true;
-            dataGridViewCellStyle38.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle38.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle38.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle38.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle38.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle38.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle38.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptykSzczegoly.RowHeadersDefaultCellStyle = dataGridViewCellStyle38;
-            this.dgvOptykSzczegoly.RowHeadersWidth = 10;
-            this.dgvOptykSzczegoly.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvOptykSzczegoly.Size = new System.Drawing.Size(77, 107);
-            this.dgvOptykSzczegoly.TabIndex = 1;
-            // 
-            // tabPage16
-            // 
-            this.tabPage16.Controls.Add(this.dgvOptykSzczegolyMaterialy);
-            this.tabPage16.Location = new System.Drawing.Point(4, 22);
-            this.tabPage16.Name = "tabPage16";
-            this.tabPage16.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage16.Size = new System.Drawing.Size(83, 113);
-            this.tabPage16.TabIndex = 4;
-            this.tabPage16.Text = "Materiały";
-            this.tabPage16.UseVisualStyleBackColor = true;
-            // 
-            // dgvOptykSzczegolyMaterialy
-            // 
-            this.dgvOptykSzczegolyMaterialy.AllowUserToAddRows = false;
-            this.dgvOptykSzczegolyMaterialy.AllowUserToDeleteRows = false;
-            this.dgvOptykSzczegolyMaterialy.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            dataGridViewCellStyle39.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle39.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle39.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle39.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle39.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle39.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle39.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptykSzczegolyMaterialy.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle39;
-            this.dgvOptykSzczegolyMaterialy.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle40.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle40.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle40.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle40.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle40.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle40.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle40.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvOptykSzczegolyMaterialy.DefaultCellStyle = dataGridViewCellStyle40;
-            this.dgvOptykSzczegolyMaterialy.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvOptykSzczegolyMaterialy.Location = new System.Drawing.Point(3, 3);
-            this.dgvOptykSzczegolyMaterialy.Name = "dgvOptykSzczegolyMaterialy";
-            this.dgvOptykSzczegolyMaterialy.ReadOnly = true;
-            dataGridViewCellStyle41.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle41.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle41.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle41.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle41.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle41.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle41.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptykSzczegolyMaterialy.RowHeadersDefaultCellStyle = dataGridViewCellStyle41;
-            this.dgvOptykSzczegolyMaterialy.RowHeadersWidth = 10;
-            this.dgvOptykSzczegolyMaterialy.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvOptykSzczegolyMaterialy.Size = new System.Drawing.Size(77, 107);
-            this.dgvOptykSzczegolyMaterialy.TabIndex = 2;
-            // 
-            // tabPage14
-            // 
-            this.tabPage14.Controls.Add(this.btOptSzczegolySzpieg);
-            this.tabPage14.Controls.Add(this.textOptSzczegolySzpieg);
-            this.tabPage14.Controls.Add(this.textOptSzczegolyHistoria);
-            this.tabPage14.Controls.Add(this.button15);
-            this.tabPage14.Location = new System.Drawing.Point(4, 22);
-            this.tabPage14.Name = "tabPage14";
-            this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage14.Size = new System.Drawing.Size(83, 113);
-            this.tabPage14.TabIndex = 3;
-            this.tabPage14.Text = "Notatki";
-            this.tabPage14.UseVisualStyleBackColor = true;
-            // 
-            // btOptSzczegolySzpieg
-            // 
-            this.btOptSzczegolySzpieg.BackgroundImage = global::Program.Properties.Resources.max001;
-            this.btOptSzczegolySzpieg.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btOptSzczegolySzpieg.Location = new System.Drawing.Point(404, 27);
-            this.btOptSzczegolySzpieg.Name = "btOptSzczegolySzpieg";
-            this.btOptSzczegolySzpieg.Size = new System.Drawing.Size(22, 22);
-            this.btOptSzczegolySzpieg.TabIndex = 158;
-            this.btOptSzczegolySzpieg.UseVisualStyleBackColor = true;
-            this.btOptSzczegolySzpieg.Visible = false;
-            this.btOptSzczegolySzpieg.Click += new System.EventHandler(this.btOptSzczegolySzpieg_Click);
-            // 
-            // textOptSzczegolySzpieg
-            // 
-            this.textOptSzczegolySzpieg.BackColor = System.Drawing.Color.White;
-            this.textOptSzczegolySzpieg.Location = new System.Drawing.Point(317, 9);
-            this.textOptSzczegolySzpieg.Multiline = true;
-            this.textOptSzczegolySzpieg.Name = "textOptSzczegolySzpieg";
-            this.textOptSzczegolySzpieg.ReadOnly = true;
-            this.textOptSzczegolySzpieg.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textOptSzczegolySzpieg.Size = new System.Drawing.Size(75, 77);
-            this.textOptSzczegolySzpieg.TabIndex = 157;
-            this.textOptSzczegolySzpieg.Visible = false;
-            // 
-            // textOptSzczegolyHistoria
-            // 
-            this.textOptSzczegolyHistoria.BackColor = System.Drawing.Color.White;
-            this.textOptSzczegolyHistoria.Location = new System.Drawing.Point(2, 3);
-            this.textOptSzczegolyHistoria.Multiline = true;
-            this.textOptSzczegolyHistoria.Name = "textOptSzczegolyHistoria";
-            this.textOptSzczegolyHistoria.ReadOnly = true;
-            this.textOptSzczegolyHistoria.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textOptSzczegolyHistoria.Size = new System.Drawing.Size(938, 98);
-            this.textOptSzczegolyHistoria.TabIndex = 155;
-            // 
-            // button15
-            // 
-            this.button15.BackgroundImage = global::Program.Properties.Resources.max001;
-            this.button15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button15.Location = new System.Drawing.Point(939, 3);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(21, 21);
-            this.button15.TabIndex = 156;
-            this.button15.UseVisualStyleBackColor = true;
-            // 
-            // tabPage29
-            // 
-            this.tabPage29.Controls.Add(this.tableLayoutPanel23);
-            this.tabPage29.Location = new System.Drawing.Point(4, 22);
-            this.tabPage29.Margin = new System.Windows.Forms.Padding(0);
-            this.tabPage29.Name = "tabPage29";
-            this.tabPage29.Size = new System.Drawing.Size(83, 113);
-            this.tabPage29.TabIndex = 6;
-            this.tabPage29.Text = "Pliki i zdjęcia";
-            this.tabPage29.UseVisualStyleBackColor = true;
-            // 
-            // tableLayoutPanel23
-            // 
-            this.tableLayoutPanel23.ColumnCount = 3;
-            this.tableLayoutPanel23.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 38F));
-            this.tableLayoutPanel23.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 800F));
-            this.tableLayoutPanel23.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel23.Controls.Add(this.panel20, 0, 0);
-            this.tableLayoutPanel23.Controls.Add(this.dgvFotoOptyk, 1, 0);
-            this.tableLayoutPanel23.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel23.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel23.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel23.Name = "tableLayoutPanel23";
-            this.tableLayoutPanel23.RowCount = 1;
-            this.tableLayoutPanel23.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel23.Size = new System.Drawing.Size(83, 113);
-            this.tableLayoutPanel23.TabIndex = 159;
-            // 
-            // panel20
-            // 
-            this.panel20.Controls.Add(this.btFotoDodajOptyk);
-            this.panel20.Controls.Add(this.btFotoPoprawOptyk);
-            this.panel20.Controls.Add(this.label94);
-            this.panel20.Controls.Add(this.label97);
-            this.panel20.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel20.Location = new System.Drawing.Point(0, 0);
-            this.panel20.Margin = new System.Windows.Forms.Padding(0);
-            this.panel20.Name = "panel20";
-            this.panel20.Size = new System.Drawing.Size(38, 113);
-            this.panel20.TabIndex = 0;
-            // 
-            // btFotoDodajOptyk
-            // 
-            this.btFotoDodajOptyk.BackgroundImage = global::Program.Properties.Resources.image013;
-            this.btFotoDodajOptyk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btFotoDodajOptyk.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btFotoDodajOptyk.Location = new System.Drawing.Point(3, 3);
-            this.btFotoDodajOptyk.Name = "btFotoDodajOptyk";
-            this.btFotoDodajOptyk.Size = new System.Drawing.Size(30, 30);
-            this.btFotoDodajOptyk.TabIndex = 153;
-            this.btFotoDodajOptyk.UseVisualStyleBackColor = true;
-            this.btFotoDodajOptyk.Click += new System.EventHandler(this.btFotoDodajOptyk_Click);
-            // 
-            // btFotoPoprawOptyk
-            // 
-            this.btFotoPoprawOptyk.BackgroundImage = global::Program.Properties.Resources.image014;
-            this.btFotoPoprawOptyk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btFotoPoprawOptyk.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btFotoPoprawOptyk.Location = new System.Drawing.Point(3, 50);
-            this.btFotoPoprawOptyk.Name = "btFotoPoprawOptyk";
-            this.btFotoPoprawOptyk.Size = new System.Drawing.Size(30, 30);
-            this.btFotoPoprawOptyk.TabIndex = 154;
-            this.btFotoPoprawOptyk.UseVisualStyleBackColor = true;
-            this.btFotoPoprawOptyk.Click += new System.EventHandler(this.btFotoPoprawOptyk_Click);
-            // 
-            // label94
-            // 
-            this.label94.AutoSize = true;
-            this.label94.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label94.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label94.ForeColor = System.Drawing.Color.Navy;
-            this.label94.Location = new System.Drawing.Point(0, 78);
-            this.label94.Name = "label94";
-            this.label94.Size = new System.Drawing.Size(37, 12);
-            this.label94.TabIndex = 157;
-            this.label94.Text = "Popraw";
-            // 
-            // label97
-            // 
-            this.label97.AutoSize = true;
-            this.label97.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.label97.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label97.ForeColor = System.Drawing.Color.Navy;
-            this.label97.Location = new System.Drawing.Point(4, 32);
-            this.label97.Name = "label97";
-            this.label97.Size = new System.Drawing.Size(29, 12);
-            this.label97.TabIndex = 156;
-            this.label97.Text = "Dodaj";
-            // 
-            // dgvFotoOptyk
-            // 
-            this.dgvFotoOptyk.AllowUserToAddRows = false;
-            this.dgvFotoOptyk.AllowUserToDeleteRows = false;
-            this.dgvFotoOptyk.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvFotoOptyk.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(231)))), ((int)(((byte)(247)))));
-            dataGridViewCellStyle42.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle42.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle42.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle42.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle42.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle42.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle42.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvFotoOptyk.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle42;
-            this.dgvFotoOptyk.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle43.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle43.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle43.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle43.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle43.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle43.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle43.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvFotoOptyk.DefaultCellStyle = dataGridViewCellStyle43;
-            this.dgvFotoOptyk.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvFotoOptyk.Location = new System.Drawing.Point(38, 0);
-            this.dgvFotoOptyk.Margin = new System.Windows.Forms.Padding(0);
-            this.dgvFotoOptyk.Name = "dgvFotoOptyk";
-            this.dgvFotoOptyk.ReadOnly = true;
-            dataGridViewCellStyle44.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle44.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle44.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle44.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle44.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle44.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle44.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvFotoOptyk.RowHeadersDefaultCellStyle = dataGridViewCellStyle44;
-            this.dgvFotoOptyk.RowHeadersVisible = false;
-            this.dgvFotoOptyk.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvFotoOptyk.Size = new System.Drawing.Size(800, 113);
-            this.dgvFotoOptyk.TabIndex = 152;
-            this.dgvFotoOptyk.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFotoOptyk_CellDoubleClick);
-            // 
-            // tabPage21
-            // 
-            this.tabPage21.Controls.Add(this.btOptykEmailKoszty);
-            this.tabPage21.Controls.Add(this.btOptykKartaPracy);
-            this.tabPage21.Controls.Add(this.btOptykD3);
-            this.tabPage21.Controls.Add(this.btOptykD2);
-            this.tabPage21.Controls.Add(this.btOptykD1);
-            this.tabPage21.Controls.Add(this.btOptykZobaczZlecenie);
-            this.tabPage21.Controls.Add(this.btOptykSmsKoszty);
-            this.tabPage21.Controls.Add(this.btOptykSmsLinkZlecenie);
-            this.tabPage21.Controls.Add(this.btOptykMailNewsnex);
-            this.tabPage21.Controls.Add(this.btOptykMail);
-            this.tabPage21.Location = new System.Drawing.Point(4, 22);
-            this.tabPage21.Name = "tabPage21";
-            this.tabPage21.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage21.Size = new System.Drawing.Size(83, 113);
-            this.tabPage21.TabIndex = 5;
-            this.tabPage21.Text = "Operacje";
-            this.tabPage21.UseVisualStyleBackColor = true;
-            // 
-            // btOptykEmailKoszty
-            // 
-            this.btOptykEmailKoszty.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykEmailKoszty.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykEmailKoszty.Image = global::Program.Properties.Resources.mail5;
-            this.btOptykEmailKoszty.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykEmailKoszty.Location = new System.Drawing.Point(406, 6);
-            this.btOptykEmailKoszty.Name = "btOptykEmailKoszty";
-            this.btOptykEmailKoszty.Size = new System.Drawing.Size(74, 95);
-            this.btOptykEmailKoszty.TabIndex = 25;
-            this.btOptykEmailKoszty.Text = "Potwierdź koszty zlecenia e-mail";
-            this.btOptykEmailKoszty.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykEmailKoszty.UseVisualStyleBackColor = true;
-            this.btOptykEmailKoszty.Click += new System.EventHandler(this.potwierdźKosztyZleceniaEmailToolStripMenuItem_Click);
-            // 
-            // btOptykKartaPracy
-            // 
-            this.btOptykKartaPracy.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykKartaPracy.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykKartaPracy.Image = global::Program.Properties.Resources.fv002;
-            this.btOptykKartaPracy.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykKartaPracy.Location = new System.Drawing.Point(486, 6);
-            this.btOptykKartaPracy.Name = "btOptykKartaPracy";
-            this.btOptykKartaPracy.Size = new System.Drawing.Size(74, 95);
-            this.btOptykKartaPracy.TabIndex = 24;
-            this.btOptykKartaPracy.Text = "Karta czasu pracy";
-            this.btOptykKartaPracy.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykKartaPracy.UseVisualStyleBackColor = true;
-            this.btOptykKartaPracy.Click += new System.EventHandler(this.kartaCzasuPracyToolStripMenuItem_Click);
-            // 
-            // btOptykD3
-            // 
-            this.btOptykD3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykD3.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykD3.Image = global::Program.Properties.Resources.drukujA_podglad;
-            this.btOptykD3.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykD3.Location = new System.Drawing.Point(725, 6);
-            this.btOptykD3.Name = "btOptykD3";
-            this.btOptykD3.Size = new System.Drawing.Size(74, 95);
-            this.btOptykD3.TabIndex = 23;
-            this.btOptykD3.Text = "Drukuj Specjalne 2";
-            this.btOptykD3.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykD3.UseVisualStyleBackColor = true;
-            this.btOptykD3.Click += new System.EventHandler(this.drukujSpecjalne2ToolStripMenuItem_Click);
-            // 
-            // btOptykD2
-            // 
-            this.btOptykD2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykD2.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykD2.Image = global::Program.Properties.Resources.drukujA_podglad;
-            this.btOptykD2.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykD2.Location = new System.Drawing.Point(645, 6);
-            this.btOptykD2.Name = "btOptykD2";
-            this.btOptykD2.Size = new System.Drawing.Size(74, 95);
-            this.btOptykD2.TabIndex = 22;
-            this.btOptykD2.Text = "Drukuj Specjalne 1";
-            this.btOptykD2.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykD2.UseVisualStyleBackColor = true;
-            this.btOptykD2.Click += new System.EventHandler(this.drukujSpecjalne1ToolStripMenuItem_Click);
-            // 
-            // btOptykD1
-            // 
-            this.btOptykD1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykD1.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykD1.Image = global::Program.Properties.Resources.drukujA_podglad;
-            this.btOptykD1.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykD1.Location = new System.Drawing.Point(565, 6);
-            this.btOptykD1.Name = "btOptykD1";
-            this.btOptykD1.Size = new System.Drawing.Size(74, 95);
-            this.btOptykD1.TabIndex = 21;
-            this.btOptykD1.Text = "Drukuj Inspekcja";
-            this.btOptykD1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykD1.UseVisualStyleBackColor = true;
-            this.btOptykD1.Click += new System.EventHandler(this.drukujInspekcjaToolStripMenuItem_Click);
-            // 
-            // btOptykZobaczZlecenie
-            // 
-            this.btOptykZobaczZlecenie.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykZobaczZlecenie.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykZobaczZlecenie.Image = global::Program.Properties.Resources.www;
-            this.btOptykZobaczZlecenie.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykZobaczZlecenie.Location = new System.Drawing.Point(246, 6);
-            this.btOptykZobaczZlecenie.Name = "btOptykZobaczZlecenie";
-            this.btOptykZobaczZlecenie.Size = new System.Drawing.Size(74, 95);
-            this.btOptykZobaczZlecenie.TabIndex = 20;
-            this.btOptykZobaczZlecenie.Text = "Zobacz zlecenie na www";
-            this.btOptykZobaczZlecenie.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykZobaczZlecenie.UseVisualStyleBackColor = true;
-            this.btOptykZobaczZlecenie.Click += new System.EventHandler(this.zobaczZlecenieNaWwwToolStripMenuItem_Click);
-            // 
-            // btOptykSmsKoszty
-            // 
-            this.btOptykSmsKoszty.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykSmsKoszty.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykSmsKoszty.Image = global::Program.Properties.Resources.smsHarmonogram1;
-            this.btOptykSmsKoszty.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykSmsKoszty.Location = new System.Drawing.Point(326, 6);
-            this.btOptykSmsKoszty.Name = "btOptykSmsKoszty";
-            this.btOptykSmsKoszty.Size = new System.Drawing.Size(74, 95);
-            this.btOptykSmsKoszty.TabIndex = 19;
-            this.btOptykSmsKoszty.Text = "Potwierdź koszty zlecenia SMS";
-            this.btOptykSmsKoszty.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykSmsKoszty.UseVisualStyleBackColor = true;
-            this.btOptykSmsKoszty.Click += new System.EventHandler(this.potwierdźKosztyZleceniaToolStripMenuItem_Click);
-            // 
-            // btOptykSmsLinkZlecenie
-            // 
-            this.btOptykSmsLinkZlecenie.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykSmsLinkZlecenie.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykSmsLinkZlecenie.Image = global::Program.Properties.Resources.sms1;
-            this.btOptykSmsLinkZlecenie.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykSmsLinkZlecenie.Location = new System.Drawing.Point(166, 6);
-            this.btOptykSmsLinkZlecenie.Name = "btOptykSmsLinkZlecenie";
-            this.btOptykSmsLinkZlecenie.Size = new System.Drawing.Size(74, 95);
-            this.btOptykSmsLinkZlecenie.TabIndex = 18;
-            this.btOptykSmsLinkZlecenie.Text = "Wyślij SMS z linkiem do zlecenia";
-            this.btOptykSmsLinkZlecenie.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykSmsLinkZlecenie.UseVisualStyleBackColor = true;
-            this.btOptykSmsLinkZlecenie.Click += new System.EventHandler(this.wyślijSMSZLinkiemDoZleceniaToolStripMenuItem_Click);
-            // 
-            // btOptykMailNewsnex
-            // 
-            this.btOptykMailNewsnex.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykMailNewsnex.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykMailNewsnex.Image = global::Program.Properties.Resources.mail1;
-            this.btOptykMailNewsnex.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykMailNewsnex.Location = new System.Drawing.Point(86, 6);
-            this.btOptykMailNewsnex.Name = "btOptykMailNewsnex";
-            this.btOptykMailNewsnex.Size = new System.Drawing.Size(74, 95);
-            this.btOptykMailNewsnex.TabIndex = 17;
-            this.btOptykMailNewsnex.Text = "Wyślij\r\ne-mail klient NewsNEX";
-            this.btOptykMailNewsnex.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykMailNewsnex.UseVisualStyleBackColor = true;
-            this.btOptykMailNewsnex.Click += new System.EventHandler(this.ribbonButton142_Click);
-            // 
-            // btOptykMail
-            // 
-            this.btOptykMail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btOptykMail.ForeColor = System.Drawing.Color.Navy;
-            this.btOptykMail.Image = global::Program.Properties.Resources.mail2;
-            this.btOptykMail.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btOptykMail.Location = new System.Drawing.Point(6, 6);
-            this.btOptykMail.Name = "btOptykMail";
-            this.btOptykMail.Size = new System.Drawing.Size(74, 95);
-            this.btOptykMail.TabIndex = 16;
-            this.btOptykMail.Text = "Wyślij\r\ne-mail klient poczty";
-            this.btOptykMail.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btOptykMail.UseVisualStyleBackColor = true;
-            this.btOptykMail.Click += new System.EventHandler(this.ribbonButton89_Click);
-            // 
-            // tableLayoutPanel7
-            // 
-            this.tableLayoutPanel7.ColumnCount = 2;
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 233F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel7.Controls.Add(this.tableLayoutPanel8, 0, 0);
-            this.tableLayoutPanel7.Controls.Add(this.dgvOptyk, 1, 0);
-            this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel7.Location = new System.Drawing.Point(0, 80);
-            this.tableLayoutPanel7.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel7.Name = "tableLayoutPanel7";
-            this.tableLayoutPanel7.RowCount = 1;
-            this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel7.Size = new System.Drawing.Size(91, 61);
-            this.tableLayoutPanel7.TabIndex = 20;
-            // 
-            // tableLayoutPanel8
-            // 
-            this.tableLayoutPanel8.ColumnCount = 1;
-            this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel8.Controls.Add(this.panel5, 0, 0);
-            this.tableLayoutPanel8.Controls.Add(this.panelLewaOptyk0, 0, 1);
-            this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel8.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel8.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel8.Name = "tableLayoutPanel8";
-            this.tableLayoutPanel8.RowCount = 2;
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 23F));
-            this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel8.Size = new System.Drawing.Size(233, 61);
-            this.tableLayoutPanel8.TabIndex = 0;
-            // 
-            // panel5
-            // 
-            this.panel5.Controls.Add(this.minOptykLewoDrukuj);
-            this.panel5.Controls.Add(this.minLewoOdswiezOptyk);
-            this.panel5.Controls.Add(this.cbLewaOptyk);
-            this.panel5.Controls.Add(this.minLewoOptyk);
-            this.panel5.Controls.Add(this.minPrawoOptyk);
-            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel5.Location = new System.Drawing.Point(3, 3);
-            this.panel5.Name = "panel5";
-            this.panel5.Size = new System.Drawing.Size(227, 17);
-            this.panel5.TabIndex = 0;
-            // 
-            // panelLewaOptyk0
-            // 
-            this.panelLewaOptyk0.Controls.Add(this.panelLewaOptyk2);
-            this.panelLewaOptyk0.Controls.Add(this.panelLewaOptyk1);
-            this.panelLewaOptyk0.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelLewaOptyk0.Location = new System.Drawing.Point(0, 23);
-            this.panelLewaOptyk0.Margin = new System.Windows.Forms.Padding(0, 0, 0, 3);
-            this.panelLewaOptyk0.Name = "panelLewaOptyk0";
-            this.panelLewaOptyk0.Size = new System.Drawing.Size(233, 35);
-            this.panelLewaOptyk0.TabIndex = 1;
-            // 
-            // panelLewaOptyk2
-            // 
-            this.panelLewaOptyk2.Controls.Add(this.dgvOptykLewa2);
-            this.panelLewaOptyk2.Location = new System.Drawing.Point(138, 10);
-            this.panelLewaOptyk2.Margin = new System.Windows.Forms.Padding(0);
-            this.panelLewaOptyk2.Name = "panelLewaOptyk2";
-            this.panelLewaOptyk2.Size = new System.Drawing.Size(157, 100);
-            this.panelLewaOptyk2.TabIndex = 2;
-            this.panelLewaOptyk2.Visible = false;
-            // 
-            // dgvOptykLewa2
-            // 
-            this.dgvOptykLewa2.AllowUserToAddRows = false;
-            this.dgvOptykLewa2.AllowUserToDeleteRows = false;
-            this.dgvOptykLewa2.BackgroundColor = System.Drawing.Color.White;
-            dataGridViewCellStyle45.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle45.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle45.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle45.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle45.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle45.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle45.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptykLewa2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle45;
-            this.dgvOptykLewa2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle46.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle46.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle46.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle46.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            dataGridViewCellStyle46.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(231)))), ((int)(((byte)(247)))));
-            dataGridViewCellStyle46.SelectionForeColor = System.Drawing.Color.Black;
-            dataGridViewCellStyle46.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvOptykLewa2.DefaultCellStyle = dataGridViewCellStyle46;
-            this.dgvOptykLewa2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvOptykLewa2.Location = new System.Drawing.Point(0, 0);
-            this.dgvOptykLewa2.Name = "dgvOptykLewa2";
-            this.dgvOptykLewa2.ReadOnly = true;
-            dataGridViewCellStyle47.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle47.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle47.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle47.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle47.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle47.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle47.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptykLewa2.RowHeadersDefaultCellStyle = dataGridViewCellStyle47;
-            this.dgvOptykLewa2.RowHeadersWidth = 25;
-            this.dgvOptykLewa2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvOptykLewa2.Size = new System.Drawing.Size(157, 100);
-            this.dgvOptykLewa2.TabIndex = 1;
-            this.dgvOptykLewa2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOptykLewa2_CellClick);
-            this.dgvOptykLewa2.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOptykLewa2_CellDoubleClick);
-            // 
-            // panelLewaOptyk1
-            // 
-            this.panelLewaOptyk1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelLewaOptyk1.Controls.Add(this.wbLewaOptyk);
-            this.panelLewaOptyk1.Location = new System.Drawing.Point(16, 11);
-            this.panelLewaOptyk1.Margin = new System.Windows.Forms.Padding(0);
-            this.panelLewaOptyk1.Name = "panelLewaOptyk1";
-            this.panelLewaOptyk1.Size = new System.Drawing.Size(110, 100);
-            this.panelLewaOptyk1.TabIndex = 1;
-            this.panelLewaOptyk1.Visible = false;
-            // 
-            // wbLewaOptyk
-            // 
-            this.wbLewaOptyk.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.wbLewaOptyk.Location = new System.Drawing.Point(0, 0);
-            this.wbLewaOptyk.MinimumSize = new System.Drawing.Size(20, 20);
-            this.wbLewaOptyk.Name = "wbLewaOptyk";
-            this.wbLewaOptyk.Size = new System.Drawing.Size(108, 98);
-            this.wbLewaOptyk.TabIndex = 0;
-            // 
-            // dgvOptyk
-            // 
-            this.dgvOptyk.AllowUserToAddRows = false;
-            this.dgvOptyk.AllowUserToDeleteRows = false;
-            this.dgvOptyk.AllowUserToOrderColumns = true;
-            this.dgvOptyk.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(231)))), ((int)(((byte)(247)))));
-            dataGridViewCellStyle48.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle48.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle48.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle48.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle48.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle48.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle48.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptyk.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle48;
-            this.dgvOptyk.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle49.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle49.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle49.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle49.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle49.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle49.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle49.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvOptyk.DefaultCellStyle = dataGridViewCellStyle49;
-            this.dgvOptyk.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvOptyk.Location = new System.Drawing.Point(236, 3);
-            this.dgvOptyk.Name = "dgvOptyk";
-            this.dgvOptyk.ReadOnly = true;
-            dataGridViewCellStyle50.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle50.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle50.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle50.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle50.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle50.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle50.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvOptyk.RowHeadersDefaultCellStyle = dataGridViewCellStyle50;
-            this.dgvOptyk.RowHeadersWidth = 25;
-            this.dgvOptyk.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvOptyk.Size = new System.Drawing.Size(1, 55);
-            this.dgvOptyk.TabIndex = 0;
-            this.dgvOptyk.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvOptyk_CellDoubleClick);
-            this.dgvOptyk.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvOptyk_CellMouseClick);
-            this.dgvOptyk.ColumnSortModeChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvOptyk_ColumnSortModeChanged);
-            this.dgvOptyk.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvOptyk_ColumnWidthChanged);
-            this.dgvOptyk.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvOptyk_RowPostPaint);
-            this.dgvOptyk.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dgvOptyk_Scroll);
-            this.dgvOptyk.Sorted += new System.EventHandler(this.dgvOptyk_Sorted);
-            this.dgvOptyk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvOptyk_KeyDown);
-            this.dgvOptyk.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvOptyk_KeyUp);
-            this.dgvOptyk.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dgvOptyk_MouseUp);
-            // 
-            // timerKomunikator
-            // 
-            this.timerKomunikator.Tick += new System.EventHandler(this.timerKomunikator_Tick);
-            // 
-            // panelTimeNEX
-            // 
-            this.panelTimeNEX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelTimeNEX.Controls.Add(this.tableLayoutPanel9);
-            this.panelTimeNEX.Location = new System.Drawing.Point(914, 156);
-            this.panelTimeNEX.Name = "panelTimeNEX";
-            this.panelTimeNEX.Size = new System.Drawing.Size(55, 218);
-            this.panelTimeNEX.TabIndex = 11;
-            this.panelTimeNEX.Visible = false;
-            // 
-            // tableLayoutPanel9
-            // 
-            this.tableLayoutPanel9.ColumnCount = 1;
-            this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel9.Controls.Add(this.tableLayoutPanel10, 0, 0);
-            this.tableLayoutPanel9.Controls.Add(this.webBrTimeNEX, 0, 1);
-            this.tableLayoutPanel9.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel9.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel9.Name = "tableLayoutPanel9";
-            this.tableLayoutPanel9.RowCount = 2;
-            this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanel9.Size = new System.Drawing.Size(53, 216);
-            this.tableLayoutPanel9.TabIndex = 0;
-            // 
-            // tableLayoutPanel10
-            // 
-            this.tableLayoutPanel10.ColumnCount = 2;
-            this.tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 164F));
-            this.tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel10.Controls.Add(this.dgvTimeNEX, 1, 0);
-            this.tableLayoutPanel10.Controls.Add(this.panel7, 0, 0);
-            this.tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel10.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel10.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel10.Name = "tableLayoutPanel10";
-            this.tableLayoutPanel10.RowCount = 1;
-            this.tableLayoutPanel10.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel10.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 196F));
-            this.tableLayoutPanel10.Size = new System.Drawing.Size(53, 196);
-            this.tableLayoutPanel10.TabIndex = 1;
-            // 
-            // dgvTimeNEX
-            // 
-            this.dgvTimeNEX.AllowUserToAddRows = false;
-            this.dgvTimeNEX.AllowUserToDeleteRows = false;
-            this.dgvTimeNEX.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(231)))), ((int)(((byte)(247)))));
-            dataGridViewCellStyle51.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle51.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle51.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle51.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle51.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle51.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle51.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvTimeNEX.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle51;
-            this.dgvTimeNEX.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridViewCellStyle52.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle52.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle52.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle52.ForeColor = System.Drawing.SystemColors.ControlText;
-            dataGridViewCellStyle52.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle52.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle52.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvTimeNEX.DefaultCellStyle = dataGridViewCellStyle52;
-            this.dgvTimeNEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvTimeNEX.Location = new System.Drawing.Point(167, 3);
-            this.dgvTimeNEX.MultiSelect = false;
-            this.dgvTimeNEX.Name = "dgvTimeNEX";
-            this.dgvTimeNEX.ReadOnly = true;
-            dataGridViewCellStyle53.BackColor = System.Drawing.SystemColors.Control;
-            dataGridViewCellStyle53.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dataGridViewCellStyle53.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle53.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle53.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle53.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvTimeNEX.RowHeadersDefaultCellStyle = dataGridViewCellStyle53;
-            this.dgvTimeNEX.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.dgvTimeNEX.Size = new System.Drawing.Size(1, 190);
-            this.dgvTimeNEX.TabIndex = 177;
-            this.dgvTimeNEX.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTimeNEX_CellClick);
-            this.dgvTimeNEX.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTimeNEX_CellDoubleClick);
-            // 
-            // panel7
-            // 
-            this.panel7.Controls.Add(this.label53);
-            this.panel7.Controls.Add(this.label51);
-            this.panel7.Controls.Add(this.laTimeNexEmail);
-            this.panel7.Controls.Add(this.laTimeNexTelefon);
-            this.panel7.Controls.Add(this.textTimeNEXSzczegoly0);
-            this.panel7.Controls.Add(this.laTimeNEXData);
-            this.panel7.Controls.Add(this.textTimeNEXZkId);
-            this.panel7.Controls.Add(this.textTimeNEXDokId);
-            this.panel7.Controls.Add(this.textTimeNEXSzczegoly1);
-            this.panel7.Controls.Add(this.kalendarz1);
-            this.panel7.Controls.Add(this.dtTimeNEXDoPion);
-            this.panel7.Controls.Add(this.dtTimeNEXOdPion);
-            this.panel7.Controls.Add(this.laTimeNexProwadzacy);
-            this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel7.Location = new System.Drawing.Point(3, 3);
-            this.panel7.Name = "panel7";
-            this.panel7.Size = new System.Drawing.Size(158, 190);
-            this.panel7.TabIndex = 178;
-            // 
-            // label53
-            // 
-            this.label53.AutoSize = true;
-            this.label53.Font = new System.Drawing.Font("Verdana", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label53.ForeColor = System.Drawing.Color.Navy;
-            this.label53.Location = new System.Drawing.Point(-2, 329);
-            this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(102, 12);
-            this.label53.TabIndex = 209;
-            this.label53.Text = "Pozycje dokumentu";
-            // 
-            // label51
-            // 
-            this.label51.AutoSize = true;
-            this.label51.Font = new System.Drawing.Font("Verdana", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label51.ForeColor = System.Drawing.Color.Navy;
-            this.label51.Location = new System.Drawing.Point(0, 233);
-            this.label51.Name = "label51";
-            this.label51.Size = new System.Drawing.Size(128, 12);
-            this.label51.TabIndex = 208;
-            this.label51.Text = "Spotkanie - opis i uwagi:";
-            // 
-            // laTimeNexEmail
-            // 
-            this.laTimeNexEmail.AutoSize = true;
-            this.laTimeNexEmail.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laTimeNexEmail.ForeColor = System.Drawing.Color.Green;
-            this.laTimeNexEmail.Location = new System.Drawing.Point(1, 217);
-            this.laTimeNexEmail.Name = "laTimeNexEmail";
-            this.laTimeNexEmail.Size = new System.Drawing.Size(46, 16);
-            this.laTimeNexEmail.TabIndex = 207;
-            this.laTimeNexEmail.Text = "E-mail";
-            // 
-            // laTimeNexTelefon
-            // 
-            this.laTimeNexTelefon.AutoSize = true;
-            this.laTimeNexTelefon.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laTimeNexTelefon.ForeColor = System.Drawing.Color.Green;
-            this.laTimeNexTelefon.Location = new System.Drawing.Point(1, 201);
-            this.laTimeNexTelefon.Name = "laTimeNexTelefon";
-            this.laTimeNexTelefon.Size = new System.Drawing.Size(54, 16);
-            this.laTimeNexTelefon.TabIndex = 206;
-            this.laTimeNexTelefon.Text = "Telefon";
-            // 
-            // textTimeNEXSzczegoly0
-            // 
-            this.textTimeNEXSzczegoly0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textTimeNEXSzczegoly0.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.textTimeNEXSzczegoly0.Location = new System.Drawing.Point(0, 244);
-            this.textTimeNEXSzczegoly0.Multiline = true;
-            this.textTimeNEXSzczegoly0.Name = "textTimeNEXSzczegoly0";
-            this.textTimeNEXSzczegoly0.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textTimeNEXSzczegoly0.Size = new System.Drawing.Size(157, 82);
-            this.textTimeNEXSzczegoly0.TabIndex = 204;
-            this.textTimeNEXSzczegoly0.WordWrap = false;
-            // 
-            // laTimeNEXData
-            // 
-            this.laTimeNEXData.AutoSize = true;
-            this.laTimeNEXData.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laTimeNEXData.ForeColor = System.Drawing.Color.Green;
-            this.laTimeNEXData.Location = new System.Drawing.Point(0, 1);
-            this.laTimeNEXData.Name = "laTimeNEXData";
-            this.laTimeNEXData.Size = new System.Drawing.Size(48, 20);
-            this.laTimeNEXData.TabIndex = 203;
-            this.laTimeNEXData.Text = "Data";
-            // 
-            // textTimeNEXZkId
-            // 
-            this.textTimeNEXZkId.BackColor = System.Drawing.Color.Azure;
-            this.textTimeNEXZkId.Location = new System.Drawing.Point(28, 382);
-            this.textTimeNEXZkId.Name = "textTimeNEXZkId";
-            this.textTimeNEXZkId.Size = new System.Drawing.Size(81, 20);
-            this.textTimeNEXZkId.TabIndex = 201;
-            this.textTimeNEXZkId.Text = "0";
-            this.textTimeNEXZkId.Visible = false;
-            // 
-            // textTimeNEXDokId
-            // 
-            this.textTimeNEXDokId.BackColor = System.Drawing.Color.Azure;
-            this.textTimeNEXDokId.Location = new System.Drawing.Point(28, 356);
-            this.textTimeNEXDokId.Name = "textTimeNEXDokId";
-            this.textTimeNEXDokId.Size = new System.Drawing.Size(81, 20);
-            this.textTimeNEXDokId.TabIndex = 202;
-            this.textTimeNEXDokId.Text = "0";
-            this.textTimeNEXDokId.Visible = false;
-            // 
-            // textTimeNEXSzczegoly1
-            // 
-            this.textTimeNEXSzczegoly1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.textTimeNEXSzczegoly1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.textTimeNEXSzczegoly1.ForeColor = System.Drawing.Color.Navy;
-            this.textTimeNEXSzczegoly1.Location = new System.Drawing.Point(0, 340);
-            this.textTimeNEXSzczegoly1.Multiline = true;
-            this.textTimeNEXSzczegoly1.Name = "textTimeNEXSzczegoly1";
-            this.textTimeNEXSzczegoly1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textTimeNEXSzczegoly1.Size = new System.Drawing.Size(157, 107);
-            this.textTimeNEXSzczegoly1.TabIndex = 184;
-            this.textTimeNEXSzczegoly1.WordWrap = false;
-            // 
-            // kalendarz1
-            // 
-            this.kalendarz1.Location = new System.Drawing.Point(0, 20);
-            this.kalendarz1.Name = "kalendarz1";
-            this.kalendarz1.TabIndex = 183;
-            this.kalendarz1.DateChanged += new System.Windows.Forms.DateRangeEventHandler(this.kalendarz1_DateChanged);
-            // 
-            // dtTimeNEXDoPion
-            // 
-            this.dtTimeNEXDoPion.CustomFormat = "yyyy-MM-dd";
-            this.dtTimeNEXDoPion.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dtTimeNEXDoPion.Location = new System.Drawing.Point(60, 31);
-            this.dtTimeNEXDoPion.Name = "dtTimeNEXDoPion";
-            this.dtTimeNEXDoPion.Size = new System.Drawing.Size(92, 20);
-            this.dtTimeNEXDoPion.TabIndex = 180;
-            this.dtTimeNEXDoPion.ValueChanged += new System.EventHandler(this.dtTimeNEXDoPion_ValueChanged);
-            // 
-            // dtTimeNEXOdPion
-            // 
-            this.dtTimeNEXOdPion.CustomFormat = "yyyy-MM-dd";
-            this.dtTimeNEXOdPion.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dtTimeNEXOdPion.Location = new System.Drawing.Point(5, 31);
-            this.dtTimeNEXOdPion.Name = "dtTimeNEXOdPion";
-            this.dtTimeNEXOdPion.Size = new System.Drawing.Size(92, 20);
-            this.dtTimeNEXOdPion.TabIndex = 179;
-            this.dtTimeNEXOdPion.ValueChanged += new System.EventHandler(this.dtTimeNEXOdPion_ValueChanged);
-            // 
-            // laTimeNexProwadzacy
-            // 
-            this.laTimeNexProwadzacy.AutoSize = true;
-            this.laTimeNexProwadzacy.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laTimeNexProwadzacy.ForeColor = System.Drawing.Color.Green;
-            this.laTimeNexProwadzacy.Location = new System.Drawing.Point(1, 183);
-            this.laTimeNexProwadzacy.Name = "laTimeNexProwadzacy";
-            this.laTimeNexProwadzacy.Size = new System.Drawing.Size(82, 16);
-            this.laTimeNexProwadzacy.TabIndex = 205;
-            this.laTimeNexProwadzacy.Text = "Prowadzący";
-            // 
-            // webBrTimeNEX
-            // 
-            this.webBrTimeNEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.webBrTimeNEX.Location = new System.Drawing.Point(3, 199);
-            this.webBrTimeNEX.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrTimeNEX.Name = "webBrTimeNEX";
-            this.webBrTimeNEX.Size = new System.Drawing.Size(47, 20);
-            this.webBrTimeNEX.TabIndex = 2;
-            // 
-            // panelRestoNEX
-            // 
-            this.panelRestoNEX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelRestoNEX.Controls.Add(this.tableLayoutPanel11);
-            this.panelRestoNEX.Location = new System.Drawing.Point(185, 157);
-            this.panelRestoNEX.Name = "panelRestoNEX";
-            this.panelRestoNEX.Size = new System.Drawing.Size(58, 148);
-            this.panelRestoNEX.TabIndex = 12;
-            this.panelRestoNEX.Visible = false;
-            // 
-            // tableLayoutPanel11
-            // 
-            this.tableLayoutPanel11.ColumnCount = 1;
-            this.tableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel11.Controls.Add(this.tableLayoutPanel12, 0, 0);
-            this.tableLayoutPanel11.Controls.Add(this.webBrRestoNEX, 0, 1);
-            this.tableLayoutPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel11.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel11.Name = "tableLayoutPanel11";
-            this.tableLayoutPanel11.RowCount = 2;
-            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanel11.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanel11.Size = new System.Drawing.Size(56, 146);
-            this.tableLayoutPanel11.TabIndex = 0;
-            // 
-            // tableLayoutPanel12
-            // 
-            this.tableLayoutPanel12.ColumnCount = 2;
-            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 280F));
-            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel12.Controls.Add(this.panel8, 0, 0);
-            this.tableLayoutPanel12.Controls.Add(this.tableLayoutPanel13, 1, 0);
-            this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPanel12.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPanel12.Margin = new System.Windows.Forms.Padding(0);
-            this.tableLayoutPanel12.Name = "tableLayoutPanel12";
-            this.tableLayoutPanel12.RowCount = 1;
-            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel12.Size = new System.Drawing.Size(56, 126);
-            this.tableLayoutPanel12.TabIndex = 1;
-            // 
-            // panel8
-            // 
-            this.panel8.Controls.Add(this.laBrakPozycji);
-            this.panel8.Controls.Add(this.laBrakZK);
-            this.panel8.Controls.Add(this.textRestoStolikIlosc);
-            this.panel8.Controls.Add(this.textRestoStolikID);
-            this.panel8.Controls.Add(this.btRestoNexZkZakoncz);
-            this.panel8.Controls.Add(this.dgvRestoNEXpozycje);
-            this.panel8.Controls.Add(this.label58);
-            this.panel8.Controls.Add(this.btRestoNexZkEdytuj);
-            this.panel8.Controls.Add(this.btRestoNexZkDodaj);
-            this.panel8.Controls.Add(this.label54);
-            this.panel8.Controls.Add(this.dgvRestoNEX);
-            this.panel8.Controls.Add(this.label55);
-            this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel8.Location = new System.Drawing.Point(3, 3);
-            this.panel8.Name = "panel8";
-            this.panel8.Size = new System.Drawing.Size(274, 120);
-            this.panel8.TabIndex = 178;
-            // 
-            // laBrakPozycji
-            // 
-            this.laBrakPozycji.AutoSize = true;
-            this.laBrakPozycji.BackColor = System.Drawing.Color.White;
-            this.laBrakPozycji.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laBrakPozycji.ForeColor = System.Drawing.Color.Green;
-            this.laBrakPozycji.Location = new System.Drawing.Point(8, 236);
-            this.laBrakPozycji.Name = "laBrakPozycji";
-            this.laBrakPozycji.Size = new System.Drawing.Size(106, 20);
-            this.laBrakPozycji.TabIndex = 215;
-            this.laBrakPozycji.Text = "Brak Pozycji";
-            this.laBrakPozycji.Visible = false;
-            // 
-            // laBrakZK
-            // 
-            this.laBrakZK.AutoSize = true;
-            this.laBrakZK.BackColor = System.Drawing.Color.White;
-            this.laBrakZK.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.laBrakZK.ForeColor = System.Drawing.Color.Green;
-            this.laBrakZK.Location = new System.Drawing.Point(8, 41);
-            this.laBrakZK.Name = "laBrakZK";
-            this.laBrakZK.Size = new System.Drawing.Size(130, 20);
-            this.laBrakZK.TabIndex = 214;
-            this.laBrakZK.Text = "Brak zamówień";
-            this.laBrakZK.Visible = false;
-            // 
-            // textRestoStolikIlosc
-            // 
-            this.textRestoStolikIlosc.BackColor = System.Drawing.Color.Azure;
-            this.textRestoStolikIlosc.Location = new System.Drawing.Point(178, 23);
-            this.textRestoStolikIlosc.Name = "textRestoStolikIlosc";
-            this.textRestoStolikIlosc.Size = new System.Drawing.Size(81, 20);
-            this.textRestoStolikIlosc.TabIndex = 201;
-            this.textRestoStolikIlosc.Text = "0";
-            this.textRestoStolikIlosc.Visible = false;
-            // 
-            // textRestoStolikID
-            // 
-            this.textRestoStolikID.BackColor = System.Drawing.Color.Azure;
-            this.textRestoStolikID.Location = new System.Drawing.Point(178, 48);
-            this.textRestoStolikID.Name = "textRestoStolikID";
-            this.textRestoStolikID.Size = new System.Drawing.Size(81, 20);
-            this.textRestoStolikID.TabIndex = 202;
-            this.textRestoStolikID.Text = "0";
-            this.textRestoStolikID.Visible = false;
-            // 
-            // btRestoNexZkZakoncz
-            // 
-            this.btRestoNexZkZakoncz.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
-            this.btRestoNexZkZakoncz.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btRestoNexZkZakoncz.Location = new System.Drawing.Point(190, 177);
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ribbonTab2 = new System.Windows.Forms.RibbonTab();
+            this.widoki = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton174 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton175 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton176 = new System.Windows.Forms.RibbonButton();
+            this.Operacje = new System.Windows.Forms.RibbonPanel();
+            this.cmdNew1 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton8 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton9 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton19 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton173 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton177 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton20 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton23 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel2 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton172 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton169 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton22 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel4 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton12 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton13 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton15 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton21 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel34 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup13 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton165 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton168 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup14 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton166 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton167 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel5 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton7 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab1 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel1 = new System.Windows.Forms.RibbonPanel();
+            this.cmdNew = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton1 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton2 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton3 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton4 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton5 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton6 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton120 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton121 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel28 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton122 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton123 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton136 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton137 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton138 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel29 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup9 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton124 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton126 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton127 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton128 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton129 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton141 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton134 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup10 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton125 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton130 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton131 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton132 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton133 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton135 = new System.Windows.Forms.RibbonButton();
+            this.ribbon1 = new System.Windows.Forms.Ribbon();
+            this.ribbonOrbMenuItem2 = new System.Windows.Forms.RibbonOrbMenuItem();
+            this.ribbonTab4 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel6 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton24 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton25 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton26 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton27 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton32 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel7 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton28 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton29 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton30 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton31 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton44 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton45 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton68 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton170 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton171 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton10 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel8 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup1 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton33 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton34 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton35 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton36 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton43 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton140 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton41 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup2 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton39 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton37 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton38 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton40 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton42 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton46 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton163 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab6 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel16 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton73 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton75 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton77 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton78 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton79 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel17 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton80 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton81 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton82 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton83 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel18 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup7 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton84 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton86 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton87 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton88 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton89 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton142 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton90 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup8 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton85 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton91 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton92 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton93 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton94 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton95 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton164 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab7 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel26 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton116 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton117 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton118 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel20 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton99 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton100 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel21 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton101 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton102 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel22 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton103 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton104 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton105 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton106 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab8 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel23 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton107 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton108 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton109 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel24 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton110 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton111 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel25 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton112 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton113 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton114 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton115 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel27 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton119 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab5 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel9 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton47 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton48 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton49 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButtonFvMarza = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel12 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton62 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel15 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton74 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton76 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel19 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton97 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton98 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton148 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton160 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton161 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel13 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton63 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton64 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton65 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton66 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel10 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton52 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton53 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton54 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton55 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel14 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup5 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton50 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton51 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup6 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton56 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton60 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel11 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup3 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton57 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton59 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton70 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup4 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton58 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton61 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton69 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab9 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel30 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton143 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton147 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton150 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton144 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton162 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel32 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton151 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton149 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel31 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonButton152 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton145 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton146 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton153 = new System.Windows.Forms.RibbonButton();
+            this.ribbonPanel33 = new System.Windows.Forms.RibbonPanel();
+            this.ribbonItemGroup11 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton154 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton155 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton158 = new System.Windows.Forms.RibbonButton();
+            this.ribbonItemGroup12 = new System.Windows.Forms.RibbonItemGroup();
+            this.ribbonButton157 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton156 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton159 = new System.Windows.Forms.RibbonButton();
+            this.ribbonTab3 = new System.Windows.Forms.RibbonTab();
+            this.ribbonPanel3 = new System.Windows.Forms.RibbonPanel();
+            this.btUstawieniaSQL = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton14 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton18 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton96 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton67 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton71 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton72 = new System.Windows.Forms.RibbonButton();
+            this.ribbonButton139 = new System.Windows.Forms.RibbonButton();
+            this.panelRezerwacje = new System.Windows.Forms.Panel();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.tabZlecenia = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.wypSzczWypRezSymbol = new System.Windows.Forms.TextBox();
+            this.rWypListaValranex = new System.Windows.Forms.RichTextBox();
+            this.laWypSzczRezDoOdbior = new System.Windows.Forms.Label();
+            this.btWypWwwGps = new System.Windows.Forms.Button();
+            this.dgvZleceniaKopia = new System.Windows.Forms.DataGridView();
+            this.wypSzczWypPojId = new System.Windows.Forms.TextBox();
+            this.laWypSzczRezDo = new System.Windows.Forms.Label();
+            this.laWypSzczRezOd = new System.Windows.Forms.Label();
+            this.laWypSzczRezStatus = new System.Windows.Forms.Label();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.button4 = new System.Windows.Forms.Button();
+            this.wypSzczKhId = new System.Windows.Forms.TextBox();
+            this.wypSzczWypId = new System.Windows.Forms.TextBox();
+            this.wypSzczKhNip = new System.Windows.Forms.TextBox();
+            this.label87 = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.wypSzczKhEmail1 = new System.Windows.Forms.TextBox();
+            this.wypSzczKhTel1 = new System.Windows.Forms.TextBox();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.wypSzczKhEmail2 = new System.Windows.Forms.TextBox();
+            this.wypSzczKhTel2 = new System.Windows.Forms.TextBox();
+            this.label92 = new System.Windows.Forms.Label();
+            this.wypSzczKhNazwa = new System.Windows.Forms.TextBox();
+            this.wypSzczKhSymbol = new System.Windows.Forms.TextBox();
+            this.label93 = new System.Windows.Forms.Label();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox11 = new System.Windows.Forms.PictureBox();
+            this.pictureBox12 = new System.Windows.Forms.PictureBox();
+            this.pictureBox13 = new System.Windows.Forms.PictureBox();
+            this.laWypSzczRezPojazd = new System.Windows.Forms.Label();
+            this.pcSzczWypEditPoj = new System.Windows.Forms.PictureBox();
+            this.tabPage31 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel27 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvWypPozycje = new System.Windows.Forms.DataGridView();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel20 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvZleceniaPrzyszle = new System.Windows.Forms.DataGridView();
+            this.tabPage27 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvZleceniaZakonczone = new System.Windows.Forms.DataGridView();
+            this.tabPage24 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel18 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel14 = new System.Windows.Forms.Panel();
+            this.chWypOnlineOdczytane = new System.Windows.Forms.CheckBox();
+            this.btWypOnlineWww = new System.Windows.Forms.Button();
+            this.btWypOnlineEmail1 = new System.Windows.Forms.Button();
+            this.btWypOnlineEmail0 = new System.Windows.Forms.Button();
+            this.btWypOnlineSms = new System.Windows.Forms.Button();
+            this.btWypOnlineOdczytane = new System.Windows.Forms.Button();
+            this.btWypOnlineDodaj = new System.Windows.Forms.Button();
+            this.btWypOnlineDodajKh = new System.Windows.Forms.Button();
+            this.btWypOnlineWczytaj = new System.Windows.Forms.Button();
+            this.dgvWypOnline = new System.Windows.Forms.DataGridView();
+            this.panel15 = new System.Windows.Forms.Panel();
+            this.laWypOnlinePojazdId = new System.Windows.Forms.Label();
+            this.laWypOnlinePojazd = new System.Windows.Forms.Label();
+            this.btWypOnlinePojEdit = new System.Windows.Forms.Button();
+            this.panelWypozyczalnia = new System.Windows.Forms.Panel();
+            this.cbRezZakres = new System.Windows.Forms.ComboBox();
+            this.cbWypOddzial = new System.Windows.Forms.ComboBox();
+            this.cbWypGrCenowa = new System.Windows.Forms.ComboBox();
+            this.dtRezListaDoData = new System.Windows.Forms.ComboBox();
+            this.cbWypUmowyDoRez = new System.Windows.Forms.ComboBox();
+            this.laWypUmowy = new System.Windows.Forms.Label();
+            this.chWypDodatkoweRezerwacje = new System.Windows.Forms.CheckBox();
+            this.btUstawieniaWypTabelaZapisz = new System.Windows.Forms.Button();
+            this.laWypGodzOd = new System.Windows.Forms.Label();
+            this.dtWypGodzOd = new System.Windows.Forms.ComboBox();
+            this.trackBarPrecyzjaWypozyczalnia = new System.Windows.Forms.TrackBar();
+            this.cbWypoZakresyDat = new System.Windows.Forms.ComboBox();
+            this.btUstawieniaWypTabela = new System.Windows.Forms.Button();
+            this.cbRezStatus = new System.Windows.Forms.ComboBox();
+            this.cbRezRodzaj = new System.Windows.Forms.ComboBox();
+            this.pcCzyscPoj = new System.Windows.Forms.PictureBox();
+            this.pcCzyscKh = new System.Windows.Forms.PictureBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.btCzysc = new System.Windows.Forms.Button();
+            this.btSzukaj = new System.Windows.Forms.Button();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.textSymbolKH = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cbPaliwo = new System.Windows.Forms.ComboBox();
+            this.dtRezDo = new System.Windows.Forms.DateTimePicker();
+            this.label17 = new System.Windows.Forms.Label();
+            this.cbRodzaj = new System.Windows.Forms.ComboBox();
+            this.cbNadwozie = new System.Windows.Forms.ComboBox();
+            this.dtRezOd = new System.Windows.Forms.DateTimePicker();
+            this.label18 = new System.Windows.Forms.Label();
+            this.textSymbolPoj = new System.Windows.Forms.TextBox();
+            this.chWypWyposazenie = new System.Windows.Forms.CheckBox();
+            this.chWypDostepne = new System.Windows.Forms.CheckBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.panel18 = new System.Windows.Forms.Panel();
+            this.tableDgvZlecenia = new System.Windows.Forms.TableLayoutPanel();
+            this.panel24 = new System.Windows.Forms.Panel();
+            this.chWypSkokMiesiaca = new System.Windows.Forms.CheckBox();
+            this.chWypGodzRobocze = new System.Windows.Forms.CheckBox();
+            this.btWypKalTabela = new System.Windows.Forms.Button();
+            this.btWypKalMiesiac = new System.Windows.Forms.Button();
+            this.btWypKalTydzien = new System.Windows.Forms.Button();
+            this.btWypKalDzien = new System.Windows.Forms.Button();
+            this.btWypKalRok = new System.Windows.Forms.Button();
+            this.btWypKalLiniaCzasu = new System.Windows.Forms.Button();
+            this.panel25 = new System.Windows.Forms.Panel();
+            this.calendarView1 = new DevComponents.DotNetBar.Schedule.CalendarView();
+            this.dgvZlecenia = new System.Windows.Forms.DataGridView();
+            this.dgvZleceniaLista = new System.Windows.Forms.DataGridView();
+            this.panelUstawienia = new System.Windows.Forms.Panel();
+            this.liCzyChmura = new System.Windows.Forms.LinkLabel();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.pcUstawieniaCloce = new System.Windows.Forms.PictureBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.textbaza = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.chNavireo = new System.Windows.Forms.CheckBox();
+            this.liSynchronizacjaID = new System.Windows.Forms.LinkLabel();
+            this.cbOdzial = new System.Windows.Forms.ComboBox();
+            this.textMiejsceWystDok = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.chSubiektUruchamianie = new System.Windows.Forms.CheckBox();
+            this.textSymbolZlec = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.cbCeny = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cbMagazyn = new System.Windows.Forms.ComboBox();
+            this.cbWspolpraca = new System.Windows.Forms.ComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.dlaSystemu = new System.Windows.Forms.Label();
+            this.liWyszukajSerwer = new System.Windows.Forms.LinkLabel();
+            this.btTest = new System.Windows.Forms.Button();
+            this.btZapisz = new System.Windows.Forms.Button();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.chkwindows = new System.Windows.Forms.CheckBox();
+            this.textpass = new System.Windows.Forms.TextBox();
+            this.textuser = new System.Windows.Forms.TextBox();
+            this.LbNIP = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.textserver = new System.Windows.Forms.TextBox();
+            this.iloscstanowisk_label = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.podmiotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uruchomPonownieProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zmienUzytkownikaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.danePodmiotuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zarzadzajWersjamiProgramowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stronaWwwEdycjaStronyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ukryjWybraneProgramyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.archiwizacjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.archiwizujPodmiotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dearchiwizacjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.komunikatorWiadomościToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zmieńHasłoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zmieńProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.operacjeRezerwacjeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.synchronizyjRezerwacjeZWwwToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ustawieniaStronyWwwToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.paragonyUstawieniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypisujParagonyImienneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypisujParagonyZwykleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.operacjeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszWZvZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszRWZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszRWNiepowiazaneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszZKZeZleceniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszZDZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszMMZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszMMNiepowiazaneZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.paragonyUstawieniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypisujParagonyImenneToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypisujParagonyZwykłeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kartaCzasuPracyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kartaProduktowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.edytujPublikacjęZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.eksportDoKsięgowościToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.generujPlikJPKToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jPKVATToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jPKFAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jPKUstawieniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dodajFakturaVATMarżaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.brudnopisF11ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.raportDobowyFiskalnyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ustawieniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.powiadomieniaOtwórzF9ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.powiadomieniaUstawieniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ustawieniaStronyWydrukToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pomocToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sprawdzAbonamentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pomocZdalnaProducentaValraNexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stronaWwwtuplToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stronaWwwvalranexplToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stronaFacebookvalranexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.licencjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.chBezDok = new System.Windows.Forms.CheckBox();
+            this.tZlecOddzial = new System.Windows.Forms.TextBox();
+            this.cbZlecStatus = new System.Windows.Forms.ComboBox();
+            this.cbZlecRodzaj = new System.Windows.Forms.ComboBox();
+            this.tZlecKlient = new System.Windows.Forms.TextBox();
+            this.tZlecNumer = new System.Windows.Forms.TextBox();
+            this.textSprzedazNr = new System.Windows.Forms.TextBox();
+            this.textSprzedazOddzial = new System.Windows.Forms.TextBox();
+            this.cbSprzedazRodzaj = new System.Windows.Forms.ComboBox();
+            this.textSprzedazKlient = new System.Windows.Forms.TextBox();
+            this.cbZlecWystawil = new System.Windows.Forms.ComboBox();
+            this.cbZlecProwadzacy = new System.Windows.Forms.ComboBox();
+            this.cbSprzedazPlatnosc = new System.Windows.Forms.ComboBox();
+            this.cbNierozliczone = new System.Windows.Forms.ComboBox();
+            this.cbZlecPodTyp = new System.Windows.Forms.ComboBox();
+            this.cbZlecPojNadwozie = new System.Windows.Forms.ComboBox();
+            this.cbZlecPojRodzaj = new System.Windows.Forms.ComboBox();
+            this.chZlecDataZamkniecia = new System.Windows.Forms.CheckBox();
+            this.tZlecInstynkt = new System.Windows.Forms.TextBox();
+            this.chZlecPojZaawansowany = new System.Windows.Forms.CheckBox();
+            this.cbZakresyDat = new System.Windows.Forms.ComboBox();
+            this.chZamNiezrealizowane = new System.Windows.Forms.CheckBox();
+            this.cbSerwisOddzial = new System.Windows.Forms.ComboBox();
+            this.cbSprzedazOdzial = new System.Windows.Forms.ComboBox();
+            this.chSprzedazKlientZaawansowany = new System.Windows.Forms.CheckBox();
+            this.chZlecKlientZaawansowany = new System.Windows.Forms.CheckBox();
+            this.tOptInstynkt = new System.Windows.Forms.TextBox();
+            this.chOptDataZamkniecia = new System.Windows.Forms.CheckBox();
+            this.cbOptTypPod = new System.Windows.Forms.ComboBox();
+            this.cbOptProwadzacy = new System.Windows.Forms.ComboBox();
+            this.cbOptWystawil = new System.Windows.Forms.ComboBox();
+            this.tOptNumer = new System.Windows.Forms.TextBox();
+            this.chOptBezDokumentu = new System.Windows.Forms.CheckBox();
+            this.tOptOddzial = new System.Windows.Forms.TextBox();
+            this.cbOptStatus = new System.Windows.Forms.ComboBox();
+            this.cbOptTyp = new System.Windows.Forms.ComboBox();
+            this.cbOptOddzial = new System.Windows.Forms.ComboBox();
+            this.chOptKlientZaawansowany = new System.Windows.Forms.CheckBox();
+            this.tOptKlient = new System.Windows.Forms.TextBox();
+            this.laLicznik = new System.Windows.Forms.Label();
+            this.laLicznikDokumenty = new System.Windows.Forms.Label();
+            this.laIloscOptyk = new System.Windows.Forms.Label();
+            this.cbLewaSerwis = new System.Windows.Forms.ComboBox();
+            this.cbLewaOptyk = new System.Windows.Forms.ComboBox();
+            this.textSprzedazUwagi = new System.Windows.Forms.TextBox();
+            this.chUkryte = new System.Windows.Forms.CheckBox();
+            this.chRestoNEXDrukujZkPoZapisie = new System.Windows.Forms.CheckBox();
+            this.chRestoNEXDrukujSprzedazPoZapisie = new System.Windows.Forms.CheckBox();
+            this.tMenPracownik = new System.Windows.Forms.TextBox();
+            this.tMenOddzial = new System.Windows.Forms.TextBox();
+            this.cbMenOddzial = new System.Windows.Forms.ComboBox();
+            this.cbLewaSprzedaz = new System.Windows.Forms.ComboBox();
+            this.laZakresyDatSprzedaz = new System.Windows.Forms.Label();
+            this.textSprzedazTowar = new System.Windows.Forms.TextBox();
+            this.nrSprzedazOd = new System.Windows.Forms.NumericUpDown();
+            this.nrSprzedazDo = new System.Windows.Forms.NumericUpDown();
+            this.textSerwisFiltrTowar = new System.Windows.Forms.TextBox();
+            this.nrOptykDo = new System.Windows.Forms.NumericUpDown();
+            this.nrOptykOd = new System.Windows.Forms.NumericUpDown();
+            this.tOptykTowar = new System.Windows.Forms.TextBox();
+            this.cbSprzedazStatus = new System.Windows.Forms.ComboBox();
+            this.chZglWszystkie = new System.Windows.Forms.CheckBox();
+            this.cbZakresyDatRok = new System.Windows.Forms.ComboBox();
+            this.cbSprzedazCykliczne = new System.Windows.Forms.ComboBox();
+            this.chPowiadomieniaOdczytane = new System.Windows.Forms.CheckBox();
+            this.dtPowiadomienia = new System.Windows.Forms.DateTimePicker();
+            this.pcPowiadomieniaClose = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaMin = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaOdczytane = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaOdswiez = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaDelete = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaPopraw = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaDodaj = new System.Windows.Forms.PictureBox();
+            this.pcPowiadomieniaGodzinaAdd = new System.Windows.Forms.PictureBox();
+            this.btSerwisZleceniaKolor = new System.Windows.Forms.Button();
+            this.btSerwisZleceniaCzcionka = new System.Windows.Forms.Button();
+            this.btOdswiez = new System.Windows.Forms.Button();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pcZglStronaWwwUstawienia = new System.Windows.Forms.PictureBox();
+            this.btZglStronaWww = new System.Windows.Forms.Button();
+            this.btZglEmailNewsnex = new System.Windows.Forms.Button();
+            this.btZglEmail = new System.Windows.Forms.Button();
+            this.btZglSMS = new System.Windows.Forms.Button();
+            this.btZglPrzeczytane = new System.Windows.Forms.Button();
+            this.btZglDodajZlecenie = new System.Windows.Forms.Button();
+            this.btZglDodajKontrahenta = new System.Windows.Forms.Button();
+            this.btZglWczytaj = new System.Windows.Forms.Button();
+            this.minSerwisLewoDrukuj = new System.Windows.Forms.PictureBox();
+            this.minLewoOdswiez = new System.Windows.Forms.PictureBox();
+            this.minLewoSerwis = new System.Windows.Forms.PictureBox();
+            this.minPrawoSerwis = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.btOptKoloruj = new System.Windows.Forms.Button();
+            this.btOptCzcionka = new System.Windows.Forms.Button();
+            this.btOptOdswiez = new System.Windows.Forms.Button();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.minOptykLewoDrukuj = new System.Windows.Forms.PictureBox();
+            this.minLewoOdswiezOptyk = new System.Windows.Forms.PictureBox();
+            this.minLewoOptyk = new System.Windows.Forms.PictureBox();
+            this.minPrawoOptyk = new System.Windows.Forms.PictureBox();
+            this.sprzSzczEmail2NexSend = new System.Windows.Forms.PictureBox();
+            this.sprzSzczEmailNexSend = new System.Windows.Forms.PictureBox();
+            this.szczKhEdit = new System.Windows.Forms.Button();
+            this.sprzSzczEmail2Send = new System.Windows.Forms.PictureBox();
+            this.sprzSzczEmailSend = new System.Windows.Forms.PictureBox();
+            this.sprzSzczSms2Send = new System.Windows.Forms.PictureBox();
+            this.sprzSzczSmsSend = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.btSprzedazKolorowanie = new System.Windows.Forms.Button();
+            this.btSprzedazCzcionka = new System.Windows.Forms.Button();
+            this.btSprzedazOdswiez = new System.Windows.Forms.Button();
+            this.btSprzedazUstawienia = new System.Windows.Forms.Button();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.minSprzedazLewoDrukuj = new System.Windows.Forms.PictureBox();
+            this.minLewoSprzedazOdswiez = new System.Windows.Forms.PictureBox();
+            this.minLewoSprzedaz = new System.Windows.Forms.PictureBox();
+            this.minPrawoSprzedaz = new System.Windows.Forms.PictureBox();
+            this.pcMenPracownikCzysc = new System.Windows.Forms.PictureBox();
+            this.cbSprzedazWystawil = new System.Windows.Forms.ComboBox();
+            this.cbSprzedazKategoria = new System.Windows.Forms.ComboBox();
+            this.cbSprzedazPowiazanie = new System.Windows.Forms.ComboBox();
+            this.cbZlecZakresDat = new System.Windows.Forms.ComboBox();
+            this.pS09so01 = new System.Windows.Forms.Label();
+            this.pS09so02 = new System.Windows.Forms.Label();
+            this.pS09so03 = new System.Windows.Forms.Label();
+            this.pS09so04 = new System.Windows.Forms.Label();
+            this.panelSerwis = new System.Windows.Forms.Panel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.laSerwisFiltrTowar = new System.Windows.Forms.Label();
+            this.tZlecStatusWybrane = new System.Windows.Forms.TextBox();
+            this.tZlecNadwozieWybrane = new System.Windows.Forms.TextBox();
+            this.tZlecRodzajWybrane = new System.Windows.Forms.TextBox();
+            this.rZleceniaSerwisNEXO = new System.Windows.Forms.RichTextBox();
+            this.rZleceniaSerwisGT = new System.Windows.Forms.RichTextBox();
+            this.rZleceniaSerwisVeldaniaNEX = new System.Windows.Forms.RichTextBox();
+            this.btUstawienia = new System.Windows.Forms.Button();
+            this.laOddzialZl = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.btSzukajZlecCzysc = new System.Windows.Forms.Button();
+            this.btSzukajZlec = new System.Windows.Forms.Button();
+            this.label13 = new System.Windows.Forms.Label();
+            this.zlKlientZl = new System.Windows.Forms.Label();
+            this.dtZlecDo = new System.Windows.Forms.DateTimePicker();
+            this.dtZlecOd = new System.Windows.Forms.DateTimePicker();
+            this.laPojZl = new System.Windows.Forms.Label();
+            this.tZlecPojazd = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.laZlPW5sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieZlPw5sg = new System.Windows.Forms.TextBox();
+            this.laZlPW4sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieZlPw4sg = new System.Windows.Forms.TextBox();
+            this.laZlPW3sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieZlPw3sg = new System.Windows.Forms.TextBox();
+            this.laZlPW1sg = new System.Windows.Forms.Label();
+            this.laZlPW2sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieZlPw2sg = new System.Windows.Forms.TextBox();
+            this.textSzczegulyZlecenieZlPw1sg = new System.Windows.Forms.TextBox();
+            this.label35sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieUwagi = new System.Windows.Forms.TextBox();
+            this.btMaxOpisSerwis = new System.Windows.Forms.Button();
+            this.btMaxZgloszenieKlient = new System.Windows.Forms.Button();
+            this.label29sg = new System.Windows.Forms.Label();
+            this.label31sg = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieOpisSerwisu = new System.Windows.Forms.TextBox();
+            this.textSzczegulyZlecenieZgloszenieKlienta = new System.Windows.Forms.TextBox();
+            this.laProwadzacySg = new System.Windows.Forms.Label();
+            this.laWystawilSg = new System.Windows.Forms.Label();
+            this.laStatusSg = new System.Windows.Forms.Label();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.dgvSzczegolyZlecenie = new System.Windows.Forms.DataGridView();
+            this.tabPage15 = new System.Windows.Forms.TabPage();
+            this.dgvSzczegolyZlecenieMaterialy = new System.Windows.Forms.DataGridView();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.tpW4sg = new System.Windows.Forms.Label();
+            this.tpW3sg = new System.Windows.Forms.Label();
+            this.textPojW3sg = new System.Windows.Forms.TextBox();
+            this.textPojW4sg = new System.Windows.Forms.TextBox();
+            this.tpW2sg = new System.Windows.Forms.Label();
+            this.textPojW2sg = new System.Windows.Forms.TextBox();
+            this.btHistoriaSzczegolygs = new System.Windows.Forms.Button();
+            this.tpW1sg = new System.Windows.Forms.Label();
+            this.tpRodzajPaliwasg = new System.Windows.Forms.Label();
+            this.tpRokProdsg = new System.Windows.Forms.Label();
+            this.textPojW1sg = new System.Windows.Forms.TextBox();
+            this.textPojRokprodsg = new System.Windows.Forms.TextBox();
+            this.textPojPaliwosg = new System.Windows.Forms.TextBox();
+            this.tpMocsg = new System.Windows.Forms.Label();
+            this.textPojMocsg = new System.Windows.Forms.TextBox();
+            this.tpVinsg = new System.Windows.Forms.Label();
+            this.tpPojemnoscsg = new System.Windows.Forms.Label();
+            this.textPojIDsg = new System.Windows.Forms.TextBox();
+            this.textPojVinsg = new System.Windows.Forms.TextBox();
+            this.btPojazdKartasg = new System.Windows.Forms.Button();
+            this.textPojPojemnoscsg = new System.Windows.Forms.TextBox();
+            this.tpModelsg = new System.Windows.Forms.Label();
+            this.tpMarkasg = new System.Windows.Forms.Label();
+            this.textPojMarkasg = new System.Windows.Forms.TextBox();
+            this.textPojNrRejsg = new System.Windows.Forms.TextBox();
+            this.textPojModelsg = new System.Windows.Forms.TextBox();
+            this.btHistoriasg = new System.Windows.Forms.Button();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.btHistoriaDodajSg = new System.Windows.Forms.Button();
+            this.btSzpiegMaxSg = new System.Windows.Forms.Button();
+            this.textSzpiegSzczegolySg = new System.Windows.Forms.TextBox();
+            this.textHistoriaZleceniasg = new System.Windows.Forms.TextBox();
+            this.btMaxNotatkisg = new System.Windows.Forms.Button();
+            this.tabPage18 = new System.Windows.Forms.TabPage();
+            this.label52 = new System.Windows.Forms.Label();
+            this.textSzczegulyZlecenieZamowienieUwagi = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.dtSzczegulyZlecenieZamowienia = new System.Windows.Forms.DateTimePicker();
+            this.label41 = new System.Windows.Forms.Label();
+            this.chSzczegulyZlecenieTwPrzyjety = new System.Windows.Forms.CheckBox();
+            this.chSzczegulyZlecenieTwZamowiony = new System.Windows.Forms.CheckBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.dtSzczegulyZleceniePrzyjeciaFZ = new System.Windows.Forms.DateTimePicker();
+            this.tabPage25 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel19 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel16 = new System.Windows.Forms.Panel();
+            this.laZglKlient = new System.Windows.Forms.Label();
+            this.laZglZlecenieNr = new System.Windows.Forms.Label();
+            this.laZglZlecenieId = new System.Windows.Forms.Label();
+            this.laZglZlecenia = new System.Windows.Forms.Label();
+            this.dgvZgloszeniaWww = new System.Windows.Forms.DataGridView();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.laZglPojazdId = new System.Windows.Forms.Label();
+            this.laZglPojazd = new System.Windows.Forms.Label();
+            this.btZglPojazdEdit = new System.Windows.Forms.Button();
+            this.tabPage28 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel22 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel19 = new System.Windows.Forms.Panel();
+            this.btFotoDodaj = new System.Windows.Forms.Button();
+            this.btFotoPopraw = new System.Windows.Forms.Button();
+            this.label95 = new System.Windows.Forms.Label();
+            this.label96 = new System.Windows.Forms.Label();
+            this.dgvFoto = new System.Windows.Forms.DataGridView();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.btSerwisEmailKoszty = new System.Windows.Forms.Button();
+            this.btSerwisKartaPracy = new System.Windows.Forms.Button();
+            this.btSerwisD3 = new System.Windows.Forms.Button();
+            this.btSerwisD2 = new System.Windows.Forms.Button();
+            this.btSerwisD1 = new System.Windows.Forms.Button();
+            this.btSerwisWwwZlecenie = new System.Windows.Forms.Button();
+            this.btSerwisSMSkoszty = new System.Windows.Forms.Button();
+            this.btSerwisSMSZlecenie = new System.Windows.Forms.Button();
+            this.btSerwisMailNewsNEX = new System.Windows.Forms.Button();
+            this.btSerwisMail = new System.Windows.Forms.Button();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.dgvSerwisGt = new System.Windows.Forms.DataGridView();
+            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelLewaSerwis0 = new System.Windows.Forms.Panel();
+            this.panelLewaSerwis2 = new System.Windows.Forms.Panel();
+            this.dgvSerwisGtLewa2 = new System.Windows.Forms.DataGridView();
+            this.panelLewaSerwis1 = new System.Windows.Forms.Panel();
+            this.wbLewaSerwis = new System.Windows.Forms.WebBrowser();
+            this.tabZestawienia = new System.Windows.Forms.TabControl();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.rKartaCzasuPracySprzedaz1000155 = new System.Windows.Forms.RichTextBox();
+            this.rKartaCzasuPracySerwis163 = new System.Windows.Forms.RichTextBox();
+            this.rObrazekLogoHtml = new System.Windows.Forms.RichTextBox();
+            this.rIloscZlecenWystawil270 = new System.Windows.Forms.RichTextBox();
+            this.rIloscZlecenProwadzacy260 = new System.Windows.Forms.RichTextBox();
+            this.rPunktyMechanikMaxy230 = new System.Windows.Forms.RichTextBox();
+            this.rPunktyMechanikSzczegoly219 = new System.Windows.Forms.RichTextBox();
+            this.rPunktyMechanikSuma220 = new System.Windows.Forms.RichTextBox();
+            this.rTowaryNaZleceniachOtwartychSuma3010 = new System.Windows.Forms.RichTextBox();
+            this.rTowaryNaZleceniachOtwartych3000 = new System.Windows.Forms.RichTextBox();
+            this.rRozliczenieMechanikowGodziny160 = new System.Windows.Forms.RichTextBox();
+            this.rRozliczenieMechanikowProcentZlecenia120 = new System.Windows.Forms.RichTextBox();
+            this.rPrzyszleWizytyKalendarz2000 = new System.Windows.Forms.RichTextBox();
+            this.rPrzyszleWizyty1000 = new System.Windows.Forms.RichTextBox();
+            this.rRozliczenieMechanikowZpozycjiZlecenia100 = new System.Windows.Forms.RichTextBox();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.rSprzedazMaterialyOkres1000108 = new System.Windows.Forms.RichTextBox();
+            this.rSprzedazTowOkres1000101 = new System.Windows.Forms.RichTextBox();
+            this.rSmsZlecObroty2001101 = new System.Windows.Forms.RichTextBox();
+            this.rSmsUbezpieczenie2001003 = new System.Windows.Forms.RichTextBox();
+            this.rSmsPrzegladOkresowy2001002 = new System.Windows.Forms.RichTextBox();
+            this.rSmsPrzegladTechniczny2001001 = new System.Windows.Forms.RichTextBox();
+            this.rSprzedazWgDokProw1000150 = new System.Windows.Forms.RichTextBox();
+            this.rRemanentEwid1001101 = new System.Windows.Forms.RichTextBox();
+            this.rSprzedZakupKosztWynik1000300 = new System.Windows.Forms.RichTextBox();
+            this.rZakupWgDok1000200 = new System.Windows.Forms.RichTextBox();
+            this.rSprzedazWgDok1000100 = new System.Windows.Forms.RichTextBox();
+            this.rRejestrVatSprzedaz1001011 = new System.Windows.Forms.RichTextBox();
+            this.rRejestrVatZakupy1001001 = new System.Windows.Forms.RichTextBox();
+            this.rRejestrVatSprzedaz1001010 = new System.Windows.Forms.RichTextBox();
+            this.rRejestrVatZakupy1001000 = new System.Windows.Forms.RichTextBox();
+            this.tabPage20 = new System.Windows.Forms.TabPage();
+            this.rWidokNaZleceniach = new System.Windows.Forms.RichTextBox();
+            this.rWidokDoDokId = new System.Windows.Forms.RichTextBox();
+            this.rWidokFvDoPz = new System.Windows.Forms.RichTextBox();
+            this.rWidokPzkiDoFv = new System.Windows.Forms.RichTextBox();
+            this.rWidokRuch = new System.Windows.Forms.RichTextBox();
+            this.rWidokStan = new System.Windows.Forms.RichTextBox();
+            this.tabPage22 = new System.Windows.Forms.TabPage();
+            this.rMenZestZbiorowkaAkord2010003 = new System.Windows.Forms.RichTextBox();
+            this.rMenZestZbiorowka2010002 = new System.Windows.Forms.RichTextBox();
+            this.rMenZestGodzimyPrzepracowane2010001 = new System.Windows.Forms.RichTextBox();
+            this.tabPage26 = new System.Windows.Forms.TabPage();
+            this.rWypZest2020008 = new System.Windows.Forms.RichTextBox();
+            this.rWypZest2020007 = new System.Windows.Forms.RichTextBox();
+            this.rWypZest2020006 = new System.Windows.Forms.RichTextBox();
+            this.rWypZest2020005 = new System.Windows.Forms.RichTextBox();
+            this.rWypZest2020004 = new System.Windows.Forms.RichTextBox();
+            this.rWypZest2020003 = new System.Windows.Forms.RichTextBox();
+            this.rRezerwacjaUrzadzenia = new System.Windows.Forms.RichTextBox();
+            this.rUmowaUrzadzenia = new System.Windows.Forms.RichTextBox();
+            this.rRezerwacjaSamochody = new System.Windows.Forms.RichTextBox();
+            this.rUmowaSamochody = new System.Windows.Forms.RichTextBox();
+            this.rWypZestWynajmowGlowne2020001 = new System.Windows.Forms.RichTextBox();
+            this.tabPage32 = new System.Windows.Forms.TabPage();
+            this.rRodoZgodaKlient001 = new System.Windows.Forms.RichTextBox();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.podgladZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zleceniaWybranegoKlientaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kopiujNrDoSchowkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.powielZlecenieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.wypiszFVZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszParagonZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszPWProdukcyjneZeZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszWZvZeZleceniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszRWZeZleceniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.wypiszMMZeZleceniaToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.zakończBezDokumentuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.wypiszRWNaMateriałyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.potwierdźKosztyZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.potwierdźKosztyZleceniaEmailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wyślijSMSZLinkiemDoZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zobaczZlecenieNaWwwToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.rezerwujOdrezerwujTowarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zadatkiDoZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.drukujInspekcjaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.drukujSpecjalne1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.drukujSpecjalne2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.historiaZmianZleceniaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zmieńStatusTypPodtypToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zmieńKolorDlaWybranegoStatusuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fontDialog1 = new System.Windows.Forms.FontDialog();
+            this.timerSMS = new System.Windows.Forms.Timer(this.components);
+            this.panelBladSql2005 = new System.Windows.Forms.Panel();
+            this.label39 = new System.Windows.Forms.Label();
+            this.panelSprzedaz = new System.Windows.Forms.Panel();
+            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.dgvSzczegolySprzedaz = new System.Windows.Forms.DataGridView();
+            this.tabPage17 = new System.Windows.Forms.TabPage();
+            this.dgvSzczegolySprzedazMaterialy = new System.Windows.Forms.DataGridView();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.laSzczegolySprzedazPw5 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazPw5 = new System.Windows.Forms.TextBox();
+            this.laSzczegolySprzedazPw4 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazPw4 = new System.Windows.Forms.TextBox();
+            this.laSzczegolySprzedazPw3 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazPw3 = new System.Windows.Forms.TextBox();
+            this.laSzczegolySprzedazPw1 = new System.Windows.Forms.Label();
+            this.laSzczegolySprzedazPw2 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazPw2 = new System.Windows.Forms.TextBox();
+            this.textSzczegolySprzedazPw1 = new System.Windows.Forms.TextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazUwagiZlecenie = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.textSzczegolySprzedazUwagiUkryte = new System.Windows.Forms.TextBox();
+            this.textSzczegolySprzedazUwagi = new System.Windows.Forms.TextBox();
+            this.button2 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
+            this.tabPage30 = new System.Windows.Forms.TabPage();
+            this.tableLayoutPanel24 = new System.Windows.Forms.TableLayoutPanel();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.btFotoUsunSprzedaz = new System.Windows.Forms.Button();
+            this.label100 = new System.Windows.Forms.Label();
+            this.btFotoDodajSprzedaz = new System.Windows.Forms.Button();
+            this.btFotoPoprawSprzedaz = new System.Windows.Forms.Button();
+            this.label98 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.dgvFotoSprzedaz = new System.Windows.Forms.DataGridView();
+            this.tabPage23 = new System.Windows.Forms.TabPage();
+            this.sprzSzczDokId = new System.Windows.Forms.TextBox();
+            this.sprzSzczNrDok = new System.Windows.Forms.TextBox();
+            this.sprzSzczKhId = new System.Windows.Forms.TextBox();
+            this.label82 = new System.Windows.Forms.Label();
+            this.sprzSzczUwagi = new System.Windows.Forms.TextBox();
+            this.sprzSzczNip = new System.Windows.Forms.TextBox();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label78 = new System.Windows.Forms.Label();
+            this.sprzSzczEmail = new System.Windows.Forms.TextBox();
+            this.sprzSzczTelefon = new System.Windows.Forms.TextBox();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.sprzSzczEmail2 = new System.Windows.Forms.TextBox();
+            this.sprzSzczTelefon2 = new System.Windows.Forms.TextBox();
+            this.label77 = new System.Windows.Forms.Label();
+            this.sprzSzczNazwapelna = new System.Windows.Forms.TextBox();
+            this.sprzSzczSymbol = new System.Windows.Forms.TextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
+            this.InitializeComponentPart9();
+            this.InitializeComponentPart10();
+            this.InitializeComponentPart11();
+            this.InitializeComponentPart12();
+            this.InitializeComponentPart13();
+            this.InitializeComponentPart14();
+            this.InitializeComponentPart15();
+            this.InitializeComponentPart16();
         }
     }
 }
