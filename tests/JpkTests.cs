@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// jpk.exe (002_jpk) as the main program starts it (Form1.37.cs / Form1.38.cs: connection string and
+    /// jpk.exe (002_jpk) as the main program starts it (Form1.ZdjeciaPowiadomienia.cs / Form1.RezerwacjeKalendarzFiltry.cs: connection string and
     /// "JPK_VAT" or "JPK_FA"): the start form, the result form wynikJpk it opens, and "Zapisz do XML";
     /// the JPK settings of the main program (menu JPK ustawienia). The tables and their default rows are
     /// the main program's Form1.tabele().
@@ -105,7 +105,7 @@ namespace Tests
                 sql("insert into nex_wyp_dokumentyPozycje (dokp_id,dokp_dokid,dokp_lp,dokp_rodzaj,dokp_nazwa,dokp_twid,dokp_ilosc,dokp_cenaNettoPo,dokp_wartoscNetto,dokp_wartoscBrutto,dokp_vatid,dokp_material) " +
                     "values (@p0,@p1,@p2,'J',@p3,0,1,@p4,@p4,@p5,@p6,'')", id * 10 + i, id, i, "Usługa " + i, netto, netto + podatek, vat[i]);
             }
-            // and the "Razem:" row (vat id -1) that the document window writes with the rates (fv.5.cs)
+            // and the "Razem:" row (vat id -1) that the document window writes with the rates (fv.Zapisz.cs)
             sql("insert into nex_wyp_rejVat (rvat_dokid,rvat_vatId,rvat_procent,rvat_netto,rvat_vat,rvat_brutto) select @p0,-1,-1,sum(rvat_netto),sum(rvat_vat),sum(rvat_brutto) from nex_wyp_rejVat where rvat_dokid=@p0", id);
         }
 

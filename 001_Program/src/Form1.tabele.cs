@@ -866,7 +866,7 @@ order by dok_dataWystawienia, dok_id, dokp_lp");
 
         void wierszeZlecStatus(SqlConnection con)
         {
-            // id zamkniętych statusów (Wykonane, Anulowane, Niewykonane) jak w Zlecenie.6.cs: zl_status not in (5,10,13,14,15,16)
+            // id zamkniętych statusów (Wykonane, Anulowane, Niewykonane) jak w Zlecenie.Podsumowanie.cs: zl_status not in (5,10,13,14,15,16)
             object[] statusy = {
                 1, 11, "O", "Otwarte", 255, 255, 210,
                 2, 12, "O-S", "Otwarte na serwisie", 255, 220, 180,

@@ -1589,7 +1589,7 @@ namespace Program
             this.tabPage13.Controls.Add(this.dgvJpkVat);
             this.dgvJpkVat.Dock = System.Windows.Forms.DockStyle.Top;
             // 
-            // the header: the document and its number (fv.2.cs puts the number after lbDokument), the buyer's
+            // the header: the document and its number (fv.Load.cs puts the number after lbDokument), the buyer's
             // tabs (tabControl4, placed by InitializeComponentPart3), the dates in panelDaty (fv_Resize keeps it
             // at the right edge) and the goods' buttons between them; gbMenadzer holds its buttons as in the order
             // window and takes the place of gbNarzut (fv_Load; a purchase shows gbNarzut with the markup), the
