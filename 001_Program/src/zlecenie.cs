@@ -107,61 +107,61 @@ namespace Program
             cnn = new System.Data.SqlClient.SqlConnection(polacz);
             cnn.Open();
 
-            System.Data.SqlClient.SqlDataAdapter tibbj = new System.Data.SqlClient.SqlDataAdapter(@"select zwz_id id,zwz_opis nazwa  from nex_wyp_zgloszeniaopis  where (zwz_cel is null or zwz_cel='klient')  order by zwz_opis ", cnn);
-            System.Data.DataTable Ctibbj = new System.Data.DataTable();
-            tibbj.Fill(Ctibbj);
+            System.Data.SqlClient.SqlDataAdapter daZgloszenia = new System.Data.SqlClient.SqlDataAdapter(@"select zwz_id id,zwz_opis nazwa  from nex_wyp_zgloszeniaopis  where (zwz_cel is null or zwz_cel='klient')  order by zwz_opis ", cnn);
+            System.Data.DataTable dtZgloszenia = new System.Data.DataTable();
+            daZgloszenia.Fill(dtZgloszenia);
             // ValueMember and DisplayMember are set before DataSource, so binding happens once
             // with the right columns.
             cbZgloszenia.ValueMember = "id";
             cbZgloszenia.DisplayMember = "nazwa";
-            cbZgloszenia.DataSource = Ctibbj;
+            cbZgloszenia.DataSource = dtZgloszenia;
 
 
             // The service list uses the same table as the customer list. Rows with an empty target
             // (zwz_cel) appear in both lists.
-            System.Data.SqlClient.SqlDataAdapter tibbjSerwis = new System.Data.SqlClient.SqlDataAdapter(@"select zwz_id id,zwz_opis nazwa  from nex_wyp_zgloszeniaopis  where (zwz_cel is null or zwz_cel='serwis')  order by zwz_opis ", cnn);
-            System.Data.DataTable CtibbjSerwis = new System.Data.DataTable();
-            tibbjSerwis.Fill(CtibbjSerwis);
+            System.Data.SqlClient.SqlDataAdapter daZgloszeniaSerwis = new System.Data.SqlClient.SqlDataAdapter(@"select zwz_id id,zwz_opis nazwa  from nex_wyp_zgloszeniaopis  where (zwz_cel is null or zwz_cel='serwis')  order by zwz_opis ", cnn);
+            System.Data.DataTable dtZgloszeniaSerwis = new System.Data.DataTable();
+            daZgloszeniaSerwis.Fill(dtZgloszeniaSerwis);
             cbZgloszeniaSerwis.ValueMember = "id";
             cbZgloszeniaSerwis.DisplayMember = "nazwa";
-            cbZgloszeniaSerwis.DataSource = CtibbjSerwis;
+            cbZgloszeniaSerwis.DataSource = dtZgloszeniaSerwis;
 
 
-            string ja = @"select zlecs_id, zlecs_nazwa,zlecs_dom from nex_wyp__sl_zlecstatus where  zlecs_ukryj=0 and zlecs_nazwa<>'' and zlecs_del=0 and zlecs_przeznaczenie=@przeznaczenie  order by zlecs_dom, zlecs_nazwa ";
+            string sqlStatusy = @"select zlecs_id, zlecs_nazwa,zlecs_dom from nex_wyp__sl_zlecstatus where  zlecs_ukryj=0 and zlecs_nazwa<>'' and zlecs_del=0 and zlecs_przeznaczenie=@przeznaczenie  order by zlecs_dom, zlecs_nazwa ";
 
            if(Program.Properties.Settings.Default.programWybrany== "Optyk" || Program.Properties.Settings.Default.programWybrany == "Produkcja")
             {
                 // For these two program variants only the displayed name is rewritten. The
                 // zlecs_id behind each entry is unchanged, so saved values do not depend on the
                 // label.
-                ja = @"select zlecs_id, REPLACE( zlecs_nazwa,'na serwisie','SKŁADANE') zlecs_nazwa,zlecs_dom from nex_wyp__sl_zlecstatus where  zlecs_ukryj=0 and zlecs_nazwa<>'' and zlecs_del=0 and zlecs_przeznaczenie=@przeznaczenie  order by zlecs_dom, zlecs_nazwa ";
+                sqlStatusy = @"select zlecs_id, REPLACE( zlecs_nazwa,'na serwisie','SKŁADANE') zlecs_nazwa,zlecs_dom from nex_wyp__sl_zlecstatus where  zlecs_ukryj=0 and zlecs_nazwa<>'' and zlecs_del=0 and zlecs_przeznaczenie=@przeznaczenie  order by zlecs_dom, zlecs_nazwa ";
 
             }
 
-            System.Data.SqlClient.SqlDataAdapter kjil = new System.Data.SqlClient.SqlDataAdapter(ja, cnn);
+            System.Data.SqlClient.SqlDataAdapter daStatusy = new System.Data.SqlClient.SqlDataAdapter(sqlStatusy, cnn);
             // A null setting is sent as DBNull. In SQL, "= NULL" matches nothing, so the status
             // list would then come back empty rather than unfiltered.
-            kjil.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
-            System.Data.DataTable Ckjil = new System.Data.DataTable();
-            kjil.Fill(Ckjil);
+            daStatusy.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
+            System.Data.DataTable dtStatusy = new System.Data.DataTable();
+            daStatusy.Fill(dtStatusy);
             cbStatus.ValueMember = "zlecs_id";
             cbStatus.DisplayMember = "zlecs_nazwa";
-            cbStatus.DataSource = Ckjil;
+            cbStatus.DataSource = dtStatusy;
 
             // The copy is bound to the same DataTable instance as cbStatus. On one form both
             // combos share one CurrencyManager, so choosing a status in either combo moves the
             // other to the same row.
             cbStatusKopia.ValueMember = "zlecs_id";
             cbStatusKopia.DisplayMember = "zlecs_nazwa";
-            cbStatusKopia.DataSource = Ckjil;
+            cbStatusKopia.DataSource = dtStatusy;
 
 
-            System.Data.SqlClient.SqlDataAdapter kil = new System.Data.SqlClient.SqlDataAdapter(@"select kat_id, kat_nazwa from nex_wyp__sl_kategorie where [kat_zlecenia]=1  order by kat_nazwa", cnn);
-            System.Data.DataTable Ckil = new System.Data.DataTable();
-            kil.Fill(Ckil);
+            System.Data.SqlClient.SqlDataAdapter daKategorie = new System.Data.SqlClient.SqlDataAdapter(@"select kat_id, kat_nazwa from nex_wyp__sl_kategorie where [kat_zlecenia]=1  order by kat_nazwa", cnn);
+            System.Data.DataTable dtKategorie = new System.Data.DataTable();
+            daKategorie.Fill(dtKategorie);
             cbKategoria.ValueMember = "kat_id";
             cbKategoria.DisplayMember = "kat_nazwa";
-            cbKategoria.DataSource = Ckil;
+            cbKategoria.DataSource = dtKategorie;
             // This selects the row whose kat_id is 1, not the first row shown. If no category has
             // id 1, nothing is selected.
             cbKategoria.SelectedValue = 1; // auto wybranie rodzaju naprawy pierwszej pozycji na liscie
@@ -199,16 +199,16 @@ namespace Program
 
             // The password and rights columns are loaded with the users, so any check against them
             // can use the bound rows without another query.
-            System.Data.SqlClient.SqlDataAdapter maggg = new System.Data.SqlClient.SqlDataAdapter("select rezh_id id, rezh_nazwisko+' '+rezh_imie nazwa,isnull(rezh_haslo,'') haslo,rezh_uprawnienia upr from nex_wyp__sl_handlowcy where rezh_del=0 order by nazwa", cnn);
-            System.Data.DataTable Cmaggg = new System.Data.DataTable();
-            maggg.Fill(Cmaggg);
+            System.Data.SqlClient.SqlDataAdapter daUzytkownicy = new System.Data.SqlClient.SqlDataAdapter("select rezh_id id, rezh_nazwisko+' '+rezh_imie nazwa,isnull(rezh_haslo,'') haslo,rezh_uprawnienia upr from nex_wyp__sl_handlowcy where rezh_del=0 order by nazwa", cnn);
+            System.Data.DataTable dtUzytkownicy = new System.Data.DataTable();
+            daUzytkownicy.Fill(dtUzytkownicy);
             cbUzytkownik.ValueMember = "id";
             cbUzytkownik.DisplayMember = "nazwa";
-            cbUzytkownik.DataSource = Cmaggg;
+            cbUzytkownik.DataSource = dtUzytkownicy;
 
             // The first alternative keeps the placeholder staff row, whose name is dots only, in
             // the list whatever its branch. Rows from other branches are left out.
-            string zazap = "select rezm_id id,LTRIM( rezm_nazwisko)+' '+LTRIM( rezm_imie) nazwa from nex_wyp__sl_mechnik where ( rezm_nazwisko+' '+rezm_imie =' ..........  ..........' or rezm_oddzial=@oddzial)  and rezm_del=0 order by rezm_nazwisko+' '+rezm_imie ";
+            string sqlPracownicy = "select rezm_id id,LTRIM( rezm_nazwisko)+' '+LTRIM( rezm_imie) nazwa from nex_wyp__sl_mechnik where ( rezm_nazwisko+' '+rezm_imie =' ..........  ..........' or rezm_oddzial=@oddzial)  and rezm_del=0 order by rezm_nazwisko+' '+rezm_imie ";
             // One value is reused for every branch filter, so all staff lists and the workstation
             // list show the same branch.
             object oddzial = (object)Program.Properties.Settings.Default.ProgramSymbolZlec ?? DBNull.Value;
@@ -217,88 +217,88 @@ namespace Program
             // Each staff combo gets its own adapter and DataTable, even though the query is the
             // same. Separate tables keep the selections independent, so picking a person in one
             // combo does not change the others.
-            System.Data.SqlClient.SqlDataAdapter sidd = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            sidd.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Csidd = new System.Data.DataTable();
-            sidd.Fill(Csidd);
+            System.Data.SqlClient.SqlDataAdapter daMechanik = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik = new System.Data.DataTable();
+            daMechanik.Fill(dtMechanik);
             cbMechanik.ValueMember = "id";
             cbMechanik.DisplayMember = "nazwa";
-            cbMechanik.DataSource = Csidd;
+            cbMechanik.DataSource = dtMechanik;
 
             // This runs after binding, so the text is matched against the loaded display names. If
             // no name matches, the combo shows the text with no selected item.
             cbMechanik.Text = wybranyMechanik;
 
 
-            System.Data.SqlClient.SqlDataAdapter sid = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            sid.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Csid = new System.Data.DataTable();
-            sid.Fill(Csid);
+            System.Data.SqlClient.SqlDataAdapter daTrasaPracownik = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daTrasaPracownik.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtTrasaPracownik = new System.Data.DataTable();
+            daTrasaPracownik.Fill(dtTrasaPracownik);
             cbTrasaPracownik.ValueMember = "id";
             cbTrasaPracownik.DisplayMember = "nazwa";
-            cbTrasaPracownik.DataSource = Csid;
+            cbTrasaPracownik.DataSource = dtTrasaPracownik;
 
 
-            System.Data.SqlClient.SqlDataAdapter tel = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            tel.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Ctel = new System.Data.DataTable();
-            tel.Fill(Ctel);
+            System.Data.SqlClient.SqlDataAdapter daMechanik1 = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik1.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik1 = new System.Data.DataTable();
+            daMechanik1.Fill(dtMechanik1);
             cbmechanik1.ValueMember = "id";
             cbmechanik1.DisplayMember = "nazwa";
-            cbmechanik1.DataSource = Ctel;
+            cbmechanik1.DataSource = dtMechanik1;
 
 
-            System.Data.SqlClient.SqlDataAdapter vvv = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            vvv.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Cvvv = new System.Data.DataTable();
-            vvv.Fill(Cvvv);
+            System.Data.SqlClient.SqlDataAdapter daMechanik2 = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik2.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik2 = new System.Data.DataTable();
+            daMechanik2.Fill(dtMechanik2);
             cbmechanik2.ValueMember = "id";
             cbmechanik2.DisplayMember = "nazwa";
-            cbmechanik2.DataSource = Cvvv;
+            cbmechanik2.DataSource = dtMechanik2;
 
-            System.Data.SqlClient.SqlDataAdapter ebb = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            ebb.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Cebb = new System.Data.DataTable();
-            ebb.Fill(Cebb);
+            System.Data.SqlClient.SqlDataAdapter daMechanik3 = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik3.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik3 = new System.Data.DataTable();
+            daMechanik3.Fill(dtMechanik3);
             cbmechanik3.ValueMember = "id";
             cbmechanik3.DisplayMember = "nazwa";
-            cbmechanik3.DataSource = Cebb;
+            cbmechanik3.DataSource = dtMechanik3;
 
-            System.Data.SqlClient.SqlDataAdapter brre = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            brre.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Cbrre = new System.Data.DataTable();
-            brre.Fill(Cbrre);
+            System.Data.SqlClient.SqlDataAdapter daMechanik4 = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik4.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik4 = new System.Data.DataTable();
+            daMechanik4.Fill(dtMechanik4);
             cbmechanik4.ValueMember = "id";
             cbmechanik4.DisplayMember = "nazwa";
-            cbmechanik4.DataSource = Cbrre;
+            cbmechanik4.DataSource = dtMechanik4;
 
 
-            System.Data.SqlClient.SqlDataAdapter fdgc = new System.Data.SqlClient.SqlDataAdapter(zazap, cnn);
-            fdgc.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable Cfdgc = new System.Data.DataTable();
-            fdgc.Fill(Cfdgc);
+            System.Data.SqlClient.SqlDataAdapter daMechanik5 = new System.Data.SqlClient.SqlDataAdapter(sqlPracownicy, cnn);
+            daMechanik5.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtMechanik5 = new System.Data.DataTable();
+            daMechanik5.Fill(dtMechanik5);
             cbmechanik5.ValueMember = "id";
             cbmechanik5.DisplayMember = "nazwa";
-            cbmechanik5.DataSource = Cfdgc;
+            cbmechanik5.DataSource = dtMechanik5;
 
             // The extra row with id 0 has a leading space. Under ORDER BY nazwa that usually sorts
             // it above the real workstations, so it acts as the "choose" prompt. That only holds
             // while no station name sorts before a space.
-            System.Data.SqlClient.SqlDataAdapter CZalStanWids = new System.Data.SqlClient.SqlDataAdapter("select 0 id,' Wybierz' nazwa union all select zls_id id,zls_nazwa nazwa from nex_wyp_SerStanowiska where zls_przeznaczenie =@przeznaczenie and zls_program = @program  and zls_oddzial = @oddzial order by nazwa ", cnn);
-            CZalStanWids.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)global::Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
-            CZalStanWids.SelectCommand.Parameters.AddWithValue("@program", (object)global::Program.Properties.Settings.Default.programWybrany ?? DBNull.Value);
-            CZalStanWids.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
-            System.Data.DataTable CallowableValues = new System.Data.DataTable();
-            CZalStanWids.Fill(CallowableValues);
+            System.Data.SqlClient.SqlDataAdapter daStanowiska = new System.Data.SqlClient.SqlDataAdapter("select 0 id,' Wybierz' nazwa union all select zls_id id,zls_nazwa nazwa from nex_wyp_SerStanowiska where zls_przeznaczenie =@przeznaczenie and zls_program = @program  and zls_oddzial = @oddzial order by nazwa ", cnn);
+            daStanowiska.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)global::Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
+            daStanowiska.SelectCommand.Parameters.AddWithValue("@program", (object)global::Program.Properties.Settings.Default.programWybrany ?? DBNull.Value);
+            daStanowiska.SelectCommand.Parameters.AddWithValue("@oddzial", oddzial);
+            System.Data.DataTable dtStanowiska = new System.Data.DataTable();
+            daStanowiska.Fill(dtStanowiska);
             cbStanowiska.ValueMember = "id";
             cbStanowiska.DisplayMember = "nazwa";
-            cbStanowiska.DataSource = CallowableValues;
+            cbStanowiska.DataSource = dtStanowiska;
 
             // This copy shares its DataTable with cbStanowiska, so the two selections stay in
             // step.
             cbStanowiskaKopia.ValueMember = "id";
             cbStanowiskaKopia.DisplayMember = "nazwa";
-            cbStanowiskaKopia.DataSource = CallowableValues;
+            cbStanowiskaKopia.DataSource = dtStanowiska;
 
 
             // The default "0" points at the prompt row added by the query above.
@@ -307,11 +307,11 @@ namespace Program
 
             // A matching row exists only when the setting is stored with the value 't'. Any other
             // value, or no row, leaves the checkbox as the designer set it.
-            System.Data.SqlClient.SqlDataAdapter dgh = new System.Data.SqlClient.SqlDataAdapter("SELECT us_wartosc1 FROM [nex_wyp_ustawienia] where us_id=8950 and us_wartosc1='t' ", cnn);
-            System.Data.DataTable Cdgh = new System.Data.DataTable();
-            dgh.Fill(Cdgh);
+            System.Data.SqlClient.SqlDataAdapter daMenNalProw = new System.Data.SqlClient.SqlDataAdapter("SELECT us_wartosc1 FROM [nex_wyp_ustawienia] where us_id=8950 and us_wartosc1='t' ", cnn);
+            System.Data.DataTable dtMenNalProw = new System.Data.DataTable();
+            daMenNalProw.Fill(dtMenNalProw);
 
-            if (Cdgh.Rows.Count > 0)
+            if (dtMenNalProw.Rows.Count > 0)
             {
                 chMenNalProw.Visible = true;
                 chMenNalProw.Checked = true;
@@ -358,12 +358,12 @@ namespace Program
 
             // The two header rows both have id 0, so they can only be told apart by their text.
             // The leading spaces keep them at the top of the sorted list.
-            System.Data.SqlClient.SqlDataAdapter zazap2 = new System.Data.SqlClient.SqlDataAdapter(@"select 0 [twz_id],' Zestawy towarowe' nazwa union all select 0 [twz_id],' Zestawy towarowe - edycja' nazwa union all SELECT [twz_id] ,[twz_symbol] +' / '+[twz_nazwa] nazwa FROM  [nex_wyp__towaryZestawy] where twz_rodzaj='zestaw' and twz_del=1 order by nazwa ", cnn);
-            System.Data.DataTable Csid2 = new System.Data.DataTable();
-            zazap2.Fill(Csid2);
+            System.Data.SqlClient.SqlDataAdapter daZestawy = new System.Data.SqlClient.SqlDataAdapter(@"select 0 [twz_id],' Zestawy towarowe' nazwa union all select 0 [twz_id],' Zestawy towarowe - edycja' nazwa union all SELECT [twz_id] ,[twz_symbol] +' / '+[twz_nazwa] nazwa FROM  [nex_wyp__towaryZestawy] where twz_rodzaj='zestaw' and twz_del=1 order by nazwa ", cnn);
+            System.Data.DataTable dtZestawy = new System.Data.DataTable();
+            daZestawy.Fill(dtZestawy);
             cbZestawyTowarowe.ValueMember = "twz_id";
             cbZestawyTowarowe.DisplayMember = "nazwa";
-            cbZestawyTowarowe.DataSource = Csid2;
+            cbZestawyTowarowe.DataSource = dtZestawy;
             // Selection is made by text, because both header rows share the same id.
             cbZestawyTowarowe.Text = " Zestawy towarowe";
 
@@ -378,15 +378,15 @@ namespace Program
                     // The left join returns every task defined for this program and purpose, even
                     // when this order has no result row for it. Wynik, Data, Opis and Uwagi are
                     // null for tasks not yet recorded.
-                    System.Data.SqlClient.SqlDataAdapter spin = new System.Data.SqlClient.SqlDataAdapter(@"SELECT czys_id, czys_kolejnosc LP,[czys_obowiazkowe] OB, czys_nazwa Nazwa,[zlczy_wynik] Wynik,[zlczy_data] [Data],[zlczy_opis] Opis,[zlczy_uwagi] Uwagi FROM [nex_wyp__sl_czynnosci] left join nex_wyp_SerZleceniaCzynnosci on [zlczy_idCzys] = czys_id and [zlczy_idZl] = @zl_id where czys_program=@program and czys_przeznaczenie=@przeznaczenie order by czys_kolejnosc", cnn);
-                    spin.SelectCommand.Parameters.AddWithValue("@zl_id", (object)zl_id ?? DBNull.Value);
-                    spin.SelectCommand.Parameters.AddWithValue("@program", (object)global::Program.Properties.Settings.Default.programWybrany ?? DBNull.Value);
-                    spin.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
-                    System.Data.DataTable Cspin = new System.Data.DataTable();
-                    spin.Fill(Cspin);
+                    System.Data.SqlClient.SqlDataAdapter daListaZadan = new System.Data.SqlClient.SqlDataAdapter(@"SELECT czys_id, czys_kolejnosc LP,[czys_obowiazkowe] OB, czys_nazwa Nazwa,[zlczy_wynik] Wynik,[zlczy_data] [Data],[zlczy_opis] Opis,[zlczy_uwagi] Uwagi FROM [nex_wyp__sl_czynnosci] left join nex_wyp_SerZleceniaCzynnosci on [zlczy_idCzys] = czys_id and [zlczy_idZl] = @zl_id where czys_program=@program and czys_przeznaczenie=@przeznaczenie order by czys_kolejnosc", cnn);
+                    daListaZadan.SelectCommand.Parameters.AddWithValue("@zl_id", (object)zl_id ?? DBNull.Value);
+                    daListaZadan.SelectCommand.Parameters.AddWithValue("@program", (object)global::Program.Properties.Settings.Default.programWybrany ?? DBNull.Value);
+                    daListaZadan.SelectCommand.Parameters.AddWithValue("@przeznaczenie", (object)Program.Properties.Settings.Default.programWybranyPrzeznaczenie ?? DBNull.Value);
+                    System.Data.DataTable dtListaZadan = new System.Data.DataTable();
+                    daListaZadan.Fill(dtListaZadan);
                     // If the query fails the grid is left as it was. The empty catch also swallows
                     // the error.
-                    dgvListaZadan.DataSource = Cspin;
+                    dgvListaZadan.DataSource = dtListaZadan;
 
                 }
                 catch { }
