@@ -122,7 +122,7 @@ namespace Program {
 
 			// This is the number of calendar days including both ends, and it is the upper bound
 			// of the day loop.
-			int xxx = czas7.Days + 1;
+			int liczbaDni = czas7.Days + 1;
 
 			try
 			{
@@ -188,19 +188,19 @@ namespace Program {
             {
             }
 
-			int iiii = 0;
+			int dodaneWiersze = 0;
 
-			// k runs from 0 to xxx inclusive, but the first pass is skipped while iiii is still 0.
-			// The day offset is k - 1. A range of three calendar days gives Days = 2 and xxx = 3,
-			// so offsets 0, 1 and 2 are built. Because iiii only grows, no later day is skipped by
-			// this check.
-			for (int k = 0; k <= xxx; k++)
+			// k runs from 0 to liczbaDni inclusive, but the first pass is skipped while dodaneWiersze
+			// is still 0. The day offset is k - 1. A range of three calendar days gives Days = 2 and
+			// liczbaDni = 3, so offsets 0, 1 and 2 are built. Because dodaneWiersze only grows, no
+			// later day is skipped by this check.
+			for (int k = 0; k <= liczbaDni; k++)
 			{
 				
 
-				if (iiii == 0)
+				if (dodaneWiersze == 0)
 				{
-					iiii++;
+					dodaneWiersze++;
 					continue;
 				}
 
@@ -413,9 +413,9 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFCC");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						// iiii only counts added rows. Beyond the first-day skip, nothing reads
-						// it.
-						iiii++;
+						// dodaneWiersze only counts added rows. Beyond the first-day skip, nothing
+						// reads it.
+						dodaneWiersze++;
 						// A step setting that contains "min" adds sub-hour rows. Exactly "skok: 15
 						// min." adds the :15 and :45 rows. Any other "min" value adds only the :30
 						// row. A step without "min" leaves one row per hour.
@@ -433,7 +433,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -443,7 +443,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -454,7 +454,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -473,7 +473,7 @@ namespace Program {
 						else dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -486,7 +486,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -496,7 +496,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -507,7 +507,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -524,7 +524,7 @@ namespace Program {
 						else dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -537,7 +537,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -547,7 +547,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -558,7 +558,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -575,7 +575,7 @@ namespace Program {
 						else dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -588,7 +588,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -598,7 +598,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -609,7 +609,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -626,7 +626,7 @@ namespace Program {
 						else dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -639,7 +639,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -649,7 +649,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -660,7 +660,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -677,7 +677,7 @@ namespace Program {
 						else dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -690,7 +690,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -700,7 +700,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -711,7 +711,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -725,7 +725,7 @@ namespace Program {
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-					iiii++;
+					dodaneWiersze++;
 
 					if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 					{
@@ -738,7 +738,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 						dgvTimeNEX.Rows.Add();
@@ -748,7 +748,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 						{
@@ -759,7 +759,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 					}
@@ -772,7 +772,7 @@ namespace Program {
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-					iiii++;
+					dodaneWiersze++;
 
 					if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 					{
@@ -785,7 +785,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 						dgvTimeNEX.Rows.Add();
@@ -795,7 +795,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 						{
@@ -806,7 +806,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 					}
@@ -819,7 +819,7 @@ namespace Program {
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-					iiii++;
+					dodaneWiersze++;
 
 					if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 					{
@@ -832,7 +832,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 						dgvTimeNEX.Rows.Add();
@@ -842,7 +842,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 						{
@@ -853,7 +853,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 					}
@@ -866,7 +866,7 @@ namespace Program {
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-					iiii++;
+					dodaneWiersze++;
 
 					if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 					{
@@ -879,7 +879,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 						dgvTimeNEX.Rows.Add();
@@ -889,7 +889,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 						{
@@ -900,7 +900,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 					}
@@ -913,7 +913,7 @@ namespace Program {
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 					dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-					iiii++;
+					dodaneWiersze++;
 
 					if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 					{
@@ -926,7 +926,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 						dgvTimeNEX.Rows.Add();
@@ -936,7 +936,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 						{
@@ -947,7 +947,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 						}
 
 					}
@@ -962,7 +962,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -975,7 +975,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -985,7 +985,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -996,7 +996,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -1013,7 +1013,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -1026,7 +1026,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -1036,7 +1036,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -1047,7 +1047,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -1064,7 +1064,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -1077,7 +1077,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -1087,7 +1087,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -1098,7 +1098,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -1115,7 +1115,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -1128,7 +1128,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -1138,7 +1138,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -1149,7 +1149,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
@@ -1166,7 +1166,7 @@ namespace Program {
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.BackColor = System.Drawing.ColorTranslator.FromHtml("#CCFFFF");
 
 						dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-						iiii++;
+						dodaneWiersze++;
 
 						if (Settings.Default.oknoTerminarzCzynneSkok.Contains("min"))
 						{
@@ -1179,7 +1179,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 							dgvTimeNEX.Rows.Add();
@@ -1189,7 +1189,7 @@ namespace Program {
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 							dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-							iiii++;
+							dodaneWiersze++;
 
 							if (Settings.Default.oknoTerminarzCzynneSkok == "skok: 15 min.")
 							{
@@ -1200,7 +1200,7 @@ namespace Program {
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].Height = Settings.Default.oknoTerminarzWysokoscWierszyPion;
  
 								dgvTimeNEX.Rows[dgvTimeNEX.Rows.Count - 1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-								iiii++;
+								dodaneWiersze++;
 							}
 
 						}
