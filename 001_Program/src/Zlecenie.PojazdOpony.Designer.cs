@@ -20,18 +20,18 @@ namespace Program
         private void InitializeComponentPart5()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(Zlecenie));
-            var macro1 = new DataGridViewCellStyle();
-            var macro2 = new DataGridViewCellStyle();
-            var macro3 = new DataGridViewCellStyle();
-            var dgCell = new DataGridViewCellStyle();
-            var dgHeader = new DataGridViewCellStyle();
-            var dgRows = new DataGridViewCellStyle();
-            var zam1 = new DataGridViewCellStyle();
-            var zam2 = new DataGridViewCellStyle();
-            var zam3 = new DataGridViewCellStyle();
-            var nag1 = new DataGridViewCellStyle();
-            var nag2 = new DataGridViewCellStyle();
-            var nag3 = new DataGridViewCellStyle();
+            var materialyPodgladColumnHeaderStyle = new DataGridViewCellStyle();
+            var materialyPodgladCellStyle = new DataGridViewCellStyle();
+            var materialyPodgladRowHeaderStyle = new DataGridViewCellStyle();
+            var oponyColumnHeaderStyle = new DataGridViewCellStyle();
+            var oponyCellStyle = new DataGridViewCellStyle();
+            var oponyRowHeaderStyle = new DataGridViewCellStyle();
+            var zamowieniaColumnHeaderStyle = new DataGridViewCellStyle();
+            var zamowieniaCellStyle = new DataGridViewCellStyle();
+            var zamowieniaRowHeaderStyle = new DataGridViewCellStyle();
+            var naglowekColumnHeaderStyle = new DataGridViewCellStyle();
+            var naglowekCellStyle = new DataGridViewCellStyle();
+            var naglowekRowHeaderStyle = new DataGridViewCellStyle();
 
             label57.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             label57.ForeColor = System.Drawing.Color.Fuchsia;
@@ -667,40 +667,40 @@ namespace Program
             this.dgvOponyMale.AllowUserToDeleteRows = false;
             this.dgvOponyMale.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvOponyMale.BackgroundColor = Color.FromArgb(217, 231, 247);
-            //dgCell
-            dgCell.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dgCell.BackColor = System.Drawing.SystemColors.Control;
-            dgCell.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dgCell.ForeColor = System.Drawing.SystemColors.WindowText;
-            dgCell.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dgCell.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dgCell.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            //dgHeader
-            dgHeader.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dgHeader.BackColor = System.Drawing.SystemColors.Window;
-            dgHeader.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dgHeader.ForeColor = System.Drawing.SystemColors.ControlText;
-            dgHeader.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dgHeader.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dgHeader.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            //oponyColumnHeaderStyle
+            oponyColumnHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            oponyColumnHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            oponyColumnHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            oponyColumnHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            oponyColumnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            oponyColumnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            oponyColumnHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //oponyCellStyle
+            oponyCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            oponyCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            oponyCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            oponyCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            oponyCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            oponyCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            oponyCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
 
-            this.dgvOponyMale.ColumnHeadersDefaultCellStyle = dgCell;
+            this.dgvOponyMale.ColumnHeadersDefaultCellStyle = oponyColumnHeaderStyle;
             this.dgvOponyMale.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 
-            this.dgvOponyMale.DefaultCellStyle = dgHeader;
+            this.dgvOponyMale.DefaultCellStyle = oponyCellStyle;
             this.dgvOponyMale.Location = new System.Drawing.Point(37, 8);
             this.dgvOponyMale.Name = "dgvOponyMale";
             this.dgvOponyMale.ReadOnly = true;
-            //dgRows
-            dgRows.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dgRows.BackColor = System.Drawing.SystemColors.Control;
-            dgRows.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            dgRows.ForeColor = System.Drawing.SystemColors.WindowText;
-            dgRows.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dgRows.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dgRows.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //oponyRowHeaderStyle
+            oponyRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            oponyRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            oponyRowHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            oponyRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            oponyRowHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            oponyRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            oponyRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 
-            this.dgvOponyMale.RowHeadersDefaultCellStyle = dgRows;
+            this.dgvOponyMale.RowHeadersDefaultCellStyle = oponyRowHeaderStyle;
             this.dgvOponyMale.RowHeadersVisible = false;
             this.dgvOponyMale.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvOponyMale.Size = new System.Drawing.Size(514, 133);
@@ -748,40 +748,40 @@ namespace Program
             this.dgvMaterialyPodglad.AllowUserToAddRows = false;
             this.dgvMaterialyPodglad.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvMaterialyPodglad.BackgroundColor = Color.FromArgb(255, 255, 192);
-            //macro1
-            macro1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            macro1.BackColor = System.Drawing.SystemColors.Control;
-            macro1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            macro1.ForeColor = System.Drawing.SystemColors.WindowText;
-            macro1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            macro1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            macro1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            //macro2
-            macro2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            macro2.BackColor = System.Drawing.SystemColors.Window;
-            macro2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            macro2.ForeColor = System.Drawing.SystemColors.ControlText;
-            macro2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            macro2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            macro2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            //macro3
-            macro3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            macro3.BackColor = System.Drawing.SystemColors.Control;
-            macro3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            macro3.ForeColor = System.Drawing.SystemColors.WindowText;
-            macro3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            macro3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            macro3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //materialyPodgladColumnHeaderStyle
+            materialyPodgladColumnHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            materialyPodgladColumnHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            materialyPodgladColumnHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            materialyPodgladColumnHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            materialyPodgladColumnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            materialyPodgladColumnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            materialyPodgladColumnHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //materialyPodgladCellStyle
+            materialyPodgladCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            materialyPodgladCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            materialyPodgladCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            materialyPodgladCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            materialyPodgladCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            materialyPodgladCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            materialyPodgladCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            //materialyPodgladRowHeaderStyle
+            materialyPodgladRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            materialyPodgladRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            materialyPodgladRowHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            materialyPodgladRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            materialyPodgladRowHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            materialyPodgladRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            materialyPodgladRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 
-            this.dgvMaterialyPodglad.ColumnHeadersDefaultCellStyle = macro1;
+            this.dgvMaterialyPodglad.ColumnHeadersDefaultCellStyle = materialyPodgladColumnHeaderStyle;
             this.dgvMaterialyPodglad.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 
-            this.dgvMaterialyPodglad.DefaultCellStyle = macro2;
+            this.dgvMaterialyPodglad.DefaultCellStyle = materialyPodgladCellStyle;
             this.dgvMaterialyPodglad.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvMaterialyPodglad.Location = new System.Drawing.Point(3, 3);
             this.dgvMaterialyPodglad.Name = "dgvMaterialyPodglad";
 
-            this.dgvMaterialyPodglad.RowHeadersDefaultCellStyle = macro3;
+            this.dgvMaterialyPodglad.RowHeadersDefaultCellStyle = materialyPodgladRowHeaderStyle;
             this.dgvMaterialyPodglad.RowHeadersVisible = false;
             this.dgvMaterialyPodglad.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvMaterialyPodglad.Size = new System.Drawing.Size(449, 145);
@@ -826,40 +826,40 @@ namespace Program
             this.dgvZamowienia.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvZamowienia.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvZamowienia.BackgroundColor = Color.FromArgb(255, 224, 192);
-            //zam1
-            zam1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            zam1.BackColor = System.Drawing.SystemColors.Control;
-            zam1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            zam1.ForeColor = System.Drawing.SystemColors.WindowText;
-            zam1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            zam1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            zam1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            //zam2
-            zam2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            zam2.BackColor = System.Drawing.SystemColors.Window;
-            zam2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            zam2.ForeColor = System.Drawing.SystemColors.ControlText;
-            zam2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            zam2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            zam2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            //zam3
-            zam3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            zam3.BackColor = System.Drawing.SystemColors.Control;
-            zam3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            zam3.ForeColor = System.Drawing.SystemColors.WindowText;
-            zam3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            zam3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            zam3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //zamowieniaColumnHeaderStyle
+            zamowieniaColumnHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            zamowieniaColumnHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            zamowieniaColumnHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            zamowieniaColumnHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            zamowieniaColumnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            zamowieniaColumnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            zamowieniaColumnHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //zamowieniaCellStyle
+            zamowieniaCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            zamowieniaCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            zamowieniaCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            zamowieniaCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            zamowieniaCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            zamowieniaCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            zamowieniaCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            //zamowieniaRowHeaderStyle
+            zamowieniaRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            zamowieniaRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            zamowieniaRowHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            zamowieniaRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            zamowieniaRowHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            zamowieniaRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            zamowieniaRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 
-            this.dgvZamowienia.ColumnHeadersDefaultCellStyle = zam1;
+            this.dgvZamowienia.ColumnHeadersDefaultCellStyle = zamowieniaColumnHeaderStyle;
             this.dgvZamowienia.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 
-            this.dgvZamowienia.DefaultCellStyle = zam2;
+            this.dgvZamowienia.DefaultCellStyle = zamowieniaCellStyle;
             this.dgvZamowienia.Location = new System.Drawing.Point(3, 21);
             this.dgvZamowienia.Name = "dgvZamowienia";
             this.dgvZamowienia.ReadOnly = true;
 
-            this.dgvZamowienia.RowHeadersDefaultCellStyle = zam3;
+            this.dgvZamowienia.RowHeadersDefaultCellStyle = zamowieniaRowHeaderStyle;
             this.dgvZamowienia.RowHeadersVisible = false;
             this.dgvZamowienia.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvZamowienia.Size = new System.Drawing.Size(220, 97);
@@ -894,39 +894,39 @@ namespace Program
             this.dgvNaglowek.AllowUserToAddRows = false;
             this.dgvNaglowek.AllowUserToDeleteRows = false;
             this.dgvNaglowek.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            //nag1
-            nag1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            nag1.BackColor = System.Drawing.SystemColors.Control;
-            nag1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            nag1.ForeColor = System.Drawing.SystemColors.WindowText;
-            nag1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            nag1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            nag1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            //nag2
-            nag2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            nag2.BackColor = System.Drawing.SystemColors.Window;
-            nag2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            nag2.ForeColor = System.Drawing.SystemColors.ControlText;
-            nag2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            nag2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            nag2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            //nag3
-            nag3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            nag3.BackColor = System.Drawing.SystemColors.Control;
-            nag3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            nag3.ForeColor = System.Drawing.SystemColors.WindowText;
-            nag3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            nag3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            nag3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //naglowekColumnHeaderStyle
+            naglowekColumnHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            naglowekColumnHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            naglowekColumnHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            naglowekColumnHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            naglowekColumnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            naglowekColumnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            naglowekColumnHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            //naglowekCellStyle
+            naglowekCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            naglowekCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            naglowekCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            naglowekCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            naglowekCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            naglowekCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            naglowekCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            //naglowekRowHeaderStyle
+            naglowekRowHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            naglowekRowHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
+            naglowekRowHeaderStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            naglowekRowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            naglowekRowHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            naglowekRowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            naglowekRowHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 
-            this.dgvNaglowek.ColumnHeadersDefaultCellStyle = nag1;
+            this.dgvNaglowek.ColumnHeadersDefaultCellStyle = naglowekColumnHeaderStyle;
             this.dgvNaglowek.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 
-            this.dgvNaglowek.DefaultCellStyle = nag2;
+            this.dgvNaglowek.DefaultCellStyle = naglowekCellStyle;
             this.dgvNaglowek.Location = new System.Drawing.Point(243, 3);
             this.dgvNaglowek.Name = "dgvNaglowek";
 
-            this.dgvNaglowek.RowHeadersDefaultCellStyle = nag3;
+            this.dgvNaglowek.RowHeadersDefaultCellStyle = naglowekRowHeaderStyle;
             this.dgvNaglowek.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvNaglowek.Size = new System.Drawing.Size(428, 52);
             this.dgvNaglowek.TabIndex = 21;
