@@ -78,7 +78,7 @@ namespace Program
             /// Passed as nCmdShow to ShowWindow. Win32 interprets the integer itself, so the name
             /// of the constant does not change the effect.
             /// </summary>
-            private const int SW_SHOWMAXIMIZED = 1;
+            private const int SW_SHOWNORMAL = 1;
 
             //ZmienneZlecenie
             /// <summary>

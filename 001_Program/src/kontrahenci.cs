@@ -17,7 +17,7 @@ namespace Program
         private static extern Boolean ShowWindow(IntPtr hWnd, int nCmdShow);
         [DllImport("user32.dll")]
         private static extern bool SetForegroundWindow(IntPtr hWnd);
-        const int SW_SHOWMAXIMIZED = 1;
+        const int SW_SHOWNORMAL = 1;
         /// <summary>
         /// Apostrophes are stripped because this value goes straight into quoted SQL literals in
         /// WpfZdrzenie without passing through sqlZnaki. It is the key that identifies this

@@ -21,7 +21,7 @@ namespace Program
         /// </summary>
         [DllImport("user32.dll")] static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
-        private const int SW_SHOWMAXIMIZED = 1;
+        private const int SW_SHOWNORMAL = 1;
         /// <summary>
         /// Computer name plus user name with apostrophes removed. WpfZdrzenie uses it as the key of
         /// this machine and user's event row.
@@ -1380,7 +1380,7 @@ namespace Program
                 {
                     if (proc.ProcessName == "nexo004wpf")
                     {
-                        ShowWindow(proc.MainWindowHandle, SW_SHOWMAXIMIZED);
+                        ShowWindow(proc.MainWindowHandle, SW_SHOWNORMAL);
                         return true;
                     }
                 }
