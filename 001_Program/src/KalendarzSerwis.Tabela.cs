@@ -91,12 +91,12 @@ namespace Program
                         // that differs only by spacing or case, shows all seven days.
                         if (Settings.Default.oknoTerminarzCzynneDni == "dni: Pn-Pt")
                         {
-                            DateTime dtaa = dtKalOd.Value;
-                            dtaa = dtaa.Date;
+                            DateTime dataDnia = dtKalOd.Value;
+                            dataDnia = dataDnia.Date;
                             // AddDays(i - 1) makes pass 1 the start date itself, because pass 0
                             // was used for the bay column.
-                            dtaa = dtaa.Date.AddDays(i - 1);
-                            var dayOfWeek = dtaa.DayOfWeek;
+                            dataDnia = dataDnia.Date.AddDays(i - 1);
+                            var dayOfWeek = dataDnia.DayOfWeek;
                             // The English DayOfWeek name is mapped to a short label, and only the
                             // Saturday and Sunday labels are tested here. This works the same in
                             // every UI culture, because Enum.ToString always returns the English
@@ -112,10 +112,10 @@ namespace Program
                         // Saturday and Sunday. The "Pn-So" mode drops only Sunday.
                         if (Settings.Default.oknoTerminarzCzynneDni == "dni: Pn-Pt" || Settings.Default.oknoTerminarzCzynneDni == "dni: Pn-So")
                         {
-                            DateTime dtaa = dtKalOd.Value;
-                            dtaa = dtaa.Date;
-                            dtaa = dtaa.Date.AddDays(i - 1);
-                            var dayOfWeek = dtaa.DayOfWeek;
+                            DateTime dataDnia = dtKalOd.Value;
+                            dataDnia = dataDnia.Date;
+                            dataDnia = dataDnia.Date.AddDays(i - 1);
+                            var dayOfWeek = dataDnia.DayOfWeek;
                             string tt = dayOfWeek.ToString().Replace("Saturday", "(So)").Replace("Sunday", "(Nd)");
                             if (tt == "(Nd)")
                                 continue;

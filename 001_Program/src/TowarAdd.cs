@@ -636,12 +636,12 @@ namespace Program
                 {
                     mySCmd1 = "SELECT  distinct 1 id , case when tw_grupa='' then 'Brak' else isnull(tw_grupa,'Brak') end  nazwa FROM nex_wyp__towary group by tw_grupa order by nazwa  ";
                 }
-                SqlDataAdapter mySCmd1A11 = new SqlDataAdapter(mySCmd1, mySCon);
-                DataTable myDS11 = new DataTable();
-                mySCmd1A11.Fill(myDS11);
+                SqlDataAdapter daGrupy = new SqlDataAdapter(mySCmd1, mySCon);
+                DataTable dtGrupy = new DataTable();
+                daGrupy.Fill(dtGrupy);
                 this.cbGrupa.ValueMember = "id";
                 this.cbGrupa.DisplayMember = "nazwa";
-                this.cbGrupa.DataSource = myDS11;
+                this.cbGrupa.DataSource = dtGrupy;
             }
             catch (Exception ex)
             {
@@ -655,12 +655,12 @@ namespace Program
                 {
                     mySCmd1 = "select gtu_id, gtu_nazwa from nex_wyp__sl_GTU order by gtu_lp";
                 }
-                SqlDataAdapter mySCmd1A11 = new SqlDataAdapter(mySCmd1, mySCon);
-                DataTable myDS11 = new DataTable();
-                mySCmd1A11.Fill(myDS11);
+                SqlDataAdapter daGtu = new SqlDataAdapter(mySCmd1, mySCon);
+                DataTable dtGtu = new DataTable();
+                daGtu.Fill(dtGtu);
                 this.cbGTU.ValueMember = "gtu_id";
                 this.cbGTU.DisplayMember = "gtu_nazwa";
-                this.cbGTU.DataSource = myDS11;
+                this.cbGTU.DataSource = dtGtu;
             }
             catch (Exception ex)
             {
@@ -675,12 +675,12 @@ namespace Program
                 {
                     mySCmd1 = "SELECT distinct 1 id , case when tw_dzial='' then 'Brak' else isnull(tw_dzial,'Brak') end nazwa FROM nex_wyp__towary group by tw_dzial order by nazwa  ";
                 }
-                SqlDataAdapter mySCmd1A11 = new SqlDataAdapter(mySCmd1, mySCon);
-                DataTable myDS11 = new DataTable();
-                mySCmd1A11.Fill(myDS11);
+                SqlDataAdapter daDzialy = new SqlDataAdapter(mySCmd1, mySCon);
+                DataTable dtDzialy = new DataTable();
+                daDzialy.Fill(dtDzialy);
                 this.cbDzial.ValueMember = "id";
                 this.cbDzial.DisplayMember = "nazwa";
-                this.cbDzial.DataSource = myDS11;
+                this.cbDzial.DataSource = dtDzialy;
             }
             catch (Exception ex)
             {

@@ -649,20 +649,20 @@ VALUES
                     foreach (DataGridViewRow wiersz in dgvKH.SelectedRows)
                     {
                         //sprawdz czy stan jest na magazynie
-                        SqlDataAdapter dawtywstan = new SqlDataAdapter("select * from v_stan where st_twId = @twid and st_stan <> 0", polaczenie);
-                        dawtywstan.SelectCommand.Parameters.AddWithValue("@twid", wiersz.Cells["tw_id"].Value.ToString());
-                        DataTable dtwtywstan = new DataTable();
-                        dawtywstan.Fill(dtwtywstan);
+                        SqlDataAdapter daStan = new SqlDataAdapter("select * from v_stan where st_twId = @twid and st_stan <> 0", polaczenie);
+                        daStan.SelectCommand.Parameters.AddWithValue("@twid", wiersz.Cells["tw_id"].Value.ToString());
+                        DataTable dtStan = new DataTable();
+                        daStan.Fill(dtStan);
                         // An item that still has nonzero stock in any warehouse is never
                         // deactivated. With a single selected item, the user is told which
                         // warehouse holds it and the method stops. With several selected, such
                         // items are skipped silently, and the count shows how many of them were
                         // changed.
-                        if (dtwtywstan.Rows.Count > 0)
+                        if (dtStan.Rows.Count > 0)
                         {
                             if (this.dgvKH.SelectedRows.Count == 1)
                             {
-                                MessageBox.Show("Towar " + wiersz.Cells["symbol"].Value.ToString() + " posiada stan na magazynie: "+ dtwtywstan.Rows[0]["st_mag"].ToString()+"\r\nNie można go deaktywować.");
+                                MessageBox.Show("Towar " + wiersz.Cells["symbol"].Value.ToString() + " posiada stan na magazynie: "+ dtStan.Rows[0]["st_mag"].ToString()+"\r\nNie można go deaktywować.");
                                 polaczenie.Close();
                                 return;
                             }

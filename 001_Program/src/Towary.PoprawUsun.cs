@@ -120,14 +120,14 @@ namespace Program
 
                                 // The helper executable is expected in a "nexo" folder under the
                                 // program's start folder.
-                                string kklik2 = Application.StartupPath + @"\nexo\nexo004wpf.exe";
+                                string sciezkaWpf = Application.StartupPath + @"\nexo\nexo004wpf.exe";
 
                                 System.Diagnostics.Process customInstaller = new Process();
                                 customInstaller.StartInfo.Arguments = pp;
-                                customInstaller.StartInfo.FileName = kklik2;
+                                customInstaller.StartInfo.FileName = sciezkaWpf;
                                 // The working directory is set to the helper's own folder so it
                                 // can find the files that sit next to it.
-                                customInstaller.StartInfo.WorkingDirectory = Path.GetDirectoryName(kklik2);
+                                customInstaller.StartInfo.WorkingDirectory = Path.GetDirectoryName(sciezkaWpf);
                                 customInstaller.Start();
                                 // When the helper is not kept running, wait for it to exit so the
                                 // list refresh below sees the edited card. When it is kept
@@ -427,12 +427,12 @@ namespace Program
                                 pp = pp + " \"" + Convert.ToInt16(Properties.Settings.Default.SubiektUruchamianie).ToString() + "\"";                                //15 czy uruchamianie
 
 
-                                string kklik2 = Application.StartupPath + @"\nexo\nexo004wpf.exe";
+                                string sciezkaWpf = Application.StartupPath + @"\nexo\nexo004wpf.exe";
 
                                 System.Diagnostics.Process customInstaller = new Process();
                                 customInstaller.StartInfo.Arguments = pp;
-                                customInstaller.StartInfo.FileName = kklik2;
-                                customInstaller.StartInfo.WorkingDirectory = Path.GetDirectoryName(kklik2);
+                                customInstaller.StartInfo.FileName = sciezkaWpf;
+                                customInstaller.StartInfo.WorkingDirectory = Path.GetDirectoryName(sciezkaWpf);
                                 customInstaller.Start();
                                 if (!Properties.Settings.Default.SubiektUruchamianie)
                                 {

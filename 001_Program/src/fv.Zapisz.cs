@@ -266,8 +266,8 @@ namespace Program
             string rPozycjeDodaj = "begin transaction begin try ";
 
 
-            SqlConnection sprawdzPycek = new SqlConnection(polacz);
-            sprawdzPycek.Open();
+            SqlConnection polaczenieZapis = new SqlConnection(polacz);
+            polaczenieZapis.Open();
 
             #region sprawdź nr oryginału
 
@@ -277,7 +277,7 @@ namespace Program
                 {
                     if (textNrOryginalu.Text != "" && dodawanie == true)
                     {
-                        SqlDataAdapter adapter = new SqlDataAdapter("select dok_nrOryginalu from nex_wyp_dokumenty where REPLACE(dok_nrOryginalu,' ','')=@nrOryginalu and dok_id<>" + dok_id, sprawdzPycek);
+                        SqlDataAdapter adapter = new SqlDataAdapter("select dok_nrOryginalu from nex_wyp_dokumenty where REPLACE(dok_nrOryginalu,' ','')=@nrOryginalu and dok_id<>" + dok_id, polaczenieZapis);
                         adapter.SelectCommand.Parameters.AddWithValue("@nrOryginalu", textNrOryginalu.Text.Replace(" ", ""));
                         DataTable dt = new DataTable();
                         adapter.Fill(dt);
@@ -285,7 +285,7 @@ namespace Program
                         {
                             if (MessageBox.Show(@"Istnieje dokumnet o takim nr: " + textNrOryginalu.Text + "\r\n Czy dodać ponownie?", "Sprawdzenie nr oryginału", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                             {
-                                sprawdzPycek.Close();
+                                polaczenieZapis.Close();
                                 return;
                             }
                         }
@@ -410,11 +410,11 @@ namespace Program
                    "return " +
                    "end catch " +
                    "commit transaction ";
-                SqlCommand polecenie = new SqlCommand(rPozycjeDodaj, sprawdzPycek);
+                SqlCommand polecenie = new SqlCommand(rPozycjeDodaj, polaczenieZapis);
                 polecenie.ExecuteNonQuery();
                 try
                 {
-                    SqlDataAdapter adapter = new SqlDataAdapter("select COUNT(dokp_id) ile from [nex_wyp_dokumentyPozycje] where dokp_dokid=" + dok_id, sprawdzPycek);
+                    SqlDataAdapter adapter = new SqlDataAdapter("select COUNT(dokp_id) ile from [nex_wyp_dokumentyPozycje] where dokp_dokid=" + dok_id, polaczenieZapis);
                     DataTable dt = new DataTable();
                     adapter.Fill(dt);
                     if (Convert.ToInt64(dt.Rows[0][0].ToString()) != dgvTowary.Rows.Count + dgvMaterialy.Rows.Count)
@@ -706,12 +706,12 @@ namespace Program
      .Replace("<rvat_brutto>", d.Cells["brutto"].FormattedValue.ToString().Replace(",", ".").Replace("\u00A0", ""));
                 }
 
-                SqlCommand polecenie1 = new SqlCommand(rDodajNaglowek+zapiszJpkGTU(), sprawdzPycek);
+                SqlCommand polecenie1 = new SqlCommand(rDodajNaglowek+zapiszJpkGTU(), polaczenieZapis);
                 polecenie1.ExecuteNonQuery();
 
                 if (Convert.ToInt16(dok_typ) < 2000)
                 {
-                    SqlCommand uaktualnienieTytulu = new SqlCommand("update nex_wyp_rozliczenia set ro_tytulem = (select dok_mnem + ' ' + case when dok_typ=1010 then dok_nrOryginalu else dok_nrpelny end  from nex_wyp_dokumenty where dok_id =" + dok_id + " )+ ' ('+CONVERT(varchar(20), ro_splata, 0) +')'  where ro_typ in (100,300) and ro_typ2=1 and ro_dokid =" + dok_id, sprawdzPycek);
+                    SqlCommand uaktualnienieTytulu = new SqlCommand("update nex_wyp_rozliczenia set ro_tytulem = (select dok_mnem + ' ' + case when dok_typ=1010 then dok_nrOryginalu else dok_nrpelny end  from nex_wyp_dokumenty where dok_id =" + dok_id + " )+ ' ('+CONVERT(varchar(20), ro_splata, 0) +')'  where ro_typ in (100,300) and ro_typ2=1 and ro_dokid =" + dok_id, polaczenieZapis);
                     uaktualnienieTytulu.ExecuteNonQuery();
                 }
                 if (zeZlecenia == true)
@@ -719,7 +719,7 @@ namespace Program
 
                     string aktualizujZlecenie = " update nex_wyp_SerZlecenia set  zl_datazamkniecia=CONVERT(date, getdate())  where zl_status<> (select zlecs_id from nex_wyp__sl_zlecStatus where  zlecs_symbol= 'W' and zlecs_przeznaczenie='" + Properties.Settings.Default.programWybranyPrzeznaczenie + "') and zl_id=" + zl_id;
                     aktualizujZlecenie = aktualizujZlecenie + " update nex_wyp_SerZlecenia set zl_dokid='" + dok_id + "' , zl_status=(select zlecs_id from nex_wyp__sl_zlecStatus where zlecs_symbol= 'W' and zlecs_przeznaczenie='" + Properties.Settings.Default.programWybranyPrzeznaczenie + "')  where zl_id=" + zl_id;
-                    SqlCommand aktualizujZleceniePolecenie = new SqlCommand(aktualizujZlecenie, sprawdzPycek);
+                    SqlCommand aktualizujZleceniePolecenie = new SqlCommand(aktualizujZlecenie, polaczenieZapis);
                     aktualizujZleceniePolecenie.ExecuteNonQuery();
                 }
 
@@ -731,7 +731,7 @@ namespace Program
                     {
                         if (MessageBox.Show("Zaktualizować ceny ewidencyjne (zakupu) na towarach?", "Aktualizacja ceny ewidencyjnej", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            SqlCommand aktualizujCeneObrotowa = new SqlCommand("update nex_wyp__towary set tw_cenaNettoEwidencyjna = (select  MAX(dokp_cenaNettoPo)  from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id where tw_id=dokp_twid and dok_id=" + dok_id + " group by dokp_twid) where tw_id in (select dokp_twid from nex_wyp_dokumentyPozycje where dokp_dokid=" + dok_id + ") ", sprawdzPycek);
+                            SqlCommand aktualizujCeneObrotowa = new SqlCommand("update nex_wyp__towary set tw_cenaNettoEwidencyjna = (select  MAX(dokp_cenaNettoPo)  from nex_wyp_dokumenty inner join nex_wyp_dokumentyPozycje on dokp_dokid=dok_id where tw_id=dokp_twid and dok_id=" + dok_id + " group by dokp_twid) where tw_id in (select dokp_twid from nex_wyp_dokumentyPozycje where dokp_dokid=" + dok_id + ") ", polaczenieZapis);
                             aktualizujCeneObrotowa.ExecuteNonQuery();
                         }
                     }
@@ -798,10 +798,10 @@ namespace Program
                         }
                         if (exWykonajRozchod == true)
                         {
-                            SqlCommand usunMaterialyDokumentu = new SqlCommand("delete from nex_wyp_dokumentyPozycje where dokp_dokid=  {dok_id}  and dokp_opisUkryty like '%(z Towarów)%'".Replace("{dok_id}", dok_id), sprawdzPycek);
+                            SqlCommand usunMaterialyDokumentu = new SqlCommand("delete from nex_wyp_dokumentyPozycje where dokp_dokid=  {dok_id}  and dokp_opisUkryty like '%(z Towarów)%'".Replace("{dok_id}", dok_id), polaczenieZapis);
                             usunMaterialyDokumentu.ExecuteNonQuery();
 
-                            SqlCommand rozchodListaMaterialow = new SqlCommand(rMaterialyDoTowarow.Text.Replace("{dok_id}", dok_id), sprawdzPycek);
+                            SqlCommand rozchodListaMaterialow = new SqlCommand(rMaterialyDoTowarow.Text.Replace("{dok_id}", dok_id), polaczenieZapis);
                             rozchodListaMaterialow.ExecuteNonQuery();
                         }
                     }
@@ -812,7 +812,7 @@ namespace Program
 
 
                 }
-                sprawdzPycek.Close();              
+                polaczenieZapis.Close();              
 
                 if (dok_typ == "2010" && dgvTowary.Rows.Count > 0 && chPublikujWww.Checked == true)
                 {
