@@ -13,7 +13,6 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Drawing.Imaging;
 using Microsoft.Web.WebView2.WinForms;
-using PechkinPdf = Pechkin.SimplePechkin;
 
 namespace Program
 {

@@ -13,7 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Net.Mail;
 
-using CmdResult = System.Collections.Generic.KeyValuePair<bool, System.Collections.Generic.List<object>>;
 using System.Net.Sockets;
 
 namespace program
