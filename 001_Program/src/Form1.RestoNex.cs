@@ -258,7 +258,7 @@ namespace Program
             this.timer1.Start();
             if (Settings.Default.programUzytkownikUpr < 5)
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -346,7 +346,7 @@ namespace Program
             this.timer1.Start();
             if (Settings.Default.programUzytkownikUpr < 5)
             {
-                int num1 = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -367,7 +367,7 @@ namespace Program
                         // if that one changes.
                         if (Settings.Default.programUzytkownikUpr < 2)
                         {
-                            int num2 = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         // Each sale type pairs a dok_typ code with the caption and print name used
@@ -569,7 +569,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200006"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -581,7 +581,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200007"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -610,7 +610,7 @@ namespace Program
             };
             smSokno.textWiadomosc.Select(0, 0);
             smSokno.textWiadomosc.Select();
-            int num = (int)smSokno.ShowDialog();
+            smSokno.ShowDialog();
         }
 
         private void ribbonButton113_Click(object sender, EventArgs e)
@@ -663,14 +663,14 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200010"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
                 // Publishing off is only a warning. The panel page still opens afterwards.
                 if (!Settings.Default.OknoSprzedazPublikujNaWww)
                 {
-                    int num = (int)MessageBox.Show("Publikacja Zamówień wyłączona\r\nPrzejdź w zamówieniu do zakładki Opcje i ustawienia i zaznacz Publikuj w Panelu zamówień", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Publikacja Zamówień wyłączona\r\nPrzejdź w zamówieniu do zakładki Opcje i ustawienia i zaznacz Publikuj w Panelu zamówień", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 string str = Settings.Default.SubiektNIP;
                 // The same key choice as in kolorowanieWierszyWykonane, so the page shows the same
@@ -731,7 +731,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200088"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -805,7 +805,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200004"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -818,7 +818,7 @@ namespace Program
                     // the catch, which shows the same hint.
                     if (Convert.ToInt64(this.dgvOptyk.CurrentRow.Cells["zl_id"].Value) > 0L)
                     {
-                        int num = (int)drukuj.ShowDialog();
+                        drukuj.ShowDialog();
                         // The details are refreshed after printing. A failure there is ignored, so
                         // it cannot hide the printout.
                         try
@@ -849,7 +849,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200005"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -860,7 +860,7 @@ namespace Program
                     drukuj.id = Convert.ToString(this.dgvOptyk.CurrentRow.Cells["zl_id"].Value);
                     if (Convert.ToInt64(this.dgvOptyk.CurrentRow.Cells["zl_id"].Value) > 0L)
                     {
-                        int num = (int)drukuj.ShowDialog();
+                        drukuj.ShowDialog();
                         try
                         {
                             this.szczegolyZleceniaOptyk(Convert.ToString(this.dgvOptyk.CurrentRow.Cells["zl_id"].Value));
@@ -889,7 +889,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200006"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -901,7 +901,7 @@ namespace Program
         {
             if (!this.uprawnieniaOdczt("91200007"))
             {
-                int num = (int)MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Nie masz uprawnień do tej czynności", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {

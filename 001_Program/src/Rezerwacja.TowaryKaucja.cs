@@ -64,7 +64,7 @@ namespace Program
                 // No print dialog is shown for a reservation whose id is zero or below.
                 if (Convert.ToInt32(this.dgvNaglowek.Rows[0].Cells["rez_id"].Value.ToString()) <= 0)
                     return;
-                int num = (int) drukuj.ShowDialog();
+                drukuj.ShowDialog();
             }
         }
 
@@ -113,7 +113,7 @@ namespace Program
         private void laReprezentantWybierz_Click(object sender, EventArgs e)
         {
             kontrahenci kontrahenci = new kontrahenci();
-            int num = (int) kontrahenci.ShowDialog();
+            kontrahenci.ShowDialog();
             if (kontrahenci.DialogResult != DialogResult.OK)
                 return;
             this.ZmianyDokonane = true;
@@ -141,7 +141,7 @@ namespace Program
                     pojazdyAdd pojazdyAdd = new pojazdyAdd();
                     pojazdyAdd.dodawanie = false;
                     pojazdyAdd.id_pojazdu = this.textPojID.Text;
-                    int num = (int) pojazdyAdd.ShowDialog();
+                    pojazdyAdd.ShowDialog();
                 }
                 catch
                 {
@@ -213,7 +213,7 @@ namespace Program
         {
             if (this.dodawanie)
             {
-                int num1 = (int) MessageBox.Show("Kaucję można generować tylko dla zapisanych rezerwacji");
+                MessageBox.Show("Kaucję można generować tylko dla zapisanych rezerwacji");
             }
             else
             {
@@ -223,7 +223,7 @@ namespace Program
                 {
                     if (!this.uprawnieniaOdczt("91106001"))
                     {
-                        int num1 = (int) MessageBox.Show("Uwaga wystawiasz Kaucję z innego oddziału niż Rezerwacja\r\n\r\nNie masz uprawnień do tej czynności. Zmień oddział", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Uwaga wystawiasz Kaucję z innego oddziału niż Rezerwacja\r\n\r\nNie masz uprawnień do tej czynności. Zmień oddział", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     if (MessageBox.Show("Uwaga wystawiasz Kaucję z innego oddziału niż Rezerwacja\r\n\r\nCzy kontynuować?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -236,7 +236,7 @@ namespace Program
                 rezerwacjaKaucja.tytulem = "Kaucja do: " + this.lbZlecNrPelny.Text + " " + this.btUmowaGeneruj.Text.Replace("Generuj umowę", "");
                 rezerwacjaKaucja.nrKaucja.Value = this.nrKaucja.Value;
                 rezerwacjaKaucja.zlId = this.dgvNaglowek.Rows[0].Cells["rez_id"].Value.ToString();
-                int num2 = (int) rezerwacjaKaucja.ShowDialog();
+                rezerwacjaKaucja.ShowDialog();
                 // The paid security deposit is re-read after the dialog closes, so the field locks
                 // as soon as a payment exists.
                 this.sprawdzenieKaucji();
@@ -247,7 +247,7 @@ namespace Program
         {
             if (this.dodawanie)
             {
-                int num1 = (int) MessageBox.Show("Zadatek można generować tylko dla zapisanych rezerwacji");
+                MessageBox.Show("Zadatek można generować tylko dla zapisanych rezerwacji");
             }
             else
             {
@@ -255,7 +255,7 @@ namespace Program
                 {
                     if (!this.uprawnieniaOdczt("91106001"))
                     {
-                        int num1 = (int) MessageBox.Show("Uwaga wystawiasz Zadatek z innego oddziału niż Rezerwacja\r\n\r\nNie masz uprawnień do tej czynności. Zmień oddział", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Uwaga wystawiasz Zadatek z innego oddziału niż Rezerwacja\r\n\r\nNie masz uprawnień do tej czynności. Zmień oddział", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     if (MessageBox.Show("Uwaga wystawiasz Zadatek z innego oddziału niż Rezerwacja\r\n\r\nCzy kontynuować?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -271,7 +271,7 @@ namespace Program
                 fvZadatki.zlecenieSerwisoweNrPelny = "Zadatek do: " + this.lbZlecNrPelny.Text + " " + this.btUmowaGeneruj.Text.Replace("Generuj umowę", "");
                 fvZadatki.btOk.Enabled = false;
                 fvZadatki.Size = Properties.Settings.Default.OknoRaportKasowyZadatki;
-                int num2 = (int) fvZadatki.ShowDialog();
+                fvZadatki.ShowDialog();
                 // The paid total is re-read after the dialog closes, so the field locks as soon as
                 // an advance payment exists.
                 this.sprawdzenieZadatkow();
@@ -378,7 +378,7 @@ namespace Program
             Decimal wartosc;
             if (!(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Ilość") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Rabat") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Netto Po") && !(this.dgvTowary.Columns[e.ColumnIndex].HeaderText == "Cena Brutto Po") || Decimal.TryParse(this.dgvTowary.CurrentCell.FormattedValue.ToString(), out wartosc) && wartosc >= 0M)
                 return;
-            int num = (int) MessageBox.Show("Tylko dodatnie ilości");
+            MessageBox.Show("Tylko dodatnie ilości");
             this.dgvTowary.CurrentCell.Value = (object) this.przedZmiana;
         }
 
@@ -392,7 +392,7 @@ namespace Program
             }
             catch
             {
-                int num = (int) MessageBox.Show("Wybierz towar do poprawy");
+                MessageBox.Show("Wybierz towar do poprawy");
             }
         }
 
@@ -420,7 +420,7 @@ namespace Program
                 towarWstaw.textTwNazwa.ReadOnly = false;
                 towarWstaw.textTwOpis.ReadOnly = false;
             }
-            int num = (int) towarWstaw.ShowDialog();
+            towarWstaw.ShowDialog();
             if (towarWstaw.DialogResult == DialogResult.OK || towarWstaw.DialogResult == DialogResult.Yes)
             {
                 this.dgvTowary.CurrentRow.Cells["tw_id"].Value = (object) towarWstaw.textTwId.Text;
@@ -568,7 +568,7 @@ namespace Program
             towarWstaw.Kalkulacyjna.Value = 0M;
             towarWstaw.textTwOpis.ReadOnly = false;
             towarWstaw.textTwNazwa.ReadOnly = false;
-            int num = (int) towarWstaw.ShowDialog();
+            towarWstaw.ShowDialog();
             if (towarWstaw.DialogResult != DialogResult.OK && towarWstaw.DialogResult != DialogResult.Yes)
                 return;
             // The new position number is one more than the current row count. The timestamp, with
@@ -628,7 +628,7 @@ namespace Program
             }
             catch
             {
-                int num = (int) MessageBox.Show("Wybierz towar do usunięcia");
+                MessageBox.Show("Wybierz towar do usunięcia");
             }
             // This runs even after a cancelled or failed removal, so the total always reflects the
             // current rows.
