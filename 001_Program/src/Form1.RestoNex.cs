@@ -457,7 +457,7 @@ namespace Program
                         }
                         // Clears the positions grid, so the closed order's items do not stay
                         // visible after the list reloads.
-                        this.dgvRestoNEXpozycje.DataSource = (object)null;
+                        this.dgvRestoNEXpozycje.DataSource = null;
                         this.restoNEXStolikWybranyDokumenty();
                     }
                 }
@@ -485,17 +485,17 @@ namespace Program
         {
             // Hall ribbon buttons forward to the handlers of their counterparts on another ribbon
             // tab, passing null sender and arguments.
-            this.ribbonButton47_Click((object)null, (EventArgs)null);
+            this.ribbonButton47_Click(null, null);
         }
 
         private void ribbonButton108_Click(object sender, EventArgs e)
         {
-            this.ribbonButton48_Click((object)null, (EventArgs)null);
+            this.ribbonButton48_Click(null, null);
         }
 
         private void ribbonButton109_Click(object sender, EventArgs e)
         {
-            this.ribbonButton49_Click((object)null, (EventArgs)null);
+            this.ribbonButton49_Click(null, null);
         }
 
         private void ribbonButton115_Click(object sender, EventArgs e)
@@ -548,17 +548,17 @@ namespace Program
 
         private void ribbonButton116_Click(object sender, EventArgs e)
         {
-            this.ribbonButton47_Click((object)null, (EventArgs)null);
+            this.ribbonButton47_Click(null, null);
         }
 
         private void ribbonButton117_Click(object sender, EventArgs e)
         {
-            this.ribbonButton48_Click((object)null, (EventArgs)null);
+            this.ribbonButton48_Click(null, null);
         }
 
         private void ribbonButton118_Click(object sender, EventArgs e)
         {
-            this.ribbonButton49_Click((object)null, (EventArgs)null);
+            this.ribbonButton49_Click(null, null);
         }
 
         /// <summary>
@@ -911,7 +911,7 @@ namespace Program
 
         private void ribbonButton124_Click(object sender, EventArgs e)
         {
-            this.ribbonButton84_Click((object)null, (EventArgs)null);
+            this.ribbonButton84_Click(null, null);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Program
         {
             // A change in the equipment value triggers the same price recalculation as a change in
             // the gross price.
-            this.nrCenaBrutto_ValueChanged((object) null, (EventArgs) null);
+            this.nrCenaBrutto_ValueChanged(null, null);
         }
 
         private void btDrukujUmowa_Click(object sender, EventArgs e)
@@ -604,17 +604,17 @@ namespace Program
             // Yes means "add another", so the dialog for the next item opens straight away.
             if (towarWstaw.DialogResult != DialogResult.Yes)
                 return;
-            this.btTowarDodaj_Click((object) null, (EventArgs) null);
+            this.btTowarDodaj_Click(null, null);
         }
 
         private void nrTowaryWartosc_ValueChanged(object sender, EventArgs e)
         {
-            this.nrCenaBrutto_ValueChanged((object) null, (EventArgs) null);
+            this.nrCenaBrutto_ValueChanged(null, null);
         }
 
         private void dgvTowary_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.btTowarPopraw_Click((object) null, (EventArgs) null);
+            this.btTowarPopraw_Click(null, null);
         }
 
         private void btTowarUsun_Click(object sender, EventArgs e)
