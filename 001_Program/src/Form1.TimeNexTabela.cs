@@ -1222,7 +1222,7 @@ namespace Program {
 			// Every cell is swapped for the spannable cell type once all rows exist. This has to
 			// happen before values and RowSpan are set, because the painting step casts to this
 			// type.
-			foreach (DataGridViewRow dataGridViewRow in (IEnumerable) dgvTimeNEX.Rows)
+			foreach (DataGridViewRow dataGridViewRow in dgvTimeNEX.Rows)
 			{
 				for (int i = 0; i < dgvTimeNEX.Columns.Count; ++i)
 					dgvTimeNEX[i, dataGridViewRow.Index] = new SpannedDataGridView.DataGridViewTextBoxCellEx();
@@ -1303,7 +1303,7 @@ namespace Program {
 
 
 
-									foreach (DataGridViewRow dataGridViewRow1 in (IEnumerable)dgvTimeNEX.Rows)
+									foreach (DataGridViewRow dataGridViewRow1 in dgvTimeNEX.Rows)
 									{
 										try
 										{

@@ -370,7 +370,7 @@ namespace Program
             decimal koszt = 0m;
             decimal kosztTowary = 0m;
             decimal kosztUslugi = 0m;
-            foreach (DataGridViewRow row in (IEnumerable)this.dgvTowary.Rows)
+            foreach (DataGridViewRow row in this.dgvTowary.Rows)
             {
                 // Rows with an empty name are skipped entirely, so they add nothing to the values
                 // or the cost.

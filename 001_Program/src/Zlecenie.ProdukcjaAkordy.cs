@@ -649,7 +649,7 @@ namespace Program
                 dgvTowary.Columns["Ilość"].Visible = true;
                 dgvTowary.Columns["Ilość"].Width = 50;
             }
-            foreach (DataGridViewRow row in (IEnumerable)dgvTowary.Rows)
+            foreach (DataGridViewRow row in dgvTowary.Rows)
             {
                 // The wczytuje flag is raised around each recompute. Each row is made current
                 // because fvCenaNettoZmiana works on the current row.

@@ -27,7 +27,7 @@ namespace Program
 
             // The cast to IEnumerable only lets foreach walk the row collection; it changes
             // nothing about which rows are visited.
-            foreach (DataGridViewRow row in (IEnumerable)dgvTowary.Rows)
+            foreach (DataGridViewRow row in dgvTowary.Rows)
             {
                 if (row.Cells["nazwa"].FormattedValue.ToString() != "")
                 {
@@ -98,7 +98,7 @@ namespace Program
             decimal sumabrutto = 0m;
             decimal koszt = 0m;
 
-            foreach (DataGridViewRow row in (IEnumerable)dgvMaterialy.Rows)
+            foreach (DataGridViewRow row in dgvMaterialy.Rows)
             {
                 if (row.Cells["nazwa"].FormattedValue.ToString() != "")
                 {
@@ -436,14 +436,14 @@ namespace Program
                 // the blank new row included. The totals are not recalculated here.
                 if (tabControl3.SelectedTab.Text == "Materiały")
                 {
-                    foreach (DataGridViewRow item in (IEnumerable)dgvMaterialy.Rows)
+                    foreach (DataGridViewRow item in dgvMaterialy.Rows)
                     {
                         item.Cells["Mechanik"].Value = cbMechanik.Text;
                     }
                 }
                 else
                 {
-                    foreach (DataGridViewRow item in (IEnumerable)dgvTowary.Rows)
+                    foreach (DataGridViewRow item in dgvTowary.Rows)
                     {
                         item.Cells["Mechanik"].Value = cbMechanik.Text;
                     }
