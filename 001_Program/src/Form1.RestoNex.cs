@@ -118,9 +118,9 @@ namespace Program
                     restoStolikEdit.nrMiejsc.Text = Convert.ToString(dataTable.Rows[0]["st_miejsc"]);
                     // The position limits keep a 50-pixel margin inside the hall panel. A 800x600
                     // panel allows X up to 750 and Y up to 550.
-                    restoStolikEdit.nrLx.Maximum = (Decimal)(this.panelSala1.Width - 50);
+                    restoStolikEdit.nrLx.Maximum = this.panelSala1.Width - 50;
                     restoStolikEdit.nrLx.Text = Convert.ToString(dataTable.Rows[0]["st_Lx"]);
-                    restoStolikEdit.nrLy.Maximum = (Decimal)(this.panelSala1.Height - 50);
+                    restoStolikEdit.nrLy.Maximum = this.panelSala1.Height - 50;
                     restoStolikEdit.nrLy.Text = Convert.ToString(dataTable.Rows[0]["st_Ly"]);
                     restoStolikEdit.nrSw.Text = Convert.ToString(dataTable.Rows[0]["st_w"]);
                     restoStolikEdit.nrSh.Text = Convert.ToString(dataTable.Rows[0]["st_h"]);
