@@ -328,7 +328,6 @@ namespace Program
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["rez_licznikStop"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_licznikStop"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
 
-                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} ", Formatowanie.LiczbaSlownie(zl));
                     liczba = 0;
                 }
@@ -341,7 +340,6 @@ namespace Program
                     liczba = Convert.ToDouble(dgvNaglowek.Rows[0].Cells["rez_licznikStart"].FormattedValue.ToString().Replace("\r\n", "<br>").Remove(dgvNaglowek.Rows[0].Cells["rez_licznikStart"].FormattedValue.ToString().Length - 2, 2));
                     int zl = (int)liczba;
 
-                    int gr = (int)Math.Round(100 * liczba) % 100;
                     String.Format("{0} ", Formatowanie.LiczbaSlownie(zl));
                     liczba = 0;
                 }

@@ -112,7 +112,7 @@ namespace Program
                         request.Timeout = 1500;
                         request.Proxy = null;
                         request.Method = "HEAD";
-                        var myArr = request.GetResponse();
+                        request.GetResponse();
                         var webClient = new WebClient { Encoding = Encoding.UTF8 };
                         var myArr2 = webClient.DownloadString("https://portal.example/!ustawienia/multiprogram/stronaglowna/" + Properties.Settings.Default.SubiektNIP + ".html");
                         // The browser is pointed at about:blank first so that Document exists

@@ -684,7 +684,6 @@ namespace Program
                         // history also includes the local orders through the union query below.
                         adapter1 = new SqlDataAdapter("select  *  from nex_zl__zlecenia inner join nex_zl_pozycje on zl_id=zlp_zlid left join tw__towar on zlp_twid=tw_id  left join nex_zl_mechanik on zlp_mechanik=zlm_id    ", myConnection);
 
-                        SqlDataAdapter adapter2 = new SqlDataAdapter("", myConnection);
                         DataTable table = new System.Data.DataTable();
                         adapter1.Fill(table);
                         if (table.Rows.Count > 0)

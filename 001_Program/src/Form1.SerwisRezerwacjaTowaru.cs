@@ -70,7 +70,6 @@ namespace Program
                             // {link} is a placeholder swapped out below. Whatever replaces it ends
                             // up inside the subject text of the mailto.
                             temat = "Potwierdzamy przyjęcie zlecenia zgłoszonego przez stronę www. Nr zlecenia: " + fDataTable.Rows[0]["zl_nrpelny"].ToString() + "{link}";
-                            string zl_id = fDataTable.Rows[0]["zl_id"].ToString();
 
                             string link = "";
                             // This setting decides whether the body carries a tracking URL or only

@@ -311,7 +311,6 @@ order by twsymbol
                 MySqlConnection connectionMySQL = new MySqlConnection("server=bazar.example;database=bazar_db;uid=bazar_user;password=YOUR_PASSWORD; connectiontimeout = 50");
                 connectionMySQL.Open();
                 MySqlTransaction transakcja = connectionMySQL.BeginTransaction();
-                MySqlCommand mySqlCommand = new MySqlCommand("", connectionMySQL);
                 MySqlCommand mySqlCommanddel = new MySqlCommand("delete from zl_bazar where baz_nip=@nip and baz_mag=@mag and baz_przeznaczenie=@przeznaczenie ", connectionMySQL, transakcja);
                 mySqlCommanddel.Parameters.AddWithValue("@nip", bNip);
                 mySqlCommanddel.Parameters.AddWithValue("@mag", bMag);

@@ -107,8 +107,6 @@ and baz_przeznaczenie = @przeznaczenie
             else if (tabTowary.SelectedIndex == 0) // asortyment
             {
 
-                // This value is captured but never used later in this method.
-                int zaznaczenieIndex = dgvKH.FirstDisplayedScrollingRowIndex;
                 timer1.Stop();
 
                 try

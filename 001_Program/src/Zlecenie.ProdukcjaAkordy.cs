@@ -36,7 +36,6 @@ namespace Program
                     // is absent, the flag stays false and only the nex_wyp_SerZlecenia queries are
                     // used.
                     SqlDataAdapter oda = new SqlDataAdapter("select  *  from nex_zl__zlecenia inner join nex_zl_pozycje on zl_id=zlp_zlid left join tw__towar on zlp_twid=tw_id  left join nex_zl_mechanik on zlp_mechanik=zlm_id    ", cn);
-                    SqlDataAdapter ad = new SqlDataAdapter("", cn);
                     DataTable dt = new DataTable();
                     oda.Fill(dt);
                     if (dt.Rows.Count > 0)

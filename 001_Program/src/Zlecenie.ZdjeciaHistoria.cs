@@ -194,7 +194,6 @@ namespace Program
         private void liKatalog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
-            string startPath = Application.StartupPath;
             using (var fbd = new FolderBrowserDialog())
             {
                 fbd.Description = "Wybierz katalog";
@@ -225,7 +224,6 @@ namespace Program
 
         private void liKatalogDomyslny_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string startPath = Application.StartupPath;
             using (var fbd = new FolderBrowserDialog())
             {
                 fbd.Description = "Wybierz katalog";
