@@ -70,9 +70,9 @@ namespace Program
 					
                         toolTip11.ToolTipTitle = "Eksport do epp";
                         toolTip11.ToolTipIcon = ToolTipIcon.Warning;
-                        // The path shown to the user is a fixed string here; it is not read back
+                        // The path shown to the user is the export's fixed path; it is not read back
                         // from the export window.
-                        string wynik = "C:\\VeldaniaNEX\\SerwisGT.epp";
+                        string wynik = WystawianieDokumentow.plikEpp;
                         toolTip11.Show("Zapisano w:\r\n" + wynik + "\r\nWczytaj w Subiekcie (Dodaj na podstawie)", label37, 50, 50, 10000);
                     }
                 }

@@ -321,7 +321,7 @@ namespace Program
                         // Brings the already running helper's window forward (show command 1)
                         // before the event row is written, so the user sees where the document
                         // will open.
-                        ShowWindow(theprocess.MainWindowHandle, 1);
+                        ShowWindow(theprocess.MainWindowHandle, SW_SHOWNORMAL);
                         return true;
                     }
                 }

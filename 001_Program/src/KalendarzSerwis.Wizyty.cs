@@ -386,7 +386,7 @@ namespace Program
                     
                     if (p.ProcessName == "nexo004wpf")
                     {
-                        ShowWindow(p.MainWindowHandle, 1); //0 to hide and 1 to display
+                        ShowWindow(p.MainWindowHandle, SW_SHOWNORMAL); //0 to hide and 1 to display
                         return true;
                     }
                 }

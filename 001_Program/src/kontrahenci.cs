@@ -1103,7 +1103,7 @@ where poj_id is not null and poj_khid <> 0  and poj_przeznaczenie='{przeznaczeni
                     {
                         // nCmdShow 1 is SW_SHOWNORMAL in the Win32 API, which shows the window and
                         // restores it if minimized.
-                        ShowWindow(process.MainWindowHandle, 1);
+                        ShowWindow(process.MainWindowHandle, SW_SHOWNORMAL);
                         return true;
                     }
                 }
