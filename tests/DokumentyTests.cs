@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The jobs of issues 11 and 12 that the other test classes leave out: a good added in the standalone mode
+    /// What the other test classes leave out: a good added in the standalone mode
     /// going to enova (stubs/host-schema.sql) and back, and an advance paid to a service order and settled in the
     /// invoice issued from it. On a database of their own prepared by Form1.tabele(); dialogs are answered by a timer.
     /// </summary>
