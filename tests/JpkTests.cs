@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// jpk.exe (002_jpk) as the main program starts it (Form1.ZdjeciaPowiadomienia.cs / Form1.RezerwacjeKalendarzFiltry.cs: connection string and
+    /// jpk.exe (jpk/) as the main program starts it (Form1.ZdjeciaPowiadomienia.cs / Form1.RezerwacjeKalendarzFiltry.cs: connection string and
     /// "JPK_VAT" or "JPK_FA"): the start form, the result form wynikJpk it opens, and "Zapisz do XML";
     /// the JPK settings of the main program (menu JPK ustawienia). The tables and their default rows are
     /// the main program's Form1.tabele().

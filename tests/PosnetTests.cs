@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Posnet.exe (003_posnet): Form1 driven in this process. Form1_Load reads its arguments from
+    /// Posnet.exe (posnet/): Form1 driven in this process. Form1_Load reads its arguments from
     /// Environment.GetCommandLineArgs(), so each start sets this process's arguments to what the main
     /// program passes (and puts the test host's back afterwards). The printer is the PosnetLib stand-in,
     /// which writes every frame to PosnetLib.txt next to its assembly.

@@ -17,7 +17,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The SMS and e-mail tool (001_Program/src/program, SMSwysylka\program.exe): Form1 driven in this
+    /// The SMS and e-mail tool (Program/program, SMSwysylka\program.exe): Form1 driven in this
     /// process, started with the arguments the main program passes. The database is the SQL Server
     /// stand-in (stubs/db.sh) in a database of its own; e-mail goes to the SMTP sink of stubs/SmtpSink
     /// (port 2526, folder /tmp/smtpsink-testy); SMS go to the gateway stand-in of stubs/smsapi, whose

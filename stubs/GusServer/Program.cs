@@ -1,5 +1,5 @@
 // Stand-in for the business-registry (REGON) search service that the main program's GUS window
-// (001_Program/src/GUS.cs, client ServiceReferenceGUS.cs) calls: a SOAP 1.2 / WS-Addressing service over
+// (Program/GUS.cs, client ServiceReferenceGUS.cs) calls: a SOAP 1.2 / WS-Addressing service over
 // plain HTTP on 127.0.0.1, MTOM-framed like the client's binding. It answers from the registry file
 // rejestr.xml beside it (the firms it knows, by NIP and REGON):
 //   Zaloguj(key) -> session id (any non-empty key), Wyloguj(session) -> true when it was open,
