@@ -483,7 +483,7 @@ namespace Program
                 SqlCommand cmd; cmd = new SqlCommand(zapytanie, conn);
                 cmd.Parameters.AddWithValue("@zlo_id", zlo_Id);
                 cmd.CommandTimeout = 0;
-                try { cmd.ExecuteNonQuery(); } catch { }
+                cmd.ExecuteNonQuery();
 
 
                     string zapytanieNaglowek = rNaglowekDodaj.Text;
