@@ -66,7 +66,7 @@ namespace jpk
             polaczenie.Open();
 
             // The version id is sent as a parameter. The query texts the row returns are then
-            // edited as plain strings and run as they are.
+            // edited as plain strings; the header values go in as parameters.
             System.Data.SqlClient.SqlDataAdapter adapter = new System.Data.SqlClient.SqlDataAdapter("select * from nex_wyp__jpkWersje where jpkw_id=@wersjaId", polaczenie);
             adapter.SelectCommand.Parameters.AddWithValue("@wersjaId", wersjaId);
             xmlDT = new System.Data.DataTable();
@@ -93,10 +93,20 @@ namespace jpk
 
                 // The stored templates hold the literal dates 19000101 and 20990101, and these are
                 // swapped for dataOd and dataDo. Every other value goes in through a {name}
-                // placeholder. A placeholder the template lacks is simply ignored. Note the
+                // placeholder; the caller and setting values replace their quoted '{name}' with a
+                // parameter. A placeholder the template lacks is simply ignored. Note the
                 // spelling "{warjantJpk}" and the lower-case "{kodUrzedu}" used here; the template
                 // must use the same spelling.
-                System.Data.SqlClient.SqlDataAdapter poleceniesql = new System.Data.SqlClient.SqlDataAdapter(naglowek.Replace("{rodzajJpk}", rodzajJpk).Replace("{warjantJpk}", xmlDT.Rows[0]["jpkw_wariantformularza"].ToString()).Replace("{celJpk}", celJpk).Replace("19000101", dataOd).Replace("20990101", dataDo).Replace("{rok}", okresRok).Replace("{miesiac}", okresMiesiac).Replace("{email}", Properties.Settings.Default.email).Replace("{kodUrzedu}", Properties.Settings.Default.nrUs).Replace("{imie}", Properties.Settings.Default.imie).Replace("{nazwisko}", Properties.Settings.Default.nazwisko).Replace("{dataUrodzenia}", Properties.Settings.Default.dataUrodzenia).Replace("{telefon}", Properties.Settings.Default.telefon), polaczenie);
+                System.Data.SqlClient.SqlDataAdapter poleceniesql = new System.Data.SqlClient.SqlDataAdapter(naglowek.Replace("{rodzajJpk}", rodzajJpk).Replace("{warjantJpk}", xmlDT.Rows[0]["jpkw_wariantformularza"].ToString()).Replace("'{celJpk}'", "@celJpk").Replace("19000101", dataOd).Replace("20990101", dataDo).Replace("'{rok}'", "@rok").Replace("'{miesiac}'", "@miesiac").Replace("'{email}'", "@email").Replace("'{kodUrzedu}'", "@kodUrzedu").Replace("'{imie}'", "@imie").Replace("'{nazwisko}'", "@nazwisko").Replace("'{dataUrodzenia}'", "@dataUrodzenia").Replace("'{telefon}'", "@telefon"), polaczenie);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@celJpk", celJpk);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@rok", okresRok);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@miesiac", okresMiesiac);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@email", Properties.Settings.Default.email);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@kodUrzedu", Properties.Settings.Default.nrUs);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@imie", Properties.Settings.Default.imie);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@nazwisko", Properties.Settings.Default.nazwisko);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@dataUrodzenia", Properties.Settings.Default.dataUrodzenia);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@telefon", Properties.Settings.Default.telefon);
                 System.Data.DataTable tabelaSql = new System.Data.DataTable();
                 poleceniesql.Fill(tabelaSql);
                 // The header query returns one row per field. The export later reads this grid by
@@ -273,7 +283,15 @@ namespace jpk
             {
                 // The JPK_FA header uses capitalised placeholders ({KodUrzedu}) and address
                 // settings that JPK_VAT does not. It is not rewritten for natural persons.
-                System.Data.SqlClient.SqlDataAdapter poleceniesql = new System.Data.SqlClient.SqlDataAdapter(xmlDT.Rows[0]["jpkw_zapnaglowek"].ToString().Replace("{rodzajJpk}", rodzajJpk).Replace("{warjantJpk}", xmlDT.Rows[0]["jpkw_wariantformularza"].ToString()).Replace("{celJpk}", celJpk).Replace("19000101", dataOd).Replace("20990101", dataDo).Replace("{email}", Properties.Settings.Default.email).Replace("{KodUrzedu}", Properties.Settings.Default.nrUs).Replace("{KodKraju}", Properties.Settings.Default.kodKraju).Replace("{Wojewodztwo}", Properties.Settings.Default.Wojewodztwo).Replace("{Powiat}", Properties.Settings.Default.Powiat).Replace("{Gmina}", Properties.Settings.Default.Gmina).Replace("{Poczta}", Properties.Settings.Default.Poczta), polaczenie);
+                System.Data.SqlClient.SqlDataAdapter poleceniesql = new System.Data.SqlClient.SqlDataAdapter(xmlDT.Rows[0]["jpkw_zapnaglowek"].ToString().Replace("{rodzajJpk}", rodzajJpk).Replace("{warjantJpk}", xmlDT.Rows[0]["jpkw_wariantformularza"].ToString()).Replace("'{celJpk}'", "@celJpk").Replace("19000101", dataOd).Replace("20990101", dataDo).Replace("'{email}'", "@email").Replace("'{KodUrzedu}'", "@KodUrzedu").Replace("'{KodKraju}'", "@KodKraju").Replace("'{Wojewodztwo}'", "@Wojewodztwo").Replace("'{Powiat}'", "@Powiat").Replace("'{Gmina}'", "@Gmina").Replace("'{Poczta}'", "@Poczta"), polaczenie);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@celJpk", celJpk);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@email", Properties.Settings.Default.email);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@KodUrzedu", Properties.Settings.Default.nrUs);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@KodKraju", Properties.Settings.Default.kodKraju);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@Wojewodztwo", Properties.Settings.Default.Wojewodztwo);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@Powiat", Properties.Settings.Default.Powiat);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@Gmina", Properties.Settings.Default.Gmina);
+                poleceniesql.SelectCommand.Parameters.AddWithValue("@Poczta", Properties.Settings.Default.Poczta);
                 System.Data.DataTable tabelaSql = new System.Data.DataTable();
                 poleceniesql.Fill(tabelaSql);
                 dgvNaglowek.DataSource = tabelaSql;

@@ -356,5 +356,21 @@ namespace Tests
                 new[] { "NIP", "ImiePierwsze", "Nazwisko", "DataUrodzenia" }.Select(e => osoba.Element(etd + e).Value));
             Assert.Equal("221234567", osoba.Element(t + "Telefon").Value);
         }
+
+        [Fact]
+        public void Naglowek_UstawieniaZApostrofem_WartosciWSiatce()
+        {
+            dokumenty();
+            // e-mail, surname of a natural person and post office holding an apostrophe
+            sql("update nex_wyp_ustawienia set us_wartosc1=case us_id when 190002 then 'o''brien@firma.example' when 190004 then 'Sean' " +
+                "when 190005 then 'O''Brien' when 190006 then '1980-01-31' else 'Dun Laoghaire''s' end where us_id in (190002,190004,190005,190006,190011)");
+            var wynik = generuj("JPK_VAT", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "Sprzedaż Zakup", " Wszystkie", true, true);
+            var naglowek = pole<DataGridView>(wynik, "dgvNaglowek");
+            Assert.Equal("O'Brien", wartosc(naglowek, "wartość", 13));
+            Assert.Equal("o'brien@firma.example", wartosc(naglowek, "wartość", 15));
+            wynik.Close();
+            naglowek = pole<DataGridView>(generuj("JPK_FA", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), "Sprzedaż", " Wszystkie", false), "dgvNaglowek");
+            Assert.Equal("Dun Laoghaire's", wartosc(naglowek, "wartość", 24));
+        }
     }
 }
