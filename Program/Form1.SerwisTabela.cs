@@ -235,9 +235,9 @@ namespace Program
                 {
                     where = where + " and zl_zgloszenieklienta+' '+zl_opisserwisu+' '+zl_telefon+' '+zl_Email+' '+zl_wlasne1+' '+zl_wlasne2+' '+zl_wlasne3+' '+zl_wlasne4+' '+zl_wlasne5+' '+zl_wlasne6+' '+zl_uwagi+' '+zl_uwagiukryte+' '+zl_nrpelny like '%" + tZlecInstynkt.Text.Replace(" ", "%").Replace("'", "''") + "%'";
                 }
-                    // The "S#: " prefix switches to an exact symbol match on order items.
-                    // Otherwise a substring search runs over both item tables, and orders are
-                    // found by either the item table or the material table.
+                    // The "S#: " prefix switches to an exact symbol match; otherwise a substring
+                    // search runs. Both run over both item tables, and orders are found by
+                    // either the item table or the material table.
                     if (textSerwisFiltrTowar.Text.Trim() != "")
                     {
                         if (textSerwisFiltrTowar.Text.Trim().StartsWith("S#: "))
@@ -246,7 +246,7 @@ namespace Program
                             where += " and zl_id in (select distinct * from (\r\n" +
                                     "select distinct zlp_zlid from nex_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@zlecTowar\r\n" +
                                     "union all\r\n" +
-                                    "select distinct zlp_zlid from nex_wyp_SerZleceniaPozycje  where isnull(zlp_Symbol,'')=@zlecTowar\r\n" +
+                                    "select distinct zlp_zlid from nex_wyp_SerZleceniaPozycjeMaterial  where isnull(zlp_Symbol,'')=@zlecTowar\r\n" +
                                     ")aa) ";
                             parametry.Add(new SqlParameter("@zlecTowar", textSerwisFiltrTowar.Text.Trim().Replace("S#: ", "")));
                         }

@@ -473,6 +473,19 @@ namespace Tests
                 wywolaj(glowne, "TabelaSerwisZlecenia", "0");
                 Assert.Equal(new[] { "NOWAK" }, klienciNaLiscie(glowne));
                 pole<TextBox>(glowne, "tZlecKlient").Text = "";
+                // the exact goods symbol ("S#: ") finds an order that has it only as a material
+                var z = zlecenie(okna, idZlecenia("NOWAK"), null, null, null, o =>
+                {
+                    okna.obsluz = wybierzTowar("TW-FILTR", 1m);
+                    klik(o, "btMaterialTowarDodaj_Click");
+                    okna.obsluz = null;
+                    klik(o, "btZapisz_Click");
+                });
+                Assert.True(z.DialogResult == DialogResult.OK, okna.ToString());
+                pole<TextBox>(glowne, "textSerwisFiltrTowar").Text = "S#: TW-FILTR";
+                wywolaj(glowne, "TabelaSerwisZlecenia", "0");
+                Assert.Equal(new[] { "KOWALSKI", "NOWAK" }, klienciNaLiscie(glowne));
+                pole<TextBox>(glowne, "textSerwisFiltrTowar").Text = "";
                 // the status filter
                 var status = pole<ComboBox>(glowne, "cbZlecStatus");
                 status.SelectedIndex = status.FindStringExact("Wykonane");
