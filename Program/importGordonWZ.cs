@@ -78,7 +78,7 @@ namespace Program
                             nazwa,
                             opis,
                             ilosc.ToString(),
-                            pole[3].ToString(),
+                            "szt.",
                             cenanetto.ToString("F2"),
                             cenabrutto.ToString("F2"),
                             (cenanetto*ilosc).ToString("F2"),

@@ -1106,6 +1106,8 @@ namespace Tests
             Assert.Equal("GOR-1|NAZWA|2|20,00|23", pierwsza(czytaj("importGordon", "gordon-fz.epp", true)));
             Assert.Equal("SUB-1|NAZWA|3.000|45,00|23", pierwsza(czytaj("importEpp", "subiekt-fz.epp", true)));
             Assert.Equal("GWZ-1|Klocki hamulcowe|1|80,00|23", pierwsza(czytaj("importGordonWZ", "gordonwz.csv", false)));
+            // the csv has no unit column: the unit is "szt.", not the symbol
+            Assert.Equal("szt.", czytaj("importGordonWZ", "gordonwz.csv", false).Rows[0]["JM"]);
             Assert.Equal("INT-1|Żarówka H7|4|10,00|23", pierwsza(czytaj("importInterParts", "interparts.csv", false)));
             Assert.Equal("ADP-1|Filtr powietrza|2|30,00|23", pierwsza(czytaj("importAdPolska", "adpolska.csv", false)));
             object hart = Activator.CreateInstance(program.GetType("Program.importHart"), true);
