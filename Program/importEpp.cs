@@ -364,9 +364,9 @@ namespace Program
                         
                     }
                 }
-                catch
+                catch (Exception err)
                 {
-
+                    MessageBox.Show(err.Message.ToString());
                 }
                 return pozycje;
             }

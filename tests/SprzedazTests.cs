@@ -1090,6 +1090,7 @@ namespace Tests
 
             // the suppliers' files read by their importers, as the document window reads them
             var program = typeof(global::Program.Form1).Assembly;
+            var bledy = new List<string>();
             Func<string, string, bool, DataTable> czytaj = (klasa, nazwaPliku, zWarunkami) =>
             {
                 object imp = Activator.CreateInstance(program.GetType("Program." + klasa), true);
@@ -1097,8 +1098,10 @@ namespace Tests
                 {
                     plik(odp, Path.Combine(katalog, nazwaPliku));
                     wywolaj(imp, "otworz");
+                    var t = (DataTable)(zWarunkami ? wywolaj(imp, "pozycje", true, true, true, true, false) : wywolaj(imp, "pozycje"));
+                    bledy.AddRange(odp.okna.Where(o => o.StartsWith("MessageBoxForm")));
+                    return t;
                 }
-                return (DataTable)(zWarunkami ? wywolaj(imp, "pozycje", true, true, true, true, false) : wywolaj(imp, "pozycje"));
             };
             Func<DataTable, string> pierwsza = t => string.Join("|", new[] { "Symbol", "Nazwa", "Ilosc", "CenaNetto", "StawkaVAT" }.Select(k => t.Rows[0][k].ToString()));
             Assert.Equal("GOR-1|Pasek Gordon|2|20,00|23", pierwsza(czytaj("importGordon", "gordon.epp", true)));
@@ -1110,6 +1113,11 @@ namespace Tests
             Assert.Equal("szt.", czytaj("importGordonWZ", "gordonwz.csv", false).Rows[0]["JM"]);
             Assert.Equal("INT-1|Żarówka H7|4|10,00|23", pierwsza(czytaj("importInterParts", "interparts.csv", false)));
             Assert.Equal("ADP-1|Filtr powietrza|2|30,00|23", pierwsza(czytaj("importAdPolska", "adpolska.csv", false)));
+            Assert.Empty(bledy);
+            // an EDI++ file cut off before its items: the error is shown, not passed over as a finished import
+            File.WriteAllLines(Path.Combine(katalog, "subiekt-urwany.epp"), subiekt.Take(5), cp1250);
+            Assert.Equal(0, czytaj("importEpp", "subiekt-urwany.epp", true).Rows.Count);
+            Assert.Single(bledy);
             object hart = Activator.CreateInstance(program.GetType("Program.importHart"), true);
             using (var odp = new Odpowiedzi { wyjscie = wyjscie })
             {
