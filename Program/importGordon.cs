@@ -65,7 +65,7 @@ namespace Program
         /// <summary>
         /// Returns one row per item line of the matching documents, kept only when the flag for its
         /// kind is set. Returns null when no file was chosen. Any error outside a single line ends
-        /// the work silently, leaving the rows gathered so far.
+        /// the work and is shown in a message box, leaving the rows gathered so far.
         /// </summary>
         public DataTable pozycje(bool warunek_towar, bool warunek_usluga, bool warunek_opakowanie, bool warunek_komplet, bool warunek_usluga_jednorazowa)
         {
@@ -235,8 +235,9 @@ namespace Program
                             poprawa = i;
                     }
 
-                    // The last two lines of the file are never read as goods.
-                    for (int i = indeksy_zawartosc[poprawa] + 1; i < zawartosc_pliku.Length-2; i++)
+                    // Goods run from the line after the section's "[ZAWARTOSC]" to the next
+                    // "[NAGLOWEK]", or to the end of the file when it is the last section.
+                    for (int i = indeksy_zawartosc[poprawa] + 1; i < (poprawa + 1 < indeksy_naglowek.Count ? indeksy_naglowek[poprawa + 1] : zawartosc_pliku.Length); i++)
                     {
                         if (zawartosc_pliku[i] != "")
                         {
@@ -257,7 +258,8 @@ namespace Program
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                { MessageBox.Show(ex.Message.ToString()); }
                 return temp;
             }
             return null;

@@ -1116,8 +1116,10 @@ namespace Tests
             Assert.Empty(bledy);
             // an EDI++ file cut off before its items: the error is shown, not passed over as a finished import
             File.WriteAllLines(Path.Combine(katalog, "subiekt-urwany.epp"), subiekt.Take(5), cp1250);
+            File.WriteAllLines(Path.Combine(katalog, "gordon-urwany.epp"), gordon.Take(5), cp1250);
             Assert.Equal(0, czytaj("importEpp", "subiekt-urwany.epp", true).Rows.Count);
-            Assert.Single(bledy);
+            Assert.Equal(0, czytaj("importGordon", "gordon-urwany.epp", true).Rows.Count);
+            Assert.Equal(2, bledy.Count);
             object hart = Activator.CreateInstance(program.GetType("Program.importHart"), true);
             using (var odp = new Odpowiedzi { wyjscie = wyjscie })
             {
