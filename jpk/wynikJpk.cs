@@ -504,7 +504,7 @@ namespace jpk
                     .Replace("{NazwaSystemu}", dgvNaglowek.Rows[7].Cells["wartość"].Value.ToString())
 
                     .Replace("{NIP}", dgvNaglowek.Rows[9].Cells["wartość"].Value.ToString())
-                    .Replace("{PelnaNazwa}", dgvNaglowek.Rows[10].Cells["wartość"].Value.ToString())
+                    .Replace("{PelnaNazwa}", System.Security.SecurityElement.Escape(dgvNaglowek.Rows[10].Cells["wartość"].Value.ToString()))
                     .Replace("{Email}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString());
                     Xml = Xml + "\r\n";
                     // Contains is used because EwidencjaTypRodzaj can name both sales and
@@ -663,7 +663,7 @@ namespace jpk
                         "</tns:OsobaNiefizyczna>\r\n" +
                         "</tns:Podmiot1>")
                         .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
-                        .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
+                        .Replace("{PelnaNazwa}", System.Security.SecurityElement.Escape(dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString()))
                         .Replace("{Email}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
                         .Replace("{Telefon}", dgvNaglowek.Rows[14].Cells["wartość"].Value.ToString());
                     }
@@ -828,7 +828,7 @@ namespace jpk
                         "</tns:OsobaNiefizyczna>\r\n" +
                         "</tns:Podmiot1>")
                         .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
-                        .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
+                        .Replace("{PelnaNazwa}", System.Security.SecurityElement.Escape(dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString()))
                         .Replace("{Email}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
                         .Replace("{Telefon}", dgvNaglowek.Rows[14].Cells["wartość"].Value.ToString());
                     }
@@ -979,7 +979,7 @@ namespace jpk
                     .Replace("{KodUrzedu}", dgvNaglowek.Rows[8].Cells["wartość"].Value.ToString())
 
                     .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
-                    .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
+                    .Replace("{PelnaNazwa}", System.Security.SecurityElement.Escape(dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString()))
                     .Replace("{REGON}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
 
                     .Replace("{KodKraju}", dgvNaglowek.Rows[15].Cells["wartość"].Value.ToString())
@@ -1135,7 +1135,7 @@ namespace jpk
                     .Replace("{KodUrzedu}", dgvNaglowek.Rows[8].Cells["wartość"].Value.ToString())
 
                     .Replace("{NIP}", dgvNaglowek.Rows[11].Cells["wartość"].Value.ToString())
-                    .Replace("{PelnaNazwa}", dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString())
+                    .Replace("{PelnaNazwa}", System.Security.SecurityElement.Escape(dgvNaglowek.Rows[12].Cells["wartość"].Value.ToString()))
                     .Replace("{REGON}", dgvNaglowek.Rows[13].Cells["wartość"].Value.ToString())
 
                     .Replace("{KodKraju}", dgvNaglowek.Rows[15].Cells["wartość"].Value.ToString())

@@ -113,7 +113,7 @@ namespace Tests
         /// invoice and a purchase invoice; an invoice of warehouse B and one of April that stay out.</summary>
         static void dokumenty()
         {
-            sql("update nex_wyp__kontrahenci set kh_nazwapelna='Firma Testowa Sp. z o.o.',kh_nip='111-222-33-44',kh_kod='00-950',kh_miasto='Warszawa'," +
+            sql("update nex_wyp__kontrahenci set kh_nazwapelna='Firma Testowa & Syn Sp. z o.o.',kh_nip='111-222-33-44',kh_kod='00-950',kh_miasto='Warszawa'," +
                 "kh_Ulica='Prosta',kh_NrDomu='1',kh_email='biuro@firma.example',kh_telefon='221234567',kh_regon='' where kh_id=0");
             sql("insert into nex_wyp__kontrahenci (kh_id,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu) values (1,'Alfa','Alfa SA','5250000001','30-001','Kraków','Długa','5','2')");
             sql("insert into nex_wyp__kontrahenci (kh_id,kh_nazwa,kh_nazwapelna,kh_nip,kh_kod,kh_miasto,kh_Ulica,kh_NrDomu,kh_NrLokalu) values (2,'Hurt','Hurt Sp. j.','6760000002','80-001','Gdańsk','Morska','9','')");
@@ -210,7 +210,7 @@ namespace Tests
             Assert.Equal("2024", wartosc(naglowek, "wartość", 7));
             Assert.Equal("3", wartosc(naglowek, "wartość", 8));
             Assert.Equal("1112223344", wartosc(naglowek, "wartość", 11));
-            Assert.Equal("Firma Testowa Sp. z o.o.", wartosc(naglowek, "wartość", 12));
+            Assert.Equal("Firma Testowa & Syn Sp. z o.o.", wartosc(naglowek, "wartość", 12));
             Assert.Equal("biuro@firma.example", wartosc(naglowek, "wartość", 13));
 
             var sprzedaz = pole<DataGridView>(wynik, "dgvDokumentySprzedaz");
@@ -231,6 +231,7 @@ namespace Tests
             Assert.Equal("JPK_VAT", xml.Root.Element(t + "Naglowek").Element(t + "KodFormularza").Value);
             Assert.Equal("JPK_V7M (2)", (string)xml.Root.Element(t + "Naglowek").Element(t + "KodFormularza").Attribute("kodSystemowy"));
             Assert.Equal("221234567", xml.Root.Element(t + "Podmiot1").Element(t + "OsobaNiefizyczna").Element(t + "Telefon").Value);
+            Assert.Equal("Firma Testowa & Syn Sp. z o.o.", xml.Root.Element(t + "Podmiot1").Element(t + "OsobaNiefizyczna").Element(t + "PelnaNazwa").Value);
             var ewidencja = xml.Root.Element(t + "Ewidencja");
             var wiersze = ewidencja.Elements(t + "SprzedazWiersz").ToList();
             Assert.Equal(3, wiersze.Count);
@@ -262,6 +263,7 @@ namespace Tests
             Assert.Equal("JPK_FA_20240301_20240331_e-Sprzedaż_m-Wszystkie.xml", plik);
             var t = tns(xml);
             Assert.Equal("1112223344", xml.Root.Element(t + "Podmiot1").Element(t + "IdentyfikatorPodmiotu").Element(t + "NIP").Value);
+            Assert.Equal("Firma Testowa & Syn Sp. z o.o.", xml.Root.Element(t + "Podmiot1").Element(t + "IdentyfikatorPodmiotu").Element(t + "PelnaNazwa").Value);
             var f = xml.Root.Elements(t + "Faktura").ToList();
             Assert.Equal(3, f.Count);
             Assert.Equal("Prosta 1, 00-950 Warszawa", f[0].Element(t + "P_3D").Value);
